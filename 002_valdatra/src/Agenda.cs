@@ -1,0 +1,790 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+/// <summary>
+/// Agenda record stored in CNF_AGENDA together with an optional logo row in CNF_AGENDA_LOGO.
+/// </summary>
+internal sealed class Agenda : BusinessObject
+{
+    #region Construktor
+
+    public Agenda(MainApplication baseApplication)
+    {
+        BaseApplication = baseApplication;
+
+        ObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
+        ObjectName = @"CNF_AGENDA";
+        ModuleCaption = @"Agendy";
+
+        HasAccessRights = true;
+
+        Initialize(false);
+    }
+
+    #endregion
+
+    #region Vlastní vlastnost
+
+    /// <summary>
+    /// Název agendy
+    /// </summary>
+    [Persisted]
+    [LengthField(255)]
+    public string Nazev
+    {
+        get
+        {
+            return bve;
+        }
+        set
+        {
+            bve = value;
+        }
+    }//Nazev
+
+    /// <summary>
+    /// Ulice
+    /// </summary>
+    [Persisted]
+    [LengthField(100)]
+    public string Ulice
+    {
+        get
+        {
+            return bvf;
+        }
+        set
+        {
+            bvf = value;
+        }
+    }//Ulice
+
+    /// <summary>
+    /// PSC
+    /// </summary>
+    [Persisted]
+    [LengthField(10)]
+    public string PSC
+    {
+        get
+        {
+            return bvg;
+        }
+        set
+        {
+            bvg = value;
+        }
+    }//PSC
+
+    /// <summary>
+    /// Město
+    /// </summary>
+    [Persisted]
+    [LengthField(100)]
+    public string Misto
+    {
+        get
+        {
+            return bvh;
+        }
+        set
+        {
+            bvh = value;
+        }
+    }//Misto
+
+    /// <summary>
+    /// Země
+    /// </summary>
+    [Persisted]
+    [LengthField(50)]
+    public string Stat
+    {
+        get
+        {
+            return bvi;
+        }
+        set
+        {
+            bvi = value;
+        }
+    }//Stat
+
+    /// <summary>
+    /// IČO
+    /// </summary>
+    [Persisted]
+    [LengthField(10)]
+    public string ICO
+    {
+        get
+        {
+            return bvj;
+        }
+        set
+        {
+            bvj = value;
+        }
+    }//ICO
+
+    /// <summary>
+    /// DIČ
+    /// </summary>
+    [Persisted]
+    [LengthField(20)]
+    public string DIC
+    {
+        get
+        {
+            return bvk;
+        }
+        set
+        {
+            bvk = value;
+        }
+    }//DIC
+
+    /// <summary>
+    /// Telefon
+    /// </summary>
+    [Persisted]
+    [LengthField(30)]
+    public string Telefon
+    {
+        get
+        {
+            return bvl;
+        }
+        set
+        {
+            bvl = value;
+        }
+    }//Telefon
+
+    /// <summary>
+    /// Mobil
+    /// </summary>
+    [Persisted]
+    [LengthField(30)]
+    public string Mobil
+    {
+        get
+        {
+            return bvm;
+        }
+        set
+        {
+            bvm = value;
+        }
+    }//Mobil
+
+    /// <summary>
+    /// Fax
+    /// </summary>
+    [Persisted]
+    [LengthField(30)]
+    public string Fax
+    {
+        get
+        {
+            return bvn;
+        }
+        set
+        {
+            bvn = value;
+        }
+    }//Fax
+
+    /// <summary>
+    /// Email
+    /// </summary>
+    [Persisted]
+    [LengthField(50)]
+    public string Email
+    {
+        get
+        {
+            return bvo;
+        }
+        set
+        {
+            bvo = value;
+        }
+    }//Email
+
+    /// <summary>
+    /// WWW
+    /// </summary>
+    [Persisted]
+    [LengthField(50)]
+    public string WWW
+    {
+        get
+        {
+            return bvp;
+        }
+        set
+        {
+            bvp = value;
+        }
+    }//WWW
+
+    /// <summary>
+    /// Spisová značka
+    /// </summary>
+    [Persisted]
+    [LengthField(0)]
+    public string SpisovaZnacka
+    {
+        get
+        {
+            return bvq;
+        }
+        set
+        {
+            bvq = value;
+        }
+    }//SpisovaZnacka
+
+    /// <summary>
+    /// Logo zarovnat doprava
+    /// </summary>
+    [Persisted]
+    public bool ZarovnatLogo
+    {
+        get
+        {
+            return bvr;
+        }
+        set
+        {
+            bvr = value;
+        }
+    }//ZarovnatLogo
+
+    /// <summary>
+    /// Poznámka
+    /// </summary>
+    [Persisted]
+    [LengthField(0)]
+    public string Poznamka
+    {
+        get
+        {
+            return bvs;
+        }
+        set
+        {
+            bvs = value;
+        }
+    }//Poznamka
+
+    /// <summary>
+    /// When true, LoadLogo fetches LogoData and SaveLogo inserts a new logo row; when false no logo
+    /// row is written.
+    /// </summary>
+    [Persisted]
+    public bool Logo
+    {
+        get
+        {
+            return bvt;
+        }
+        set
+        {
+            bvt = value;
+        }
+    }//Logo
+
+    [Persisted]
+    public Guid AgendaID
+    {
+        get
+        {
+            return bvu;
+        }
+        set
+        {
+            bvu = value;
+        }
+    }//AgendaID
+
+    [Persisted]
+    public bool NovaAgenda
+    {
+        get
+        {
+            return bvv;
+        }
+        set
+        {
+            bvv = value;
+        }
+    }//NovaAgenda
+
+    [Persisted]
+    public bool DEMOAgenda
+    {
+        get
+        {
+            return bvw;
+        }
+        set
+        {
+            bvw = value;
+        }
+    }//DEMOAgenda
+
+    /// <summary>
+    /// Plátce DPH
+    /// </summary>
+    [Persisted]
+    public bool PlatceDPH
+    {
+        get
+        {
+            return bvx;
+        }
+        set
+        {
+            bvx = value;
+        }
+    }//PlatceDPH
+
+    /// <summary>
+    /// Zobrazovaný název agendy
+    /// </summary>
+    [Persisted]
+    [LengthField(255)]
+    public string ZobrazovanyNazev
+    {
+        get
+        {
+            return bvy;
+        }
+        set
+        {
+            bvy = value;
+        }
+    }
+
+    /// <summary>
+    /// Logo
+    /// </summary>
+    public byte[] LogoData
+    {
+        get
+        {
+            return bvz;
+        }
+        set
+        {
+            bvz = value;
+        }
+    }//LogoData
+
+    #endregion
+
+    #region Public
+
+    public override bool Validate()
+    {
+        bool result = false;
+
+        if (!base.Validate())
+        {
+            return result;
+        }
+
+        result = __nbf0c4cccedbce3dfceb51572();
+
+        return result;
+    }
+
+    public override bool Validate(Guid id)
+    {
+        bool result = false;
+
+        if (!base.Validate(id))
+        {
+            return result;
+        }
+
+        if (!__nbf0c4cccedbce3dfceb51572(id))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return result;
+        }
+
+        // The VAT flag is captured before the edit dialog so a change can be detected afterwards.
+        bool platceDPHOrigin = PlatceDPH;
+
+        result = __nbf0c4cccedbce3dfceb51572();
+
+        if (result)
+        {
+            //Pokud se změnilo
+            if (platceDPHOrigin != PlatceDPH)
+            {
+                // The info message is shown only when the count query returns a non-null value
+                // after the flag changed.
+                if (SettingsContainer.DatabaseSettings.mic(@"COUNT_ES_CO_UCET_PSANIxACTIVE_RECORD", lxj(), transaction) != null)
+                {
+                    BaseApplication.ShowInfoMessage(@"V Rozúčtovacích položkách portálu došlo ke změně typu agendy - plátce DPH");
+                }
+
+            }//if (platceDPHOrigin != PlatceDPH)
+        }
+
+        return result;
+    }
+
+    /// <summary>
+    /// Loads the source record by id, then marks this instance new and reinitialises it before
+    /// editing, so the result saves as a new record.
+    /// </summary>
+    public override bool Save(Guid id)
+    {
+        bool result = false;
+
+        if (!base.Save(id))
+        {
+            return result;
+        }
+
+        if (!__nbf0c4cccedbce3dfceb51572(id))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return result;
+        }
+
+        //Inicializace
+        IsNew = true;
+        Initialize(true);
+
+        result = __nbf0c4cccedbce3dfceb51572();
+
+        return result;
+    }
+
+    public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+    {
+        bool result = false;
+
+        if (!base.__nbf0c4cccedbce3dfceb51572(id))
+        {
+            return result;
+        }
+
+        // The logo is loaded only after the record itself loads, because LoadLogo depends on Id
+        // and the Logo flag.
+        if (!djy(id, this))
+        {
+            return result;
+        }
+
+        if (!LoadLogo())
+        {
+            return result;
+        }
+
+        result = true;
+
+        return result;
+    }
+
+    /// <summary>
+    /// The stored procedure runs outside any transaction and its scalar result is cast straight to
+    /// Guid; a null or non-Guid value throws.
+    /// </summary>
+    public Guid NextAgendaId()
+    {
+        object value = SettingsContainer.DatabaseSettings.mic(@"PRC_MOJE_AGENDA_VYTVORITxCOMMAND", BaseApplication.SQLServer.AgendaConnection, (SqlTransaction)null);
+
+        return (Guid)value;
+    }
+
+    /// <summary>
+    /// Updates the current agenda and global settings first, then saves the record and logo in one
+    /// transaction. Those earlier updates run before the transaction opens and are not rolled back
+    /// by it.
+    /// </summary>
+    public override bool Save()
+    {
+        bool result = false;
+
+        //Aktualizace systémové evidence pokud existuje aktuální agenda
+        if (BaseApplication.CurrentAgenda != null)
+        {
+            // The visible name falls back to Nazev when ZobrazovanyNazev is null or empty.
+            BaseApplication.CurrentAgenda.Name = string.IsNullOrEmpty(ZobrazovanyNazev) ? Nazev : ZobrazovanyNazev;
+
+            if (!BaseApplication.CurrentAgenda.__n0df796458dab43628d156517())
+            {
+                ErrorMessage = string.Format(@"Chyba při aktualizaci aktivní agendy. {0}", BaseApplication.CurrentAgenda.ErrorMessage);
+                return result;
+            }
+        }
+
+        //Uložení do globálního nastavení - pokud je otevřeno
+        if (BaseApplication.CurrentGlobalniNastaveni != null)
+        {
+            //Kontrola
+            if (!BaseApplication.CurrentGlobalniNastaveni.__nbf0c4cccedbce3dfceb51572(BaseApplication.CurrentGlobalniNastaveni.hoa()))
+            {
+                ErrorMessage = string.Format(@"Při ukládání globálního nastavení kanceláře došlo k chybě. {0}", BaseApplication.CurrentGlobalniNastaveni.ErrorMessage);
+                return result;
+            }
+
+            if (!BaseApplication.CurrentGlobalniNastaveni.__n0df796458dab43628d156517())
+            {
+                ErrorMessage = string.Format(@"Nelze uložit informace o agendě do globálního nastavení. {0}", BaseApplication.CurrentGlobalniNastaveni.ErrorMessage);
+                return result;
+            }
+        }
+
+        // Only a transaction opened here is committed or rolled back here; a caller's transaction
+        // is left for the caller to finish.
+        bool transactionIsNull = transaction == null;
+        SqlTransaction _transactionInternal = lxi();
+
+        if (!base.Save())
+        {
+            return result;
+        }
+
+        __n5c78440e490f54d09cad0dbb(_transactionInternal);
+
+        // Each failure after the transaction starts rolls back only when this method owns the
+        // transaction.
+        if (!lxg(this))
+        {
+            if (transactionIsNull)
+            {
+                djz(true);
+            }
+
+            return result;
+        }
+
+        if (!SaveLogo(_transactionInternal))
+        {
+            if (transactionIsNull)
+            {
+                djz(true);
+            }
+
+            return result;
+        }
+
+        //Zda OK
+        if (transactionIsNull)
+        {
+            if (transactionIsNull)
+            {
+                lxq(true);
+            }
+        }
+
+        result = true;
+
+        return result;
+    }//Save
+
+    public override bool Remove(Guid id, bool flag)
+    {
+        bool result = false;
+
+        if (!base.Remove(id, flag))
+        {
+            return result;
+        }
+
+        if (!__nbf0c4cccedbce3dfceb51572(id))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return result;
+        }
+
+        result = djz(id, this);
+
+        return result;
+    }
+
+    /// <summary>
+    /// Opens the edit dialog and returns true only when it closes with OK. lxh runs afterwards
+    /// whether or not it was confirmed.
+    /// </summary>
+    public override bool __nbf0c4cccedbce3dfceb51572()
+    {
+        bool result = false;
+
+        if (!base.__nbf0c4cccedbce3dfceb51572())
+        {
+            return result;
+        }
+
+        using (CompanyEditForm2 form = new CompanyEditForm2())
+        {
+            form.BaseObject = this;
+
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                result = true;
+            }
+        }
+
+        lxh();
+
+        return result;
+    }
+
+    /// <summary>
+    /// Deletes any existing logo row for the agenda, then inserts the current one with Type 0, so
+    /// at most one row is written per save. Both commands use the caller's transaction, so a
+    /// failure can be rolled back together with the record.
+    /// </summary>
+    private bool SaveLogo(SqlTransaction iInternalTr)
+    {
+        SqlCommand commandAgendaDelete;
+        SqlCommand commandLogoInsert;
+        bool result = false;
+
+        SqlConnection myConnection = lxj();
+
+        commandAgendaDelete = myConnection.CreateCommand();
+        commandAgendaDelete.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
+        commandAgendaDelete.Transaction = iInternalTr;
+        commandAgendaDelete.CommandText = @"PRC_AGENDA_DelIns_LOGO_UPD";
+        commandAgendaDelete.Parameters.Clear();
+        commandAgendaDelete.Parameters.AddWithValue(@"@AgendaID", Id);
+        try
+        {
+            commandAgendaDelete.ExecuteNonQuery();
+        }
+        catch (Exception exception)
+        {
+            // The exception is turned into ErrorMessage and false, leaving rollback to the caller.
+            ErrorMessage = string.Format(@"Při odstraňování logo došlo k chybě. {0}", exception.Message);
+            return result;
+        }
+
+        if (Logo)
+        {
+            commandLogoInsert = myConnection.CreateCommand();
+            commandLogoInsert.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
+            commandLogoInsert.Transaction = iInternalTr;
+            commandLogoInsert.CommandText = @"INSERT INTO [CNF_AGENDA_LOGO] ([AgendaLogoID], [Type], [AgendaID], [Data]) VALUES (@AgendaLogoID, @Type, @AgendaID, @Data)";
+            commandLogoInsert.Parameters.Clear();
+            commandLogoInsert.Parameters.AddWithValue(@"@AgendaLogoID", Guid.NewGuid());
+            commandLogoInsert.Parameters.AddWithValue(@"@Type", 0);
+            commandLogoInsert.Parameters.AddWithValue(@"@AgendaID", Id);
+            commandLogoInsert.Parameters.AddWithValue(@"@Data", LogoData);
+            try
+            {
+                commandLogoInsert.ExecuteNonQuery();
+            }
+            catch (Exception exception)
+            {
+                ErrorMessage = string.Format(@"Při ukládání loga došlo k chybě. {0}", exception.Message);
+                return result;
+            }
+        }
+
+        result = true;
+
+        return result;
+    }//SaveLogo
+
+    /// <summary>
+    /// Always returns true; when Logo is false LogoData is left as it was. A missing row makes the
+    /// cast yield null rather than fail.
+    /// </summary>
+    public bool LoadLogo()
+    {
+        if (Logo)
+        {
+            // The id is put into the SQL text as a quoted GUID string, not passed as a parameter.
+            string sql = @"SELECT [Data] FROM [CNF_AGENDA_LOGO] WHERE [AgendaID] = '{0}'";
+            Guid idData = Id;
+
+            object value = SettingsContainer.DatabaseSettings.mic(string.Format(sql, idData.ToString()), lxj(), transaction);
+
+            LogoData = (byte[])value;
+        }
+
+        return true;
+    }//LoadLogo
+
+    protected override void ReleaseResources(bool clear)
+    {
+        if (clear && LogoData != null)
+        {
+            LogoData = null;
+        }
+
+        base.ReleaseResources(clear);
+    }
+
+    protected override bool Initialize(bool result)
+    {
+        base.Initialize(result);
+
+        return true;
+    }
+
+    protected override bool ValidateName()
+    {
+        bool result = false;
+
+        if (!base.ValidateName())
+        {
+            return result;
+        }
+
+        // A null or empty Nazev fails validation with this message.
+        if (string.IsNullOrEmpty(Nazev))
+        {
+            ErrorMessage = @"Je požadováno vyplnění názvu.";
+            return result;
+        }
+
+        //Už nebude nová
+        NovaAgenda = false;
+
+        result = true;
+
+        return result;
+    }
+
+    #endregion
+
+    #region Private
+
+    private string bve;
+    private string bvf;
+    private string bvg;
+    private string bvh;
+    private string bvi;
+    private string bvj;
+    private string bvk;
+    private string bvl;
+    private string bvm;
+    private string bvn;
+    private string bvo;
+    private string bvp;
+    private string bvq;
+    private bool bvr;
+    private string bvs;
+    private bool bvt;
+    private Guid bvu;
+    private bool bvv;
+    private bool bvw;
+    private bool bvx;
+    private string bvy;
+    private byte[] bvz;
+
+    #endregion
+}//Agenda

@@ -1,0 +1,331 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Data;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+
+/// <summary>
+/// Zpracovani objektu pojmenovaných nastavení
+/// </summary>
+internal sealed class AgendaConfig : BusinessObject
+{
+    /// <summary>
+    /// Příznak přetížení metody LoadData
+    /// </summary>
+    private Boolean _UseLoad = false;
+    /// <summary>
+    /// Jméno konfigurace importní definice
+    /// </summary>
+    private String _ConfigName = null;
+    /// <summary>
+    /// Jméno objektu do konfigurace
+    /// </summary>
+    private String _ObjectNameForConfig = null;
+    /// <summary>
+    /// Seznam možných nastavení
+    /// </summary>
+    private DataTable _ConfigNameList = null;
+
+    /// <summary>
+    /// Příznak přetížení metody LoadData
+    /// </summary>
+    public Boolean UseLoad
+    {
+        get
+        {
+           return((Boolean)this._UseLoad);
+        }
+        set
+        {
+           this._UseLoad = value;
+        }
+    }
+    /// <summary>
+    /// Jméno konfigurace importní definice
+    /// </summary>
+    public String ConfigName
+    {
+        get
+        {
+           return((String)this._ConfigName);
+        }
+        set
+        {
+           this._ConfigName = value;
+        }
+    }
+    /// <summary>
+    /// Jméno objektu do konfigurace
+    /// </summary>
+    public String ObjectNameForConfig
+    {
+        get
+        {
+           return((String)this._ObjectNameForConfig);
+        }
+        set
+        {
+           this._ObjectNameForConfig = value;
+        }
+    }
+    /// <summary>
+    /// Seznam možných nastavení
+    /// </summary>
+    public DataTable ConfigNameList
+    {
+        get
+        {
+           return((DataTable)this._ConfigNameList);
+        }
+        set
+        {
+           this._ConfigNameList = (DataTable)value;
+        }
+    }
+
+    /// <summary>
+    /// Konstruktor
+    /// </summary>
+    public AgendaConfig(MainApplication prBaseApplication, Boolean prUseLoad, String prObjectNameForConfig)
+    {
+        this.BaseApplication = prBaseApplication;
+        // With HasAccessRights false, this object is exempt from per-user rights, and it is stored
+        // in the agenda database.
+        this.ObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
+        this.ObjectName = "100002.BrowserExportDefinic";
+        this.ModuleCaption = "100002.BrowserExportDefinic";
+        this.HasAccessRights = false;
+
+        this.UseLoad = prUseLoad;
+        this.ObjectNameForConfig = prObjectNameForConfig;
+
+        // The state is applied without the application connection; CreateConfig reapplies it with
+        // the connection.
+        ApplyState(false);
+    }
+
+    #region Nastaveny rozhrani
+
+    public override Boolean EditConfig()
+    {
+        Boolean lcResult = false;
+
+        if (base.EditConfig() == false)
+        {
+            return lcResult;
+        }
+
+        lcResult = LoadData();
+        return lcResult;
+    }
+
+    public override Boolean EditConfig(Guid prDataRowID)
+    {
+        Boolean lcResult = false;
+
+        if (base.EditConfig(prDataRowID) == false)
+        {
+            return lcResult;
+        }
+
+        // The stored row is loaded first, and then the name dialog is shown on top of it. A load
+        // failure is reported and the dialog never opens.
+        if (LoadData(prDataRowID) == false)
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return lcResult;
+        }
+
+        lcResult = LoadData();
+        return lcResult;
+    }
+
+    public override Boolean CreateConfig(Guid prGuid)
+    {
+        Boolean lcResult = false;
+
+        if (base.CreateConfig(prGuid) == false)
+        {
+            return lcResult;
+        }
+
+        if (LoadData(prGuid) == false)
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return lcResult;
+        }
+
+        // The object is flagged as new after the source row is read, so saving creates a record
+        // instead of overwriting the one it was copied from.
+        this.IsNew = true;
+        ApplyState(true);
+
+        lcResult = LoadData();
+        return lcResult;
+    }
+
+    /// <summary>
+    /// Otevření formuláře
+    /// </summary>
+    /// <returns>True/False</returns>
+    public override Boolean LoadData()
+    {
+        Boolean lcResult = false;
+
+        if (base.LoadData() == false)
+        {
+            return lcResult;
+        }
+
+        using (ConfigNameForm tmpForm = new ConfigNameForm())
+        {
+            tmpForm.BaseObject = this;
+            if (tmpForm.ShowDialog() == DialogResult.OK)
+            {
+                lcResult = true;
+            }
+        }
+
+        // The data is refreshed even when the dialog was cancelled.
+        this.RefreshData();
+        return lcResult;
+    }
+
+    public override Boolean EditConfig(Guid prID, Boolean prShowForm)
+    {
+        Boolean lcResult = false;
+
+        if (base.EditConfig(prID, prShowForm) == false)
+        {
+            return lcResult;
+        }
+
+        if (!this.LoadData(prID))
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return lcResult;
+        }
+
+        // With the record loaded, it is written back straight away without showing the name form.
+        lcResult = this.WriteObjectData(prID, this);
+        return lcResult;
+    }
+
+    public Boolean SaveInner()
+    {
+        this.IsInnerObject = true;
+        // The current state is captured into InnerObjectDataRow before the dialog opens, and the
+        // dialog then works with it as an inner object.
+        this.InnerObjectDataRow = this.ReadObjectData(new object[] { this });
+        return LoadData();
+    }
+
+    /// <summary>
+    /// Seznam možných nastavení
+    /// </summary>
+    /// <returns>True/False</returns>
+    public Boolean LoadConfigNames()
+    {
+        // The table name comes from ObjectNameForConfig and is formatted straight into the SQL.
+        // Only rows with Deleted = 0 are listed, sorted by Name.
+        this.ConfigNameList = SettingsContainer.DatabaseSettings.SelectToDataTable(String.Format("Select ApplicationDataDefExportID,Name From {0} Where Deleted = 0 Order by Name", this.ObjectNameForConfig), this.GetConnection(), (SqlTransaction)null, new object[]{});
+        return true;
+    }
+
+    /// <summary>
+    /// Uložení jména nastavení
+    /// </summary>
+    /// <returns>True/False</returns>
+    public Boolean SaveConfigName(String prConfigName)
+    {
+        using (SqlCommand lcCmd = this.BaseApplication.SQLServer.AgendaConnection.CreateCommand())
+        {
+            lcCmd.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
+            // The row is matched by its current Name, and ObjectNameForConfig is passed as that
+            // old name. Every undeleted row with that name is renamed, and if no row matches,
+            // nothing changes.
+            lcCmd.CommandText = "Update Configs set Name = @Name where Deleted = 0 and Name = @NameT";
+
+            lcCmd.Parameters.Clear();
+            lcCmd.Parameters.AddWithValue("@NameT", this.ObjectNameForConfig);
+            lcCmd.Parameters.AddWithValue("@Name", prConfigName);
+            lcCmd.ExecuteNonQuery();
+        }
+
+        // Returns true whether or not any row was updated.
+        return true;
+    }
+
+    protected override Boolean ApplyState(Boolean prUseAppForConnection)
+    {
+        base.ApplyState(prUseAppForConnection);
+
+        Boolean lcResult = true;
+        return lcResult;
+    }
+
+    protected override Boolean InitializeState()
+    {
+        Boolean lcResult = false;
+
+        if (base.InitializeState() == false)
+        {
+            return lcResult;
+        }
+
+        lcResult = true;
+        return lcResult;
+    }
+
+    public override Boolean ValidateConfig()
+    {
+        Boolean lcResult = false;
+
+        if (base.ValidateConfig() == false)
+        {
+            return lcResult;
+        }
+
+        // Validation fails if the write fails, so a true result means the record was stored.
+        if (this.WriteObject(this) == false)
+        {
+            return lcResult;
+        }
+
+        lcResult = true;
+        return lcResult;
+    }
+
+    public override Boolean LoadData(Guid prID)
+    {
+        Boolean lcResult = false;
+
+        if (base.LoadData(prID) == false)
+        {
+            return lcResult;
+        }
+
+        if (this.ReadObjectData(prID, this) == false)
+        {
+            return lcResult;
+        }
+
+        lcResult = true;
+        return lcResult;
+    }
+
+    protected override void ReleaseResources(Boolean Disposing)
+    {
+        // Disposing is checked before the table is touched, so a finalizer path leaves the
+        // DataTable alone.
+        if (Disposing && (_ConfigNameList != null))
+        {
+            _ConfigNameList.Clear();
+            _ConfigNameList.Dispose();
+        }
+        base.ReleaseResources(Disposing);
+    }
+
+    #endregion
+}

@@ -1,0 +1,209 @@
+using System;
+using System.Windows.Forms;
+using valdatra;
+
+/// <summary>
+/// Holds the agenda import options and shows them in ImportDialog; it has no access rights of its
+/// own.
+/// </summary>
+internal sealed class AgendaImportObject2 : BusinessObject
+{
+  private bool importBezVazby = false;
+  private bool importovatPolozky = false;
+  private bool importovatTextPred = false;
+  private bool importovatTextZa = false;
+
+  public AgendaImportObject2(MainApplication Application)
+  {
+    BaseApplication = Application;
+    ObjectLocation = DBObjectLocationEnum.Agenda;
+    ObjectName = StringResources.GetString(-1776057692);
+    ModuleCaption = StringResources.GetString(-1776057722);
+    HasAccessRights = false;
+
+    SetEditable(false);
+  }
+
+  public bool ImportBezVazby
+  {
+    get { return importBezVazby; }
+    set { importBezVazby = value; }
+  }
+
+  public bool ImportovatPolozky
+  {
+    get { return importovatPolozky; }
+    set { importovatPolozky = value; }
+  }
+
+  public bool ImportovatTextPred
+  {
+    get { return importovatTextPred; }
+    set { importovatTextPred = value; }
+  }
+
+  public bool ImportovatTextZa
+  {
+    get { return importovatTextZa; }
+    set { importovatTextZa = value; }
+  }
+
+
+  public override bool CreateNew()
+  {
+    if (!base.CreateNew())
+      return false;
+
+    bool result = ShowEditDialog();
+
+    return result;
+  }
+
+
+  public override bool CreateFromId(Guid guid)
+  {
+    if (!base.CreateFromId(guid))
+      return false;
+
+    // Full access also needs a write lock, so a record locked by someone else shows ErrorMessage
+    // and no dialog.
+    if (!IsFullAccess(guid))
+    {
+      BaseApplication.ShowErrorMessage(ErrorMessage);
+      return false;
+    }
+
+    bool result = ShowEditDialog();
+
+    return result;
+  }
+
+
+  public override bool IsFullAccess(Guid id)
+  {
+    bool result = false;
+
+    if (!base.IsFullAccess(id))
+      return result;
+
+    if (!CanWriteLock(id, this))
+      return result;
+
+    result = true;
+    return result;
+  }
+
+
+  public override bool CopyFromId(Guid guid)
+  {
+    bool result = false;
+
+    if (!base.CopyFromId(guid))
+      return result;
+
+    if (!IsFullAccess(guid))
+    {
+      BaseApplication.ShowErrorMessage(ErrorMessage);
+      return result;
+    }
+
+    // The copy is marked new and made editable before the dialog, so saving it creates a new
+    // record instead of overwriting the source.
+    IsNew = true;
+    SetEditable(true);
+    result = ShowEditDialog();
+
+    return result;
+  }
+
+
+  public override bool Save()
+  {
+    bool result = false;
+
+    if (!base.Save())
+      return result;
+
+    if (!SaveObject(this))
+      return result;
+
+    result = true;
+    return result;
+  }
+
+
+  public override bool CreateFromIdWithMode(Guid guid, bool mode)
+  {
+    bool result = false;
+
+    if (!base.CreateFromIdWithMode(guid, mode))
+      return result;
+
+    if (!IsFullAccess(guid))
+    {
+      BaseApplication.ShowErrorMessage(ErrorMessage);
+      return result;
+    }
+
+    result = ProcessObject(guid, this);
+    return result;
+  }
+
+
+  public override bool ShowEditDialog()
+  {
+    bool result = false;
+
+    if (!base.ShowEditDialog())
+      return result;
+
+    using (ImportDialog frm = new ImportDialog())
+    {
+      frm.BaseObject = this;
+      if (frm.ShowDialog() == DialogResult.OK)
+        result = true;
+    }
+
+    // Runs whether the dialog was confirmed or cancelled.
+    RefreshAfterChange();
+    return result;
+  }
+
+
+  /// <summary>
+  /// Uses the object as an inner object backed by a one-row table built from itself, then shows the
+  /// dialog.
+  /// </summary>
+  public bool ImportFromCurrent()
+  {
+    IsInnerObject = true;
+    InnerObjectDataRow = CreateObjectDataRow(new AgendaImportObject2[] { this });
+    bool result = ShowEditDialog();
+    return result;
+  }
+
+  protected override bool SetEditable(bool isNew)
+  {
+    base.SetEditable(isNew);
+
+    return true;
+  }
+
+
+  protected override bool IsValid()
+  {
+    bool result = false;
+
+    if (!base.IsValid())
+      return result;
+
+    result = true;
+    return result;
+  }
+
+
+  protected override void ApplyStateChange(bool value)
+  {
+    base.ApplyStateChange(value);
+  }
+}

@@ -1,0 +1,310 @@
+using System;
+
+using valdatra;
+
+/// <summary>
+/// API functions for MemoText
+/// </summary>
+internal sealed class AgendaNoteEditor : BusinessObject
+{
+  /// <summary>
+  /// Persisted fields behind the properties below; only members marked Persisted are stored,
+  /// ShowNoRTFInfo is not.
+  /// </summary>
+  private Guid _Group_ID;
+  private Guid _Sheet_ID;
+  private string _Nazev;
+  private string _MemoText;
+  private bool _ShowNoRTFInfo;
+
+  public AgendaNoteEditor(MainApplication BaseApplication)
+    : base()
+  {
+    this.BaseApplication = BaseApplication;
+
+    this.ObjectLocation = DBObjectLocationEnum.Agenda;
+    this.ObjectName = "MemoText";
+    this.ModuleCaption = "Poznámka agendy";
+    this.HasAccessRights = true;
+
+    // Starts in the non-new state; CopyRecord switches to the new state only after the source
+    // record has been locked.
+    this.SetNewState(false);
+  }
+
+  #region === Persistent propeties ===
+
+  [Persisted]
+  public Guid Group_ID
+  {
+    get
+    {
+      return _Group_ID;
+    }
+    set
+    {
+      _Group_ID = value;
+    }
+  }
+
+  [Persisted]
+  public Guid Sheet_ID
+  {
+    get
+    {
+      return _Sheet_ID;
+    }
+    set
+    {
+      _Sheet_ID = value;
+    }
+  }
+
+  [Persisted]
+  [LengthField(100)]
+  public string Nazev
+  {
+    get
+    {
+      return _Nazev;
+    }
+    set
+    {
+      _Nazev = value;
+    }
+  }
+
+  /// <summary>
+  /// Length zero is given to the memo text, unlike the 100 given to Nazev, since it holds the whole
+  /// note.
+  /// </summary>
+  [LengthField(0)]
+  [Persisted]
+  public string MemoText
+  {
+    get
+    {
+      return _MemoText;
+    }
+    set
+    {
+      _MemoText = value;
+    }
+  }
+
+  /// <summary>
+  /// Promena pro zobrazeni upozorneni, ze poznámka agendy neni RTF typu
+  /// </summary>
+  public bool ShowNoRTFInfo
+  {
+    get
+    {
+      return _ShowNoRTFInfo;
+    }
+    set
+    {
+      _ShowNoRTFInfo = value;
+    }
+  }
+
+  #endregion
+
+  #region === Virtual BTN operations ===
+
+  public override bool CanView()
+  {
+    bool ret = false;
+
+    if (!base.CanView())
+    {
+      return ret;
+    }
+
+    ret = ShowInDialog();
+
+    return ret;
+  }
+
+  public override bool CanViewRecord(Guid ID)
+  {
+    bool ret = false;
+
+    if (!base.CanViewRecord(ID))
+    {
+      return ret;
+    }
+
+    // The record must be locked before the dialog opens; on failure the lock error is shown and no
+    // dialog appears.
+    if (!RecordLock(ID))
+    {
+      BaseApplication.ShowErrorMessage(this.ErrorMessage);
+      return ret;
+    }
+
+    ret = ShowInDialog();
+
+    return ret;
+  }
+
+  public override bool CopyRecord(Guid ID)
+  {
+    bool ret = false;
+
+    if (!base.CopyRecord(ID))
+    {
+      return ret;
+    }
+
+    if (!RecordLock(ID))
+    {
+      BaseApplication.ShowErrorMessage(this.ErrorMessage);
+      return ret;
+    }
+
+    // IsNew is set before SetNewState so the dialog saves the loaded values as a new record
+    // instead of overwriting the locked source.
+    this.IsNew = true;
+    this.SetNewState(true);
+    ret = ShowInDialog();
+
+    return ret;
+  }
+
+  public override bool RecordLock(Guid ID)
+  {
+    bool ret = false;
+
+    if (!base.RecordLock(ID))
+    {
+      return ret;
+    }
+
+    if (!RecordLockBase(ID, this))
+    {
+      return ret;
+    }
+
+    ret = true;
+    return ret;
+  }
+
+  public override bool CanAdd()
+  {
+    bool ret = false;
+
+    if (!base.CanAdd())
+    {
+      return ret;
+    }
+
+    // Adding starts by releasing every lock this object holds; if that fails, adding is refused.
+    if (!RecordUnLockAll(this))
+    {
+      return ret;
+    }
+
+    ret = true;
+    return ret;
+  }
+
+  public override bool CanViewRecordLocked(Guid ID, bool takeOver)
+  {
+    bool ret = false;
+
+    if (!base.CanViewRecordLocked(ID, takeOver))
+    {
+      return ret;
+    }
+
+    if (!RecordLock(ID))
+    {
+      BaseApplication.ShowErrorMessage(this.ErrorMessage);
+      return ret;
+    }
+
+    // The record is locked and then released at once, so the result reports only whether the
+    // unlock succeeded.
+    ret = RecordUnLockBase(ID, this);
+    return ret;
+  }
+
+  #endregion
+
+  #region === Public functions ===
+
+  public override bool ShowInDialog()
+  {
+    bool ret = false;
+
+    if (!base.ShowInDialog())
+    {
+      return ret;
+    }
+
+    using (PageDetailForm fmMT = new PageDetailForm())
+    {
+      fmMT.BaseObject = this;
+      if (fmMT.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+      {
+        ret = true;
+      }
+    }
+
+    // Pending changes are cleared whatever the dialog result, so a cancelled edit leaves nothing
+    // to save later.
+    PersistentClearChanges();
+
+    return ret;
+  }
+
+  #endregion
+
+  #region === Private and protected functions ===
+
+  /// <summary>
+  /// Funkce vrati text poznamky MemoText bez RTF formatovani.
+  /// </summary>
+  public string GetPlainMemoText()
+  {
+    return SettingsContainer.DatabaseSettings.GetPlainText(this.MemoText);
+  }
+
+  protected override bool SetNewState(bool takeOver)
+  {
+    bool ret = false;
+
+    base.SetNewState(takeOver);
+
+    ret = true;
+    return ret;
+  }
+
+  protected override bool ValidateTitle()
+  {
+    bool ret = false;
+
+    if (!base.ValidateTitle())
+    {
+      return ret;
+    }
+
+    // Povinne polozky
+    if (string.IsNullOrEmpty(this.Nazev))
+    {
+      // Nazev is required; null and empty both fail and this text goes into ErrorMessage for the
+      // caller to show.
+      this.ErrorMessage = "Název poznámky.";
+      return ret;
+    }
+    ret = true;
+    return ret;
+  }
+
+  protected override void ApplyState(bool takeOver)
+  {
+    base.ApplyState(takeOver);
+  }
+
+  #endregion
+}

@@ -1,0 +1,199 @@
+using System;
+using System.Windows.Forms;
+
+
+/// <summary>
+/// Agenda-level settings object holding which sales documents are in use; it has no access rights
+/// and starts read-only.
+/// </summary>
+internal sealed class AgendaObject : BusinessObject
+{
+
+  // fields
+
+  private bool usePoptavky;
+  private bool useNabidky;
+  private bool useObjednavky;
+
+
+  // constructors
+
+  public AgendaObject(MainApplication application)
+  {
+    // BaseApplication must be set first, because loading and saving go through its UserSettings.
+    BaseApplication = application;
+
+    //  Filling the relevant variables.
+    ObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
+    ObjectName = StringResources.hic(-1775883383);
+    ModuleCaption = StringResources.hic(-1775883692);
+    HasAccessRights = false;
+    SetEditable(false);
+  }
+
+
+  // properties
+
+  public string ObjectNameForUserSettings
+  {
+    get { return ObjectName; }
+  }
+
+  public bool UsePoptavky
+  {
+    get { return usePoptavky; }
+    set { usePoptavky = value; }
+  }
+
+  public bool UseNabidky
+  {
+    get { return useNabidky; }
+    set { useNabidky = value; }
+  }
+
+  public bool UseObjednavky
+  {
+    get { return useObjednavky; }
+    set { useObjednavky = value; }
+  }
+
+
+  // methods
+
+  public override bool CanEdit()
+  {
+    if (!base.CanEdit()) return false;
+
+    // Answering.
+    return __nbf0c4cccedbce3dfceb51572();
+  }
+
+
+  public override bool CanEditById(Guid id)
+  {
+    if (!base.CanEditById(id)) return false;
+
+    // The record is loaded before the dialog opens; a load failure shows ErrorMessage and stops.
+    if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+
+    return __nbf0c4cccedbce3dfceb51572();
+  }
+
+  public override bool CreateNew(Guid id)
+  {
+    if (!base.CreateNew(id)) return false;
+
+    if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+
+    // Filling default settings when new object.
+    IsNew = true;
+    SetEditable(true);
+
+    return __nbf0c4cccedbce3dfceb51572();
+  }
+
+
+  public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+  {
+    if (!base.__nbf0c4cccedbce3dfceb51572(id)) return false;
+    if (!djy(id, this)) return false;
+
+    // Each flag defaults to true when no stored setting exists, so every document type is in use
+    // until turned off.
+    UsePoptavky = BaseApplication.UserSettings.jjo(ObjectNameForUserSettings, StringResources.hic(-1775802408), true, valdatra.DBObjectLocationEnum.Agenda);
+    UseNabidky = BaseApplication.UserSettings.jjo(ObjectNameForUserSettings, StringResources.hic(-1775802442), true, valdatra.DBObjectLocationEnum.Agenda);
+    UseObjednavky = BaseApplication.UserSettings.jjo(ObjectNameForUserSettings, StringResources.hic(-1775802457), true, valdatra.DBObjectLocationEnum.Agenda);
+    return true;
+  }
+
+  public override bool SaveSettings()
+  {
+    if (!base.SaveSettings()) return false;
+
+    // The three flags are written only after lxg succeeds; the keys match those read during
+    // loading.
+    if (!lxg(this)) return false;
+
+    BaseApplication.UserSettings.mer(ObjectNameForUserSettings, StringResources.hic(-1775802408), UsePoptavky, valdatra.DBObjectLocationEnum.Agenda);
+    BaseApplication.UserSettings.mer(ObjectNameForUserSettings, StringResources.hic(-1775802442), UseNabidky, valdatra.DBObjectLocationEnum.Agenda);
+    BaseApplication.UserSettings.mer(ObjectNameForUserSettings, StringResources.hic(-1775802457), UseObjednavky, valdatra.DBObjectLocationEnum.Agenda);
+
+    return true;
+  }
+
+  public override bool CanDeleteById(Guid id, bool undo)
+  {
+    if (!base.CanDeleteById(id, undo)) return false;
+
+    if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+
+    // Deletion is allowed only if the record loads and djz accepts it.
+    return djz(id, this);
+  }
+
+  public override bool __nbf0c4cccedbce3dfceb51572()
+  {
+    if (!base.__nbf0c4cccedbce3dfceb51572()) return false;
+
+    AgendaObject dpInternalObj = this;
+    DialogResult dpDialogResult;
+
+    // The editor is disposed before lxh runs, and only DialogResult.OK counts as success.
+    using (SalesSettingsEditor body = new SalesSettingsEditor())
+    {
+      body.BaseObject = dpInternalObj;
+      dpDialogResult = body.ShowDialog();
+    }
+
+    lxh();
+
+    return dpDialogResult == DialogResult.OK;
+  }
+
+  /// <summary>
+  /// Inner use binds the object to a one-item data row before loading, then opens the dialog.
+  /// </summary>
+  public bool EditAsInner()
+  {
+    IsInnerObject = true;
+    InnerObjectDataRow = djy(new AgendaObject[] { this });
+
+    if (!__nbf0c4cccedbce3dfceb51572(Id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+
+    return __nbf0c4cccedbce3dfceb51572();
+  }
+
+  /// <summary>
+  /// Like EditAsInner but loads without a dialog and without showing an error message.
+  /// </summary>
+  public bool LoadAsInner()
+  {
+    IsInnerObject = true;
+    InnerObjectDataRow = djy(new AgendaObject[] { this });
+
+    if (!__nbf0c4cccedbce3dfceb51572(Id)) return false;
+    return true;
+  }
+
+  protected override bool SetEditable(bool editable)
+  {
+    base.SetEditable(editable);
+
+    return true;
+  }
+
+
+  protected override bool ValidateState()
+  {
+    if (!base.ValidateState()) return false;
+
+    return true;
+  }
+
+
+  protected override void SetBusy(bool busy)
+  {
+    base.SetBusy(busy);
+  }
+
+}

@@ -1,0 +1,286 @@
+using System;
+using System.Data.SqlClient;
+using System.Xml;
+using valdatra;
+using DevExpress.XtraGrid.Columns;
+using System.Windows.Forms;
+
+/// <summary>
+/// One cell of an archive register sheet. ValidateFields enforces a non-empty name and a unique
+/// code before the record is saved.
+/// </summary>
+internal sealed class AgendaSheet : BusinessObject
+{
+    public AgendaSheet(MainApplication App)
+    {
+        BaseApplication = App;
+        ObjectLocation = DBObjectLocationEnum.Agenda;
+        ObjectName = "C_ArchivEvidenceList";
+        ModuleCaption = "Buňky seznamu archivních listů";
+        HasAccessRights = false;
+
+        // Initialises with disabledB false. CanCreate(Guid) later re-initialises with true once
+        // the record has been flagged new.
+        Initialize(false);
+
+    }
+
+    public static string DefaultGroupNazev { get { return "bex"; } }
+
+    private Guid fwe;
+    [Persisted]
+    public Guid Sheet_ID
+    {
+        get { return fwe; }
+        set { fwe = value; }
+    }
+
+    private string fwf;
+    [LengthField(100)]
+    [Persisted]
+    public string Nazev
+    {
+        get { return fwf; }
+        set { fwf = value; }
+    }
+
+    private string fwg;
+    [LengthField(10)]
+    [Persisted]
+    public string Kod
+    {
+        get { return fwg; }
+        set { fwg = value; }
+    }
+
+    private bool fwh;
+    [Persisted]
+    public bool DefaultGroup
+    {
+        get { return fwh; }
+        set { fwh = value; }
+    }
+
+    private string fwi;
+    public string SheetTableName
+    {
+        get { return fwi; }
+        set { fwi = value; }
+    }
+
+    #region single operations
+
+    public override bool CanEdit()
+    {
+        bool __result = false;
+        if (!base.CanEdit()) return __result;
+
+        __result = EditRecord();
+
+        return __result;
+    }
+
+    public override bool CanEdit(Guid ParentID)
+    {
+        bool __result = false;
+        if (!base.CanEdit(ParentID)) return __result;
+
+        // The record must be loaded before the dialog opens. If loading fails, the base error text
+        // is shown and no dialog appears.
+        if (!LoadRecord(ParentID))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return __result;
+        }
+
+        __result = EditRecord();
+
+        return __result;
+    }
+
+    public override bool CanCreate(Guid RecID)
+    {
+        bool __result = false;
+        if (!base.CanCreate(RecID)) return __result;
+
+        if (!LoadRecord(RecID))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return __result;
+        }
+
+        // The loaded record serves as a template. Marking it new before re-initialising makes the
+        // dialog create a record instead of overwriting the source.
+        IsNew = true;
+        Initialize(true);
+
+        __result = EditRecord();
+
+        return __result;
+    }
+    #endregion
+
+    #region I_Presovatelny_M
+    public override bool LoadRecord(Guid RecID)
+    {
+        bool __result = false;
+        if (!base.LoadRecord(RecID)) return __result;
+
+        if (!this.ReadRecord(RecID, this)) return __result;
+
+        __result = true;
+
+        return __result;
+    }
+
+    public override bool CanCreate()
+    {
+        bool __result = false;
+        if (!base.CanCreate()) return __result;
+        // Creation here means persisting the current field values. ImportXml relies on this to
+        // store imported data.
+        if (!SaveRecord(this)) return __result;
+
+        __result = true;
+        return __result;
+    }
+
+    public override bool CanEditWithFlag(Guid ParentID, bool PresunoutD)
+    {
+        bool __result = false;
+        if (!base.CanEditWithFlag(ParentID, PresunoutD)) return __result;
+
+        // The record is loaded first so MoveRecord works on current values rather than on stale
+        // ones.
+        if (!LoadRecord(ParentID))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return __result;
+        }
+
+        __result = MoveRecord(ParentID, this);
+
+        return __result;
+    }
+
+    /// <returns>true-uspech, false-selhani</returns>
+    public override bool EditRecord()
+    {
+        bool __result = false;
+        if (!base.EditRecord()) return __result;
+
+        using (GroupEditForm frm = new GroupEditForm())
+        {
+            frm.BaseObject = this;
+
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                bool updated = true;
+                if (updated)
+                 { __result = updated; }
+            }
+        }
+
+        // Runs whether the dialog was confirmed or cancelled, so the list always reflects the
+        // database afterwards.
+        RefreshList();
+
+        return __result;
+    }
+    #endregion
+
+    #region XML
+    public override bool ExportXml(XmlDocument Soubor, out XmlNode Uzel)
+    {
+        bool __result = false;
+        if (!base.ExportXml(Soubor, out Uzel)) return __result;
+        // ParentID stays out of the export, so the XML does not tie the record to a particular
+        // parent.
+        XMLExportExcludePropertyList.Add("ParentID");
+
+        if (!this.WriteToXml(this, Soubor, out Uzel)) return __result;
+
+        __result = true;
+        return __result;
+    }
+
+    public override bool ImportXml(XmlNode Uzel)
+    {
+        bool __result = false;
+        if (!base.ImportXml(Uzel)) return __result;
+        XMLImportExcludePropertyList.Add("ParentID");
+
+        bool bPrirazovaniIDModuluNadrazeneho;
+        // With parent assignment, the owning sheet comes from the XML. Otherwise the stored record
+        // with this Id is loaded and the XML values are layered over it.
+        if (!this.ReadParentAssignment(Uzel, out bPrirazovaniIDModuluNadrazeneho)) return __result;
+        if (bPrirazovaniIDModuluNadrazeneho)
+        {
+            Guid ParentID = new Guid();
+            Guid RecID = new Guid();
+            if (!this.ReadParentIds(Uzel, out ParentID, out RecID, true, SheetTableName)) return __result;
+
+            // An empty parent id leaves Sheet_ID at its current value.
+            if (ParentID != Guid.Empty)
+            {
+                Sheet_ID = ParentID;
+            }
+        }
+        else if (!LoadRecord(Id))
+        {
+            return __result;
+        }
+
+        // Reading happens after loading so that imported values win. CanCreate then saves the
+        // merged result, and any save failure fails the import.
+        if (!this.ReadFromXml(this, Uzel)) return __result;
+        if (!CanCreate()) return __result;
+
+        __result = true;
+        return __result;
+    }
+    #endregion
+
+    public void LoadById(Guid __otevrit)
+    {
+        OnLoaded(__otevrit);
+    }
+    
+    protected override bool Initialize(bool disabledB)
+    {
+        base.Initialize(disabledB);
+        return true;
+    }
+
+    protected override bool ValidateFields()
+    {
+        bool __result = false;
+        if (!base.ValidateFields()) return __result;
+        // A default group always takes the fixed name, so it passes the empty-name check even when
+        // the user left the name blank.
+        if (DefaultGroup)
+        {
+            Nazev = DefaultGroupNazev;
+        }
+        if (string.IsNullOrEmpty(Nazev))
+        {
+            ErrorMessage = "Je nutné uvést název!";
+            return __result;
+        }
+        // The last argument is true only when a card action with a form is in progress.
+        if (!this.CheckUnique("I_Vlastnosti", "Nazev", Kod, "Agenda", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return __result;
+
+        __result = true;
+        return __result;
+    }
+
+    protected override void OnLoaded(Guid __otevrit)
+    {
+        base.OnLoaded(__otevrit);
+    }
+
+    protected override void OnActiveChanged(bool V)
+    {
+        base.OnActiveChanged(V);
+    }
+}

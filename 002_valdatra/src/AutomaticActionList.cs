@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+
+using valdatra;
+
+internal sealed class AutomaticActionList : ObjectListForm
+{
+  private string goo;
+
+  public AutomaticActionList(MainApplication NewBaseApplication, string AgendaCode, Guid AgendaID)
+  {
+    this.BaseApplication = NewBaseApplication;
+    this.ListObjectName = StringResources.GetString(-1775808447);
+    this.ListObjectLocation = DBObjectLocationEnum.Agenda;
+    this.PersistentObjectType = typeof (ActionRecord);
+    this.SupportGroupsAndSheets = false;
+    this.AllowLegenda = false;
+    this.AllowFilter = false;
+    this.AllowGlobalFind = true;
+    this.AllowMultiselect = true;
+    this.ModuleCaption = StringResources.GetString(-1775808496);
+    this.HasAccessRights = false;
+    this.SupportDetails = true;
+    this.ForceShowDetailMode = true;
+    this.ShowFormAsSelectReadOnly = true;
+    this.HideOKButton = true;
+    if (!string.IsNullOrEmpty(AgendaCode))
+      this.PreFilterExpressionList.Add(string.Format(StringResources.GetString(-1775808498), (object) AgendaCode));
+    if (!(AgendaID != Guid.Empty))
+      return;
+    this.PreFilterExpressionList.Add(string.Format(StringResources.GetString(-1775808281), (object) AgendaID.ToString()));
+  }
+
+  public string InfoText
+  {
+    get
+    {
+      return this.goo;
+    }
+    set
+    {
+      this.goo = value;
+    }
+  }
+
+  public bool ShowSelector()
+  {
+    return this.ShowList((Control) null);
+  }
+
+  public override bool ShowList(Control ObjectsControl)
+  {
+    if (!base.ShowList(ObjectsControl))
+      return false;
+    this.parentForm = new AddressInfoTab();
+    return this.ShowObjectForm((BaseDetailForm) (this.parentForm as AddressInfoTab), ObjectsControl, (ObjectListForm) this) == DialogResult.OK;
+  }
+
+  protected override void ShowList()
+  {
+    base.ShowList();
+    this.RealTimeFilterExpressionList.Clear();
+  }
+
+  protected override void LoadGlobalFindFields()
+  {
+    base.LoadGlobalFindFields();
+  }
+
+  protected override void ShowList(bool DisposeData)
+  {
+    if (DisposeData && this.parentForm != null)
+    {
+      this.parentForm.Dispose();
+      this.parentForm = null;
+    }
+    base.ShowList(DisposeData);
+  }
+}

@@ -1,0 +1,107 @@
+using System.Windows.Forms;
+using System.Data;
+using valdatra;
+using System.Drawing;
+using System.ComponentModel;
+
+
+/// <summary>
+/// List of custom column format styles whose rows live in the base object's inner data table; the
+/// number of rows is capped by CustomFormatStyleMaxCount.
+/// </summary>
+internal sealed class CustomFormatStyleListForm : ListForm2
+{
+	private ToolStripLabel maxCountLabel;
+    private IContainer components;
+	
+	public CustomFormatStyleListForm()
+	{
+		this.InitializeComponent();
+	}
+	
+    protected override bool InitializeLayout()
+    {
+    	bool result = false;
+    	if (!base.InitializeLayout()) { return result; }
+    	
+		// The cap is shown in the info status strip in orange-red so the limit is visible before
+		// the user tries to add.
+		maxCountLabel = new ToolStripLabel(string.Format(StringResources.hic(-1775856727), (this.BaseObject as XmlItemCollection).CustomFormatStyleMaxCount));
+		maxCountLabel.ForeColor = Color.OrangeRed;
+		this.BaseObject.InfoStatusStrip.Items.Add(maxCountLabel);
+		
+    	// The third button is hidden, leaving only the actions this list handles.
+    	this.ThirdButton.Visible = false;
+    	
+    	Grid.kqq(StringResources.hic(-1775815155));                
+        Grid.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775856860), true, 350);
+        
+        Grid.kqj.DataSource = this.BaseObject.InnerObjectDataTable;     
+        
+        Grid.AllowSearch = false;
+        Grid.AllowMultiSelect = false;
+        
+		Grid.kqk.MoveFirst();
+        	
+    	UpdateButtonStates();
+    	
+    	result = true;
+    	return result;
+    }
+    
+    protected override void __n5cecc5e0db9ee991648d0e1e()
+    {
+    	base.__n5cecc5e0db9ee991648d0e1e();
+    	    	
+    	// The check is made before any object is built, so at the cap, for example 20 rows against
+    	// a cap of 20, the user gets a message and no new row is made.
+    	if (this.BaseObject.InnerObjectDataTable.Rows.Count >= (this.BaseObject as XmlItemCollection).CustomFormatStyleMaxCount)
+    	{
+    		this.BaseObject.BaseApplication.glb(string.Format(StringResources.hic(-1775857118), (this.BaseObject as XmlItemCollection).CustomFormatStyleMaxCount));
+    		return;
+    	}
+    				    	    
+    	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
+    	ie.IsInnerObject = true;
+    	if (ie.CanEdit())
+    	{
+    		// A row is only created when CanEdit returns true; a cancelled edit adds nothing to
+    		// the table.
+    		this.BaseObject.CreateRowFromObject(ie);
+    		
+    		Grid.kqq(ie.Id);
+    	}
+    }
+    
+    protected override void __n97221e76daf3b63f8464affa()
+    {
+    	base.__n97221e76daf3b63f8464affa();
+		   
+		// The edited object wraps the currently selected row, and FillRowFromObject writes the
+		// changes back into that same row.
+		DataRow ij = Grid.mgj();  
+    				    	    
+    	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
+    	ie.IsInnerObject = true;
+    	ie.InnerObjectDataRow = ij;
+    	if (ie.CanEdit(Grid.mgl()))
+    	{
+    		this.BaseObject.FillRowFromObject(ie, ij);
+    		
+    		Grid.kqq(ie.Id);
+    	}
+    }
+    
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (this.components != null)) { this.components.Dispose(); }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.Text = StringResources.hic(-1775856269);
+    }
+}

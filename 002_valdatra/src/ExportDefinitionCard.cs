@@ -1,0 +1,160 @@
+using System;
+using System.Xml.Schema;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Data.Filtering;
+using DevExpress.Utils;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.Xpo;
+using valdatra;
+
+#region Definice exportu pro XLS / CSV
+/// <summary>
+/// Editing card for an XLS or CSV export definition. It is bound to the tree item passed in the
+/// constructor.
+/// </summary>
+sealed internal class ExportDefinitionCard : BusinessObject
+{
+    #region Properties
+    /// <summary>
+    /// Odkaz na položku stromu definic exportů
+    /// </summary>
+    public ExportDefinition CurrentDefiniceExportu
+    {
+        get { return currentDefiniceExportu; }
+        set { currentDefiniceExportu = value; }
+    }
+    private ExportDefinition currentDefiniceExportu;
+    #endregion
+    #region Public Methods
+    public ExportDefinitionCard(MainApplication application, ExportDefinition objCurrentDefiniceExportu)
+    {
+        BaseApplication = application;
+        ObjectLocation = DBObjectLocationEnum.Agenda;
+        ObjectName = StringResources.GetString(-1775860773);
+        ModuleCaption = StringResources.GetString(-1775860805);
+        HasAccessRights = false;
+        CurrentDefiniceExportu = objCurrentDefiniceExportu;
+        InitializeState(false);
+    }
+    public override bool Edit()
+    {
+        bool functionReturnValue = false;
+        if (!base.Edit()) { return functionReturnValue; }
+        functionReturnValue = ShowEditForm();
+        return functionReturnValue;
+    }
+    public override bool EditById(System.Guid objGuid)
+    {
+        bool functionReturnValue = false;
+        if (!base.EditById(objGuid)) { return functionReturnValue; }
+        if (!LoadData(objGuid))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return functionReturnValue;
+        }
+        functionReturnValue = ShowEditForm();
+        return functionReturnValue;
+    }
+    public override bool CreateFrom(System.Guid objGuid)
+    {
+        bool functionReturnValue = false;
+        if (!base.CreateFrom(objGuid)) { return functionReturnValue; }
+        if (!LoadData(objGuid))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return functionReturnValue;
+        }
+        IsNew = true;
+        InitializeState(true);
+        functionReturnValue = ShowEditForm();
+        return functionReturnValue;
+    }
+    /// <summary>
+    /// Only the persisted fields are filled here; there are no derived values to load.
+    /// </summary>
+    public override bool LoadData(System.Guid objGuid)
+    {
+        bool functionReturnValue = false;
+        if (!base.LoadData(objGuid)) { return functionReturnValue; }
+        if (!BeforeFillObjectProperties(objGuid, this)) return functionReturnValue;
+        functionReturnValue = true;
+        return functionReturnValue;
+    }
+    public override bool ValidateNew()
+    {
+        bool functionReturnValue = false;
+        if (!base.ValidateNew()) { return functionReturnValue; }
+        if (!AfterUpdateObjectProperties(this)) return functionReturnValue;
+        functionReturnValue = true;
+        return functionReturnValue;
+    }
+    public override bool EditWithMode(System.Guid objGuid, bool permanentDelete)
+    {
+        bool functionReturnValue = false;
+        if (!base.EditWithMode(objGuid, permanentDelete)) { return functionReturnValue; }
+        if (!LoadData(objGuid))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return functionReturnValue;
+        }
+        // The record is loaded before deletion so that a load failure is shown and the delete is
+        // skipped.
+        functionReturnValue = DeleteFillObject(objGuid, this);
+        return functionReturnValue;
+    }
+    public override bool ShowEditForm()
+    {
+        bool functionReturnValue = false;
+        if (!base.ShowEditForm()) { return functionReturnValue; }
+        using (ExternalAppAfterExportForm objDefiniceExportu = new ExternalAppAfterExportForm())
+        {
+            objDefiniceExportu.BaseObject = this;
+            if (objDefiniceExportu.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                functionReturnValue = true;
+            }
+        }
+        AfterShowEditForm();
+        return functionReturnValue;
+    }
+    /// <summary>
+    /// Edits the definition as an inner object. The data row is built from this single instance
+    /// before the dialog opens, so the form has a row to bind to.
+    /// </summary>
+    public bool EditAsInnerObject()
+    {
+        IsInnerObject = true;
+        this.InnerObjectDataRow = CreateDataRow(new ExportDefinitionCard[] { this });
+        bool functionReturnValue = ShowEditForm();
+        return functionReturnValue;
+    }
+    #endregion
+    #region Custom Methods
+    protected override bool InitializeState(bool isNewObject)
+    {
+        base.InitializeState(isNewObject);
+        return true;
+    }
+    protected override bool InitializeState()
+    {
+        bool functionReturnValue = false;
+        if (!base.InitializeState()) { return functionReturnValue; }
+        functionReturnValue = true;
+        return functionReturnValue;
+    }
+    protected override void ResetState(bool tempTransaction)
+    {
+        base.ResetState(tempTransaction);
+    }
+    #endregion
+}
+#endregion

@@ -1,0 +1,56 @@
+using System.Windows.Forms;
+
+internal sealed class InquiryTemplateList : ObjectListForm {
+   public InquiryTemplateList(MainApplication baseApplication) {
+      BaseApplication = baseApplication;
+      this.ListObjectName = StringResources.GetString(-1776120757);
+      this.ListObjectLocation = DataModel.DBObjectLocationEnum.System;
+      PersistentObjectType = typeof(UserAccount);
+      SupportGroupsAndSheets = false;
+
+      AllowLegenda = false;
+      AllowFilter = false;
+      AllowGlobalFind = true;
+      AllowMultiselect = false;
+
+      //Caption oken a hlavniho formulare 
+      this.ModuleCaption = StringResources.GetString(-1776071948);
+
+      //Hack: Prvotni nastaveni na true, aby se mohlo rozebehnout vyhledani pristupovych prav radku.
+      HasAccessRights = true;
+   }
+
+   public bool RunSelection() {
+      return ShowModal(null);
+   }
+
+   /// <summary>
+   /// Returns false without showing anything when the base refuses; otherwise shows a UserListForm
+   /// and returns true only on OK. parentForm is disposed in Dispose.
+   /// </summary>
+   public override bool ShowModal(System.Windows.Forms.Control activeControl) {
+      if (!base.ShowModal(activeControl))
+         return false;
+      parentForm = new UserListForm();
+      return ShowObjectForm(parentForm as UserListForm, activeControl, this) == System.Windows.Forms.DialogResult.OK;
+   }
+
+
+   protected override void ResetData() {
+      base.ResetData();
+      // Real-time filters are dropped after the base reset so none survive it.
+      RealTimeFilterExpressionList.Clear();
+   }
+
+   protected override void LoadGlobalFindFields() {
+      base.LoadGlobalFindFields();
+   }
+
+   protected override void Dispose(bool disposing) {
+      if (disposing && parentForm != null) {
+         parentForm.Dispose();
+         parentForm = null;
+      }
+      base.Dispose(disposing);
+   }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+internal sealed class ItemValidationForm : BaseDetailForm
+{
+    private IContainer components;
+
+    public ItemValidationForm()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// Returns false without adding the column if base sorting setup fails.
+    /// </summary>
+    protected override bool InitializeSorting()
+    {
+        bool @as = false;
+        if (!base.InitializeSorting())
+        {
+            return @as;
+        }
+        // The same column key is registered here and then sorted on below. The sort relies on that
+        // column being set up first.
+        groupGridController.kqq(StringResources.hic(-1775815170), StringResources.hic(-1776135722), true, 300);
+        __n5d807bab51c4b8bec619de1d(StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
+        @as = true;
+        return @as;
+    }
+
+    protected override void OnCreating()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        base.OnCreating();
+        // The new record is opened only when Save succeeds. Otherwise the form just restores the
+        // cursor.
+        using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
+        {
+            if (obj.Save())
+            {
+                this.__n80da4ca9321f91696b10e76a(obj.Id);
+            }
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    protected override void OnCopying()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        base.OnCopying();
+        using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
+        {
+            // A copy is saved from the row currently selected in the main grid.
+            if (obj.Save(base.BaseObject.GetMainGridSelectedId()))
+            {
+                this.__n80da4ca9321f91696b10e76a(obj.Id);
+            }
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    protected override void OnDeleting()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        base.OnDeleting();
+        using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
+        {
+            if (obj.Create(base.BaseObject.GetMainGridSelectedId()))
+            {
+                this.__n80da4ca9321f91696b10e76a(obj.Id);
+            }
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    protected override bool CanSave()
+    {
+        bool @as = false;
+        this.Cursor = Cursors.WaitCursor;
+        if (!base.CanSave())
+        {
+            this.Cursor = Cursors.Default;
+            return @as;
+        }
+        return @as;
+    }
+
+    /// <summary>
+    /// Returns false when the base check fails or any record fails its update check. by becomes
+    /// true once at least one record has passed.
+    /// </summary>
+    protected override bool ValidateSelectedRecords(List<System.Guid> @as, out bool by)
+    {
+        bool @do = false;
+        by = false;
+        if (!base.ValidateSelectedRecords(@as, out by))
+        {
+            return @do;
+        }
+        NumberSeries2 @if;
+        bool @in = false;
+        string @is = string.Empty;
+        // Each selected id is checked with a fresh NumberSeries2, and the loop stops at the first
+        // failure, so only that record's ErrorMessage is reported. Ids after it are not checked.
+        foreach (System.Guid on in @as)
+        {
+            using (@if = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
+            {
+                if (!@if.Update(on, false))
+                {
+                    @in = true;
+                    @is = @if.ErrorMessage;
+                    break;
+                }
+            }
+            by = true;
+        }
+        // On an empty list the loop never runs, so validation succeeds and by keeps the value the
+        // base call gave it.
+        if (@in)
+        {
+            ((DocumentListForm)base.BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775798614), @is));
+        }
+        else
+        {
+            @do = true;
+        }
+        return @do;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        components = new Container();
+        this.AutoScaleMode = AutoScaleMode.Font;
+        this.Text = StringResources.hic(-1776135753);
+    }
+}

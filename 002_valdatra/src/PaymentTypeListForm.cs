@@ -1,0 +1,156 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SqlClient;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+
+internal sealed class PaymentTypeListForm : BaseDetailForm
+{
+    private IContainer components = null;
+
+    public PaymentTypeListForm()
+        : 
+        base()
+    {
+        this.InitializeComponent();
+    }
+
+    protected override Boolean SetupGrid()
+    {
+        Boolean retval = false;
+        if (!base.SetupGrid())
+        {
+            return retval;
+        }
+        this.groupGridController.SetColumnInfo(StringResources.GetString(-1775815170), StringResources.GetString(-1776135722), true, 300);
+        this.SetSortColumn(StringResources.GetString(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
+        retval = true;
+        return retval;
+    }
+
+    /// <summary>
+    /// Each action runs the card in its own PriceItem2 instance and refreshes the list to its Id
+    /// only when the card reports success.
+    /// </summary>
+    protected override void OnAdd()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        base.OnAdd();
+        using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
+        {
+            if (frm.CanEdit())
+            {
+                this.RefreshAndSelect(frm.Id);
+            }
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    protected override void OnEdit()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        base.OnEdit();
+        using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
+        {
+            if (frm.CanEdit(this.BaseObject.GetMainGridSelectedId()))
+            {
+                this.RefreshAndSelect(frm.Id);
+            }
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    /// <summary>
+    /// Copy opens the card through CanInsert with the selected id, so the new record starts from
+    /// the selected one's values.
+    /// </summary>
+    protected override void OnCopy()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        base.OnCopy();
+        using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
+        {
+            if (frm.CanInsert(this.BaseObject.GetMainGridSelectedId()))
+            {
+                this.RefreshAndSelect(frm.Id);
+            }
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    /// <summary>
+    /// Always returns false. The wait cursor stays set when the base call succeeds.
+    /// </summary>
+    protected override bool BeginOperation()
+    {
+        Boolean retval = false;
+        this.Cursor = Cursors.WaitCursor;
+        if (!base.BeginOperation())
+        {
+            this.Cursor = Cursors.Default;
+            return retval;
+        }
+        return retval;
+    }
+
+    /// <summary>
+    /// Deletes records one at a time through CanEdit(oid, false). The first failure stops the loop,
+    /// and records already deleted stay deleted.
+    /// </summary>
+    protected override Boolean CanDeleteSelection(List<Guid> oids, out Boolean isDeleted)
+    {
+        Boolean retval = false;
+        isDeleted = false;
+        if (!base.CanDeleteSelection(oids, out isDeleted))
+        {
+            return retval;
+        }
+        Boolean flag = false;
+        string errorMessage = String.Empty;
+        foreach (Guid oid in oids)
+        {
+            using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
+            {
+                if (!frm.CanEdit(oid, false))
+                {
+                    flag = true;
+                    errorMessage = frm.ErrorMessage;
+                    break;
+                }
+            }
+            // isDeleted becomes true after the first deletion that succeeds. With an empty list it
+            // stays false and the method returns true.
+            isDeleted = true;
+        }
+        // Only the error from the first failing record is shown.
+        if (flag)
+        {
+            ((ObjectListModule)this.BaseObject).BaseApplication.ShowErrorMessage(String.Format(StringResources.GetString(-1775798614), errorMessage));
+        }
+        else
+        {
+            retval = true;
+        }
+        return retval;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (this.components != null))
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.Text = StringResources.GetString(-1776135143);
+    }
+}

@@ -1,0 +1,265 @@
+using System;
+using Pub=valdatra;
+using System.Windows.Forms;
+
+internal sealed class PriceDiscount:BusinessObject
+{
+	#region ABSTRAKTNÍ METODY, PROTECTED
+
+	#endregion
+
+	#region KONSTANTY
+
+
+	#endregion
+
+	#region ATRIBUTY
+
+	private	decimal		gyw;
+	private	decimal		gyx;
+	private decimal		gyy;
+	private int			gyz;
+	private string		gza;
+	private string		gzb;
+
+	#endregion
+
+	#region VLASTNOSTI
+
+	public decimal OriginalPrice
+	{
+		get
+		{
+			return gyw;
+		}
+		set
+		{
+			gyw=value;
+		}
+	}
+	public decimal NewPrice
+	{
+		get
+		{
+			return gyx;
+		}
+		set
+		{
+			gyx=value;
+		}
+	}
+	public decimal PercentageValue
+	{
+		get
+		{
+			return gyy;
+		}
+		set
+		{
+			gyy=value;
+		}
+	}
+	public int DecimalDigits
+	{
+		get
+		{
+			return gyz;
+		}
+		set
+		{
+			gyz=value;
+		}
+	}
+	public string OriginalPriceCaption
+	{
+		get
+		{
+			return gza;
+		}
+		set
+		{
+			gza=value;
+		}
+	}
+	public string PriceCurrencyCode
+	{
+		get
+		{
+			return gzb;
+		}
+		set
+		{
+			gzb=value;
+		}
+	}
+
+	#endregion
+
+
+	#region KONSTUKTORY
+	public PriceDiscount(MainApplication x) : base()
+	{
+		BaseApplication=x;
+		// Databázové umístění objektu a další informace.
+		ObjectLocation=Pub.DBObjectLocationEnum.Agenda;
+		ObjectName="ObjRalsalioForm10";
+		ModuleCaption="Modul požadavku na deregistraci VIN";
+		HasAccessRights=false;
+		InitializeDefaults(false);
+	}
+
+
+	#endregion
+
+	#region NADEFINOVANÉ METODY
+	public override Boolean CanRemove()
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.CanRemove()) return res;
+
+		res = OpenForm();
+		return res;
+	}
+	public override Boolean RemoveById(System.Guid ATransID)
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.RemoveById(ATransID)) return res;
+
+		if (!FindObject(ATransID)) {
+			BaseApplication.ShowErrorMessage(ErrorMessage);
+			return res;
+		}
+		res = OpenForm();
+		return res;
+	}
+	public override Boolean CreateFromId(System.Guid ATransID)
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.CreateFromId(ATransID)) return res;
+
+		if (!FindObject(ATransID)) {
+			BaseApplication.ShowErrorMessage(ErrorMessage);
+			return res;
+		}
+		IsNew = true;
+		InitializeDefaults(true);
+		res = OpenForm();
+		return res;
+	}
+	public override Boolean FindObject(System.Guid ATransID)
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.FindObject(ATransID)) return res;
+
+		res = SaveLogOperation(ATransID, this);
+		return res;
+	}
+	public override Boolean ValidateState()
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.ValidateState()) return res;
+
+		if (!CheckIsLockAllowForObject(this)) return res;
+
+		res = true;
+		return res;
+	}
+	public override Boolean RemoveByIdWithFlag(System.Guid ATransID, Boolean ADeleteTable)
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.RemoveByIdWithFlag(ATransID, ADeleteTable)) return res;
+
+		if (!FindObject(ATransID)) {
+			BaseApplication.ShowErrorMessage(ErrorMessage);
+			return res;
+		}
+		res = DeleteLogOperation(ATransID, this);
+		return res;
+	}
+	public override Boolean OpenForm()
+	{
+		Boolean res = false;
+		// Z předka.
+		if (!base.OpenForm()) return res;
+		using (PriceEditForm FormObject = new PriceEditForm())
+		{
+			FormObject.BaseObject=this;
+			if (FormObject.ShowDialog() == DialogResult.OK)
+			{
+				res = true;
+			}
+		}
+		// Runs whether the dialog was accepted or cancelled.
+		FinishTransaction();
+		return res;
+	}
+	public bool SetPriceAndEdit(string subject, decimal offer_price, int dg_numbers, string currency_code)
+	{
+		// A zero offer is refused before any state is set. This keeps
+		// CalculatePercentageFromPrices from meeting a zero divisor.
+		if (offer_price == 0)
+		{
+			BaseApplication.ShowInfoMessage("It is not possible take empty offer.");
+			return false;
+		}
+		OriginalPriceCaption = subject;
+		OriginalPrice = offer_price;
+		DecimalDigits = dg_numbers;
+		PriceCurrencyCode = currency_code;
+		// The object is marked inner and gets its own data row before the form opens, so the
+		// dialog edits this in-memory instance.
+		IsInnerObject = true;
+		InnerObjectDataRow = GetNewDataRow(new PriceDiscount[] { this });
+		return OpenForm();
+	}
+	public void CalculateNewPrice()
+	{
+		// Worked example: price 200 at 15 % gives a discount of 30, so the new price is 170. The
+		// result is rounded to DecimalDigits, with midpoints rounded away from zero.
+		decimal  deleter = OriginalPrice*PercentageValue/100;
+		NewPrice = Math.Round(OriginalPrice - deleter, DecimalDigits, MidpointRounding.AwayFromZero);
+	}
+	public void CalculatePercentageFromPrices()
+	{
+		// Guard against division by zero. With a zero original price the old percentage is kept
+		// unchanged.
+		if (OriginalPrice == 0) return;
+		decimal  deleter = OriginalPrice-NewPrice;
+		// The percentage is always rounded to 2 places, independent of DecimalDigits. Example: 200
+		// reduced to 133.33 gives 33.335, which rounds to 33.34. A new price above the original
+		// gives a negative percentage.
+		PercentageValue = Math.Round(100*deleter/OriginalPrice, 2, MidpointRounding.AwayFromZero);
+	}
+
+	protected override Boolean InitializeDefaults(Boolean AddNew)
+	{
+		// z předka 
+		base.InitializeDefaults(AddNew);
+		// Defaults to 4 decimal places. SetPriceAndEdit overrides this with the caller's
+		// precision.
+		DecimalDigits = 4;
+		return true;
+	}
+	protected override Boolean CheckInitialized()
+	{
+		Boolean result = false;
+		// z předka 
+		if (!base.CheckInitialized()) return result;
+
+		result = true;
+		return result;
+	}
+	protected override void OnStateChanged(Boolean with_check)
+	{
+		base.OnStateChanged(with_check);
+	}
+
+	#endregion
+
+}

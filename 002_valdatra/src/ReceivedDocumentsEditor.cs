@@ -1,0 +1,147 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using valdatra;
+
+internal sealed class ReceivedDocumentsEditor : BusinessObject
+{
+    private DataTable receivedDocumentsTable;
+    public ReceivedDocumentsEditor(MainApplication __baseApplication, DataTable __seznamPrevzatychDokladuTable)
+    {
+        this.BaseApplication = __baseApplication;
+        this.ObjectLocation = DBObjectLocationEnum.Agenda;
+        this.ObjectName = "PrevzateDokladyDataLink";
+        ModuleCaption = "Pøevzaté doklady";
+        // Access rights are not checked for this object.
+        this.HasAccessRights = false;
+        SeznamPrevzatychDokladuTable = __seznamPrevzatychDokladuTable;
+        // Initialise with events enabled, because disableEvents is false.
+        this.InitializeData(false);
+    }
+
+    public DataTable SeznamPrevzatychDokladuTable { get { return receivedDocumentsTable; } set { receivedDocumentsTable = value; } }
+
+    public override bool CanSave()
+    {
+        bool functionReturnValue = false;
+        if (base.CanSave() == false)
+            return functionReturnValue;
+        functionReturnValue = this.ShowEditDialog();
+        return functionReturnValue;
+    }
+    public override bool CanSaveById(Guid __key)
+    {
+        bool functionReturnValue = false;
+        if (base.CanSaveById(__key) == false)
+            return functionReturnValue;
+        // A load failure is reported to the user here, while LoadById itself shows no message.
+        if (this.LoadById(__key) == false)
+        {
+            BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return functionReturnValue;
+        }
+        functionReturnValue = this.ShowEditDialog();
+        return functionReturnValue;
+    }
+    public override bool CanInsertFrom(Guid __key)
+    {
+        bool functionReturnValue = false;
+        if (base.CanInsertFrom(__key) == false)
+            return functionReturnValue;
+        if (this.LoadById(__key) == false)
+        {
+            BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return functionReturnValue;
+        }
+
+        // The record loaded from the source key is turned into a new one, and data is
+        // reinitialised with events disabled before the dialog opens.
+        IsNew = true;
+        this.InitializeData(true);
+        functionReturnValue = this.ShowEditDialog();
+        return functionReturnValue;
+    }
+    public override bool LoadById(Guid __key)
+    {
+        bool functionReturnValue = false;
+        if (base.LoadById(__key) == false)
+            return functionReturnValue;
+        if (this.Refresh_(__key, this) == false)
+            return functionReturnValue;
+
+        functionReturnValue = true;
+
+        return functionReturnValue;
+    }
+    public override bool CanInsert()
+    {
+        bool functionReturnValue = false;
+        if (base.CanInsert() == false)
+            return functionReturnValue;
+        // Insert succeeds only if Update_ on this object succeeds.
+        if (this.Update_(this) == false)
+            return functionReturnValue;
+        functionReturnValue = true;
+        return functionReturnValue;
+    }
+    public override bool SaveById(Guid __key, bool __delete)
+    {
+        bool functionReturnValue = false;
+
+        if (base.SaveById(__key, __delete) == false)
+            return functionReturnValue;
+
+        // The record is loaded before Delete_ is called; if loading fails the user sees
+        // ErrorMessage and nothing is deleted. The delete runs whatever the value of __delete.
+        if (this.LoadById(__key) == false)
+        {
+            BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return functionReturnValue;
+        }
+
+        // The result of the save is the result of Delete_.
+        functionReturnValue = this.Delete_(__key, this);
+
+        return functionReturnValue;
+    }
+    public override bool ShowEditDialog()
+    {
+        bool functionReturnValue = false;
+
+        if (base.ShowEditDialog() == false)
+            return functionReturnValue;
+
+        using (TakenOverDocumentsForm __frm = new TakenOverDocumentsForm())
+        {
+            __frm.BaseObject = this;
+            // Only an OK result counts as success; any other dialog result returns false.
+            if (__frm.ShowDialog() == DialogResult.OK)
+                functionReturnValue = true;
+        }
+
+        // OnEditFinished runs whether the dialog was confirmed or cancelled.
+        this.OnEditFinished();
+
+        return functionReturnValue;
+    }
+    protected override bool InitializeData(bool disableEvents)
+    {
+        base.InitializeData(disableEvents);
+        return true;
+    }
+    protected override bool CanInitialize()
+    {
+
+        bool functionReturnValue = false;
+
+        if (base.CanInitialize() == false)
+            return functionReturnValue;
+
+        functionReturnValue = true;
+        return functionReturnValue;
+    }
+    protected override void ReleaseResources(bool disableEvents)
+    {
+        base.ReleaseResources(disableEvents);
+    }
+}

@@ -1,0 +1,313 @@
+using System;
+using System.Windows.Forms;
+using System.Xml;
+using valdatra;
+
+/// <summary>
+/// Profit-and-loss report line stored in the agenda database, with parent link, description, note,
+/// order, line type and price.
+/// </summary>
+internal sealed class ReportItem : BusinessObject
+{
+    public ReportItem(iz eu, string popis, string caption)
+    {
+        this.BaseApplication = eu;
+        this.ObjectLocation = DBObjectLocationEnum.Agenda;
+        this.ObjectName = popis;
+        this.ModuleCaption = caption;
+        this.HasAccessRights = false;
+        // A fresh instance starts in the non-new state, which sets Poradi to 1.
+        this.SetNewState(false);
+    }
+
+    [Persisted]
+    public Guid Parent_ID
+    {
+        get
+        {
+            return this.parentId;
+        }
+        set
+        {
+            this.parentId = value;
+        }
+    }
+
+    [Persisted]
+    [LengthField(100)]
+    public string Popis
+    {
+        get
+        {
+            return this.popis;
+        }
+        set
+        {
+            this.popis = value;
+        }
+    }
+
+    [Persisted]
+    [LengthField(0)]
+    public string Note
+    {
+        get
+        {
+            return this.note;
+        }
+        set
+        {
+            this.note = value;
+        }
+    }
+
+    [Persisted]
+    public int Poradi
+    {
+        get
+        {
+            return this.poradi;
+        }
+        set
+        {
+            this.poradi = value;
+        }
+    }
+
+    [Persisted]
+    public VysledovkaPolozkaTypeEnum TypPolozky
+    {
+        get
+        {
+            return this.typPolozky;
+        }
+        set
+        {
+            this.typPolozky = value;
+        }
+    }
+
+    [Persisted]
+    public decimal Cena_DM
+    {
+        get
+        {
+            return this.cenaDm;
+        }
+        set
+        {
+            this.cenaDm = value;
+        }
+    }
+
+    public override bool CanView()
+    {
+        bool result = false;
+        if (!base.CanView())
+        {
+            return result;
+        }
+        result = this.EditData();
+        return result;
+    }
+
+    public override bool CanViewRecord(Guid PID)
+    {
+        bool result = false;
+        if (!base.CanViewRecord(PID))
+        {
+            return result;
+        }
+        if (!this.DataSelect(PID))
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return result;
+        }
+        result = this.EditData();
+        return result;
+    }
+
+    public override bool CopyRecord(Guid newID)
+    {
+        bool result = false;
+        if (!base.CopyRecord(newID))
+        {
+            return result;
+        }
+        // Poradi is saved before the copy is reloaded so the reload cannot replace it; it is
+        // restored once the record is marked new.
+        int poradi = this.Poradi;
+        if (!this.DataSelect(newID))
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return result;
+        }
+        // IsNew is set before SetNewState(true), so the copy is stored as a new record and not
+        // written over its source.
+        this.IsNew = true;
+        this.Poradi = poradi;
+        if (!this.SetNewState(true))
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return result;
+        }
+        result = this.EditData();
+        return result;
+    }
+
+    public override bool DataSelect(Guid ID)
+    {
+        bool result = false;
+        if (!base.DataSelect(ID))
+        {
+            return result;
+        }
+        if (!this.SelectRecord(ID, this))
+        {
+            return result;
+        }
+        result = true;
+        return result;
+    }
+
+    public override bool CanAdd()
+    {
+        bool result = false;
+        if (!base.CanAdd())
+        {
+            return result;
+        }
+        if (!this.UpdateRecord(this))
+        {
+            return result;
+        }
+        result = true;
+        return result;
+    }
+
+    public override bool CanViewRecordLocked(Guid newID, bool IsChilds)
+    {
+        bool result = false;
+        if (!base.CanViewRecordLocked(newID, IsChilds))
+        {
+            return result;
+        }
+        if (!this.DataSelect(newID))
+        {
+            this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+            return result;
+        }
+        result = this.OpenRecord(newID, this);
+        return result;
+    }
+
+    public override bool EditData()
+    {
+        bool result = false;
+        if (!base.EditData())
+        {
+            return result;
+        }
+        using (ProfitLossItemForm frmVysledovkaPolozkaStrom = new ProfitLossItemForm())
+        {
+            frmVysledovkaPolozkaStrom.BaseObject = this;
+            // Returns true only when the dialog closes with OK, but the object is refreshed on
+            // every close.
+            if (frmVysledovkaPolozkaStrom.ShowDialog() == DialogResult.OK)
+            {
+                bool flag = true;
+                result = flag;
+            }
+        }
+        this.RefreshObject();
+        return result;
+    }
+
+    public override bool DataSave(XmlDocument XMLDoc, out XmlNode XMLNode)
+    {
+        bool result = false;
+        if (!base.DataSave(XMLDoc, out XMLNode))
+        {
+            return result;
+        }
+        this.XMLExportExcludePropertyList.Add("Informations");
+        this.XMLExportExcludePropertyList.Add("NadrazenyUkol");
+        // For heading lines, the price is left out of the export when the current user is not
+        // allowed to see purchase prices.
+        if (!this.BaseApplication.CurrentUser.AllowNakupniCena && this.TypPolozky == VysledovkaPolozkaTypeEnum.Nadpis)
+        {
+            this.XMLExportExcludePropertyList.Add("Cena_DM");
+        }
+        if (!this.ExportToXml(this, XMLDoc, out XMLNode))
+        {
+            return result;
+        }
+        result = true;
+        return result;
+    }
+
+    public override bool DataLoad(XmlNode XMLNode)
+    {
+        bool result = false;
+        if (!base.DataLoad(XMLNode))
+        {
+            return result;
+        }
+        // The parent task property is never imported, so a loaded line keeps its current parent
+        // task value.
+        this.XMLImportExcludePropertyList.Add("NadrazenyUkol");
+        if (!this.ImportFromXml(this, XMLNode))
+        {
+            return result;
+        }
+        result = true;
+        return result;
+    }
+
+    /// <summary>
+    /// Always returns true; only the non-new state resets Poradi to 1.
+    /// </summary>
+    protected override bool SetNewState(bool forNew)
+    {
+        base.SetNewState(forNew);
+        if (!forNew)
+        {
+            this.Poradi = 1;
+        }
+        return true;
+    }
+
+    protected override bool ValidateTitle()
+    {
+        bool result = false;
+        if (!base.ValidateTitle())
+        {
+            return result;
+        }
+        // Popis must be non-empty; null and empty text both fail with a message.
+        if (string.IsNullOrEmpty(this.Popis))
+        {
+            this.ErrorMessage = "Pole ''Popis'' musí být vyplnìno.";
+            return result;
+        }
+        result = true;
+        return result;
+    }
+
+    protected override void ApplyState(bool forUpdate)
+    {
+        base.ApplyState(forUpdate);
+    }
+
+    private Guid parentId;
+
+    private string popis;
+
+    private string note;
+
+    private int poradi;
+
+    private VysledovkaPolozkaTypeEnum typPolozky;
+
+    private decimal cenaDm;
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace valdatra
+{
+	/// <summary>
+	/// Příslušenství k agendě
+	/// </summary>
+	internal sealed class AgendaAccessory : BusinessObject
+	{
+        public AgendaAccessory(MainApplication application)
+        {
+            this.BaseApplication = application;
+
+			this.ObjectLocation = DBObjectLocationEnum.Agenda;
+			this.ObjectName = "necl";
+            this.ModuleCaption = "Příslušenství k agendě";
+			this.HasAccessRights = false;
+
+            this.Initialize(false);
+            return;
+		}
+
+
+		[Persisted]
+		public Guid Parent_ID
+		{
+			get { return this.parentId; }
+			set { this.parentId = value; }
+		}
+		private Guid parentId;
+
+		[Persisted]
+		public decimal PocetMJ
+		{
+			get { return this.quantity; }
+			set { this.quantity = value; }
+		}
+		private decimal quantity;
+
+		[Persisted]
+		public Guid Prislusenstvi_ID
+		{
+			get { return this.accessoryId; }
+			set { this.accessoryId = value; }
+		}
+		private Guid accessoryId;
+
+		[Persisted]
+		public bool Dotaz
+		{
+			get { return this.question; }
+			set { this.question = value; }
+		}
+		private bool question;
+
+		[Persisted]
+		public bool Volitelna
+		{
+			get { return this.optional; }
+			set { this.optional = value; }
+		}
+		private bool optional;
+
+		[DisplayField]
+		public string Popis
+		{
+			get { return this.description; }
+			set { this.description = value; }
+		}
+		private string description;
+
+
+
+		public override bool Validate()
+		{
+			bool result = false;
+			if (!(base.Validate()))
+			{
+				return result;
+			}
+			result = this.Edit();
+			return result;
+		}
+
+
+		public override bool ValidateId(Guid id)
+		{
+			bool result = false;
+			if (!(base.ValidateId(id)))
+			{
+				return result;
+			}
+			if (!(this.LoadData(id)))
+			{
+				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+				return result;
+			}
+			result = this.Edit();
+			return result;
+		}
+
+
+		public override bool CreateNew(Guid id)
+		{
+			bool result = false;
+			if (!(base.CreateNew(id)))
+			{
+				return result;
+			}
+			if (!(this.LoadData(id)))
+			{
+				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+				return result;
+			}
+			this.IsNew = true;
+			// Initialize(true) runs after LoadData, so the defaults of quantity 1 and question set
+			// are not reapplied over loaded values.
+			this.Initialize(true);
+			result = this.Edit();
+			return result;
+		}
+
+
+		public override bool LoadData(Guid id)
+		{
+			bool result = false;
+			if (!(base.LoadData(id)))
+			{
+				return result;
+			}
+			if (!(this.LoadObject(id, this)))
+			{
+				return result;
+			}
+			// The accessory id is formatted into the command text; if the procedure returns no
+			// row, Popis keeps whatever value it had before.
+			object value = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(" EXEC dbo.prc_agObj_Prislusenstvi_Select {0} ", this.Prislusenstvi_ID), GetConnection(), this.transaction, new object[0]);
+			if (value != null)
+			{
+                this.Popis = value.ToString();
+			}
+			result = true;
+			return result;
+		}
+
+
+		public override bool CanDelete()
+		{
+			bool result = false;
+			if (!(base.CanDelete()))
+			{
+				return result;
+			}
+			// CanDelete performs the deletion itself, so a true result means the record is already
+			// gone.
+			if (!(this.DeleteObject(this)))
+			{
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+
+		public override bool Save(Guid id, bool flag)
+		{
+			bool result = false;
+			if (!(base.Save(id, flag)))
+			{
+				return result;
+			}
+			// Save reloads the stored record by id before writing, so any failure to load stops
+			// the save and reports ErrorMessage.
+			if (!(this.LoadData(id)))
+			{
+				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
+				return result;
+			}
+			result = this.SaveObject(id, this);
+			return result;
+		}
+
+
+		public override bool Edit()
+		{
+			bool result = false;
+			if (!(base.Edit()))
+			{
+				return result;
+			}
+			using (QuestionEditForm form = new QuestionEditForm())
+			{
+				form.BaseObject = this;
+				if (form.ShowDialog() == DialogResult.OK)
+				{
+					result = true;
+				}
+			}
+			// The connection is closed whether the dialog was confirmed or cancelled; result is
+			// true only for OK.
+			this.CloseConnection();
+			return result;
+		}
+
+
+		public override bool ExportToXml(XmlDocument document, out XmlNode node)
+		{
+			bool result = false;
+			if (!(base.ExportToXml(document, out node)))
+			{
+				return result;
+			}
+			// Both ids are left out of the XML export, so the exported node carries the values and
+			// description but not the links.
+			this.XMLExportExcludePropertyList.Add("Parent_ID");
+			this.XMLExportExcludePropertyList.Add("Prislusenstvi_ID");
+			if (!(this.ExportObject(this, document, out node)))
+			{
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+
+		protected override bool Initialize(bool loaded)
+		{
+            base.Initialize(loaded);
+			if (!(loaded))
+			{
+				// A freshly constructed record starts at one unit with the question flag on, which
+				// passes the quantity check without user input.
+				this.PocetMJ = 1m;
+				this.Dotaz = true;
+			}
+			return true;
+		}
+
+
+		protected override bool CheckQuantity()
+		{
+			bool result = false;
+			if (!(base.CheckQuantity()))
+			{
+				return result;
+			}
+			// Zero and negative quantities are both rejected; the message is left in ErrorMessage
+			// for the caller to show.
+			if (this.PocetMJ <= 0)
+			{
+				this.ErrorMessage = "Počet MJ musí být zadaný a větší než 0!";
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+
+		protected override void Release(bool disposing)
+		{
+            base.Release(disposing);
+			return;
+		}
+	}
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Windows.Forms;
+
+namespace valdatra
+{
+	internal sealed class AgendaImportObject : BusinessObject
+	{
+		private ImportDefinitionCard currentImportDefinition = null;
+
+		public AgendaImportObject(MainApplication application, ImportDefinitionCard importDefinition)
+		{
+			BaseApplication = application;
+			ObjectLocation = DBObjectLocationEnum.Agenda;
+			ObjectName = "nastaveni_usnadneni_izalogovani_do_programu";
+			ModuleCaption = "Nastavení úseků dat celého programu/aplikace";
+			HasAccessRights = false;
+			CurrentDefiniceImportu = importDefinition;
+			ApplyState(false);
+		}
+
+		public ImportDefinitionCard CurrentDefiniceImportu { get { return currentImportDefinition; } set { currentImportDefinition = value; } }
+
+		public override bool Save()
+		{
+			bool result = false;
+			if (base.Save() == false)
+			{
+				return result;
+			}
+			// After a successful base save, the editor dialog opens, and the result reflects only
+			// whether the user pressed OK.
+			result = Edit();
+			return result;
+		}
+
+		public override bool Save(Guid id)
+		{
+			bool result = false;
+			if (base.Save(id) == false)
+			{
+				return result;
+			}
+			// The record is loaded by id before editing; a failed load shows ErrorMessage and
+			// stops with false.
+			if (Edit(id) == false)
+			{
+				BaseApplication.ShowErrorMessage(ErrorMessage);
+				return result;
+			}
+			result = Edit();
+			return result;
+		}
+
+		public override bool InitializeNew(Guid id)
+		{
+			bool result = false;
+			if (base.InitializeNew(id) == false)
+			{
+				return result;
+			}
+			if (Edit(id) == false)
+			{
+				BaseApplication.ShowErrorMessage(ErrorMessage);
+				return result;
+			}
+			// IsNew is set only after the load by id succeeds, so a failed load leaves the flag
+			// unchanged.
+			IsNew = true;
+			ApplyState(true);
+			result = Edit();
+			return result;
+		}
+
+		public override bool Edit(Guid id)
+		{
+			bool result = false;
+			if (base.Edit(id) == false)
+			{
+				return result;
+			}
+			if (FillData(id, this) == false)
+			{
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+		public override bool Initialize()
+		{
+			bool result = false;
+			if (base.Initialize() == false)
+			{
+				return result;
+			}
+			if (InitializeObject(this) == false)
+			{
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+		public override bool Save(Guid id, bool value)
+		{
+			bool result = false;
+			if (base.Save(id, value) == false)
+			{
+				return result;
+			}
+			if (Edit(id) == false)
+			{
+				BaseApplication.ShowErrorMessage(ErrorMessage);
+				return result;
+			}
+			// Unlike the other Save overloads, this one writes the data without opening the
+			// editor.
+			result = SaveData(id, this);
+			return result;
+		}
+
+		public override bool Edit()
+		{
+			bool result = false;
+			if (base.Edit() == false)
+			{
+				return result;
+			}
+			using (ExternalAppEditor editor = new ExternalAppEditor())
+			{
+				editor.BaseObject = this;
+				if (editor.ShowDialog() == DialogResult.OK)
+				{
+					result = true;
+				}
+			}
+			// Data is refreshed whether the dialog was accepted or cancelled.
+			RefreshData();
+			return result;
+		}
+
+		public bool EditAsInnerObject()
+		{
+			IsInnerObject = true;
+			// The object is wrapped in a one-element array so the array overload of FillData can
+			// build the row held in InnerObjectDataRow.
+			AgendaImportObject[] items = new AgendaImportObject[] { this };
+			InnerObjectDataRow = FillData(items);
+			return Edit();
+		}
+
+		protected override bool ApplyState(bool value)
+		{
+			base.ApplyState(value);
+			return true;
+		}
+
+		protected override bool CheckState()
+		{
+			bool result = false;
+			if (base.CheckState() == false)
+			{
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+		protected override void NotifyChanged(bool value)
+		{
+			base.NotifyChanged(value);
+		}
+
+	}
+
+}
