@@ -1,3 +1,4 @@
+using System.IO;
 using MoneyS3;
 
 /// <summary>
@@ -107,5 +108,67 @@ internal sealed class AccountRecord
 		code = s1;
 		name = s2;
 		amount = dec;
+	}
+
+	/// <summary>
+	/// Opens the session of company <c>name</c> in data folder <c>code</c>: the company folder must
+	/// exist, and the access rights come from its session file (INI or DAT, through IniFileLoader):
+	/// section Rights, keys Items and PriceList (a S3AccessRightsStatus name or number; missing means
+	/// None), and section Prices, key SecondPrice ("1" uses the second price). On failure bo() tells
+	/// what was missing.
+	/// </summary>
+	public bool jl()
+	{
+		text1 = string.Empty;
+		string folder = Path.Combine(code, name);
+		if (string.IsNullOrEmpty(name) || !Directory.Exists(folder))
+		{
+			text1 = folder;
+			return false;
+		}
+		IniFileLoader loader = new IniFileLoader(Path.Combine(folder, "Session.ini"));
+		right1 = ParseRight(loader.__nf7483eaab141109c730c915f("Rights", "Items", string.Empty));
+		right2 = ParseRight(loader.__nf7483eaab141109c730c915f("Rights", "PriceList", string.Empty));
+		flag1 = loader.__nf7483eaab141109c730c915f("Prices", "SecondPrice", "0") == "1";
+		loader.dr();
+		return true;
+	}
+
+	/// <summary>
+	/// Why the session did not open.
+	/// </summary>
+	public string bo()
+	{
+		return text1;
+	}
+
+	/// <summary>
+	/// Access right to the items (0 = none).
+	/// </summary>
+	public int bu()
+	{
+		return (int)right1;
+	}
+
+	/// <summary>
+	/// Access right to the price list (0 = none).
+	/// </summary>
+	public int cl()
+	{
+		return (int)right2;
+	}
+
+	/// <summary>
+	/// Whether the second price is used.
+	/// </summary>
+	public bool jg()
+	{
+		return flag1;
+	}
+
+	private static S3AccessRightsStatus ParseRight(string text)
+	{
+		S3AccessRightsStatus right;
+		return System.Enum.TryParse(text, true, out right) ? right : S3AccessRightsStatus.None;
 	}
 }

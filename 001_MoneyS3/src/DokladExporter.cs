@@ -25,6 +25,12 @@ internal sealed class DokladExporter
     private ImportTask context;
     private string filePath;
 
+    public DokladExporter(DataStore settings, ImportTask context)
+    {
+        SetSettings(settings);
+        SetContext(context);
+    }
+
     public DataStore GetSettings()
     {
         return settings;

@@ -16,6 +16,18 @@ internal sealed class ExternalToolRunner
 
 	private bool autoClose;
 
+	/// <summary>
+	/// reportName is the file to import, userName the import definition it is imported by.
+	/// </summary>
+	public ExternalToolRunner(DataStore wc, ImportTask ei, string reportName, string userName, bool autoClose)
+	{
+		SetDataStore(wc);
+		SetConfiguration(ei);
+		SetReportName(reportName);
+		SetUserName(userName);
+		SetAutoClose(autoClose);
+	}
+
 	public DataStore GetDataStore()
 	{
 		return dataStore;

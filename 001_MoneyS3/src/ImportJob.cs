@@ -34,6 +34,16 @@ sealed class ImportJob {
     /// </summary>
     string m_databasePath;
 
+    /// <summary>
+    /// Importer definice importPath v databazi databasePath, soubor pro Money do outputFolder
+    /// </summary>
+    public ImportJob(DataStore context, string importPath, string outputFolder, string databasePath) {
+        SetContext(context);
+        SetImportPath(importPath);
+        SetOutputFolder(outputFolder);
+        SetDatabasePath(databasePath);
+    }
+
     #region Get,Set
 
     public DataStore GetContext() {

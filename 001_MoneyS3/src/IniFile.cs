@@ -22,4 +22,32 @@ internal class IniFile
 	{
 		this.path = path;
 	}
+
+	public string cz()
+	{
+		return path;
+	}
+
+	public void cz(string value)
+	{
+		path = value;
+	}
+
+	/// <summary>
+	/// Reads one key of one section, or the default when the file, section or key is missing.
+	/// Where kernel32 is missing (Mono), its stand-in in stubs/Kernel32Profile reads the file.
+	/// </summary>
+	public virtual string __nf7483eaab141109c730c915f(string section, string key, string defaultValue)
+	{
+		StringBuilder result = new StringBuilder(255);
+		try
+		{
+			GetPrivateProfileString(section, key, defaultValue, result, 255, path);
+		}
+		catch (System.Exception ex) when (ex is System.DllNotFoundException || ex is System.EntryPointNotFoundException)
+		{
+			Kernel32Profile.PrivateProfile.GetPrivateProfileString(section, key, defaultValue, result, 255, path);
+		}
+		return result.ToString();
+	}
 }

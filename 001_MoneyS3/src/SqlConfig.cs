@@ -39,5 +39,59 @@ sealed class SqlConfig {
             get { return Defaults.m_commandTimeout; }
             set { Defaults.m_commandTimeout = value; }
         }
+
+        private static string m_dataFilePath;
+
+        /// <summary>
+        /// Zapamatuje cestu k datovemu souboru
+        /// </summary>
+        public static void ln(string path) {
+            Defaults.m_dataFilePath = path;
+        }
+
+        /// <summary>
+        /// Cesta se zakoncenim oddelovacem adresaru
+        /// </summary>
+        public static string im(string path) {
+            if (path.EndsWith("\\") || path.EndsWith("/")) {
+                return path;
+            }
+            return path + System.IO.Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
+        /// Cesta bez koncoveho oddelovace adresaru
+        /// </summary>
+        public static string io(string path) {
+            return path.TrimEnd('\\', '/');
+        }
+
+        /// <summary>
+        /// Posledni cast cesty (nazev souboru nebo adresare)
+        /// </summary>
+        public static string it(string path) {
+            return System.IO.Path.GetFileName(path);
+        }
+
+        /// <summary>
+        /// Text doplneny zleva nulami na danou delku
+        /// </summary>
+        public static string io(string text, int length) {
+            return text.PadLeft(length, '0');
+        }
+
+        /// <summary>
+        /// Cena s DPH z ceny bez DPH a sazby v procentech, zaokrouhlena na dany pocet mist
+        /// </summary>
+        public static decimal im(decimal price, decimal rate, int decimals) {
+            return Math.Round(price * (100M + rate) / 100M, decimals, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// Cena bez DPH z ceny s DPH a sazby v procentech, zaokrouhlena na dany pocet mist
+        /// </summary>
+        public static decimal io(decimal price, decimal rate, int decimals) {
+            return Math.Round(price * 100M / (100M + rate), decimals, MidpointRounding.AwayFromZero);
+        }
     }
 }
