@@ -2,6 +2,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Xpo;
+using valdatra;
 
 internal sealed class AgendaListObject : ObjectListForm
 {

@@ -133,6 +133,11 @@ internal sealed class AutomaticJobProfile {
         get { return this.logger; }
         set { this.logger = value; }
     }
+    /// <summary>Logfile automatického spuštění</summary>
+    public LogWriter GetLogWriter() {
+        return this.Logger;
+    }
+
     /// <summary>Výsledek provedené akce</summary>
     public String ResultText {
         get { return this.resultText; }

@@ -19,7 +19,7 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
 using DevExpress.Data.Utils;
-using PluginBase;
+using PluginContracts;
 using FlexCel.Core;
 using FlexCel.Pdf;
 using FlexCel.Report;

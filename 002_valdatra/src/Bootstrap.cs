@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Runtime.InteropServices;
+using valdatra;
 
 /// <summary>
 /// Program entry point: reads command-line switches for unattended jobs and the station, then runs
@@ -17,7 +18,7 @@ internal static class Bootstrap
     {
         // DPI awareness is turned on only when the file built from the base directory exists, and
         // only on OS major version 6 or later, where this API exists.
-        if (File.Exists(string.Format(StringResources.hic(-1776148744), SettingsContainer.DatabaseSettings.lrm(AppDomain.CurrentDomain.BaseDirectory))) && Environment.OSVersion.Version.Major >= 6) SetProcessDpiAware();
+        if (File.Exists(string.Format(StringResources.hic(-1776148744), SettingsContainer.DatabaseSettings.AddTrailingSeparator(AppDomain.CurrentDomain.BaseDirectory))) && Environment.OSVersion.Version.Major >= 6) SetProcessDpiAware();
 
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
@@ -39,13 +40,13 @@ internal static class Bootstrap
                 }
 
                 ba.Automatic = new AutomaticJobProfile(ba);
-                ba.Automatic.Logger().eux(StringResources.hic(-1776148774));
+                ba.Automatic.Logger.WriteLog(StringResources.hic(-1776148774));
                 // A job profile that fails to load ends the program before any window is created,
                 // after the error is shown and logged.
                 if (!ba.Automatic.LoadFromFile(idstr))
                 {
-                    ba.ShowErrorMessage(ba.Automatic.ErrorMessage());
-                    ba.Automatic.Logger().eux(StringResources.hic(-1775988396));
+                    ba.ShowErrorMessage(ba.Automatic.ErrorMessage);
+                    ba.Automatic.Logger.WriteLog(StringResources.hic(-1775988396));
                     return;
                 }
 
@@ -74,7 +75,7 @@ internal static class Bootstrap
         {
             // The station is applied only after all arguments are read, so its switch may appear
             // before or after the job switch.
-            ba.Automatic.ActionCode(station);
+            ba.Automatic.ActionCode = station;
         }
 
         ba.ShowProgressWindow(StringResources.hic(-1775982365), false);

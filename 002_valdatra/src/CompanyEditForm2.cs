@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using valdatra;
 
 internal sealed class CompanyEditForm2 : BaseEditForm
 {

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using valdatra;
 using Pub=valdatra;
 
 internal sealed class FilterSettingsEditor:BaseDialogForm

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using valdatra;
 
 internal sealed class InquiryTemplateList : ObjectListForm {
    public InquiryTemplateList(MainApplication baseApplication) {

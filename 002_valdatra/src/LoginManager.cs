@@ -360,11 +360,11 @@ internal sealed class LoginManager : IDisposable
 
         if (this.BaseApplication.SQLServer.ConnectType == ConnectTypeEnum.Server)
         {
-            sb.AppendLine(string.Format(StringResources.GetString(-1775979280), this.BaseApplication.SQLServer.Authentication == AuthenticationTypeEnum.Windows ? StringResources.GetString(-1775849517) : this.BaseApplication.SQLServer.AuthUserName));
+            sb.AppendLine(string.Format(StringResources.GetString(-1775979280), this.BaseApplication.SQLServer.Authentication == SQLSrvAuthentication.Windows ? StringResources.GetString(-1775849517) : this.BaseApplication.SQLServer.AuthUserName));
         }
         else
         {
-            sb.AppendLine(string.Format(StringResources.GetString(-1775979345), this.BaseApplication.SQLServer.LocalDBVersion == LocalDBVersionEnum.V11 ? StringResources.GetString(-1775850033) : StringResources.GetString(-1775850062)));
+            sb.AppendLine(string.Format(StringResources.GetString(-1775979345), this.BaseApplication.SQLServer.LocalDBVersion == LocalDBVersionType.LocalDB2012 ? StringResources.GetString(-1775850033) : StringResources.GetString(-1775850062)));
         }
 
         sb.AppendLine(string.Format(StringResources.GetString(-1775979388), this.BaseApplication.CurrentUser.LoginName));

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
-using PluginBase;
+using PluginContracts;
 using valdatra;
 
 internal sealed class OfferItem : BusinessObject

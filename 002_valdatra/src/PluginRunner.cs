@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using PluginContracts;
 using valdatra;
 
 /// <summary>
@@ -14,12 +15,12 @@ using valdatra;
 /// </summary>
 internal sealed class PluginRunner : IDisposable
 {
-    public PluginRunner(iz application)
+    public PluginRunner(MainApplication application)
     {
         this.BaseApplication = application;
     }
 
-    public iz BaseApplication
+    public MainApplication BaseApplication
     {
         get
         {
@@ -132,7 +133,7 @@ internal sealed class PluginRunner : IDisposable
         }
         catch (Exception ex)
         {
-            this.BaseApplication.ShowErrorMessage(string.Format("Chyba spuštìní pluginu.\nModul pluginu hlásí chybu: ", ex.Message));
+            this.BaseApplication.ShowErrorMessage(string.Format("Chyba spuštìní pluginu.\nModul pluginu hlásí chybu: {0}", ex.Message));
         }
         // Always returns true; a plugin failure is reported only through the error message shown
         // to the user.
@@ -142,9 +143,8 @@ internal sealed class PluginRunner : IDisposable
     public bool LoadPlugin(string pluginName)
     {
         bool result = false;
-        // The name is used as given plus ".dll", so a name from ListPluginFiles must get ".EW"
-        // added back before it is passed here.
-        string text = string.Format("{0}\\{1}.dll", this.BaseApplication.ProgramPath, pluginName);
+        // The name is the one ListPluginFiles gives: ".EW.dll" is added back.
+        string text = string.Format("{0}\\{1}.EW.dll", this.BaseApplication.ProgramPath, pluginName);
         if (!File.Exists(text))
         {
             this.ErrorMessage = string.Format("K dokumentu typu '{0}' nenalezena žádná DLL.", pluginName);
@@ -203,7 +203,7 @@ internal sealed class PluginRunner : IDisposable
 
     private bool disposed;
 
-    private iz application;
+    private MainApplication application;
 
     private IPluginBase currentPlugin;
 

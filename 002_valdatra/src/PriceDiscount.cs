@@ -1,6 +1,7 @@
 using System;
 using Pub=valdatra;
 using System.Windows.Forms;
+using valdatra;
 
 internal sealed class PriceDiscount:BusinessObject
 {

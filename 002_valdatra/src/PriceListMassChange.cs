@@ -5,7 +5,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using valdatra;
-using PluginBase;
+using PluginContracts;
 
 /// <summary>
 /// Settings object for one bulk change of price-list items. It is not saved as a record: the

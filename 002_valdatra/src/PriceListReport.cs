@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using PluginBase;
+using PluginContracts;
 using System.Windows.Forms;
 using valdatra;
 

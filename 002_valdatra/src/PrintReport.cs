@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using valdatra;
 using DBObjectLocationEnum = valdatra.DBObjectLocationEnum;
 using PrintReportTypeEnum = valdatra.PrintReportTypeEnum;
 

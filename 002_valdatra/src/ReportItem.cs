@@ -9,7 +9,7 @@ using valdatra;
 /// </summary>
 internal sealed class ReportItem : BusinessObject
 {
-    public ReportItem(iz eu, string popis, string caption)
+    public ReportItem(MainApplication eu, string popis, string caption)
     {
         this.BaseApplication = eu;
         this.ObjectLocation = DBObjectLocationEnum.Agenda;

@@ -1,3 +1,4 @@
+using valdatra;
 /// <summary>
 /// Holds the restore settings and round-trips them through one INI section. Connection strings are
 /// stored encrypted. Names and paths are stored as plain text.

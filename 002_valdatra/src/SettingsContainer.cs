@@ -1,6 +1,6 @@
-internal sealed class SettingsContainer
+internal sealed partial class SettingsContainer
 {
-	public static class DatabaseSettings
+	public static partial class DatabaseSettings
 	{
 		/// <summary>
 		/// Both timeouts start at zero until set; nothing here checks the range.

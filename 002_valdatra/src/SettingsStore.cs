@@ -235,6 +235,58 @@ internal sealed class SettingsStore : System.IDisposable
 			}
 		}
 
+		/// <summary>
+		/// The user's own value, typed by its default (bool, int, Guid or text), as the Read*
+		/// methods above read it.
+		/// </summary>
+		private T ReadUserValue<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where)
+		{
+			object value;
+			if (typeof(T) == typeof(bool)) { value = ReadUserBool(smer, kod, (bool)(object)_default, Where); }
+			else if (typeof(T) == typeof(int)) { value = ReadUserInt(smer, kod, (int)(object)_default, Where); }
+			else if (typeof(T) == typeof(Guid)) { value = ReadUserGuid(smer, kod, (Guid)(object)_default, Where); }
+			else { value = ReadUserString(smer, kod, Convert.ToString(_default), Where); }
+			return (T)value;
+		}
+
+		/// <summary>Stores the user's own value as the Write* methods above store it.</summary>
+		private void WriteUserValue<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where)
+		{
+			WriteUserString(smer, kod, Convert.ToString(val), Where);
+		}
+
+		// The code reads and writes the user's values under these names too.
+		public T jjo<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T GetAgendaObjectValue<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T ReadSetting<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T Read_UserSettings<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T GetSetting<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T GetValue<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T Get<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T Read<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T G<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public T LoadSetting<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
+		public bool ReadBoolSetting(string smer, string kod, bool _default, valdatra.DBObjectLocationEnum Where) { return ReadUserBool(smer, kod, _default, Where); }
+		public int GetIntValue(string smer, string kod, int _default, valdatra.DBObjectLocationEnum Where) { return ReadUserInt(smer, kod, _default, Where); }
+		public Guid GetGuidValue(string smer, string kod, Guid _default, valdatra.DBObjectLocationEnum Where) { return ReadUserGuid(smer, kod, _default, Where); }
+
+		public void mer(string smer, string kod, bool val, valdatra.DBObjectLocationEnum Where) { WriteUserBool(smer, kod, val, Where); }
+		public void mfa(string smer, string kod, string val, valdatra.DBObjectLocationEnum Where) { WriteUserString(smer, kod, val, Where); }
+		public void mex(string smer, string kod, int val, valdatra.DBObjectLocationEnum Where) { WriteUserInt(smer, kod, val, Where); }
+		public void SetAgendaObjectValue<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void Write_UserSettings<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void SetSetting<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void SetValue<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void Set<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void Update<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void S<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void SaveSetting<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
+		public void SaveUserSetting(string smer, string kod, bool val, valdatra.DBObjectLocationEnum Where) { WriteUserBool(smer, kod, val, Where); }
+		public void WriteIntSetting(string smer, string kod, int val, valdatra.DBObjectLocationEnum Where) { WriteUserInt(smer, kod, val, Where); }
+		public void WriteBoolSetting(string smer, string kod, bool val, valdatra.DBObjectLocationEnum Where) { WriteUserBool(smer, kod, val, Where); }
+		public void WriteStringSetting(string smer, string kod, string val, valdatra.DBObjectLocationEnum Where) { WriteUserString(smer, kod, val, Where); }
+		public void SetIntValue(string smer, string kod, int val, valdatra.DBObjectLocationEnum Where) { WriteUserInt(smer, kod, val, Where); }
+
 		#region Dispose
 		public void Dispose()
 		{

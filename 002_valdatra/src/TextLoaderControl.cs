@@ -28,12 +28,12 @@ internal sealed class TextLoaderControl : UserControl
         this.changed -= handler;
     }
 
-    public iz GetApplication()
+    public MainApplication GetApplication()
     {
         return this.application;
     }
 
-    public void SetApplication(iz application)
+    public void SetApplication(MainApplication application)
     {
         this.application = application;
     }
@@ -97,7 +97,7 @@ internal sealed class TextLoaderControl : UserControl
         this.toolStrip.Visible = !value;
     }
 
-    public void AssignApplication(iz application)
+    public void AssignApplication(MainApplication application)
     {
         this.SetApplication(application);
     }
@@ -337,5 +337,5 @@ internal sealed class TextLoaderControl : UserControl
 
     public ToolStripButton clearButton;
 
-    private iz application;
+    private MainApplication application;
 }

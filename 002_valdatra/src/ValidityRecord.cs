@@ -1,3 +1,4 @@
+using valdatra;
 /// <summary>
 /// A consent-style record with code, reason, validity window, revocation and note, edited through
 /// ValidityCardForm and exchanged as XML.

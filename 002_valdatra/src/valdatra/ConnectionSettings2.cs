@@ -1,9 +1,11 @@
+using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.Xpo;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
+using DevExpress.Xpo.DB;
 
 namespace valdatra
 {
@@ -48,8 +50,8 @@ namespace valdatra
 			DevExpress.Xpo.XpoDefault.Session = null;
 			// These setters write through to SettingsContainer.DatabaseSettings, so the values are
 			// shared process-wide rather than held per instance.
-			this.ConnectionTimeout = SettingsContainer.DatabaseSettings.lrm();
-			this.CommandTimeout = SettingsContainer.DatabaseSettings.lrn();
+			this.ConnectionTimeout = SettingsContainer.DatabaseSettings.GetDefaultConnectionTimeout();
+			this.CommandTimeout = SettingsContainer.DatabaseSettings.GetDefaultCommandTimeout();
 		}
         #endregion
 
@@ -257,6 +259,193 @@ namespace valdatra
             Agenda,
             Master
         } //ConnectionStringTypeEnum
+        #endregion
+        #endregion
+
+        #region-- Methods --
+        #region- GetConnectionString -
+        /// <summary>
+        /// Server connections use ServerName with Windows or SQL Server authentication; the local
+        /// types use the LocalDB instance of the chosen version with Windows authentication.
+        /// </summary>
+        internal string GetConnectionString(ConnectionStringTypeEnum type, string databaseName)
+        {
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            if (this.ConnectType == ConnectTypeEnum.Server)
+                builder.DataSource = this.ServerName;
+            else
+                builder.DataSource = this.LocalDBVersion == LocalDBVersionType.LocalDB2012 ? @"(localdb)\v11.0" : @"(localdb)\MSSQLLocalDB";
+
+            switch (type)
+            {
+                case ConnectionStringTypeEnum.System:
+                    builder.InitialCatalog = this.SystemDatabaseName;
+                    break;
+                case ConnectionStringTypeEnum.Agenda:
+                    builder.InitialCatalog = databaseName;
+                    break;
+                default:
+                    builder.InitialCatalog = "master";
+                    break;
+            }
+
+            if (this.ConnectType == ConnectTypeEnum.Server && this.Authentication == SQLSrvAuthentication.SQLServer)
+            {
+                builder.UserID = this.AuthUserName ?? string.Empty;
+                builder.Password = this.AuthPwd ?? string.Empty;
+            }
+            else
+                builder.IntegratedSecurity = true;
+
+            builder.ConnectTimeout = this.ConnectionTimeout;
+            builder.ApplicationName = this.ApplicationNameForSQLConString;
+            return builder.ConnectionString;
+        } //string
+        #endregion
+
+        #region- Get_MasterConnectionString -
+        public string Get_MasterConnectionString()
+        {
+            return GetConnectionString(ConnectionStringTypeEnum.Master, null);
+        } //string
+        #endregion
+
+        #region- Get_ConnectionStringWithVariableDatabaseName -
+        /// <summary>
+        /// Agenda connection string whose database name is the placeholder {0}, filled in later
+        /// with string.Format.
+        /// </summary>
+        public string Get_ConnectionStringWithVariableDatabaseName()
+        {
+            return GetConnectionString(ConnectionStringTypeEnum.Agenda, "{0}");
+        } //string
+        #endregion
+
+        #region- GetSqlConnection -
+        /// <summary>
+        /// New, closed connection to the server's master database; the caller opens and disposes
+        /// it.
+        /// </summary>
+        public SqlConnection GetSqlConnection()
+        {
+            return new SqlConnection(Get_MasterConnectionString());
+        } //SqlConnection
+        #endregion
+
+        #region- Get_AgendaConnection -
+        /// <summary>
+        /// New, closed connection to the open agenda database; the caller opens and disposes it.
+        /// </summary>
+        public SqlConnection Get_AgendaConnection()
+        {
+            return new SqlConnection(GetConnectionString(ConnectionStringTypeEnum.Agenda, this.AgendaDatabaseName));
+        } //SqlConnection
+        #endregion
+
+        #region- ConnectSystem -
+        /// <summary>
+        /// Opens the system database connection and its data layer. On failure the reason is left
+        /// in ConnectErrorMessage and nothing stays connected.
+        /// </summary>
+        public bool ConnectSystem()
+        {
+            SqlConnection connection;
+            SimpleDataLayer layer;
+            if (!OpenConnection(GetConnectionString(ConnectionStringTypeEnum.System, null), out connection, out layer))
+                return false;
+
+            if (this.SystemConnection != null)
+                this.SystemConnection.Dispose();
+            this.SystemConnection = connection;
+            this.SystemDataLayer = layer;
+            this.SystemConnected = true;
+            return true;
+        } //bool
+        #endregion
+
+        #region- ConnectAgenda -
+        /// <summary>
+        /// Opens the given agenda database in place of the one open so far. On failure the
+        /// earlier agenda stays connected and the reason is left in ConnectErrorMessage.
+        /// </summary>
+        public bool ConnectAgenda(string databaseName)
+        {
+            SqlConnection connection;
+            SimpleDataLayer layer;
+            if (!OpenConnection(GetConnectionString(ConnectionStringTypeEnum.Agenda, databaseName), out connection, out layer))
+                return false;
+
+            if (this.AgendaConnection != null)
+                this.AgendaConnection.Dispose();
+            this.AgendaConnection = connection;
+            this.AgendaDataLayer = layer;
+            this.AgendaDatabaseName = databaseName;
+            this.AgendaConnected = true;
+            return true;
+        } //bool
+        #endregion
+
+        #region- OpenConnection -
+        private bool OpenConnection(string connectionString, out SqlConnection connection, out SimpleDataLayer layer)
+        {
+            this.ConnectErrorMessage = string.Empty;
+            connection = null;
+            layer = null;
+            SqlConnection newConnection = new SqlConnection(connectionString);
+            try
+            {
+                newConnection.Open();
+            }
+            catch (Exception ex)
+            {
+                newConnection.Dispose();
+                this.ConnectErrorMessage = ex.Message;
+                return false;
+            }
+
+            connection = newConnection;
+            layer = new SimpleDataLayer(XpoDefault.GetConnectionProvider(newConnection, AutoCreateOption.None));
+            return true;
+        } //bool
+        #endregion
+
+        #region- ReadSettings / WriteSettings -
+        /// <summary>
+        /// Reads the connection from the user settings file. Without stored values the program
+        /// connects to the SQL Server on this machine (localhost) with Windows authentication.
+        /// </summary>
+        public void ReadSettings(string fileName)
+        {
+            IniFile settings = new IniFile(fileName, true);
+            this.ConnectType = (ConnectTypeEnum)settings.ReadValue(SettingsSection, "ConnectType", (int)ConnectTypeEnum.Server);
+            this.ServerName = settings.ReadValue(SettingsSection, "ServerName", "localhost");
+            this.Authentication = (SQLSrvAuthentication)settings.ReadValue(SettingsSection, "Authentication", (int)SQLSrvAuthentication.Windows);
+            this.AuthUserName = settings.ReadValue(SettingsSection, "AuthUserName", string.Empty);
+            string pwd;
+            this.AuthPwd = SecretCipher.TryDecrypt(settings.ReadValue(SettingsSection, "AuthPwd", string.Empty), out pwd) ? pwd : string.Empty;
+            this.LocalDBVersion = (LocalDBVersionType)settings.ReadValue(SettingsSection, "LocalDBVersion", (int)LocalDBVersionType.LocalDB2014OrHigher);
+            this.ConnectionTimeout = settings.ReadValue(SettingsSection, "ConnectionTimeout", this.ConnectionTimeout);
+            this.CommandTimeout = settings.ReadValue(SettingsSection, "CommandTimeout", this.CommandTimeout);
+            settings.Close();
+        } //void
+
+        public void WriteSettings(string fileName)
+        {
+            IniFile settings = new IniFile(fileName, true);
+            settings.WriteValue(SettingsSection, "ConnectType", (int)this.ConnectType, false);
+            settings.WriteValue(SettingsSection, "ServerName", this.ServerName ?? string.Empty, false);
+            settings.WriteValue(SettingsSection, "Authentication", (int)this.Authentication, false);
+            settings.WriteValue(SettingsSection, "AuthUserName", this.AuthUserName ?? string.Empty, false);
+            string pwd;
+            settings.WriteValue(SettingsSection, "AuthPwd", SecretCipher.TryEncrypt(this.AuthPwd ?? string.Empty, out pwd) ? pwd : string.Empty, false);
+            settings.WriteValue(SettingsSection, "LocalDBVersion", (int)this.LocalDBVersion, false);
+            settings.WriteValue(SettingsSection, "ConnectionTimeout", this.ConnectionTimeout, false);
+            settings.WriteValue(SettingsSection, "CommandTimeout", this.CommandTimeout, false);
+            settings.Save();
+            settings.Close();
+        } //void
+
+        private const string SettingsSection = "SQLServer";
         #endregion
         #endregion
     } 

@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Selection;
 
-using PluginBase;
+using PluginContracts;
 using DevExpress.XtraReports.UI;
 using FlexCel.Core;
 using FlexCel.Render;

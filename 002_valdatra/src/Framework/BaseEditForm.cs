@@ -1,0 +1,583 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using valdatra;
+
+/// <summary>
+/// Base of the edit cards: a header with the card's title, a tool strip with the save (jgd),
+/// close (jge) and help (jgi) buttons, and the card's own controls below. BaseObject is the
+/// business object the card edits; the card reads it in its load hook and writes it back in its
+/// save hook. Closing with unsaved changes asks whether to save them, unless the card turns the
+/// question off.
+/// </summary>
+internal partial class BaseEditForm : Form
+{
+    private System.ComponentModel.IContainer components;
+    private readonly HashSet<Control> trackedControls = new HashSet<Control>();
+    private bool closingAccepted;
+
+    /// <summary>Header panel above the tool strip; holds the title label.</summary>
+    protected Panel HeaderPanel;
+    /// <summary>Title of the card, shown in the header.</summary>
+    protected Label TitleLabel;
+    /// <summary>The card's main tool strip; cards add their own buttons to it.</summary>
+    protected ToolStrip jgc;
+    /// <summary>Save: runs the save hook and closes the card with OK when it succeeds.</summary>
+    protected ToolStripButton jgd;
+    /// <summary>Close: closes the card without saving (asking first when something changed).</summary>
+    protected ToolStripButton jge;
+    /// <summary>Help: hidden unless the card shows it; runs the help hook.</summary>
+    protected ToolStripButton jgi;
+    /// <summary>Status strip at the bottom of the card.</summary>
+    protected StatusStrip ComponentStatusStrip;
+    protected ToolStripStatusLabel StatusLabel;
+
+    /// <summary>Detail components of the card (their class names), each with its tab page index.</summary>
+    protected Dictionary<string, int> jfz = new Dictionary<string, int>();
+
+    private object baseObject;
+    private bool jfyValue;
+    private bool wasChange;
+    private bool doNotAsk;
+    private bool isLoaded;
+
+    public BaseEditForm()
+    {
+        InitializeComponent();
+    }
+
+    public object BaseObject
+    {
+        get { return baseObject; }
+        set { baseObject = value; }
+    }
+
+    /// <summary>
+    /// True while the card fills its controls from BaseObject; change handlers skip their work
+    /// (and the change flag) while it is set.
+    /// </summary>
+    protected bool jfy
+    {
+        get { return jfyValue; }
+        set { jfyValue = value; }
+    }
+
+    /// <summary>Something on the card was changed since it was loaded.</summary>
+    public bool WasChangeInComponent
+    {
+        get { return wasChange; }
+        set { wasChange = value; }
+    }
+
+    /// <summary>Closing never asks whether to save the changes.</summary>
+    public bool DoNotUseSaveQuestionDialogBeforeClose
+    {
+        get { return doNotAsk; }
+        set { doNotAsk = value; }
+    }
+
+    /// <summary>The card has finished loading.</summary>
+    protected bool IsLoaded
+    {
+        get { return isLoaded; }
+    }
+
+    /// <summary>Key under which the card keeps its per-user settings.</summary>
+    public string ObjectNameForUserSettings
+    {
+        get { return GetType().Name; }
+    }
+
+    #region Hooks
+
+    // The cards override these hooks under different names; every name of one hook is listed
+    // here, and the card's override of any of them is the one that runs.
+    private static readonly string[] PrepareHooks = { "ResetBackupOnSaveFlag" };
+    private static readonly string[] LoadHooks = {
+        "LoadFromObject", "LoadControls", "LoadData", "FillControls", "BindData", "LoadSettings",
+        "PopulateFields", "LoadFromBaseObject", "FillFromBaseObject", "InitializeContent", "OnFormLoading",
+        "OnFormLoad", "BindDataToControls", "RefreshControls", "InitializeControls", "OnInitializeData",
+        "LoadLogData", "PopulateFromItem", "OnLoad", "LoadFormData", "FillControlsFromObject",
+        "InitializeDocumentEditor", "FillFromObject", "OnFormLoaded", "OnDataLoaded", "LoadForm", "LoadView",
+        "OnEntityBound", "LoadFields", "InitializeLayout", "LoadGroupFields", "LoadFromSettings" };
+    private static readonly string[] SaveHooks = {
+        "ValidateAndSave", "SaveSettings", "Validate", "ValidateFormData", "ValidateAndApply", "OnValidating",
+        "SaveToBaseObject", "SaveToObject", "CanCloseForm", "SaveFormData", "SaveData", "ValidateEntry",
+        "ValidateBeforeSave", "SaveValues", "SaveChanges", "ApplyChanges", "CommitSelection", "CollectAndValidate",
+        "TrySave", "ValidateAndSaveEntries", "SaveToNote", "SaveItem", "ValidateEntity", "SaveSelectedCodes",
+        "SaveLayoutsOnClose", "TrySaveChanges", "SaveGroupFields", "SaveGridLayouts", "ValidateEditorData",
+        "ValidateInput", "TrySaveSettings", "SaveControls", "CommitChanges" };
+    private static readonly string[] StateHooks = {
+        "UpdateControlStates", "RefreshEnabledStates", "UpdateEnabledState", "RefreshFieldStates",
+        "RefreshVisualState", "UpdateBranchTab", "RefreshSelectionState", "UpdateTabVisibility",
+        "UpdateButtonStates", "UpdateVisibility", "UpdatePriorityColors", "RefreshControlStates",
+        "UpdateWarningText", "RefreshTabState", "RefreshNavigation", "UpdateButtons",
+        "UpdateExpiryCountVisibility", "ApplyLogoSizeMode", "UpdateFieldVisibility", "LockExportType" };
+    private static readonly string[] HelpHooks = { "ShowHelp", "ShowHelpTopic", "OnHelpRequested", "OpenHelp", "ShowProgramHelp" };
+    private static readonly string[] KeyHooks = {
+        "HandleKeyDown", "OnFormKeyDown", "OnEditorKeyDown", "OnNoteKeyDown", "OnKeyDown", "ProcessKeyDown",
+        "HandleEnterKey", "OnMemoKeyDown", "OnFieldKeyDown" };
+    private static readonly string[] ShownHooks = { "OnFormShown" };
+    private static readonly Type[] KeySignature = { typeof(object), typeof(KeyEventArgs) };
+    private static readonly Type[] EventSignature = { typeof(object), typeof(EventArgs) };
+
+    /// <summary>
+    /// The overrides of one hook that the card's classes declare, most derived first.
+    /// </summary>
+    private List<MethodInfo> FindOverrides(string[] names, Type[] signature)
+    {
+        List<MethodInfo> found = new List<MethodInfo>();
+        foreach (string name in names)
+        {
+            for (Type t = GetType(); t != null && t != typeof(BaseEditForm); t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, signature, null);
+                if (m != null && m.IsVirtual)
+                {
+                    found.Add(m);
+                    break;
+                }
+            }
+        }
+        return found;
+    }
+
+    private object Invoke(MethodInfo m, object[] args)
+    {
+        try
+        {
+            return m.Invoke(this, args);
+        }
+        catch (TargetInvocationException ex)
+        {
+            ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            throw;
+        }
+    }
+
+    private void RunVoidHook(string[] names, Type[] signature, object[] args, Action defaultAction)
+    {
+        List<MethodInfo> overrides = FindOverrides(names, signature);
+        if (overrides.Count == 0)
+        {
+            defaultAction();
+            return;
+        }
+        foreach (MethodInfo m in overrides)
+            Invoke(m, args);
+    }
+
+    private bool RunBoolHook(string[] names)
+    {
+        foreach (MethodInfo m in FindOverrides(names, Type.EmptyTypes))
+        {
+            if (!(bool)Invoke(m, new object[0]))
+                return false;
+        }
+        return true;
+    }
+
+    /// <summary>Fills the controls from BaseObject.</summary>
+    protected void RunLoad()
+    {
+        RunVoidHook(LoadHooks, Type.EmptyTypes, new object[0], delegate { });
+    }
+
+    /// <summary>Checks the controls and writes them to BaseObject; false keeps the card open.</summary>
+    protected bool RunSave()
+    {
+        return RunBoolHook(SaveHooks);
+    }
+
+    /// <summary>Brings the enabled and visible states of the controls in line with their values.</summary>
+    protected void RunStateUpdate()
+    {
+        RunVoidHook(StateHooks, Type.EmptyTypes, new object[0], delegate { });
+    }
+
+    protected virtual void ResetBackupOnSaveFlag() { }
+
+    protected virtual void LoadFromObject() { }
+    protected virtual void LoadControls() { }
+    protected virtual void LoadData() { }
+    protected virtual void FillControls() { }
+    protected virtual void BindData() { }
+    protected virtual void LoadSettings() { }
+    protected virtual void PopulateFields() { }
+    protected virtual void LoadFromBaseObject() { }
+    protected virtual void FillFromBaseObject() { }
+    protected virtual void InitializeContent() { }
+    protected virtual void OnFormLoading() { }
+    protected virtual void OnFormLoad() { }
+    protected virtual void BindDataToControls() { }
+    protected virtual void RefreshControls() { }
+    protected virtual void InitializeControls() { }
+    protected virtual void OnInitializeData() { }
+    protected virtual void LoadLogData() { }
+    protected virtual void PopulateFromItem() { }
+    protected virtual void OnLoad() { }
+    protected virtual void LoadFormData() { }
+    protected virtual void FillControlsFromObject() { }
+    protected virtual void InitializeDocumentEditor() { }
+    protected virtual void FillFromObject() { }
+    protected virtual void OnFormLoaded() { }
+    protected virtual void OnDataLoaded() { }
+    protected virtual void LoadForm() { }
+    protected virtual void LoadView() { }
+    protected virtual void OnEntityBound() { }
+    protected virtual void LoadFields() { }
+    protected virtual void InitializeLayout() { }
+    protected virtual void LoadGroupFields() { }
+    protected virtual void LoadFromSettings() { }
+
+    protected virtual bool ValidateAndSave() { return true; }
+    protected virtual bool SaveSettings() { return true; }
+    protected virtual new bool Validate() { return true; }
+    protected virtual bool ValidateFormData() { return true; }
+    protected virtual bool ValidateAndApply() { return true; }
+    protected virtual bool OnValidating() { return true; }
+    protected virtual bool SaveToBaseObject() { return true; }
+    protected virtual bool SaveToObject() { return true; }
+    protected virtual bool CanCloseForm() { return true; }
+    protected virtual bool SaveFormData() { return true; }
+    protected virtual bool SaveData() { return true; }
+    protected virtual bool ValidateEntry() { return true; }
+    protected virtual bool ValidateBeforeSave() { return true; }
+    protected virtual bool SaveValues() { return true; }
+    protected virtual bool SaveChanges() { return true; }
+    protected virtual bool ApplyChanges() { return true; }
+    protected virtual bool CommitSelection() { return true; }
+    protected virtual bool CollectAndValidate() { return true; }
+    protected virtual bool TrySave() { return true; }
+    protected virtual bool ValidateAndSaveEntries() { return true; }
+    protected virtual bool SaveToNote() { return true; }
+    protected virtual bool SaveItem() { return true; }
+    protected virtual bool ValidateEntity() { return true; }
+    protected virtual bool SaveSelectedCodes() { return true; }
+    protected virtual bool SaveLayoutsOnClose() { return true; }
+    protected virtual bool TrySaveChanges() { return true; }
+    protected virtual bool SaveGroupFields() { return true; }
+    protected virtual bool SaveGridLayouts() { return true; }
+    protected virtual bool ValidateEditorData() { return true; }
+    protected virtual bool ValidateInput() { return true; }
+    protected virtual bool TrySaveSettings() { return true; }
+    protected virtual bool SaveControls() { return true; }
+    protected virtual bool CommitChanges() { return true; }
+
+    protected virtual void UpdateControlStates() { }
+    protected virtual void RefreshEnabledStates() { }
+    protected virtual void UpdateEnabledState() { }
+    protected virtual void RefreshFieldStates() { }
+    protected virtual void RefreshVisualState() { }
+    protected virtual void UpdateBranchTab() { }
+    protected virtual void RefreshSelectionState() { }
+    protected virtual void UpdateTabVisibility() { }
+    protected virtual void UpdateButtonStates() { }
+    protected virtual void UpdateVisibility() { }
+    protected virtual void UpdatePriorityColors() { }
+    protected virtual void RefreshControlStates() { }
+    protected virtual void UpdateWarningText() { }
+    protected virtual void RefreshTabState() { }
+    protected virtual void RefreshNavigation() { }
+    protected virtual void UpdateButtons() { }
+    protected virtual void UpdateExpiryCountVisibility() { }
+    protected virtual void ApplyLogoSizeMode() { }
+    protected virtual void UpdateFieldVisibility() { }
+    protected virtual void LockExportType() { }
+
+    protected virtual void ShowHelp() { }
+    protected virtual void ShowHelpTopic() { }
+    protected virtual void OnHelpRequested() { }
+    protected virtual void OpenHelp() { }
+    protected virtual void ShowProgramHelp() { }
+
+    protected virtual void HandleKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void OnFormKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void OnEditorKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void OnNoteKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void OnKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void ProcessKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void HandleEnterKey(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void OnMemoKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+    protected virtual void OnFieldKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
+
+    /// <summary>Runs when the card has been shown; the default focuses the first control.</summary>
+    protected virtual void OnFormShown(object sender, EventArgs e)
+    {
+        OnFormShown();
+    }
+
+    protected void OnFormShown()
+    {
+        SelectNextControl(this, true, true, true, true);
+    }
+
+    #endregion
+
+    /// <summary>
+    /// Enter (with or without Ctrl) saves, Escape closes, F1 opens the help.
+    /// </summary>
+    private void DefaultKeyDown(KeyEventArgs e)
+    {
+        switch (e.KeyCode)
+        {
+            case Keys.Enter:
+                if (jgd.Visible && jgd.Enabled)
+                {
+                    e.Handled = true;
+                    jgd.PerformClick();
+                }
+                break;
+            case Keys.Escape:
+                if (jge.Visible && jge.Enabled)
+                {
+                    e.Handled = true;
+                    jge.PerformClick();
+                }
+                break;
+            case Keys.F1:
+                e.Handled = true;
+                RunVoidHook(HelpHooks, Type.EmptyTypes, new object[0], delegate { });
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Hooks every input control under the collection so that a change made by the user sets
+    /// WasChangeInComponent. Run by the cards once their controls hold the loaded values; a control
+    /// is hooked only once however often this runs.
+    /// </summary>
+    protected void jgn(Control.ControlCollection controls)
+    {
+        foreach (Control c in controls)
+        {
+            if (trackedControls.Add(c))
+            {
+                if (c is CheckBox)
+                    ((CheckBox)c).CheckedChanged += OnTrackedControlChanged;
+                else if (c is RadioButton)
+                    ((RadioButton)c).CheckedChanged += OnTrackedControlChanged;
+                else if (c is ComboBox)
+                {
+                    ((ComboBox)c).SelectedIndexChanged += OnTrackedControlChanged;
+                    c.TextChanged += OnTrackedControlChanged;
+                }
+                else if (c is NumericUpDown)
+                    ((NumericUpDown)c).ValueChanged += OnTrackedControlChanged;
+                else if (c is DateTimePicker)
+                    ((DateTimePicker)c).ValueChanged += OnTrackedControlChanged;
+                else if (c is ListControl || c is TextBoxBase || c is UpDownBase)
+                    c.TextChanged += OnTrackedControlChanged;
+            }
+            if (c.Controls.Count > 0)
+                jgn(c.Controls);
+        }
+    }
+
+    private void OnTrackedControlChanged(object sender, EventArgs e)
+    {
+        if (!jfy)
+            WasChangeInComponent = true;
+    }
+
+    /// <summary>Saves and closes the card with OK; a failed save keeps it open.</summary>
+    protected void AcceptAndClose()
+    {
+        // Moving the focus onto the tool strip makes the active editor commit its value first.
+        jgc.Focus();
+        if (!RunSave())
+            return;
+        closingAccepted = true;
+        DialogResult = DialogResult.OK;
+        if (!Modal)
+            Close();
+    }
+
+    private void OnLoadCard(object sender, EventArgs e)
+    {
+        if (DesignMode)
+            return;
+        jfy = true;
+        try
+        {
+            RunVoidHook(PrepareHooks, Type.EmptyTypes, new object[0], delegate { });
+            RunLoad();
+        }
+        finally
+        {
+            jfy = false;
+        }
+        RunStateUpdate();
+        WasChangeInComponent = false;
+        isLoaded = true;
+    }
+
+    private void OnShownCard(object sender, EventArgs e)
+    {
+        if (DesignMode)
+            return;
+        RunVoidHook(ShownHooks, EventSignature, new object[] { sender, e }, delegate { OnFormShown(); });
+    }
+
+    private void OnKeyDownCard(object sender, KeyEventArgs e)
+    {
+        RunVoidHook(KeyHooks, KeySignature, new object[] { sender, e }, delegate { DefaultKeyDown(e); });
+    }
+
+    private void OnSaveClick(object sender, EventArgs e)
+    {
+        AcceptAndClose();
+    }
+
+    private void OnCloseClick(object sender, EventArgs e)
+    {
+        DialogResult = DialogResult.Cancel;
+        if (!Modal)
+            Close();
+    }
+
+    private void OnHelpClick(object sender, EventArgs e)
+    {
+        RunVoidHook(HelpHooks, Type.EmptyTypes, new object[0], delegate { });
+    }
+
+    /// <summary>
+    /// Closing without saving asks whether to save the changes: Yes saves (and stays open when the
+    /// save fails), No drops them, Cancel keeps the card open.
+    /// </summary>
+    private void OnClosingCard(object sender, FormClosingEventArgs e)
+    {
+        if (closingAccepted || DialogResult == DialogResult.OK || !WasChangeInComponent || DoNotUseSaveQuestionDialogBeforeClose || !jgd.Visible || !jgd.Enabled)
+            return;
+        switch (MessageBox.Show(this, StringResources.GetString("SaveChangesQuestion"), Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+        {
+            case DialogResult.Yes:
+                if (RunSave())
+                {
+                    closingAccepted = true;
+                    DialogResult = DialogResult.OK;
+                }
+                else
+                    e.Cancel = true;
+                break;
+            case DialogResult.Cancel:
+                e.Cancel = true;
+                break;
+        }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            foreach (Control c in trackedControls)
+            {
+                c.TextChanged -= OnTrackedControlChanged;
+                if (c is CheckBox) ((CheckBox)c).CheckedChanged -= OnTrackedControlChanged;
+                if (c is RadioButton) ((RadioButton)c).CheckedChanged -= OnTrackedControlChanged;
+                if (c is ComboBox) ((ComboBox)c).SelectedIndexChanged -= OnTrackedControlChanged;
+                if (c is NumericUpDown) ((NumericUpDown)c).ValueChanged -= OnTrackedControlChanged;
+                if (c is DateTimePicker) ((DateTimePicker)c).ValueChanged -= OnTrackedControlChanged;
+            }
+            trackedControls.Clear();
+            if (components != null)
+                components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.HeaderPanel = new Panel();
+        this.TitleLabel = new Label();
+        this.jgc = new ToolStrip();
+        this.jgd = new ToolStripButton();
+        this.jge = new ToolStripButton();
+        this.jgi = new ToolStripButton();
+        this.ComponentStatusStrip = new StatusStrip();
+        this.StatusLabel = new ToolStripStatusLabel();
+        this.HeaderPanel.SuspendLayout();
+        this.jgc.SuspendLayout();
+        this.ComponentStatusStrip.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // HeaderPanel
+        // 
+        this.HeaderPanel.Controls.Add(this.TitleLabel);
+        this.HeaderPanel.Dock = DockStyle.Top;
+        this.HeaderPanel.Name = "HeaderPanel";
+        this.HeaderPanel.Size = new System.Drawing.Size(600, 30);
+        // 
+        // TitleLabel
+        // 
+        this.TitleLabel.Dock = DockStyle.Fill;
+        this.TitleLabel.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.TitleLabel.Name = "TitleLabel";
+        this.TitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        // 
+        // jgc
+        // 
+        this.jgc.GripStyle = ToolStripGripStyle.Hidden;
+        this.jgc.Items.AddRange(new ToolStripItem[] { this.jgd, this.jge, this.jgi });
+        this.jgc.Name = "jgc";
+        // 
+        // jgd
+        // 
+        this.jgd.AutoToolTip = false;
+        this.jgd.DisplayStyle = ToolStripItemDisplayStyle.Text;
+        this.jgd.Name = "jgd";
+        this.jgd.Text = StringResources.GetString("SaveButton");
+        this.jgd.Click += new EventHandler(this.OnSaveClick);
+        // 
+        // jge
+        // 
+        this.jge.AutoToolTip = false;
+        this.jge.DisplayStyle = ToolStripItemDisplayStyle.Text;
+        this.jge.Name = "jge";
+        this.jge.Text = StringResources.GetString("CloseButton");
+        this.jge.Click += new EventHandler(this.OnCloseClick);
+        // 
+        // jgi
+        // 
+        this.jgi.Alignment = ToolStripItemAlignment.Right;
+        this.jgi.AutoToolTip = false;
+        this.jgi.DisplayStyle = ToolStripItemDisplayStyle.Text;
+        this.jgi.Name = "jgi";
+        this.jgi.Text = StringResources.GetString("HelpButton");
+        this.jgi.Visible = false;
+        this.jgi.Click += new EventHandler(this.OnHelpClick);
+        // 
+        // ComponentStatusStrip
+        // 
+        this.ComponentStatusStrip.Items.Add(this.StatusLabel);
+        this.ComponentStatusStrip.Name = "ComponentStatusStrip";
+        this.ComponentStatusStrip.SizingGrip = false;
+        this.StatusLabel.Name = "StatusLabel";
+        // 
+        // BaseEditForm
+        // 
+        this.AutoScaleMode = AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(600, 400);
+        this.Controls.Add(this.jgc);
+        this.Controls.Add(this.HeaderPanel);
+        this.Controls.Add(this.ComponentStatusStrip);
+        this.KeyPreview = true;
+        this.Name = "BaseEditForm";
+        this.ShowInTaskbar = false;
+        this.StartPosition = FormStartPosition.CenterParent;
+        this.Load += new EventHandler(this.OnLoadCard);
+        this.Shown += new EventHandler(this.OnShownCard);
+        this.KeyDown += new KeyEventHandler(this.OnKeyDownCard);
+        this.FormClosing += new FormClosingEventHandler(this.OnClosingCard);
+        this.HeaderPanel.ResumeLayout(false);
+        this.jgc.ResumeLayout(false);
+        this.jgc.PerformLayout();
+        this.ComponentStatusStrip.ResumeLayout(false);
+        this.ComponentStatusStrip.PerformLayout();
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class DevExpressGridTests
+{
+    // Types the text into the editor's text box and presses Enter, as a user would.
+    private static void Type(NullableDateEdit edit, string text)
+    {
+        edit.MaskBox.Text = text;
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(edit.MaskBox, new object[] { new KeyEventArgs(Keys.Enter) });
+    }
+
+    [Fact]
+    public void DateEditShowsItsDateAndTakesATypedOne()
+    {
+        using (var edit = new NullableDateEdit())
+        {
+            int changes = 0;
+            edit.DateTimeChanged += delegate { changes++; };
+            edit.DateValue = new DateTime(2021, 3, 15);
+            Assert.Equal(new DateTime(2021, 3, 15).ToString("d"), edit.MaskBox.Text);
+
+            Type(edit, new DateTime(2022, 7, 1).ToString("d"));
+            Assert.Equal(new DateTime(2022, 7, 1), edit.DateValue);
+            Assert.Equal(2, changes);
+        }
+    }
+
+    [Fact]
+    public void ClearedDateEditHoldsToday()
+    {
+        using (var edit = new NullableDateEdit())
+        {
+            edit.DateValue = new DateTime(2021, 3, 15);
+            Type(edit, string.Empty);
+            Assert.Equal(DateTime.Today, edit.EditValue);
+        }
+    }
+
+    [Fact]
+    public void DateBeforeTheLowerBoundIsKeptAtItAndShownEmpty()
+    {
+        using (var edit = new NullableDateEdit())
+        {
+            edit.NullValue = string.Empty;
+            edit.DateValue = new DateTime(1700, 1, 1);
+            Assert.Equal(NullableDateEdit.MinDate, edit.DateValue);
+            Assert.Equal(string.Empty, edit.MaskBox.Text);
+        }
+    }
+}

@@ -1,0 +1,205 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Data;
+using Xunit;
+
+public class FormBasesTests
+{
+    private static DataTable Companies()
+    {
+        DataTable table = new DataTable("Adresar");
+        table.Columns.Add("ID", typeof(Guid));
+        table.Columns.Add("Nazev", typeof(string));
+        table.Columns.Add("Obec", typeof(string));
+        table.Rows.Add(Guid.NewGuid(), "Beta", "Brno");
+        table.Rows.Add(Guid.NewGuid(), "Alfa 50%", "Praha");
+        table.Rows.Add(Guid.NewGuid(), "Gama", "Plzen");
+        return table;
+    }
+
+    private static AddressGrid ShownGrid(Form host, object source)
+    {
+        AddressGrid grid = new AddressGrid();
+        grid.Dock = DockStyle.Fill;
+        host.Controls.Add(grid);
+        host.Show();
+        grid.AddColumn("ID");
+        grid.AddColumn("Nazev", "Nazev", true, 200);
+        grid.AddColumn("Obec", "Obec", true, 100);
+        grid.GridControl.DataSource = source;
+        return grid;
+    }
+
+    [Fact]
+    public void MarkedRowsFollowTheShownOrderAndNoneGivesNull()
+    {
+        DataTable table = Companies();
+        using (Form host = new Form())
+        {
+            AddressGrid grid = ShownGrid(host, table);
+            grid.AllowMultiSelect = true;
+            Assert.Null(grid.SelectedDataRows);
+
+            grid.SelectRow(Guid.Empty, table.Rows[2]);
+            grid.SelectRow(Guid.Empty, table.Rows[0]);
+            grid.SortByColumn("Nazev", ColumnSortOrder.Descending);
+
+            DataRow[] marked = grid.SelectedDataRows;
+            Assert.Equal(new[] { "Gama", "Beta" }, Array.ConvertAll(marked, r => (string)r["Nazev"]));
+            Assert.Equal(new[] { (Guid)table.Rows[2]["ID"], (Guid)table.Rows[0]["ID"] }, grid.GetSelectedIds().ToArray());
+
+            grid.ClearSelection();
+            Assert.Null(grid.SelectedDataRows);
+            Assert.Equal(0, grid.SelectedCount);
+        }
+    }
+
+    [Fact]
+    public void FocusingARowByIdMakesItTheFocusedRow()
+    {
+        DataTable table = Companies();
+        using (Form host = new Form())
+        {
+            AddressGrid grid = ShownGrid(host, table);
+            Guid id = (Guid)table.Rows[2]["ID"];
+
+            Assert.True(grid.FocusRow(id));
+            Assert.Equal(id, grid.GetFocusedId());
+            Assert.Same(table.Rows[2], grid.GetFocusedDataRow());
+            Assert.False(grid.FocusRow(Guid.NewGuid()));
+        }
+    }
+
+    [Fact]
+    public void FullSearchFiltersAllColumnsLiterallyAndKeepsTheSourceFilter()
+    {
+        DataTable table = Companies();
+        BindingSource source = new BindingSource { DataSource = table, Filter = "Obec <> 'Plzen'" };
+        using (Form host = new Form())
+        {
+            AddressGrid grid = ShownGrid(host, source);
+            grid.AllowSearch = true;
+            grid.FullSearch = true;
+            TextBox search = FindSearchBox(grid);
+
+            search.Text = "praha";
+            Assert.True(grid.SearchIsActive);
+            Assert.Equal(1, grid.GridView.RowCount);
+
+            // % is a literal character, not a wildcard.
+            search.Text = "a 50%";
+            Assert.Equal(1, grid.GridView.RowCount);
+            search.Text = "a%";
+            Assert.Equal(0, grid.GridView.RowCount);
+
+            search.Text = string.Empty;
+            Assert.Equal("Obec <> 'Plzen'", source.Filter);
+            Assert.Equal(2, grid.GridView.RowCount);
+        }
+    }
+
+    [Fact]
+    public void MarksOfRowsThatLeaveTheSourceAreDropped()
+    {
+        DataTable table = Companies();
+        using (Form host = new Form())
+        {
+            AddressGrid grid = ShownGrid(host, table);
+            grid.AllowMultiSelect = true;
+            grid.SelectRow(Guid.Empty, table.Rows[0]);
+            grid.SelectRow(Guid.Empty, table.Rows[1]);
+
+            table.Rows[0].Delete();
+            grid.GvRefreshDataSource();
+
+            DataRow[] marked = grid.SelectedDataRows;
+            Assert.Single(marked);
+            Assert.Equal("Alfa 50%", marked[0]["Nazev"]);
+        }
+    }
+
+    private static TextBox FindSearchBox(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            TextBox found = c as TextBox ?? FindSearchBox(c);
+            if (found != null)
+                return found;
+        }
+        return null;
+    }
+
+    /// <summary>A card that overrides the hooks under the names some of the program's cards use.</summary>
+    private sealed class NameCard : BaseEditForm
+    {
+        public readonly TextBox NameBox = new TextBox();
+        public bool Accept;
+        public bool LoadedWhileLoading;
+
+        public NameCard()
+        {
+            Controls.Add(NameBox);
+        }
+
+        protected override void LoadControls()
+        {
+            base.LoadControls();
+            LoadedWhileLoading = IsLoading;
+            NameBox.Text = (string)BaseObject;
+            jgn(Controls);
+            NameBox.Text = NameBox.Text + "!";
+        }
+
+        protected override bool SaveFormData()
+        {
+            if (!base.SaveFormData())
+                return false;
+            if (!Accept)
+                return false;
+            BaseObject = NameBox.Text;
+            return true;
+        }
+
+        public ToolStripButton Save { get { return jgd; } }
+    }
+
+    [Fact]
+    public void CardLoadsThroughItsHookAndTracksOnlyUserChanges()
+    {
+        using (NameCard card = new NameCard())
+        {
+            card.BaseObject = "Alfa";
+            card.DoNotUseSaveQuestionDialogBeforeClose = true;
+            card.Show();
+
+            Assert.True(card.LoadedWhileLoading);
+            Assert.Equal("Alfa!", card.NameBox.Text);
+            Assert.False(card.WasChangeInComponent);
+
+            card.NameBox.Text = "Beta";
+            Assert.True(card.WasChangeInComponent);
+        }
+    }
+
+    [Fact]
+    public void CardStaysOpenWhenItsSaveHookRefuses()
+    {
+        using (NameCard card = new NameCard())
+        {
+            card.BaseObject = "Alfa";
+            card.DoNotUseSaveQuestionDialogBeforeClose = true;
+            card.Show();
+            card.NameBox.Text = "Beta";
+
+            card.Save.PerformClick();
+            Assert.NotEqual(DialogResult.OK, card.DialogResult);
+            Assert.Equal("Alfa", card.BaseObject);
+
+            card.Accept = true;
+            card.Save.PerformClick();
+            Assert.Equal(DialogResult.OK, card.DialogResult);
+            Assert.Equal("Beta", card.BaseObject);
+        }
+    }
+}
