@@ -48,7 +48,7 @@ public class StartCoreTests
         Assert.False(SettingsContainer.DatabaseSettings.mhz("2708244"));
     }
 
-    // These need IniFile.cs and AutomaticJobProfile.cs in the build; drop the #if once they are.
+    // These need AutomaticJobProfile.cs in the build; drop the #if once it is.
 #if START_PENDING
     [Fact]
     public void AutomaticJobProfileLoadsWhatItSaved()
@@ -85,6 +85,7 @@ public class StartCoreTests
         Assert.False(string.IsNullOrEmpty(profile.ErrorMessage));
     }
 
+#endif
     [Fact]
     public void IniFileKeepsMultiLineValuesAndPathsThroughItsFile()
     {
@@ -119,5 +120,4 @@ public class StartCoreTests
         ini.Commit();
         Assert.Equal("EUR", new IniFile(ini.GetContent(), false).GetValue("v", "Mena1", string.Empty));
     }
-#endif
 }
