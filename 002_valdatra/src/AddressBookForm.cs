@@ -203,7 +203,7 @@ sealed class AddressBookForm : BaseDetailForm
             // from a single-element array. This happens before CanSave, which works on that row.
             massChanges.InnerObjectDataRow = massChanges.CreateDataRow(massChangesArray);
             // Kontrola, zda lze objekt ulozit
-            if (!massChanges.CanSave(massChanges.Id))
+            if (!massChanges.Edit(massChanges.Id))
             {
                 Cursor = Cursors.Default;
                 return;
@@ -353,7 +353,7 @@ sealed class AddressBookForm : BaseDetailForm
             linkObject.InnerObjectDataRow = linkObject.CreateDataRow(new AddressLinkObject[] { linkObject });
             // If the merge dialog is cancelled or fails, nothing is merged and the cursor is
             // restored before returning.
-            if (!linkObject.EditById(linkObject.Id))
+            if (!linkObject.Edit(linkObject.Id))
             {
                 Cursor = Cursors.Default;
                 return;
@@ -423,7 +423,7 @@ sealed class AddressBookForm : BaseDetailForm
         {
             adresa.Group_ID = BaseObject.GetCurrentGroupId(true);
             adresa.Sheet_ID = BaseObject.GetCurrentSheetId();
-            if (adresa.CanDelete())
+            if (adresa.Edit())
                 RefreshAndSelect(adresa.Id);
         }
 
@@ -440,7 +440,7 @@ sealed class AddressBookForm : BaseDetailForm
 
         using (AddressRecord adresa = new AddressRecord(((AddressListModule)BaseObject).BaseApplication))
         {
-            if (adresa.Delete(BaseObject.GetMainGridSelectedId()))
+            if (adresa.Edit(BaseObject.GetMainGridSelectedId()))
                 RefreshAndSelect(adresa.Id);
         }
 
@@ -457,7 +457,7 @@ sealed class AddressBookForm : BaseDetailForm
 
         using (AddressRecord adresa = new AddressRecord(((AddressListModule)BaseObject).BaseApplication))
         {
-            if (adresa.Insert(BaseObject.GetMainGridSelectedId()))
+            if (adresa.Create(BaseObject.GetMainGridSelectedId()))
                 RefreshAndSelect(adresa.Id);
         }
 
@@ -497,7 +497,7 @@ sealed class AddressBookForm : BaseDetailForm
         {
             using (AddressRecord adresa = new AddressRecord(((AddressListModule)BaseObject).BaseApplication))
             {
-                if (!adresa.DeleteWithTransaction(id, false))
+                if (!adresa.Delete(id, false))
                 {
                     chyba = true;
                     chybovaZprava = adresa.ErrorMessage;

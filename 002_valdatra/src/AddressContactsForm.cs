@@ -97,7 +97,7 @@ internal sealed class AddressContactsForm : ListForm2
         // The first contact of an address becomes its primary contact. PrimKontakt is true only
         // while the inner table has no rows.
         item.PrimKontakt = this.BaseObject.InnerObjectDataTable.Rows.Count < 1;
-        if (item.CanCreate())
+        if (item.Edit())
         {
             // The new contact is added only as a row of the inner table and selected by its Id.
             this.BaseObject.CreateRowFromObject(item);
@@ -121,7 +121,7 @@ internal sealed class AddressContactsForm : ListForm2
         // The item is tied to the selected row. FillRowFromObject writes the edited values back
         // into that same row, and no new row is added.
         item.InnerObjectDataRow = Pol;
-        if (item.CanEdit(Grid.GetSelectedId()))
+        if (item.Edit(Grid.GetSelectedId()))
         {
             this.BaseObject.FillRowFromObject(item, Pol);
 
@@ -143,7 +143,7 @@ internal sealed class AddressContactsForm : ListForm2
         ContactPerson item = new ContactPerson(this.BaseObject.BaseApplication);
         item.IsInnerObject = true;
         item.InnerObjectDataRow = Pol;
-        if (item.CanDuplicate(Grid.GetSelectedId()))
+        if (item.Create(Grid.GetSelectedId()))
         {
             // The copy is added as a new row. It is then selected by its own Id rather than the
             // original's.

@@ -178,7 +178,7 @@ internal sealed class AddressDetailForm : BaseEditForm
                 AddressRecord record = new AddressRecord(((DocumentAddressReport)BaseObject).BaseApplication);
                 try
                 {
-                    record.Delete(FaIDo);
+                    record.Edit(FaIDo);
                 }
                 finally
                 {
@@ -247,7 +247,7 @@ internal sealed class AddressDetailForm : BaseEditForm
                     break;
             }
             lf.DoNotLoadAndSaveWindowPosition = true;
-            lf.Save(DoklInfoIDo);
+            lf.Edit(DoklInfoIDo);
             lf.Dispose();
             Cursor = Cursors.Default;
         }

@@ -366,7 +366,7 @@ internal sealed class AddressListModule : ObjectListForm
 
                 // The source address is deleted only after its references have been moved, so
                 // documents are not left pointing at a deleted row.
-                if (!a.DeleteWithTransaction(RowIndex, true))
+                if (!a.Delete(RowIndex, true))
                 {
                     s.AppendLine(string.Format("ID: '{0}' ; Chyba pri mazaní vstupnej adresy v Agende: {1}", RowIndex.ToString(), a.ErrorMessage));
                     p2 += 1;
@@ -593,7 +593,7 @@ internal sealed class AddressListModule : ObjectListForm
                                                 // though p2 rises.
                                                 continue;
                                             }
-                                            if (b && !de.IsValid())
+                                            if (b && !de.Save())
                                             {
                                                 s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), de.Id, de.ErrorMessage));
                                                 p2++;
@@ -604,7 +604,7 @@ internal sealed class AddressListModule : ObjectListForm
                                     else
                                     {
                                         de.DuvodGDPRSet = mp.DuvodGDPRSet;
-                                        if (!de.IsValid())
+                                        if (!de.Save())
                                         {
                                             s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), de.Id, de.ErrorMessage));
                                             p2++;
@@ -619,7 +619,7 @@ internal sealed class AddressListModule : ObjectListForm
 
                 // Each address is saved in its own transaction, so a failure rolls back only that
                 // address.
-                b = a.SaveInTransaction();
+                b = a.Save();
                 if (!b)
                 {
                     s.AppendLine(string.Format("ID: '{0}' ; CHYBA: {1}", id.ToString(), a.ErrorMessage));

@@ -70,7 +70,7 @@ internal sealed class AddressMassChanges : BusinessObject
 		CurrentBaseList = baseList;
 		SelectedRecordCount = recordCount;
 		AdresaMassChangesType = changesType;
-		ResetState(false);
+		Initialize(false);
 	}
 
 	public List<System.Guid> SheetIDsForChanges
@@ -373,44 +373,44 @@ internal sealed class AddressMassChanges : BusinessObject
 		}
 	}
 
-	public override bool CanSave()
+	public override bool Edit()
 	{
 		bool result = false;
-		if (!base.CanSave())
+		if (!base.Edit())
 		{
 			return result;
 		}
 		// Saving without an id only needs the base check and an accepted dialog.
-		result = __nbf0c4cccedbce3dfceb51572();
+		result = ShowEditForm();
 		return result;
 	}
 
-	public override bool CanSave(Guid id)
+	public override bool Edit(Guid id)
 	{
 		bool result = false;
-		if (!base.CanSave(id))
+		if (!base.Edit(id))
 		{
 			return result;
 		}
-		if (!__nbf0c4cccedbce3dfceb51572(id))
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
 		// The per-id check must pass before the dialog is shown; a failure reports ErrorMessage
 		// and returns false without opening it.
-		result = __nbf0c4cccedbce3dfceb51572();
+		result = ShowEditForm();
 		return result;
 	}
 
-	public override bool CanCreate(Guid id)
+	public override bool Create(Guid id)
 	{
 		bool result = false;
-		if (!base.CanCreate(id))
+		if (!base.Create(id))
 		{
 			return result;
 		}
-		if (!__nbf0c4cccedbce3dfceb51572(id))
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
@@ -418,15 +418,15 @@ internal sealed class AddressMassChanges : BusinessObject
 		// Creating marks the object new and resets its state before the dialog opens, so edits
 		// start from the default flags.
 		IsNew = true;
-		ResetState(true);
-		result = __nbf0c4cccedbce3dfceb51572();
+		Initialize(true);
+		result = ShowEditForm();
 		return result;
 	}
 
-	public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+	public override bool LoadRecord(Guid id)
 	{
 		bool result = false;
-		if (!base.__nbf0c4cccedbce3dfceb51572(id))
+		if (!base.LoadRecord(id))
 		{
 			return result;
 		}
@@ -438,10 +438,10 @@ internal sealed class AddressMassChanges : BusinessObject
 		return result;
 	}
 
-	public override bool CanCreateNew()
+	public override bool Save()
 	{
 		bool result = false;
-		if (!base.CanCreateNew())
+		if (!base.Save())
 		{
 			return result;
 		}
@@ -453,16 +453,16 @@ internal sealed class AddressMassChanges : BusinessObject
 		return result;
 	}
 
-	public override bool Persist(Guid id, bool flag)
+	public override bool Delete(Guid id, bool flag)
 	{
 		bool result = false;
-		if (!base.Persist(id, flag))
+		if (!base.Delete(id, flag))
 		{
 			return result;
 		}
 		// Saving repeats the per-id check, so a record that fails it is never written even if the
 		// dialog accepted it.
-		if (!__nbf0c4cccedbce3dfceb51572(id))
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
@@ -471,10 +471,10 @@ internal sealed class AddressMassChanges : BusinessObject
 		return result;
 	}
 
-	public override bool __nbf0c4cccedbce3dfceb51572()
+	public override bool ShowEditForm()
 	{
 		bool result = false;
-		if (!base.__nbf0c4cccedbce3dfceb51572())
+		if (!base.ShowEditForm())
 		{
 			return result;
 		}
@@ -493,9 +493,9 @@ internal sealed class AddressMassChanges : BusinessObject
 		return result;
 	}
 
-	protected override bool ResetState(bool isNew)
+	protected override bool Initialize(bool isNew)
 	{
-		base.ResetState(isNew);
+		base.Initialize(isNew);
 		// A fresh empty list is assigned on every reset, so callers never see a null list until
 		// resources are released.
 		SheetIDsForChanges = new List<Guid>();
@@ -507,10 +507,10 @@ internal sealed class AddressMassChanges : BusinessObject
 		return true;
 	}
 
-	protected override bool IsReady()
+	protected override bool Validate()
 	{
 		bool result = false;
-		if (!base.IsReady())
+		if (!base.Validate())
 		{
 			return result;
 		}

@@ -74,7 +74,7 @@ internal sealed class AddressRecord : BusinessObject
         SupportPripojeneObrazky   = true;
         Kontakty                  = new List<ContactPerson>();
 
-        ApplyNewState(false);
+        Initialize(false);
     }
 
     #endregion
@@ -447,11 +447,11 @@ internal sealed class AddressRecord : BusinessObject
     ///     Založí novou položku přes dialog.
     /// </summary>
     /// 
-    public override Boolean CanDelete()
+    public override Boolean Edit()
     {
         Boolean result = false;
 
-        if( !base.CanDelete() )
+        if( !base.Edit() )
             return result;
 
         Guid id;
@@ -490,14 +490,14 @@ internal sealed class AddressRecord : BusinessObject
     ///     Upraví zadanou položku v dialogu.
     /// </summary>
     /// 
-    public override Boolean Delete( Guid pouzepro )
+    public override Boolean Edit( Guid pouzepro )
     {
         Boolean result = false;
 
-        if( !base.Delete( pouzepro ) )
+        if( !base.Edit( pouzepro ) )
             return result;
 
-        if( !LoadById( pouzepro ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
+        if( !LoadRecord( pouzepro ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
 
         // The content key is taken before the dialog, so that any change made in the dialog can be
         // detected afterwards.
@@ -537,18 +537,18 @@ internal sealed class AddressRecord : BusinessObject
     ///     Vytvoří novou položku jako kopii zadané.
     /// </summary>
     /// 
-    public override Boolean Insert( Guid pouzepro )
+    public override Boolean Create( Guid pouzepro )
     {
         Boolean result = false;
 
-        if( !base.Insert( pouzepro ) )
+        if( !base.Create( pouzepro ) )
             return result;
 
-        if( !LoadById( pouzepro ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
-        // IsNew must be set before ApplyNewState. That call then marks all children as new, points
+        if( !LoadRecord( pouzepro ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
+        // IsNew must be set before Initialize. That call then marks all children as new, points
         // them at the new Id, and draws a fresh code from the series.
         IsNew = true;
-        if( !ApplyNewState( true ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
+        if( !Initialize( true ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
         result = ShowEditForm();
 
         return result;
@@ -559,10 +559,10 @@ internal sealed class AddressRecord : BusinessObject
     ///     Načte položku včetně kontaktů a příloh.
     /// </summary>
     /// 
-    public override Boolean LoadById( Guid pouzepro )
+    public override Boolean LoadRecord( Guid pouzepro )
     {
         bool result       = false;
-        if( !base.LoadById( pouzepro ) )        return result;
+        if( !base.LoadRecord( pouzepro ) )        return result;
         if( !this.LoadProperties( pouzepro, this ) )                          return result;
         if( !this.LoadContacts( Kontakty, true, transaction ) )                                return result;
         if( !this.LoadAttachments( PripojeneDokumenty, true, transaction ) )           return result;
@@ -577,11 +577,11 @@ internal sealed class AddressRecord : BusinessObject
     /// </summary>
     /// <returns>True - při správném proběhnutí</returns>
     /// 
-    public override Boolean SaveInTransaction()
+    public override Boolean Save()
     {
         Boolean result = false;
 
-        if( !base.SaveInTransaction() )
+        if( !base.Save() )
             return result;
 
         // Only when no outer transaction is open does this method commit or roll back itself. When
@@ -623,14 +623,14 @@ internal sealed class AddressRecord : BusinessObject
     ///     Smaže položku z databáze.
     /// </summary>
     /// 
-    public override Boolean DeleteWithTransaction( Guid pouzepro, Boolean unload )
+    public override Boolean Delete( Guid pouzepro, Boolean unload )
     {
         Boolean result = false;
 
-        if( !base.DeleteWithTransaction( pouzepro, unload ) )
+        if( !base.Delete( pouzepro, unload ) )
             return result;
 
-        if( !LoadById( pouzepro ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
+        if( !LoadRecord( pouzepro ) ) { BaseApplication.ShowErrorMessage( ErrorMessage ); return result; }
 
         Boolean ownTrans = ( transaction == null );
 
@@ -680,10 +680,10 @@ internal sealed class AddressRecord : BusinessObject
         ContactPerson contact;
         Boolean result = false;
 
-        if( !base.DeleteWithTransaction( id, unload ) )
+        if( !base.Delete( id, unload ) )
             return result;
 
-        if( !LoadById( id ) )                     { ErrorMessage = ErrorMessage; return result; }
+        if( !LoadRecord( id ) )                     { ErrorMessage = ErrorMessage; return result; }
 
         // The contact is searched for in the freshly loaded list. A missing contact is reported
         // with both its Id and the address Id.
@@ -694,7 +694,7 @@ internal sealed class AddressRecord : BusinessObject
 
         // The address is saved with the contact removed from its list, and a save failure is
         // returned as is.
-        if( !SaveInTransaction() )                                  { return result; }
+        if( !Save() )                                  { return result; }
 
         result = true;
 
@@ -779,7 +779,7 @@ internal sealed class AddressRecord : BusinessObject
                     // values still fit.
                     category.Nazev = SettingsContainer.DatabaseSettings.Truncate( dr[ StringResources.Get(-1775818322) ].ToString(), 100 );
                     category.Code  = SettingsContainer.DatabaseSettings.Truncate( String.Format( StringResources.Get(-1775818314), ObjectName2, dr[ StringResources.Get(-1775818309) ].ToString() ), 20 );
-                    if( !category.CanCreate() ) { ErrorMessage = category.ErrorMessage; return result; }
+                    if( !category.Save() ) { ErrorMessage = category.ErrorMessage; return result; }
                     newCategoryIds.Add( category.Id );
                 }
                 finally
@@ -807,11 +807,11 @@ internal sealed class AddressRecord : BusinessObject
     ///     Export do XML.
     /// </summary>
     /// 
-    public override Boolean ExportXml( XmlDocument xmldoc, out XmlNode objnode )
+    public override Boolean ExportToXml( XmlDocument xmldoc, out XmlNode objnode )
     {
         Boolean result = false;
 
-        if( !base.ExportXml( xmldoc, out objnode ) )
+        if( !base.ExportToXml( xmldoc, out objnode ) )
             return result;
 
         // In document-only mode the property list is replaced outright, and only the current
@@ -866,7 +866,7 @@ internal sealed class AddressRecord : BusinessObject
                     // Each contact inherits the empty-values flag, so nested output follows the
                     // same rule as the parent.
                     kon.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
-                    if( !kon.ExportXml( xmldoc, out snode ) ) { ErrorMessage = kon.ErrorMessage; return result; }
+                    if( !kon.ExportToXml( xmldoc, out snode ) ) { ErrorMessage = kon.ErrorMessage; return result; }
                     objnode2.AppendChild( snode );
                 }
                 objnode.AppendChild( objnode2 );
@@ -882,11 +882,11 @@ internal sealed class AddressRecord : BusinessObject
     ///     Import z XML.
     /// </summary>
     /// 
-    public override Boolean ImportXml( XmlNode objnode )
+    public override Boolean ImportFromXml( XmlNode objnode )
     {
         Boolean result = false;
 
-        if( !base.ImportXml( objnode ) )
+        if( !base.ImportFromXml( objnode ) )
             return result;
 
         XMLImportExcludePropertyList.Add ( StringResources.Get(-1775818367) );
@@ -934,7 +934,7 @@ internal sealed class AddressRecord : BusinessObject
                 }
             }
         }
-        else if( !LoadById( Id ) ) return result;
+        else if( !LoadRecord( Id ) ) return result;
 
         if( !this.ImportProperties( this, objnode ) ) return result;
 
@@ -948,7 +948,7 @@ internal sealed class AddressRecord : BusinessObject
             if( !ValidityPeriodEditor.ParseItems( snode2.InnerXml, BaseApplication, out pds, out info ) ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), info ); return result; }
             foreach( var df in pds )
             {
-                if( !df.Create() ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), df.ErrorMessage ); return result; }
+                if( !df.Save() ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), df.ErrorMessage ); return result; }
                 // A code occurring more than once among the parsed items rejects the whole set.
                 if( pds.FindAll( w=>w.Kod == df.Kod ).Count > 1 ) { ErrorMessage = String.Format( StringResources.Get(-1775817867), df.Kod ); return result; }
             }
@@ -988,14 +988,14 @@ internal sealed class AddressRecord : BusinessObject
                         pnl.Adresa_ID = rod.Adresa_ID;
                         // New contacts keep the Id given in the XML when one is present.
                         if( cnt_id != Guid.Empty) pnl.Id = cnt_id;
-                        if( !pnl.ImportXml( node ) ) { ErrorMessage = pnl.ErrorMessage; return result; }
+                        if( !pnl.ImportFromXml( node ) ) { ErrorMessage = pnl.ErrorMessage; return result; }
                         rod.CreateRowFromObject( pnl );
                     }
                     else
                     {
                         DataRow row = rod.FindRow( cnt_id );
                         ContactPerson pnl      = ( ContactPerson )row[ StringResources.Get(-1775817779) ];
-                        if( !pnl.ImportXml( node ) ) { ErrorMessage = pnl.ErrorMessage; return result; }
+                        if( !pnl.ImportFromXml( node ) ) { ErrorMessage = pnl.ErrorMessage; return result; }
                         rod.FillRowFromObject( pnl, row );
                     }
                 }
@@ -1010,7 +1010,7 @@ internal sealed class AddressRecord : BusinessObject
         }
 
         // The import ends by saving, so a successful import is also persisted.
-        if( !SaveInTransaction() ) return result;
+        if( !Save() ) return result;
         result = true;
 
         return result;
@@ -1103,10 +1103,10 @@ internal sealed class AddressRecord : BusinessObject
     ///     Nastaví stav nového objektu a jeho podřízených položek.
     /// </summary>
     /// 
-    protected override Boolean ApplyNewState( Boolean vloz )
+    protected override Boolean Initialize( Boolean vloz )
     {
         Boolean result = false;
-        base.ApplyNewState( vloz );
+        base.Initialize( vloz );
         if( vloz )
         {
             // Copied contacts and attachments become new rows owned by this record's Id instead of
@@ -1152,14 +1152,14 @@ internal sealed class AddressRecord : BusinessObject
     ///     Nastaví potřebné hodnoty u objektu a kontroluje je
     ///     před insertem/updatem.
     /// </summary>
-    protected override Boolean CheckBeforeSave()
+    protected override Boolean Validate()
     {
         Boolean result   = false;
         Guid seriesId;
         Int32 seriesNumber;
         String text;
 
-        if ( !base.CheckBeforeSave() ) return result;
+        if ( !base.Validate() ) return result;
 
         if ( !BaseApplication.LicenceInfo.CheckLicence( ObjectName, out text, transaction ) ) { ErrorMessage = text; return result; }
 

@@ -389,30 +389,30 @@ internal sealed class Agenda : BusinessObject
 
     #region Public
 
-    public override bool Validate()
+    public override bool Edit()
     {
         bool result = false;
 
-        if (!base.Validate())
+        if (!base.Edit())
         {
             return result;
         }
 
-        result = __nbf0c4cccedbce3dfceb51572();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool Validate(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
 
-        if (!base.Validate(id))
+        if (!base.Edit(id))
         {
             return result;
         }
 
-        if (!__nbf0c4cccedbce3dfceb51572(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -421,7 +421,7 @@ internal sealed class Agenda : BusinessObject
         // The VAT flag is captured before the edit dialog so a change can be detected afterwards.
         bool platceDPHOrigin = PlatceDPH;
 
-        result = __nbf0c4cccedbce3dfceb51572();
+        result = ShowEditForm();
 
         if (result)
         {
@@ -445,16 +445,16 @@ internal sealed class Agenda : BusinessObject
     /// Loads the source record by id, then marks this instance new and reinitialises it before
     /// editing, so the result saves as a new record.
     /// </summary>
-    public override bool Save(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
 
-        if (!base.Save(id))
+        if (!base.Create(id))
         {
             return result;
         }
 
-        if (!__nbf0c4cccedbce3dfceb51572(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -464,16 +464,16 @@ internal sealed class Agenda : BusinessObject
         IsNew = true;
         Initialize(true);
 
-        result = __nbf0c4cccedbce3dfceb51572();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+    public override bool LoadRecord(Guid id)
     {
         bool result = false;
 
-        if (!base.__nbf0c4cccedbce3dfceb51572(id))
+        if (!base.LoadRecord(id))
         {
             return result;
         }
@@ -593,16 +593,16 @@ internal sealed class Agenda : BusinessObject
         return result;
     }//Save
 
-    public override bool Remove(Guid id, bool flag)
+    public override bool Delete(Guid id, bool flag)
     {
         bool result = false;
 
-        if (!base.Remove(id, flag))
+        if (!base.Delete(id, flag))
         {
             return result;
         }
 
-        if (!__nbf0c4cccedbce3dfceb51572(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -617,11 +617,11 @@ internal sealed class Agenda : BusinessObject
     /// Opens the edit dialog and returns true only when it closes with OK. lxh runs afterwards
     /// whether or not it was confirmed.
     /// </summary>
-    public override bool __nbf0c4cccedbce3dfceb51572()
+    public override bool ShowEditForm()
     {
         bool result = false;
 
-        if (!base.__nbf0c4cccedbce3dfceb51572())
+        if (!base.ShowEditForm())
         {
             return result;
         }
@@ -735,11 +735,11 @@ internal sealed class Agenda : BusinessObject
         return true;
     }
 
-    protected override bool ValidateName()
+    protected override bool Validate()
     {
         bool result = false;
 
-        if (!base.ValidateName())
+        if (!base.Validate())
         {
             return result;
         }

@@ -62,7 +62,7 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 		// Inicializace vlastnosti nadřízeného objektu
 		this.Parent_ID = parentID;
 		// Passing false initialises state as an existing object rather than a new one.
-		this.InitializeState(false);
+		this.Initialize(false);
 	}
 
 	#endregion Konstruktory
@@ -173,12 +173,12 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je true - pokud byl objekt uložen, jinka je false.
 	/// </returns>
-	public override bool Save()
+	public override bool Edit()
 	{
 		bool isSaved = false;
 		
 		// 1) Ukládání objektu z předka
-		if (!base.Save())
+		if (!base.Edit())
 		{
 			return isSaved;
 		}
@@ -198,18 +198,18 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je true - pokud byl objekt uložen, jinka je false.
 	/// </returns>
-	public override bool SaveFor(Guid primaryKeyID)
+	public override bool Edit(Guid primaryKeyID)
 	{
 		bool isSaved = false;
 		
 		// 1) Ukládání objektu z předka
-		if (!base.SaveFor(primaryKeyID))
+		if (!base.Edit(primaryKeyID))
 		{
 			return isSaved;
 		}
 		
 		// 2) Načtení objektu
-		if (!this.Load(primaryKeyID))
+		if (!this.LoadRecord(primaryKeyID))
 		{
 			this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 			return isSaved;
@@ -229,25 +229,25 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je true - pokud byl objekt vložen, jinka je false.
 	/// </returns>
-	public override bool InsertFor(Guid primaryKeyID)
+	public override bool Create(Guid primaryKeyID)
 	{
 		bool isInserted = false;
 
-		if (!base.InsertFor(primaryKeyID))
+		if (!base.Create(primaryKeyID))
 		{
 			return isInserted;
 		}
 
 		// The source record is loaded, then marked new and reinitialised, so confirming the form
 		// creates a copy rather than changing the source.
-		if (!this.Load(primaryKeyID))
+		if (!this.LoadRecord(primaryKeyID))
 		{
 			this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 			return isInserted;
 		}
 
 		this.IsNew = true;
-		this.InitializeState(true);
+		this.Initialize(true);
 		isInserted = this.ShowEditForm();
 
 		return isInserted;
@@ -262,11 +262,11 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratova hodnota je true - pokud proběhlo načtení objektu, jinka je false.
 	/// </returns>
-	public override bool Load(Guid primaryKeyID)
+	public override bool LoadRecord(Guid primaryKeyID)
 	{
 		bool isLoaded = false;
 		
-		if (!base.Load(primaryKeyID))
+		if (!base.LoadRecord(primaryKeyID))
 		{
 			return isLoaded;
 		}
@@ -288,11 +288,11 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je true - pokud byl objekt vložen, jinka je false.
 	/// </returns>
-	public override bool Insert()
+	public override bool Save()
 	{
 		bool isInserted = false;
 
-		if (!base.Insert())
+		if (!base.Save())
 		{
 			return isInserted;
 		}
@@ -320,18 +320,18 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je true - pokud byl objekt uložen, jinka je false.
 	/// </returns>
-	public override bool SaveOrUpdate(Guid primaryKeyID, bool update)
+	public override bool Delete(Guid primaryKeyID, bool update)
 	{
 		bool isSaved = false;
 
-		if (!base.SaveOrUpdate(primaryKeyID, update))
+		if (!base.Delete(primaryKeyID, update))
 		{
 			return isSaved;
 		}
 
 		// The stored record is reloaded before the update, so the update writes the loaded values
 		// under the given key.
-		if (!this.Load(primaryKeyID))
+		if (!this.LoadRecord(primaryKeyID))
 		{
 			this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 			return isSaved;
@@ -383,10 +383,10 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je vždy true.
 	/// </returns>
-	protected override bool InitializeState(bool newInstance)
+	protected override bool Initialize(bool newInstance)
 	{
 		// The base result is ignored, so this method always returns true.
-		base.InitializeState(newInstance);
+		base.Initialize(newInstance);
 
 		return true;
 	}
@@ -397,11 +397,11 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <returns>
 	/// Návratová hodnota je true - pokud je výchozí hodnoty objektu nastaveny, jinka je false.
 	/// </returns>
-	protected override bool CheckInitialState()
+	protected override bool Validate()
 	{
 		bool isSeted = false;
 
-		if (!base.CheckInitialState())
+		if (!base.Validate())
 		{
 			return isSeted;
 		}
@@ -417,9 +417,9 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 	/// <param name="disposing">
 	/// Výchozí parametr jenž indikuje jestli při destruktoru má dojít i k odstranění instancí komponent objektu.
 	/// </param>
-	protected override void Dispose3(bool disposing)
+	protected override void ReleaseResources(bool disposing)
 	{
-		base.Dispose3(disposing);
+		base.ReleaseResources(disposing);
 	}
 
 	#endregion Metody obsluhy běhového cyklu objektu

@@ -100,57 +100,57 @@ internal sealed class AgendaConfig : BusinessObject
         this.UseLoad = prUseLoad;
         this.ObjectNameForConfig = prObjectNameForConfig;
 
-        // The state is applied without the application connection; CreateConfig reapplies it with
+        // The state is applied without the application connection; Create reapplies it with
         // the connection.
-        ApplyState(false);
+        Initialize(false);
     }
 
     #region Nastaveny rozhrani
 
-    public override Boolean EditConfig()
+    public override Boolean Edit()
     {
         Boolean lcResult = false;
 
-        if (base.EditConfig() == false)
+        if (base.Edit() == false)
         {
             return lcResult;
         }
 
-        lcResult = LoadData();
+        lcResult = ShowEditForm();
         return lcResult;
     }
 
-    public override Boolean EditConfig(Guid prDataRowID)
+    public override Boolean Edit(Guid prDataRowID)
     {
         Boolean lcResult = false;
 
-        if (base.EditConfig(prDataRowID) == false)
+        if (base.Edit(prDataRowID) == false)
         {
             return lcResult;
         }
 
         // The stored row is loaded first, and then the name dialog is shown on top of it. A load
         // failure is reported and the dialog never opens.
-        if (LoadData(prDataRowID) == false)
+        if (LoadRecord(prDataRowID) == false)
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return lcResult;
         }
 
-        lcResult = LoadData();
+        lcResult = ShowEditForm();
         return lcResult;
     }
 
-    public override Boolean CreateConfig(Guid prGuid)
+    public override Boolean Create(Guid prGuid)
     {
         Boolean lcResult = false;
 
-        if (base.CreateConfig(prGuid) == false)
+        if (base.Create(prGuid) == false)
         {
             return lcResult;
         }
 
-        if (LoadData(prGuid) == false)
+        if (LoadRecord(prGuid) == false)
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return lcResult;
@@ -159,9 +159,9 @@ internal sealed class AgendaConfig : BusinessObject
         // The object is flagged as new after the source row is read, so saving creates a record
         // instead of overwriting the one it was copied from.
         this.IsNew = true;
-        ApplyState(true);
+        Initialize(true);
 
-        lcResult = LoadData();
+        lcResult = ShowEditForm();
         return lcResult;
     }
 
@@ -169,11 +169,11 @@ internal sealed class AgendaConfig : BusinessObject
     /// Otevření formuláře
     /// </summary>
     /// <returns>True/False</returns>
-    public override Boolean LoadData()
+    public override Boolean ShowEditForm()
     {
         Boolean lcResult = false;
 
-        if (base.LoadData() == false)
+        if (base.ShowEditForm() == false)
         {
             return lcResult;
         }
@@ -192,16 +192,16 @@ internal sealed class AgendaConfig : BusinessObject
         return lcResult;
     }
 
-    public override Boolean EditConfig(Guid prID, Boolean prShowForm)
+    public override Boolean Delete(Guid prID, Boolean prShowForm)
     {
         Boolean lcResult = false;
 
-        if (base.EditConfig(prID, prShowForm) == false)
+        if (base.Delete(prID, prShowForm) == false)
         {
             return lcResult;
         }
 
-        if (!this.LoadData(prID))
+        if (!this.LoadRecord(prID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return lcResult;
@@ -218,7 +218,7 @@ internal sealed class AgendaConfig : BusinessObject
         // The current state is captured into InnerObjectDataRow before the dialog opens, and the
         // dialog then works with it as an inner object.
         this.InnerObjectDataRow = this.ReadObjectData(new object[] { this });
-        return LoadData();
+        return ShowEditForm();
     }
 
     /// <summary>
@@ -257,19 +257,19 @@ internal sealed class AgendaConfig : BusinessObject
         return true;
     }
 
-    protected override Boolean ApplyState(Boolean prUseAppForConnection)
+    protected override Boolean Initialize(Boolean prUseAppForConnection)
     {
-        base.ApplyState(prUseAppForConnection);
+        base.Initialize(prUseAppForConnection);
 
         Boolean lcResult = true;
         return lcResult;
     }
 
-    protected override Boolean InitializeState()
+    protected override Boolean Validate()
     {
         Boolean lcResult = false;
 
-        if (base.InitializeState() == false)
+        if (base.Validate() == false)
         {
             return lcResult;
         }
@@ -278,11 +278,11 @@ internal sealed class AgendaConfig : BusinessObject
         return lcResult;
     }
 
-    public override Boolean ValidateConfig()
+    public override Boolean Save()
     {
         Boolean lcResult = false;
 
-        if (base.ValidateConfig() == false)
+        if (base.Save() == false)
         {
             return lcResult;
         }
@@ -297,11 +297,11 @@ internal sealed class AgendaConfig : BusinessObject
         return lcResult;
     }
 
-    public override Boolean LoadData(Guid prID)
+    public override Boolean LoadRecord(Guid prID)
     {
         Boolean lcResult = false;
 
-        if (base.LoadData(prID) == false)
+        if (base.LoadRecord(prID) == false)
         {
             return lcResult;
         }

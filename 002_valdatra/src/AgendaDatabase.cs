@@ -42,10 +42,10 @@ internal sealed class AgendaDatabase : BusinessObject
         base.ObjectName = "Lib.Base.Firma";
         base.ModuleCaption = StringResources.GetString(-1775802158);
         base.HasAccessRights = true;
-        // Must be set before ApplyDefaultName, because the default name is chosen from this flag.
+        // Must be set before Initialize, because the default name is chosen from this flag.
         this.CreateDEMOAgendaDatabase = createDEMOAgendaDatabase;
         // With false, the name is set at construction without running the added validation.
-        this.ApplyDefaultName(false);
+        this.Initialize(false);
     }
 
     #endregion // Konstruktor, destruktor
@@ -92,13 +92,13 @@ internal sealed class AgendaDatabase : BusinessObject
     /// Metoda nastavi housenitko pro metodu NaCti...
     /// </summary>
     /// <returns>housenitko</returns>
-    public override bool EditRecord()
+    public override bool Edit()
     {
         bool res = false;
-        if (!base.EditRecord())
+        if (!base.Edit())
             return res;
 
-        res = this.ShowEditor();
+        res = this.ShowEditForm();
         return res;
     }
 
@@ -107,10 +107,10 @@ internal sealed class AgendaDatabase : BusinessObject
     /// </summary>
     /// <param name="instanceGuid">instanceGuid objektu s kterym se bude pracovat (if Guid=Guid.Empty => NEW Object)</param>
     /// <returns>housenitko</returns>
-    public override bool EditRecordById(Guid instanceGuid)
+    public override bool Edit(Guid instanceGuid)
     {
         bool res = false;
-        if (!base.EditRecordById(instanceGuid))
+        if (!base.Edit(instanceGuid))
             return res;
 
         if (!this.LoadRecord(instanceGuid))
@@ -119,7 +119,7 @@ internal sealed class AgendaDatabase : BusinessObject
             return res;
         }
 
-        res = this.ShowEditor();
+        res = this.ShowEditForm();
         return res;
     }
 
@@ -128,10 +128,10 @@ internal sealed class AgendaDatabase : BusinessObject
     /// </summary>
     /// <param name="instanceGuid">instanceGuid objektu s kterym se bude pracovat (if Guid=Guid.Empty => NEW Object)</param>
     /// <returns>housenitko</returns>
-    public override bool AddRecord(Guid instanceGuid)
+    public override bool Create(Guid instanceGuid)
     {
         bool res = false;
-        if (!base.AddRecord(instanceGuid))
+        if (!base.Create(instanceGuid))
             return res;
 
         if (!this.LoadRecord(instanceGuid))
@@ -143,8 +143,8 @@ internal sealed class AgendaDatabase : BusinessObject
         this.IsNew = true;
         // LoadRecord has just overwritten the properties, so the default name is applied again to
         // the new record.
-        this.ApplyDefaultName(true);
-        res = this.ShowEditor();
+        this.Initialize(true);
+        res = this.ShowEditForm();
         return res;
     }
 
@@ -171,10 +171,10 @@ internal sealed class AgendaDatabase : BusinessObject
     /// Metoda zkontroluje a nastavi property po nacteni Firma
     /// </summary>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    public override bool ValidateNewRecord()
+    public override bool Save()
     {
         bool res = false;
-        if (!base.ValidateNewRecord())
+        if (!base.Save())
             return res;
 
 
@@ -201,10 +201,10 @@ internal sealed class AgendaDatabase : BusinessObject
     /// <param name="instanceGuid">instanceGuid objektu s kterym se bude pracovat</param>
     /// <param name="DLG">Zobrazit dialog</param>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    public override bool EditRecordWithCheck(Guid instanceGuid, bool DLG)
+    public override bool Delete(Guid instanceGuid, bool DLG)
     {
         bool res = false;
-        if (!base.EditRecordWithCheck(instanceGuid, DLG))
+        if (!base.Delete(instanceGuid, DLG))
             return res;
 
         if (!this.LoadRecord(instanceGuid))
@@ -226,10 +226,10 @@ internal sealed class AgendaDatabase : BusinessObject
     /// Metoda pro editaci dat
     /// </summary>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         bool res = false;
-        if (!base.ShowEditor())
+        if (!base.ShowEditForm())
             return res;
 
         using (NameEditForm dlgEditor = new NameEditForm())
@@ -249,9 +249,9 @@ internal sealed class AgendaDatabase : BusinessObject
     /// </summary>
     /// <param name="AddValidate">Zda se bude IsValidEvent volat</param>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    protected override bool ApplyDefaultName(bool AddValidate)
+    protected override bool Initialize(bool AddValidate)
     {
-        base.ApplyDefaultName(AddValidate);
+        base.Initialize(AddValidate);
         // The demo flag selects between two resource names, so demo and regular companies start
         // with different default names.
         string n = this.CreateDEMOAgendaDatabase ? StringResources.GetString(-1775802177) : StringResources.GetString(-1775802175);
@@ -263,10 +263,10 @@ internal sealed class AgendaDatabase : BusinessObject
     /// Metoda kontrolniho mechanizmu - slouzi ke kontrole spravnosti zadanych dat
     /// </summary>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    protected override bool ValidateName()
+    protected override bool Validate()
     {
         bool res = false;
-        if (!base.ValidateName())
+        if (!base.Validate())
             return res;
 
         // A null or empty name is rejected before Replace, which would throw on null.
@@ -427,9 +427,9 @@ internal sealed class AgendaDatabase : BusinessObject
     /// Predchazi se nastaveni property relativnim cislem.
     /// </summary>
     /// <param name="justCheck">zda se jedna o Check</param>
-    protected override void Dispose27(bool justCheck)
+    protected override void ReleaseResources(bool justCheck)
     {
-        base.Dispose27(justCheck);
+        base.ReleaseResources(justCheck);
     }
 
     #endregion // Events Handling

@@ -73,41 +73,41 @@ internal sealed class AgendaGroup : BusinessObject
 
     public Guid IDForNewDefaultGroup { get; set; }
 
-    public override bool CanSave()
+    public override bool Edit()
     {
         bool Result = false;
 
-        if (!base.CanSave()) return Result;
+        if (!base.Edit()) return Result;
 
-        Result = this.FormShow();
+        Result = this.ShowEditForm();
 
         return (Result);
     }
 
-    public override bool CanSaveWithId(Guid ID)
+    public override bool Edit(Guid ID)
     {
         bool Result = false;
 
-        if (!base.CanSaveWithId(ID)) return Result;
+        if (!base.Edit(ID)) return Result;
 
-        if (!this._CheckData(ID))
+        if (!this.LoadRecord(ID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return Result;
         }
 
-        Result = this.FormShow();
+        Result = this.ShowEditForm();
 
         return (Result);
     }
 
-    public override bool CanInsertWithId(Guid ID)
+    public override bool Create(Guid ID)
     {
         bool Result = false;
 
-        if (!base.CanInsertWithId(ID)) return Result;
+        if (!base.Create(ID)) return Result;
 
-        if (!this._CheckData(ID))
+        if (!this.LoadRecord(ID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return Result;
@@ -119,16 +119,16 @@ internal sealed class AgendaGroup : BusinessObject
 
         Initialize(true);
 
-        Result = this.FormShow();
+        Result = this.ShowEditForm();
 
         return (Result);
     }
 
-    public override bool _CheckData(Guid ID)
+    public override bool LoadRecord(Guid ID)
     {
         bool Result = false;
 
-        if (!base._CheckData(ID)) return Result;
+        if (!base.LoadRecord(ID)) return Result;
 
         if (!this._CheckDataForClass(ID, this)) return Result;
 
@@ -137,11 +137,11 @@ internal sealed class AgendaGroup : BusinessObject
         return (Result);
     }
 
-    public override bool Insert()
+    public override bool Save()
     {
         bool Result = false;
 
-        if (!base.Insert()) return Result;
+        if (!base.Save()) return Result;
 
         //Určuje zda jde o akci mimo transakci - tedy že ŽÁDNÁ tabulka není zamčena a je volná
         bool IsConnectionNotLocked = this.transaction == null;
@@ -183,7 +183,7 @@ internal sealed class AgendaGroup : BusinessObject
             AgendaSheet.ObjectName = this.GroupTableName;
             AgendaSheet.Sheet_ID = this.ID;
 
-            if (!AgendaSheet.CanCreate())
+            if (!AgendaSheet.Save())
             {
                 if (IsConnectionNotLocked) this.RollbackActiveSqlTransaction(true);
                 // A failure here undoes the agenda insert as well when this call owns the
@@ -200,13 +200,13 @@ internal sealed class AgendaGroup : BusinessObject
         return (Result);
     }
 
-    public override bool Save(Guid ID, bool IsPortableQuery)
+    public override bool Delete(Guid ID, bool IsPortableQuery)
     {
         bool Result = false;
 
-        if (!base.Save(ID, IsPortableQuery)) return Result;
+        if (!base.Delete(ID, IsPortableQuery)) return Result;
 
-        if (!this._CheckData(ID))
+        if (!this.LoadRecord(ID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return Result;
@@ -217,11 +217,11 @@ internal sealed class AgendaGroup : BusinessObject
         return (Result);
     }
 
-    public override bool FormShow()
+    public override bool ShowEditForm()
     {
         bool Result = false;
 
-        if (!base.FormShow()) return Result;
+        if (!base.ShowEditForm()) return Result;
 
         using (ImageItemEditForm Form = new ImageItemEditForm())
         {
@@ -268,10 +268,10 @@ internal sealed class AgendaGroup : BusinessObject
 
         // Only an existing record is checked first; a new record from XML goes straight to import
         // and Insert.
-        if ((!IsNew) && (!this._CheckData(this.ID))) return Result; 
+        if ((!IsNew) && (!this.LoadRecord(this.ID))) return Result; 
         
         if (!this.ImportFromXmlNode(this, XmlNode)) return Result;
-        if (!this.Insert()) return Result;
+        if (!this.Save()) return Result;
 
         Result = true;
 
@@ -345,9 +345,9 @@ internal sealed class AgendaGroup : BusinessObject
         return (Result);
     }
 
-    protected override void OnLoaded(Guid ID)
+    protected override void AssignParentIds(Guid ID)
     {
-        base.OnLoaded(ID);
+        base.AssignParentIds(ID);
     }
 
     private int GetMaxPoradi(SqlTransaction SqlTransaction)
@@ -360,8 +360,8 @@ internal sealed class AgendaGroup : BusinessObject
         else return ((int)TempObject) + 1;
     }
 
-    protected override void OnDisposing(bool Completed)
+    protected override void ReleaseResources(bool Completed)
     {
-        base.OnDisposing(Completed);
+        base.ReleaseResources(Completed);
     }
 }

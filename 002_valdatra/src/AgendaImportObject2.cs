@@ -21,7 +21,7 @@ internal sealed class AgendaImportObject2 : BusinessObject
     ModuleCaption = StringResources.GetString(-1776057722);
     HasAccessRights = false;
 
-    SetEditable(false);
+    Initialize(false);
   }
 
   public bool ImportBezVazby
@@ -49,41 +49,41 @@ internal sealed class AgendaImportObject2 : BusinessObject
   }
 
 
-  public override bool CreateNew()
+  public override bool Edit()
   {
-    if (!base.CreateNew())
+    if (!base.Edit())
       return false;
 
-    bool result = ShowEditDialog();
+    bool result = ShowEditForm();
 
     return result;
   }
 
 
-  public override bool CreateFromId(Guid guid)
+  public override bool Edit(Guid guid)
   {
-    if (!base.CreateFromId(guid))
+    if (!base.Edit(guid))
       return false;
 
     // Full access also needs a write lock, so a record locked by someone else shows ErrorMessage
     // and no dialog.
-    if (!IsFullAccess(guid))
+    if (!LoadRecord(guid))
     {
       BaseApplication.ShowErrorMessage(ErrorMessage);
       return false;
     }
 
-    bool result = ShowEditDialog();
+    bool result = ShowEditForm();
 
     return result;
   }
 
 
-  public override bool IsFullAccess(Guid id)
+  public override bool LoadRecord(Guid id)
   {
     bool result = false;
 
-    if (!base.IsFullAccess(id))
+    if (!base.LoadRecord(id))
       return result;
 
     if (!CanWriteLock(id, this))
@@ -94,14 +94,14 @@ internal sealed class AgendaImportObject2 : BusinessObject
   }
 
 
-  public override bool CopyFromId(Guid guid)
+  public override bool Create(Guid guid)
   {
     bool result = false;
 
-    if (!base.CopyFromId(guid))
+    if (!base.Create(guid))
       return result;
 
-    if (!IsFullAccess(guid))
+    if (!LoadRecord(guid))
     {
       BaseApplication.ShowErrorMessage(ErrorMessage);
       return result;
@@ -110,8 +110,8 @@ internal sealed class AgendaImportObject2 : BusinessObject
     // The copy is marked new and made editable before the dialog, so saving it creates a new
     // record instead of overwriting the source.
     IsNew = true;
-    SetEditable(true);
-    result = ShowEditDialog();
+    Initialize(true);
+    result = ShowEditForm();
 
     return result;
   }
@@ -132,14 +132,14 @@ internal sealed class AgendaImportObject2 : BusinessObject
   }
 
 
-  public override bool CreateFromIdWithMode(Guid guid, bool mode)
+  public override bool Delete(Guid guid, bool mode)
   {
     bool result = false;
 
-    if (!base.CreateFromIdWithMode(guid, mode))
+    if (!base.Delete(guid, mode))
       return result;
 
-    if (!IsFullAccess(guid))
+    if (!LoadRecord(guid))
     {
       BaseApplication.ShowErrorMessage(ErrorMessage);
       return result;
@@ -150,11 +150,11 @@ internal sealed class AgendaImportObject2 : BusinessObject
   }
 
 
-  public override bool ShowEditDialog()
+  public override bool ShowEditForm()
   {
     bool result = false;
 
-    if (!base.ShowEditDialog())
+    if (!base.ShowEditForm())
       return result;
 
     using (ImportDialog frm = new ImportDialog())
@@ -178,23 +178,23 @@ internal sealed class AgendaImportObject2 : BusinessObject
   {
     IsInnerObject = true;
     InnerObjectDataRow = CreateObjectDataRow(new AgendaImportObject2[] { this });
-    bool result = ShowEditDialog();
+    bool result = ShowEditForm();
     return result;
   }
 
-  protected override bool SetEditable(bool isNew)
+  protected override bool Initialize(bool isNew)
   {
-    base.SetEditable(isNew);
+    base.Initialize(isNew);
 
     return true;
   }
 
 
-  protected override bool IsValid()
+  protected override bool Validate()
   {
     bool result = false;
 
-    if (!base.IsValid())
+    if (!base.Validate())
       return result;
 
     result = true;
@@ -202,8 +202,8 @@ internal sealed class AgendaImportObject2 : BusinessObject
   }
 
 
-  protected override void ApplyStateChange(bool value)
+  protected override void ReleaseResources(bool value)
   {
-    base.ApplyStateChange(value);
+    base.ReleaseResources(value);
   }
 }

@@ -27,9 +27,9 @@ internal sealed class AgendaNoteEditor : BusinessObject
     this.ModuleCaption = "Poznámka agendy";
     this.HasAccessRights = true;
 
-    // Starts in the non-new state; CopyRecord switches to the new state only after the source
+    // Starts in the non-new state; Create switches to the new state only after the source
     // record has been locked.
-    this.SetNewState(false);
+    this.Initialize(false);
   }
 
   #region === Persistent propeties ===
@@ -111,71 +111,71 @@ internal sealed class AgendaNoteEditor : BusinessObject
 
   #region === Virtual BTN operations ===
 
-  public override bool CanView()
+  public override bool Edit()
   {
     bool ret = false;
 
-    if (!base.CanView())
+    if (!base.Edit())
     {
       return ret;
     }
 
-    ret = ShowInDialog();
+    ret = ShowEditForm();
 
     return ret;
   }
 
-  public override bool CanViewRecord(Guid ID)
+  public override bool Edit(Guid ID)
   {
     bool ret = false;
 
-    if (!base.CanViewRecord(ID))
+    if (!base.Edit(ID))
     {
       return ret;
     }
 
     // The record must be locked before the dialog opens; on failure the lock error is shown and no
     // dialog appears.
-    if (!RecordLock(ID))
+    if (!LoadRecord(ID))
     {
       BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return ret;
     }
 
-    ret = ShowInDialog();
+    ret = ShowEditForm();
 
     return ret;
   }
 
-  public override bool CopyRecord(Guid ID)
+  public override bool Create(Guid ID)
   {
     bool ret = false;
 
-    if (!base.CopyRecord(ID))
+    if (!base.Create(ID))
     {
       return ret;
     }
 
-    if (!RecordLock(ID))
+    if (!LoadRecord(ID))
     {
       BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return ret;
     }
 
-    // IsNew is set before SetNewState so the dialog saves the loaded values as a new record
+    // IsNew is set before Initialize so the dialog saves the loaded values as a new record
     // instead of overwriting the locked source.
     this.IsNew = true;
-    this.SetNewState(true);
-    ret = ShowInDialog();
+    this.Initialize(true);
+    ret = ShowEditForm();
 
     return ret;
   }
 
-  public override bool RecordLock(Guid ID)
+  public override bool LoadRecord(Guid ID)
   {
     bool ret = false;
 
-    if (!base.RecordLock(ID))
+    if (!base.LoadRecord(ID))
     {
       return ret;
     }
@@ -189,11 +189,11 @@ internal sealed class AgendaNoteEditor : BusinessObject
     return ret;
   }
 
-  public override bool CanAdd()
+  public override bool Save()
   {
     bool ret = false;
 
-    if (!base.CanAdd())
+    if (!base.Save())
     {
       return ret;
     }
@@ -208,16 +208,16 @@ internal sealed class AgendaNoteEditor : BusinessObject
     return ret;
   }
 
-  public override bool CanViewRecordLocked(Guid ID, bool takeOver)
+  public override bool Delete(Guid ID, bool takeOver)
   {
     bool ret = false;
 
-    if (!base.CanViewRecordLocked(ID, takeOver))
+    if (!base.Delete(ID, takeOver))
     {
       return ret;
     }
 
-    if (!RecordLock(ID))
+    if (!LoadRecord(ID))
     {
       BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return ret;
@@ -233,11 +233,11 @@ internal sealed class AgendaNoteEditor : BusinessObject
 
   #region === Public functions ===
 
-  public override bool ShowInDialog()
+  public override bool ShowEditForm()
   {
     bool ret = false;
 
-    if (!base.ShowInDialog())
+    if (!base.ShowEditForm())
     {
       return ret;
     }
@@ -270,21 +270,21 @@ internal sealed class AgendaNoteEditor : BusinessObject
     return SettingsContainer.DatabaseSettings.GetPlainText(this.MemoText);
   }
 
-  protected override bool SetNewState(bool takeOver)
+  protected override bool Initialize(bool takeOver)
   {
     bool ret = false;
 
-    base.SetNewState(takeOver);
+    base.Initialize(takeOver);
 
     ret = true;
     return ret;
   }
 
-  protected override bool ValidateTitle()
+  protected override bool Validate()
   {
     bool ret = false;
 
-    if (!base.ValidateTitle())
+    if (!base.Validate())
     {
       return ret;
     }
@@ -301,9 +301,9 @@ internal sealed class AgendaNoteEditor : BusinessObject
     return ret;
   }
 
-  protected override void ApplyState(bool takeOver)
+  protected override void ReleaseResources(bool takeOver)
   {
-    base.ApplyState(takeOver);
+    base.ReleaseResources(takeOver);
   }
 
   #endregion

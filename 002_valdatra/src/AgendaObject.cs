@@ -28,7 +28,7 @@ internal sealed class AgendaObject : BusinessObject
     ObjectName = StringResources.hic(-1775883383);
     ModuleCaption = StringResources.hic(-1775883692);
     HasAccessRights = false;
-    SetEditable(false);
+    Initialize(false);
   }
 
 
@@ -60,42 +60,42 @@ internal sealed class AgendaObject : BusinessObject
 
   // methods
 
-  public override bool CanEdit()
+  public override bool Edit()
   {
-    if (!base.CanEdit()) return false;
+    if (!base.Edit()) return false;
 
     // Answering.
-    return __nbf0c4cccedbce3dfceb51572();
+    return ShowEditForm();
   }
 
 
-  public override bool CanEditById(Guid id)
+  public override bool Edit(Guid id)
   {
-    if (!base.CanEditById(id)) return false;
+    if (!base.Edit(id)) return false;
 
     // The record is loaded before the dialog opens; a load failure shows ErrorMessage and stops.
-    if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+    if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
-    return __nbf0c4cccedbce3dfceb51572();
+    return ShowEditForm();
   }
 
-  public override bool CreateNew(Guid id)
+  public override bool Create(Guid id)
   {
-    if (!base.CreateNew(id)) return false;
+    if (!base.Create(id)) return false;
 
-    if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+    if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
     // Filling default settings when new object.
     IsNew = true;
-    SetEditable(true);
+    Initialize(true);
 
-    return __nbf0c4cccedbce3dfceb51572();
+    return ShowEditForm();
   }
 
 
-  public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+  public override bool LoadRecord(Guid id)
   {
-    if (!base.__nbf0c4cccedbce3dfceb51572(id)) return false;
+    if (!base.LoadRecord(id)) return false;
     if (!djy(id, this)) return false;
 
     // Each flag defaults to true when no stored setting exists, so every document type is in use
@@ -106,9 +106,9 @@ internal sealed class AgendaObject : BusinessObject
     return true;
   }
 
-  public override bool SaveSettings()
+  public override bool Save()
   {
-    if (!base.SaveSettings()) return false;
+    if (!base.Save()) return false;
 
     // The three flags are written only after lxg succeeds; the keys match those read during
     // loading.
@@ -121,19 +121,19 @@ internal sealed class AgendaObject : BusinessObject
     return true;
   }
 
-  public override bool CanDeleteById(Guid id, bool undo)
+  public override bool Delete(Guid id, bool undo)
   {
-    if (!base.CanDeleteById(id, undo)) return false;
+    if (!base.Delete(id, undo)) return false;
 
-    if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+    if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
     // Deletion is allowed only if the record loads and djz accepts it.
     return djz(id, this);
   }
 
-  public override bool __nbf0c4cccedbce3dfceb51572()
+  public override bool ShowEditForm()
   {
-    if (!base.__nbf0c4cccedbce3dfceb51572()) return false;
+    if (!base.ShowEditForm()) return false;
 
     AgendaObject dpInternalObj = this;
     DialogResult dpDialogResult;
@@ -158,9 +158,9 @@ internal sealed class AgendaObject : BusinessObject
     IsInnerObject = true;
     InnerObjectDataRow = djy(new AgendaObject[] { this });
 
-    if (!__nbf0c4cccedbce3dfceb51572(Id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
+    if (!LoadRecord(Id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
-    return __nbf0c4cccedbce3dfceb51572();
+    return ShowEditForm();
   }
 
   /// <summary>
@@ -171,29 +171,29 @@ internal sealed class AgendaObject : BusinessObject
     IsInnerObject = true;
     InnerObjectDataRow = djy(new AgendaObject[] { this });
 
-    if (!__nbf0c4cccedbce3dfceb51572(Id)) return false;
+    if (!LoadRecord(Id)) return false;
     return true;
   }
 
-  protected override bool SetEditable(bool editable)
+  protected override bool Initialize(bool editable)
   {
-    base.SetEditable(editable);
-
-    return true;
-  }
-
-
-  protected override bool ValidateState()
-  {
-    if (!base.ValidateState()) return false;
+    base.Initialize(editable);
 
     return true;
   }
 
 
-  protected override void SetBusy(bool busy)
+  protected override bool Validate()
   {
-    base.SetBusy(busy);
+    if (!base.Validate()) return false;
+
+    return true;
+  }
+
+
+  protected override void ReleaseResources(bool busy)
+  {
+    base.ReleaseResources(busy);
   }
 
 }

@@ -12,60 +12,60 @@ sealed class AgendaObjectEditor : BusinessObject
     {
         BaseApplication = application;
         // The object is set up as a read-only agenda module. It doesn't check access rights, and
-        // CreateNew is the only path here that switches it to editable.
+        // Create is the only path here that switches it to editable.
         this.ObjectLocation = DBObjectLocationEnum.Agenda;
         this.ObjectName = BaseLib.clZkratkySys.ObjAgenda_zkr;
         this.ModuleCaption = BaseLib.clZkratkySys.ModAgenda_cap;
         this.HasAccessRights = false;
-        ApplyEditable(false);
+        Initialize(false);
     }
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool functionReturnValue = false;
-        if (!base.CanEdit()) return functionReturnValue;
-        functionReturnValue = MyLoadModuleData();
+        if (!base.Edit()) return functionReturnValue;
+        functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
-    public override bool CanEdit(Guid oid)
+    public override bool Edit(Guid oid)
     {
         bool functionReturnValue = false;
-        if (!base.CanEdit(oid)) return functionReturnValue;
+        if (!base.Edit(oid)) return functionReturnValue;
         // If loading the record's source fails, the user is told and the dialog never opens.
-        if (!SetListDataModuleSource(oid)) {
+        if (!LoadRecord(oid)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
         }
-        functionReturnValue = MyLoadModuleData();
+        functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
-    public override bool CreateNew(Guid parent_oid)
+    public override bool Create(Guid parent_oid)
     {
         bool functionReturnValue = false;
-        if (!base.CreateNew(parent_oid)) return functionReturnValue;
+        if (!base.Create(parent_oid)) return functionReturnValue;
         // The data source is loaded for the parent record before the object is marked new. This
         // way a failed load leaves IsNew and the editable state unchanged.
-        if (!SetListDataModuleSource(parent_oid)) {
+        if (!LoadRecord(parent_oid)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
         }
         IsNew=true;
-        ApplyEditable(true);
+        Initialize(true);
         // Returns true only if the user confirmed the dialog with OK.
-        functionReturnValue = MyLoadModuleData();
+        functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
-    public override bool SetListDataModuleSource(Guid parent_oid)
+    public override bool LoadRecord(Guid parent_oid)
     {
         bool functionReturnValue = false;
-        if (!base.SetListDataModuleSource(parent_oid)) return functionReturnValue;
+        if (!base.LoadRecord(parent_oid)) return functionReturnValue;
         if (!LoadModuleDataSourceLocal(parent_oid,this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
-    public override bool CanCreate()
+    public override bool Save()
     {
         bool functionReturnValue = false;
-        if (!base.CanCreate()) return functionReturnValue;
+        if (!base.Save()) return functionReturnValue;
         if (!AddModuleDataFormLocal(this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
@@ -73,11 +73,11 @@ sealed class AgendaObjectEditor : BusinessObject
     /// <summary>
     /// Unlike the other CanEdit overloads, this one loads the data without showing the dialog.
     /// </summary>
-    public override bool CanEdit(Guid oid, bool p_flag)
+    public override bool Delete(Guid oid, bool p_flag)
     {
         bool functionReturnValue = false;
-        if (!base.CanEdit(oid, p_flag)) return functionReturnValue;
-        if (!SetListDataModuleSource(oid)) {
+        if (!base.Delete(oid, p_flag)) return functionReturnValue;
+        if (!LoadRecord(oid)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
         }
@@ -88,10 +88,10 @@ sealed class AgendaObjectEditor : BusinessObject
     /// Returns true only when the dialog closes with OK. The main window and the view are refreshed
     /// on cancel as well.
     /// </summary>
-    public override bool MyLoadModuleData()
+    public override bool ShowEditForm()
     {
         bool functionReturnValue = false;
-        if (!base.MyLoadModuleData()) return functionReturnValue;
+        if (!base.ShowEditForm()) return functionReturnValue;
         using (LicenceDialog frm_d = new LicenceDialog())
         {
             frm_d.BaseObject = this;
@@ -110,24 +110,24 @@ sealed class AgendaObjectEditor : BusinessObject
         // the dialog reads them through BaseObject.
         IsInnerObject=true;
         InnerObjectDataRow = GetFocusedDataRow(new AgendaObjectEditor[] { this });
-        bool functionReturnValue = MyLoadModuleData();
+        bool functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
     
-    protected override bool ApplyEditable(bool p_isnew)
+    protected override bool Initialize(bool p_isnew)
     {
-         base.ApplyEditable(p_isnew);
+         base.Initialize(p_isnew);
          return true;
     }
-    protected override bool ValidateState ()
+    protected override bool Validate ()
     {
         bool functionReturnValue = false;
-        if (!base.ValidateState ()) return functionReturnValue;
+        if (!base.Validate ()) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
-    protected override void RefreshView (bool p_iszoomevent)
+    protected override void ReleaseResources (bool p_iszoomevent)
     {
-        base.RefreshView (p_iszoomevent);
+        base.ReleaseResources (p_iszoomevent);
     }
 }

@@ -24,7 +24,7 @@ internal sealed class AgendaPicker: BusinessObject
 		GridColumnForShow=as_GridColumnForShow;
 		// Starts with an empty list, so readers never see null before disposal.
 		SelectedIds=new List<Guid>();
-		SetState(false);
+		Initialize(false);
 	}
 	#endregion Constructors
 	#region Properties
@@ -40,62 +40,62 @@ internal sealed class AgendaPicker: BusinessObject
 	{get{return infoText;} set{infoText=value;}}
 	#endregion Properties
 	#region Public
-	public override bool Add() 
+	public override bool Edit() 
 	{ 
 		bool n_Result=false; 
-		if (!base.Add()) return n_Result; 
-		n_Result=ShowGridForm();			
+		if (!base.Edit()) return n_Result; 
+		n_Result=ShowEditForm();			
 		return n_Result; 
 	}
-	public override bool Add(Guid as_Id) 
+	public override bool Edit(Guid as_Id) 
 	{
 		bool n_Result=false; 
-		if (!base.Add(as_Id)) return n_Result;
+		if (!base.Edit(as_Id)) return n_Result;
 		// A missing row is reported to the user here, and the dialog is never shown.
-		if (!LocateAgendaRow(as_Id))
+		if (!LoadRecord(as_Id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage); 
 			return n_Result; 
 		}
-		n_Result=ShowGridForm();
+		n_Result=ShowEditForm();
 		return n_Result;
 	}
-	public override bool Insert(Guid as_Id) 
+	public override bool Create(Guid as_Id) 
 	{
 		bool n_Result=false; 
-		if (!base.Insert(as_Id)) return n_Result; 
-		if (!LocateAgendaRow(as_Id))  
+		if (!base.Create(as_Id)) return n_Result; 
+		if (!LoadRecord(as_Id))  
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage); 
 			return n_Result; 
 		}
-		// The row is found first and only then marked new, so SetState sees an existing record.
+		// The row is found first and only then marked new, so Initialize sees an existing record.
 		IsNew=true; 
-		SetState(true); 
-		n_Result=ShowGridForm(); 
+		Initialize(true); 
+		n_Result=ShowEditForm(); 
 		return n_Result;
 	}
-	public override bool LocateAgendaRow(Guid as_Id) 
+	public override bool LoadRecord(Guid as_Id) 
 	{
 		bool n_Result=false; 
-		if (!base.LocateAgendaRow(as_Id)) return n_Result; 
+		if (!base.LoadRecord(as_Id)) return n_Result; 
 		if (!djy(as_Id,this)) return n_Result;
 		n_Result=true;
 		return n_Result; 
 	}
-	public override bool Insert() 
+	public override bool Save() 
 	{
 		bool n_Result=false; 
-		if (!base.Insert()) return n_Result; 
+		if (!base.Save()) return n_Result; 
 		if (!lxg(this)) return n_Result;
 		n_Result=true;
 		return n_Result; 
 	}
-	public override bool Add(Guid as_Id,bool ab_Flag) 
+	public override bool Delete(Guid as_Id,bool ab_Flag) 
 	{
 		bool n_Result=false; 
-		if (!base.Add(as_Id,ab_Flag)) return n_Result;
-		if (!LocateAgendaRow(as_Id))
+		if (!base.Delete(as_Id,ab_Flag)) return n_Result;
+		if (!LoadRecord(as_Id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage); 
 			return n_Result; 
@@ -104,10 +104,10 @@ internal sealed class AgendaPicker: BusinessObject
 		n_Result=djz(as_Id,this); 
 		return n_Result;
 	}
-	public override bool ShowGridForm() 
+	public override bool ShowEditForm() 
 	{
 		bool n_Result=false; 
-		if (!base.ShowGridForm()) return n_Result; 
+		if (!base.ShowEditForm()) return n_Result; 
 		using (SelectionEditorForm frm_Editor=new SelectionEditorForm())
 		{
 			frm_Editor.BaseObject=this;
@@ -121,16 +121,16 @@ internal sealed class AgendaPicker: BusinessObject
 	public bool EditAsInnerObject()
 	{
 		IsInnerObject=true;
-		// Must be set before ShowGridForm, which reads this object through the dialog.
+		// Must be set before ShowEditForm, which reads this object through the dialog.
 		InnerObjectDataRow=djy(new object[]{this});
-		bool n_Result=ShowGridForm(); 
+		bool n_Result=ShowEditForm(); 
 		return n_Result; 
 	}
 	#endregion Public
 	#region Protected
-	protected override bool SetState(bool as_IsNew) 
+	protected override bool Initialize(bool as_IsNew) 
 	{
-		bool bl_Result=base.SetState(as_IsNew);
+		bool bl_Result=base.Initialize(as_IsNew);
 		// Always reports success, whatever the base returns.
 		return true; 
 	}
@@ -141,7 +141,7 @@ internal sealed class AgendaPicker: BusinessObject
 		n_Result=true; 
 		return n_Result;
 	}
-	protected override void Dispose12(bool as_FineTuningWasCompleted)
+	protected override void ReleaseResources(bool as_FineTuningWasCompleted)
 	{
 		// The id list is cleared and released only when the flag is set; the base call runs either
 		// way.
@@ -150,7 +150,7 @@ internal sealed class AgendaPicker: BusinessObject
 			if (SelectedIds!=null)
 			{SelectedIds.Clear(); SelectedIds=null;}
 		}
-		base.Dispose12(as_FineTuningWasCompleted); 
+		base.ReleaseResources(as_FineTuningWasCompleted); 
 	}
 	#endregion Protected
 }

@@ -32,7 +32,7 @@ internal sealed class AgendaRecord : BusinessObject
         ObjectName = StringResources.GetString(-1776045511);
         ModuleCaption = StringResources.GetString(-1776045549);
         HasAccessRights = false;
-        InitializeObject(false);
+        Initialize(false);
     }
 
     #endregion Constructors
@@ -72,13 +72,13 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region EditObject()
 
-    public override bool EditObject()
+    public override bool Edit()
     {
         bool Result = false;
 
         // Every entry point first asks the base class; a false from it ends the operation before
         // anything is loaded or shown.
-        Result = base.EditObject();
+        Result = base.Edit();
         if (!Result) { return Result; }
 
         Result = ShowEditForm();
@@ -90,15 +90,15 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region EditObjectById(Guid aID)
 
-    public override bool EditObjectById(Guid aID)
+    public override bool Edit(Guid aID)
     {
         bool Result = false;
 
-        Result = base.EditObjectById(aID);
+        Result = base.Edit(aID);
         if (!Result) { return Result; }
 
         // A failed load is reported to the user here, so the caller only sees false.
-        if (!Load(aID))
+        if (!LoadRecord(aID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return Result;
@@ -113,15 +113,15 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region CopyObject(Guid aID)
 
-    public override bool CopyObject(Guid aID)
+    public override bool Create(Guid aID)
     {
         bool Result = false;
 
-        Result = base.CopyObject(aID);
+        Result = base.Create(aID);
         if (!Result) { return Result; }
 
         // The source record is loaded first so its values seed the copy.
-        if (!Load(aID))
+        if (!LoadRecord(aID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return Result;
@@ -132,7 +132,7 @@ internal sealed class AgendaRecord : BusinessObject
         IsNew = true;
         // Re-initialization runs with the parent flag set, after IsNew, so it applies to the copy
         // and not to the loaded source.
-        InitializeObject(true);
+        Initialize(true);
         Result = ShowEditForm();
 
         return Result;
@@ -142,11 +142,11 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region Load(Guid aID)
 
-    public override bool Load(Guid aID)
+    public override bool LoadRecord(Guid aID)
     {
         bool Result = false;
 
-        Result = base.Load(aID);
+        Result = base.LoadRecord(aID);
         if (!Result) { return Result; }
 
         if (!LoadFromDatabase(aID, this)) { return Result; }
@@ -160,11 +160,11 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region CanCopyObject()
 
-    public override bool CanCopyObject()
+    public override bool Save()
     {
         bool Result = false;
 
-        Result = base.CanCopyObject();
+        Result = base.Save();
         if (!Result) { return Result; }
 
         // Copying is allowed only once the current state has been saved; a failed save blocks the
@@ -179,14 +179,14 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region EditObjectByIdFlagged(Guid aID, bool IsNewFromParent)
 
-    public override bool EditObjectByIdFlagged(Guid aID, bool IsNewFromParent)
+    public override bool Delete(Guid aID, bool IsNewFromParent)
     {
         bool Result = false;
 
-        Result = base.EditObjectByIdFlagged(aID, IsNewFromParent);
+        Result = base.Delete(aID, IsNewFromParent);
         if (!Result) { return Result; }
 
-        if (!Load(aID))
+        if (!LoadRecord(aID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return Result;
@@ -229,9 +229,9 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region InitializeObject(bool IsNewFromParent)
 
-    protected override bool InitializeObject(bool IsNewFromParent)
+    protected override bool Initialize(bool IsNewFromParent)
     {
-        base.InitializeObject(IsNewFromParent);
+        base.Initialize(IsNewFromParent);
         return true;
     }
 
@@ -239,11 +239,11 @@ internal sealed class AgendaRecord : BusinessObject
 
     #region MarkInitialized()
 
-    protected override bool MarkInitialized()
+    protected override bool Validate()
     {
         bool Result = false;
 
-        Result = base.MarkInitialized();
+        Result = base.Validate();
         if (!Result) { return Result; }
         Result = true;
         return Result;

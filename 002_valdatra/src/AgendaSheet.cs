@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 
 /// <summary>
-/// One cell of an archive register sheet. ValidateFields enforces a non-empty name and a unique
+/// One cell of an archive register sheet. Validate enforces a non-empty name and a unique
 /// code before the record is saved.
 /// </summary>
 internal sealed class AgendaSheet : BusinessObject
@@ -70,20 +70,20 @@ internal sealed class AgendaSheet : BusinessObject
 
     #region single operations
 
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool __result = false;
-        if (!base.CanEdit()) return __result;
+        if (!base.Edit()) return __result;
 
-        __result = EditRecord();
+        __result = ShowEditForm();
 
         return __result;
     }
 
-    public override bool CanEdit(Guid ParentID)
+    public override bool Edit(Guid ParentID)
     {
         bool __result = false;
-        if (!base.CanEdit(ParentID)) return __result;
+        if (!base.Edit(ParentID)) return __result;
 
         // The record must be loaded before the dialog opens. If loading fails, the base error text
         // is shown and no dialog appears.
@@ -93,15 +93,15 @@ internal sealed class AgendaSheet : BusinessObject
             return __result;
         }
 
-        __result = EditRecord();
+        __result = ShowEditForm();
 
         return __result;
     }
 
-    public override bool CanCreate(Guid RecID)
+    public override bool Create(Guid RecID)
     {
         bool __result = false;
-        if (!base.CanCreate(RecID)) return __result;
+        if (!base.Create(RecID)) return __result;
 
         if (!LoadRecord(RecID))
         {
@@ -114,7 +114,7 @@ internal sealed class AgendaSheet : BusinessObject
         IsNew = true;
         Initialize(true);
 
-        __result = EditRecord();
+        __result = ShowEditForm();
 
         return __result;
     }
@@ -133,11 +133,11 @@ internal sealed class AgendaSheet : BusinessObject
         return __result;
     }
 
-    public override bool CanCreate()
+    public override bool Save()
     {
         bool __result = false;
-        if (!base.CanCreate()) return __result;
-        // Creation here means persisting the current field values. ImportXml relies on this to
+        if (!base.Save()) return __result;
+        // Creation here means persisting the current field values. ImportFromXml relies on this to
         // store imported data.
         if (!SaveRecord(this)) return __result;
 
@@ -145,10 +145,10 @@ internal sealed class AgendaSheet : BusinessObject
         return __result;
     }
 
-    public override bool CanEditWithFlag(Guid ParentID, bool PresunoutD)
+    public override bool Delete(Guid ParentID, bool PresunoutD)
     {
         bool __result = false;
-        if (!base.CanEditWithFlag(ParentID, PresunoutD)) return __result;
+        if (!base.Delete(ParentID, PresunoutD)) return __result;
 
         // The record is loaded first so MoveRecord works on current values rather than on stale
         // ones.
@@ -164,10 +164,10 @@ internal sealed class AgendaSheet : BusinessObject
     }
 
     /// <returns>true-uspech, false-selhani</returns>
-    public override bool EditRecord()
+    public override bool ShowEditForm()
     {
         bool __result = false;
-        if (!base.EditRecord()) return __result;
+        if (!base.ShowEditForm()) return __result;
 
         using (GroupEditForm frm = new GroupEditForm())
         {
@@ -190,10 +190,10 @@ internal sealed class AgendaSheet : BusinessObject
     #endregion
 
     #region XML
-    public override bool ExportXml(XmlDocument Soubor, out XmlNode Uzel)
+    public override bool ExportToXml(XmlDocument Soubor, out XmlNode Uzel)
     {
         bool __result = false;
-        if (!base.ExportXml(Soubor, out Uzel)) return __result;
+        if (!base.ExportToXml(Soubor, out Uzel)) return __result;
         // ParentID stays out of the export, so the XML does not tie the record to a particular
         // parent.
         XMLExportExcludePropertyList.Add("ParentID");
@@ -204,10 +204,10 @@ internal sealed class AgendaSheet : BusinessObject
         return __result;
     }
 
-    public override bool ImportXml(XmlNode Uzel)
+    public override bool ImportFromXml(XmlNode Uzel)
     {
         bool __result = false;
-        if (!base.ImportXml(Uzel)) return __result;
+        if (!base.ImportFromXml(Uzel)) return __result;
         XMLImportExcludePropertyList.Add("ParentID");
 
         bool bPrirazovaniIDModuluNadrazeneho;
@@ -234,7 +234,7 @@ internal sealed class AgendaSheet : BusinessObject
         // Reading happens after loading so that imported values win. CanCreate then saves the
         // merged result, and any save failure fails the import.
         if (!this.ReadFromXml(this, Uzel)) return __result;
-        if (!CanCreate()) return __result;
+        if (!Save()) return __result;
 
         __result = true;
         return __result;
@@ -243,7 +243,7 @@ internal sealed class AgendaSheet : BusinessObject
 
     public void LoadById(Guid __otevrit)
     {
-        OnLoaded(__otevrit);
+        AssignParentIds(__otevrit);
     }
     
     protected override bool Initialize(bool disabledB)
@@ -252,10 +252,10 @@ internal sealed class AgendaSheet : BusinessObject
         return true;
     }
 
-    protected override bool ValidateFields()
+    protected override bool Validate()
     {
         bool __result = false;
-        if (!base.ValidateFields()) return __result;
+        if (!base.Validate()) return __result;
         // A default group always takes the fixed name, so it passes the empty-name check even when
         // the user left the name blank.
         if (DefaultGroup)
@@ -274,13 +274,13 @@ internal sealed class AgendaSheet : BusinessObject
         return __result;
     }
 
-    protected override void OnLoaded(Guid __otevrit)
+    protected override void AssignParentIds(Guid __otevrit)
     {
-        base.OnLoaded(__otevrit);
+        base.AssignParentIds(__otevrit);
     }
 
-    protected override void OnActiveChanged(bool V)
+    protected override void ReleaseResources(bool V)
     {
-        base.OnActiveChanged(V);
+        base.ReleaseResources(V);
     }
 }

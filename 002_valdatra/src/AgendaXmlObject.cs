@@ -12,7 +12,7 @@ using valdatra;
 internal sealed class AgendaXmlObject : BusinessObject 
 {
     /// <summary>
-    /// The constructor fills XMLData before InitializeXmlData, so a non-empty xmlData is kept as
+    /// The constructor fills XMLData before Initialize, so a non-empty xmlData is kept as
     /// given and only a null or empty one is replaced by the encrypted default.
     /// </summary>
     public AgendaXmlObject(MainApplication baseApplication, string xmlData)
@@ -27,7 +27,7 @@ internal sealed class AgendaXmlObject : BusinessObject
 
         this.XMLData = xmlData;
 
-        this.InitializeXmlData(false);
+        this.Initialize(false);
     }
 
     #region Vlastnosti
@@ -62,25 +62,25 @@ internal sealed class AgendaXmlObject : BusinessObject
 
     #region Standardni metody
 
-    public override bool EditRecord()
+    public override bool Edit()
     {
         bool result = false;
 
-        if (!base.EditRecord())
+        if (!base.Edit())
         {
             return result;
         }
 
-        result = ShowEditDialog();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool EditRecordById(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
 
-        if(!base.EditRecordById(id)) return result;
+        if(!base.Edit(id)) return result;
 
         if (!LoadRecord(id))
         {
@@ -88,20 +88,20 @@ internal sealed class AgendaXmlObject : BusinessObject
             return result;
         }
 
-        result = ShowEditDialog();
+        result = ShowEditForm();
 
         return result ;
     }
 
     /// <summary>
-    /// The loaded record becomes new, and InitializeXmlData(true) runs after LoadRecord so that the
+    /// The loaded record becomes new, and Initialize(true) runs after LoadRecord so that the
     /// copy keeps the loaded XML unless that XML is empty.
     /// </summary>
-    public override bool CreateCopyById(Guid parID)
+    public override bool Create(Guid parID)
     {
         bool result = false;
 
-        if (!base.CreateCopyById(parID))
+        if (!base.Create(parID))
             return result;
 
         if (!LoadRecord(parID))
@@ -113,9 +113,9 @@ internal sealed class AgendaXmlObject : BusinessObject
         // IsNew is set before the dialog opens, so saving from the copy's dialog sees a new
         // record.
         IsNew = true;
-        this.InitializeXmlData(true);
+        this.Initialize(true);
 
-        result = ShowEditDialog();
+        result = ShowEditForm();
 
         return result;
     }
@@ -136,11 +136,11 @@ internal sealed class AgendaXmlObject : BusinessObject
         return result;
     }
 
-    public override bool CreateNew()
+    public override bool Save()
     {
         bool result = false;
 
-        if(!base.CreateNew()) return result;
+        if(!base.Save()) return result;
 
         if (!InitializeNewObject(this)) return result;
 
@@ -153,11 +153,11 @@ internal sealed class AgendaXmlObject : BusinessObject
     /// The record is reloaded by id before saving, so any unsaved changes in memory are replaced by
     /// the stored version.
     /// </summary>
-    public override bool SaveRecordById(Guid id, bool allowExistingData)
+    public override bool Delete(Guid id, bool allowExistingData)
     {
         bool result = false;
 
-        if(!base.SaveRecordById(id, allowExistingData)) return result;
+        if(!base.Delete(id, allowExistingData)) return result;
 
         if (!LoadRecord(id))
         {
@@ -169,11 +169,11 @@ internal sealed class AgendaXmlObject : BusinessObject
         return result;
     }
 
-    public override bool ShowEditDialog()
+    public override bool ShowEditForm()
     {
         bool result = false;
 
-        if(!base.ShowEditDialog()) return result;
+        if(!base.ShowEditForm()) return result;
 
         // The dialog is disposed when the block ends; only an OK result gives true.
         using (XmlDataEditor dialog = new XmlDataEditor())
@@ -200,7 +200,7 @@ internal sealed class AgendaXmlObject : BusinessObject
         this.IsInnerObject = true;
         this.InnerObjectDataRow = this.CreateDataRow(new object[] { this });
 
-        bool result = ShowEditDialog();
+        bool result = ShowEditForm();
 
         return result;
     }
@@ -209,9 +209,9 @@ internal sealed class AgendaXmlObject : BusinessObject
 
     #region TechMetody
 
-    protected override bool InitializeXmlData(bool applyDefaultValues)
+    protected override bool Initialize(bool applyDefaultValues)
     {
-        base.InitializeXmlData(applyDefaultValues);
+        base.Initialize(applyDefaultValues);
 
         // Only a null or empty XMLData gets a default; existing content is never overwritten here.
         if (string.IsNullOrEmpty(this.XMLData))
@@ -239,11 +239,11 @@ internal sealed class AgendaXmlObject : BusinessObject
         return true;
     }
 
-    protected override bool PrepareData()
+    protected override bool Validate()
     {
         bool result = false;
 
-        if(!base.PrepareData()) return result;
+        if(!base.Validate()) return result;
 
         result = true;
 

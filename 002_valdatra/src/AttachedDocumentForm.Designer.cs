@@ -152,7 +152,7 @@ internal sealed class AttachedDocumentForm : BaseEditForm
         (BaseObject as DocumentAttachment).SaveAction = saveAction;
         (BaseObject as DocumentAttachment).FileActionCompleted = false;
 
-        if (!(BaseObject as DocumentAttachment).Create())
+        if (!(BaseObject as DocumentAttachment).Save())
         {
             (BaseObject as DocumentAttachment).BaseApplication.ShowErrorMessage(string.Format(ResStrings.srsCanNotReadFromControl, (BaseObject as DocumentAttachment).ErrorMessage));
             (BaseObject as DocumentAttachment).FileActionCompleted = true;

@@ -15,8 +15,8 @@ internal sealed class AttachedImageDocument : DocumentAttachment
         PripojenyDokumentBaseType = PripojenyDokumentBaseTypeEnum.Image;
     }
 
-    protected override void Dispose17(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
-        base.Dispose17(disposing);
+        base.ReleaseResources(disposing);
     }
 }

@@ -195,7 +195,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 		Record.DiffExportLastRunDateTime = diffExportLastRunEdit.DateValue;
 		// CanCopy runs after the fields are copied into the record, so it checks the new values;
 		// if it fails, the record already holds them but the save is refused.
-		if (!Record.CanCopy())
+		if (!Record.Save())
 		{
 			Record.BaseApplication.ShowError(string.Format(StringResources.GetString(-1775824133), Record.ErrorMessage));
 			return false;

@@ -39,7 +39,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
     this.ObjectName = StringResources.GetString(-1775806981);
     this.ModuleCaption = StringResources.GetString(-1775806997);
     this.HasAccessRights = false;
-    this.InitializeRecord(false);
+    this.Initialize(false);
   }
 
   [LengthField(100)]
@@ -268,16 +268,16 @@ internal sealed class AutomaticActionRecord : BusinessObject
     }
   }
 
-  public override bool CanOpen()
+  public override bool Edit()
   {
-    if (!base.CanOpen())
+    if (!base.Edit())
       return false;
-    return this.ShowEditor();
+    return this.ShowEditForm();
   }
 
-  public override bool OpenById(Guid NewID)
+  public override bool Edit(Guid NewID)
   {
-    if (!base.OpenById(NewID))
+    if (!base.Edit(NewID))
       return false;
     if (!this.LoadRecord(NewID))
     {
@@ -285,12 +285,12 @@ internal sealed class AutomaticActionRecord : BusinessObject
       return false;
     }
     else
-      return this.ShowEditor();
+      return this.ShowEditForm();
   }
 
-  public override bool CopyById(Guid IDToCopy)
+  public override bool Create(Guid IDToCopy)
   {
-    if (!base.CopyById(IDToCopy))
+    if (!base.Create(IDToCopy))
       return false;
     if (!this.LoadRecord(IDToCopy))
     {
@@ -300,13 +300,13 @@ internal sealed class AutomaticActionRecord : BusinessObject
     else
     {
       this.IsNew = true;
-      if (!this.InitializeRecord(true))
+      if (!this.Initialize(true))
       {
         this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
         return false;
       }
       else
-        return this.ShowEditor();
+        return this.ShowEditForm();
     }
   }
 
@@ -320,16 +320,16 @@ internal sealed class AutomaticActionRecord : BusinessObject
     return true;
   }
 
-  public override bool CanCopy()
+  public override bool Save()
   {
-    if (!this.WriteAutomaticData() || !base.CanCopy() || !this.SaveProperties((object) this))
+    if (!this.WriteAutomaticData() || !base.Save() || !this.SaveProperties((object) this))
       return false;
     return true;
   }
 
-  public override bool OpenByIdChecked(Guid NewID, bool GetInfo)
+  public override bool Delete(Guid NewID, bool GetInfo)
   {
-    if (!base.OpenByIdChecked(NewID, GetInfo))
+    if (!base.Delete(NewID, GetInfo))
       return false;
     if (!this.LoadRecord(NewID))
     {
@@ -340,9 +340,9 @@ internal sealed class AutomaticActionRecord : BusinessObject
       return this.LoadObjectInfo(NewID, (object) this);
   }
 
-  public override bool ShowEditor()
+  public override bool ShowEditForm()
   {
-    if (!base.ShowEditor())
+    if (!base.ShowEditForm())
       return false;
     bool result = false;
     using (AutomaticActionEditForm editForm = new AutomaticActionEditForm())
@@ -430,9 +430,9 @@ internal sealed class AutomaticActionRecord : BusinessObject
     return flag;
   }
 
-  protected override bool InitializeRecord(bool IsCopyFrom)
+  protected override bool Initialize(bool IsCopyFrom)
   {
-    base.InitializeRecord(IsCopyFrom);
+    base.Initialize(IsCopyFrom);
     this.Code = this.GenerateCode(this.ObjectName, StringResources.GetString(-1775806987));
     this.ReadAutomaticData();
     return true;
@@ -505,8 +505,8 @@ internal sealed class AutomaticActionRecord : BusinessObject
     return true;
   }
 
-  protected override void OnDisposing(bool IsSimpleDelete)
+  protected override void ReleaseResources(bool IsSimpleDelete)
   {
-    base.OnDisposing(IsSimpleDelete);
+    base.ReleaseResources(IsSimpleDelete);
   }
 }

@@ -182,7 +182,7 @@ internal sealed class BackupSettingsControl : BaseEditForm
     // The editor allows 0 to 999 with no decimal places, so the cast to int loses nothing.
     BackupConfig.ZalohaVyzvaPocetDnu = (int)useBackupAgendaZalohaVyzvaCHE.GetValue();
 
-    if (!BackupConfig.SaveUserSettings())
+    if (!BackupConfig.Save())
     {
       BackupConfig.BaseApplication.MessageBoxError(
         string.Format("Nelze uložit záznam na správnou cestu!  {0}  {1}",
@@ -203,7 +203,7 @@ internal sealed class BackupSettingsControl : BaseEditForm
         // The last-backup date is set only after PerformBackups succeeds, and it needs a second
         // save because the settings were already written above.
         BackupConfig.DatumPosledniZalohy = DateTime.Now;
-        BackupConfig.SaveUserSettings();
+        BackupConfig.Save();
 
         BackupConfig.BaseApplication.MessageBoxInformation("Data zálohována");
       }

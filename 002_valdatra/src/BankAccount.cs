@@ -23,7 +23,7 @@ internal sealed class BankAccount : BusinessObject
         this.ObjectName = "BANKA_UCTU";
         this.ModuleCaption = "Banka účtů";
         this.HasAccessRights = true;
-        this.InitializeState(false);
+        this.Initialize(false);
     }
     #endregion
 
@@ -142,21 +142,21 @@ internal sealed class BankAccount : BusinessObject
     /// Returns false without opening the editor when the base class refuses editing. Otherwise the
     /// result is whether the dialog was confirmed.
     /// </summary>
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool functionReturnValue = false;
-        if (!base.CanEdit())
+        if (!base.Edit())
             return functionReturnValue;
 
-        functionReturnValue = this.ShowEditor();
+        functionReturnValue = this.ShowEditForm();
 
         return functionReturnValue;
     }
 
-    public override bool CanEdit(Guid objID)
+    public override bool Edit(Guid objID)
     {
         bool functionReturnValue = false;
-        if (!base.CanEdit(objID))
+        if (!base.Edit(objID))
             return functionReturnValue;
 
         // The record must be loaded before the editor opens, so the dialog shows stored values. On
@@ -167,14 +167,14 @@ internal sealed class BankAccount : BusinessObject
             return functionReturnValue;
         }
 
-        functionReturnValue = this.ShowEditor();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
-    public override bool PrepareCopy(Guid objID)
+    public override bool Create(Guid objID)
     {
         bool functionReturnValue = false;
-        if (!base.PrepareCopy(objID))
+        if (!base.Create(objID))
             return functionReturnValue;
 
         if (!this.LoadRecord(objID))
@@ -188,8 +188,8 @@ internal sealed class BankAccount : BusinessObject
         this.IsNew = true;
         // Runs after IsNew is set, so the state is set up for the new copy rather than the loaded
         // record.
-        InitializeState(true);
-        functionReturnValue = this.ShowEditor();
+        Initialize(true);
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -211,11 +211,11 @@ internal sealed class BankAccount : BusinessObject
         return functionReturnValue;
     }
 
-    public override bool CanCopy()
+    public override bool Save()
     {
         bool functionReturnValue = false;
 
-        if (!base.CanCopy())
+        if (!base.Save())
             return functionReturnValue;
 
         // A failed save makes the copy fail; the caller gets false and nothing else happens here.
@@ -226,10 +226,10 @@ internal sealed class BankAccount : BusinessObject
         return functionReturnValue;
     }
 
-    public override bool DeleteRecord(Guid objID, bool confirm)
+    public override bool Delete(Guid objID, bool confirm)
     {
         bool functionReturnValue = false;
-        if (!base.DeleteRecord(objID, confirm))
+        if (!base.Delete(objID, confirm))
             return functionReturnValue;
 
         // The record is loaded before deleting, so a missing or unreadable record stops the delete
@@ -244,10 +244,10 @@ internal sealed class BankAccount : BusinessObject
         return functionReturnValue;
     }
 
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         bool functionReturnValue = false;
-        if (!base.ShowEditor())
+        if (!base.ShowEditForm())
             return functionReturnValue;
 
         using (AccountPickerDialog f = new AccountPickerDialog())
@@ -265,10 +265,10 @@ internal sealed class BankAccount : BusinessObject
         return functionReturnValue;
     }
 
-    public override bool ExportXml(XmlDocument datovyBalicek, out XmlNode nodeTemp)
+    public override bool ExportToXml(XmlDocument datovyBalicek, out XmlNode nodeTemp)
     {
         bool functionReturnValue = false;
-        if (!base.ExportXml(datovyBalicek, out nodeTemp))
+        if (!base.ExportToXml(datovyBalicek, out nodeTemp))
             return functionReturnValue;
 
         // Leaves the key out of the exported XML, so the package carries field values without the
@@ -281,9 +281,9 @@ internal sealed class BankAccount : BusinessObject
         return functionReturnValue;
     }
 
-    protected override bool InitializeState(bool isNeviditelny)
+    protected override bool Initialize(bool isNeviditelny)
     {
-        base.InitializeState(isNeviditelny);
+        base.Initialize(isNeviditelny);
         return true;
     }
 
@@ -304,9 +304,9 @@ internal sealed class BankAccount : BusinessObject
         return functionReturnValue;
     }
 
-    protected override void OnStateChanged(bool IsNew)
+    protected override void ReleaseResources(bool IsNew)
     {
-        base.OnStateChanged(IsNew);
+        base.ReleaseResources(IsNew);
     }
 
 }

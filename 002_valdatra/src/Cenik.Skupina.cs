@@ -32,7 +32,7 @@ sealed class PriceGroup : BusinessObject
 
         fCenoveHladiny = new List<PriceLevelCard>();
 
-        InitializeLevels(false);
+        Initialize(false);
     }
 
     public static int MaxPocetFixnichHladin { get { return 5; } } //maximalni pocet fixnich cenovych hladin
@@ -64,23 +64,23 @@ sealed class PriceGroup : BusinessObject
     public List<PriceLevelCard> CenoveHladiny { get { return fCenoveHladiny; } set { fCenoveHladiny = value; } }
 
 ///// Public Methods
-    // ValidateData
-    public override bool ValidateData()
+    // Edit
+    public override bool Edit()
     {
         bool Result = false;
 
-        if (!base.ValidateData())
+        if (!base.Edit())
             return Result;
-        Result = EditForm();
+        Result = ShowEditForm();
 
         return Result;
     }
-    // ValidateAndConfirmSave
-    public override bool ValidateAndConfirmSave(Guid pUserID)
+    // Edit
+    public override bool Edit(Guid pUserID)
     {
         bool Result = false;
 
-        if (!base.ValidateAndConfirmSave(pUserID))
+        if (!base.Edit(pUserID))
             return Result;
 
         if (!LoadRecord(pUserID))
@@ -97,7 +97,7 @@ sealed class PriceGroup : BusinessObject
         bool _autoPrepocet = this.AutoPrepocet;
         AutoPrepocetCenikovaCenaTypeEnum _autoPrepocetTyp = this.AutoPrepocetTyp;
 
-        Result = EditForm();
+        Result = ShowEditForm();
 
         //pokud doslo ke zmene vlastniho nastaveni tak se dotazat chce li uzivatel zapsat nastaveni do vsech cenikovych polozek skupiny
         //pokud nedoslo ke zmenam tak zadny prepocet nenabiha
@@ -119,12 +119,12 @@ sealed class PriceGroup : BusinessObject
         return Result;
     }
 
-    // PrepareNew
-    public override bool PrepareNew(Guid pUserID)
+    // Create
+    public override bool Create(Guid pUserID)
     {
         bool Result = false;
 
-        if (!base.PrepareNew(pUserID))
+        if (!base.Create(pUserID))
             return Result;
 
         if (!LoadRecord(pUserID))
@@ -134,8 +134,8 @@ sealed class PriceGroup : BusinessObject
         }
 
         IsNew = true;
-        InitializeLevels(true);
-        Result = EditForm();
+        Initialize(true);
+        Result = ShowEditForm();
 
         return Result;
     }
@@ -158,11 +158,11 @@ sealed class PriceGroup : BusinessObject
         return Result;
     }
 
-    // SaveRecord
-    public override bool SaveRecord()
+    // Save
+    public override bool Save()
     {
         bool Result = false;
-        if (!base.SaveRecord())
+        if (!base.Save())
             return Result;
 
         // A transaction is committed or rolled back here only when this call opened it; if an
@@ -192,12 +192,12 @@ sealed class PriceGroup : BusinessObject
         Result = true;
         return Result;
     }
-    // SaveRecordWithFlag
-    public override bool SaveRecordWithFlag(Guid pUserID, bool pCommitFlag)
+    // Delete
+    public override bool Delete(Guid pUserID, bool pCommitFlag)
     {
         bool Result = false;
 
-        if (!base.SaveRecordWithFlag(pUserID, pCommitFlag))
+        if (!base.Delete(pUserID, pCommitFlag))
             return Result;
 
         if (!LoadRecord(pUserID))
@@ -233,12 +233,12 @@ sealed class PriceGroup : BusinessObject
         return Result;
     }
 
-    // EditForm
-    public override bool EditForm()
+    // ShowEditForm
+    public override bool ShowEditForm()
     {
         bool Result = false;
 
-        if (!base.EditForm())
+        if (!base.ShowEditForm())
             return Result;
 
         using (PriceLevelEditor2 F = new PriceLevelEditor2())
@@ -326,17 +326,17 @@ sealed class PriceGroup : BusinessObject
         }
 
         // Save allways
-        if (!SaveRecord())
+        if (!Save())
             return Result;
 
         Result = true;
         return Result;
     }
 
-    // InitializeLevels
-    protected override bool InitializeLevels(bool pNew)
+    // Initialize
+    protected override bool Initialize(bool pNew)
     {
-        base.InitializeLevels(pNew);
+        base.Initialize(pNew);
 
         // Only for a new group are the levels marked new and tied to the group Id, so they are
         // inserted instead of updated.
@@ -352,12 +352,12 @@ sealed class PriceGroup : BusinessObject
         return true;
     }
 
-    // ValidateFields
-    protected override bool ValidateFields()
+    // Validate
+    protected override bool Validate()
     {
         bool Result = false;
 
-        if (!base.ValidateFields())
+        if (!base.Validate())
             return Result;
 
         if (String.IsNullOrEmpty(Code))
@@ -382,10 +382,10 @@ sealed class PriceGroup : BusinessObject
         return true;
     }
 
-    // SetLevelOwners
-    protected override void SetLevelOwners(Guid pUserID)
+    // AssignParentIds
+    protected override void AssignParentIds(Guid pUserID)
     {
-        base.SetLevelOwners(pUserID);
+        base.AssignParentIds(pUserID);
 
         foreach (PriceLevelCard _cch in CenoveHladiny)
         {
@@ -506,7 +506,7 @@ sealed class PriceGroup : BusinessObject
                     // saved item holds prices that match them.
                     _cp.RefreshPricesForCurrency(false, String.Empty);
 
-                    if (!_cp.SaveRecord())
+                    if (!_cp.Save())
                     {
                         _error = true;
                         continue;

@@ -18,7 +18,7 @@ internal sealed class CodedEntity: BusinessObject{
 	/// <param name="baseApplication">Interface na aplikaci</param>
 	public CodedEntity(MainApplication baseApplication, string entityName) {
 		// EntityName is both the access-rights parent and the table name used in the
-		// duplicate-code query in ValidateRecord, so it must name an existing table.
+		// duplicate-code query in Validate, so it must name an existing table.
 		BaseApplication = baseApplication;
 		ObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
 		ObjectName = "valdatra.CenovaHladina";
@@ -26,7 +26,7 @@ internal sealed class CodedEntity: BusinessObject{
 		EntityName = entityName;
 		HasAccessRights = true;
 		ParentAccessRightsObjectName = entityName;
-		SaveRecord(false);
+		Initialize(false);
 	}
 	
 	[Persisted]
@@ -45,11 +45,11 @@ internal sealed class CodedEntity: BusinessObject{
 	/// <summary>
 	/// Pokus o načtení, např. podle textu zadaného do vyhledávacího pole
 	/// </summary>
-	public override bool LoadRecord() {
+	public override bool Edit() {
 		bool result = false;
-		if (!base.LoadRecord()) return result;
+		if (!base.Edit()) return result;
 		
-		result = LoadData();
+		result = ShowEditForm();
 		
 		return result;
 	}
@@ -58,18 +58,18 @@ internal sealed class CodedEntity: BusinessObject{
 	/// Pokus o načtení podle ID
 	/// </summary>
 	/// <param name="Id">ID</param>
-	public override bool LoadRecord(Guid Id) {
+	public override bool Edit(Guid Id) {
 		bool result = false;
-		if (!base.LoadRecord(Id)) return result;
+		if (!base.Edit(Id)) return result;
 		
 		// The record is read by id first; the result then depends only on whether the user
 		// confirms the dialog opened by LoadData().
-		if (!LoadData(Id)) {
+		if (!LoadRecord(Id)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
 		
-		result = LoadData();
+		result = ShowEditForm();
 		
 		return result;
 	}
@@ -78,11 +78,11 @@ internal sealed class CodedEntity: BusinessObject{
 	/// Pokus o kopii podle ID
 	/// </summary>
 	/// <param name="Id">ID</param>
-	public override bool CreateRecord(Guid Id) {
+	public override bool Create(Guid Id) {
 		bool result = false;
-		if (!base.CreateRecord(Id)) return result;
+		if (!base.Create(Id)) return result;
 		
-		if (!LoadData(Id)) {
+		if (!LoadRecord(Id)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
@@ -90,12 +90,12 @@ internal sealed class CodedEntity: BusinessObject{
 		// Marking the loaded copy as new makes the save insert a fresh record instead of
 		// overwriting the source it was read from.
 		IsNew = true;
-		if (!SaveRecord(true)) {
+		if (!Initialize(true)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
 		
-		result = LoadData();
+		result = ShowEditForm();
 					
 		return result;
 	}
@@ -104,9 +104,9 @@ internal sealed class CodedEntity: BusinessObject{
 	/// Metoda načte data podle ID
 	/// </summary>
 	/// <param name="id"></param>
-	public override bool LoadData(Guid id) {
+	public override bool LoadRecord(Guid id) {
 		bool result = false;					//nastavíme defaultní návratovou hodnotu
-		if (!base.LoadData(id)) return result;	//zavoláme virtuální metodu funkce předka
+		if (!base.LoadRecord(id)) return result;	//zavoláme virtuální metodu funkce předka
 		
 		if (!ReadItem(id, this)) return result;
 		
@@ -117,9 +117,9 @@ internal sealed class CodedEntity: BusinessObject{
 	/// <summary>
 	/// Metoda uloží objekt jako nový
 	/// </summary>
-	public override bool CanCreate() {
+	public override bool Save() {
 		bool result = false;
-		if (!base.CanCreate()) return result;
+		if (!base.Save()) return result;
 		
 		if (!Save(this)) return result;
 
@@ -130,11 +130,11 @@ internal sealed class CodedEntity: BusinessObject{
 	/// <summary>
 	/// Pokus o načtení podle ID se zámkem
 	/// </summary>
-	public override bool LoadRecordWithLock(Guid id, bool withLock) {
+	public override bool Delete(Guid id, bool withLock) {
 		bool result = false;
-		if (!base.LoadRecordWithLock(id, withLock)) return result;
+		if (!base.Delete(id, withLock)) return result;
 		
-		if (!LoadData(id)) {
+		if (!LoadRecord(id)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
@@ -148,11 +148,11 @@ internal sealed class CodedEntity: BusinessObject{
 	/// <summary>
 	/// Metoda zobrazí formulář objektu
 	/// </summary>
-	public override bool LoadData() {
+	public override bool ShowEditForm() {
 		// This shows a modal picker and returns true only when the user confirms with OK; cancel
 		// or close gives false.
 		bool result = false;
-		if (!base.LoadData()) return result;
+		if (!base.ShowEditForm()) return result;
 		using (EntityPickerDialog entityPickerDialog = new EntityPickerDialog()) {
 			entityPickerDialog.BaseObject = this;
 			if (entityPickerDialog.ShowDialog() == DialogResult.OK) {
@@ -164,8 +164,8 @@ internal sealed class CodedEntity: BusinessObject{
 		return result;
 	}
 	
-	protected override bool SaveRecord(bool value) {
-		base.SaveRecord(value);
+	protected override bool Initialize(bool value) {
+		base.Initialize(value);
 		return true;
 	}
 	#endregion
@@ -174,9 +174,9 @@ internal sealed class CodedEntity: BusinessObject{
 	/// <summary>
 	/// Validace objektu
 	/// </summary>
-	protected override bool ValidateRecord() {
+	protected override bool Validate() {
 		bool result = false;
-		if (!base.ValidateRecord()) return result;
+		if (!base.Validate()) return result;
 		
 		// Name is checked before code, so only the first missing field is reported.
 		if (string.IsNullOrEmpty(Nazev)) {
@@ -209,7 +209,7 @@ internal sealed class CodedEntity: BusinessObject{
 	/// Událost po změně stavu objektu
 	/// </summary>
 	/// <param name="value"></param>
-	protected override void ApplyState(Boolean value) {
-		base.ApplyState(value);
+	protected override void ReleaseResources(Boolean value) {
+		base.ReleaseResources(value);
 	}
 }

@@ -44,7 +44,7 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
         // here.
         using (PaymentTypeCard card = new PaymentTypeCard((BaseObject as DocumentListView).BaseApplication))
         {
-            if (card.CanEdit())
+            if (card.Edit())
             {
                 // The grid moves to the record only after the card reports success.
                 SelectRecord(card.Id);
@@ -60,7 +60,7 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
 
         using (PaymentTypeCard card = new PaymentTypeCard((BaseObject as DocumentListView).BaseApplication))
         {
-            if (card.CanEdit(BaseObject.GetMainGridSelectedId()))
+            if (card.Edit(BaseObject.GetMainGridSelectedId()))
             {
                 SelectRecord(card.Id);
             }
@@ -75,7 +75,7 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
 
         using (PaymentTypeCard card = new PaymentTypeCard((BaseObject as DocumentListView).BaseApplication))
         {
-            if (card.CanInsert(BaseObject.GetMainGridSelectedId()))
+            if (card.Create(BaseObject.GetMainGridSelectedId()))
             {
                 SelectRecord(card.Id);
             }
@@ -114,7 +114,7 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
             {
                 // CanEdit(id, false) deletes the record, so ids before a failure are already
                 // removed when this returns false.
-                if (!card.CanEdit(id, false))
+                if (!card.Delete(id, false))
                 {
                     (BaseObject as DocumentListView).BaseApplication.ShowErrorMessage(String.Format(StringResources.GetString(-1775798614), card.ErrorMessage));
                     return result;

@@ -174,11 +174,11 @@ partial class CommercialDocument : BusinessObject
 
 	#region Public Methods and Operators
 
-	public override bool Save()
+	public override bool Edit()
 	{
 		bool result = false;
 
-		if( !base.Save() ) { return result; }
+		if( !base.Edit() ) { return result; }
 
 		Guid seriesID;
 
@@ -201,35 +201,35 @@ partial class CommercialDocument : BusinessObject
 			return result;
 		}
 
-		result = ShowEditor();
+		result = ShowEditForm();
 
 		return result;
 	}
 
-	public override bool Save( Guid id )
+	public override bool Edit( Guid id )
 	{
 		bool result = false;
 
-		if( !base.Save( id ) ) { return result; }
+		if( !base.Edit( id ) ) { return result; }
 
-		if( !Load( id ) )
+		if( !LoadRecord( id ) )
 		{
 			BaseApplication.MessageBoxError( ErrorMessage );
 			return result;
 		}
 
-		result = ShowEditor();
+		result = ShowEditForm();
 
 		return result;
 	}
 
-	public override bool Insert( Guid id )
+	public override bool Create( Guid id )
 	{
 		bool result = false;
 
-		if( !base.Insert( id ) ) { return result; }
+		if( !base.Create( id ) ) { return result; }
 
-		if( !Load( id ) )
+		if( !LoadRecord( id ) )
 		{
 			BaseApplication.MessageBoxError( ErrorMessage );
 			return result;
@@ -243,16 +243,16 @@ partial class CommercialDocument : BusinessObject
 			return result;
 		}
 
-		result = ShowEditor();
+		result = ShowEditForm();
 
 		return result;
 	}
 
-	public override bool Load( Guid id )
+	public override bool LoadRecord( Guid id )
 	{
 		bool result = false;
 
-		if( !base.Load( id ) ) { return result; }
+		if( !base.LoadRecord( id ) ) { return result; }
 
 		if( !InicializeFromDataRow( id, this ) ) { return result; }
 
@@ -273,11 +273,11 @@ partial class CommercialDocument : BusinessObject
 		return result;
 	}
 
-	public override bool Insert()
+	public override bool Save()
 	{
 		bool result = false;
 
-		if( !base.Insert() ) { return result; }
+		if( !base.Save() ) { return result; }
 
 		// Only the call that opened the transaction commits or rolls it back; when an outer
 		// transaction already exists, failures just return false and leave the decision to the
@@ -367,15 +367,15 @@ partial class CommercialDocument : BusinessObject
 		return result;
 	}
 
-	public override bool Save( Guid guid, bool vymaz )
+	public override bool Delete( Guid guid, bool vymaz )
 	{
 		bool nResult = false;
-		if ( !base.Save( guid, vymaz ) )
+		if ( !base.Delete( guid, vymaz ) )
 			return nResult;
 
 		// The document is reloaded first so that the item, link and attachment lists hold the
 		// stored children that are deleted below.
-		if( !Load( guid ) )
+		if( !LoadRecord( guid ) )
 		{
 			BaseApplication.MessageBoxError( ErrorMessage );
 			return nResult;
@@ -425,11 +425,11 @@ partial class CommercialDocument : BusinessObject
 
 	}
 
-	public override bool ShowEditor()
+	public override bool ShowEditForm()
 	{
 		bool result = false;
 
-		if( !base.ShowEditor() ) { return result; }
+		if( !base.ShowEditForm() ) { return result; }
 
 		using( var frm = new DocumentForm() )
 		{
@@ -757,7 +757,7 @@ partial class CommercialDocument : BusinessObject
 		// whole operation.
 		if( ignoreNakupniCena )
 		{
-			if( !nadpolozka.Validate() )
+			if( !nadpolozka.Edit() )
 			{
 				isExists = true;
 
@@ -766,7 +766,7 @@ partial class CommercialDocument : BusinessObject
 				return result;
 			}
 		}
-		else if( !nadpolozka.CheckState() )
+		else if( !nadpolozka.Save() )
 		{
 			ErrorMessage = nadpolozka.ErrorMessage;
 

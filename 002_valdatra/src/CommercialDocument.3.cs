@@ -42,7 +42,7 @@ internal partial class CommercialDocument : BusinessObject
                     using (DisposeForwardingObject poptavka = new DisposeForwardingObject(this.BaseApplication))
                     {
                         poptavka.BeginTransaction(tr);
-                        if (!poptavka.Load((Guid)dataRowPrevzDoklad[StringResources.hic(-1775797188)]))
+                        if (!poptavka.LoadRecord((Guid)dataRowPrevzDoklad[StringResources.hic(-1775797188)]))
                         {
                             this.ErrorMessage = sErrMessage + poptavka.ErrorMessage;
                             return bReturn;
@@ -66,7 +66,7 @@ internal partial class CommercialDocument : BusinessObject
                     using (ApplyStateForm nabidka = new ApplyStateForm(this.BaseApplication))
                     {
                         nabidka.BeginTransaction(tr);
-                        if (!nabidka.Load((Guid)dataRowPrevzDoklad[StringResources.hic(-1775797188)]))
+                        if (!nabidka.LoadRecord((Guid)dataRowPrevzDoklad[StringResources.hic(-1775797188)]))
                         {
                             this.ErrorMessage = sErrMessage + nabidka.ErrorMessage;
                             return bReturn;
@@ -106,7 +106,7 @@ internal partial class CommercialDocument : BusinessObject
                                     // Each unchosen variant is loaded by its own Section_ID in the
                                     // same transaction. A load failure aborts the whole method
                                     // like any other error.
-                                    if (!nabidkaNevybrana.Load((Guid)rowVarianta["Section_ID"]))
+                                    if (!nabidkaNevybrana.LoadRecord((Guid)rowVarianta["Section_ID"]))
                                     {
                                         this.ErrorMessage = sErrMessage + nabidkaNevybrana.ErrorMessage;
                                         return bReturn;
@@ -413,7 +413,7 @@ internal partial class CommercialDocument : BusinessObject
             if (Odberatel_ID == Guid.Empty || BaseApplication.CurrentUser.Adresa_AR == valdatra.AccessRightsEnum.None)
                 odberatel.UseXMLExportOnlyDokladPropertyMode = true;
 
-            if (!odberatel.ExportXml(doc, out odberatelNode))
+            if (!odberatel.ExportToXml(doc, out odberatelNode))
             {
                 ErrorMessage = odberatel.ErrorMessage;
                 return bReturn;
@@ -448,7 +448,7 @@ internal partial class CommercialDocument : BusinessObject
             if (KonPrij_ID == Guid.Empty || BaseApplication.CurrentUser.Adresa_AR == valdatra.AccessRightsEnum.None)
                 konecnyPrijemce.UseXMLExportOnlyDokladPropertyMode = true;
 
-            if (!konecnyPrijemce.ExportXml(doc, out konecnyPrijemceNode))
+            if (!konecnyPrijemce.ExportToXml(doc, out konecnyPrijemceNode))
             {
                 ErrorMessage = konecnyPrijemce.ErrorMessage;
                 return bReturn;
@@ -507,7 +507,7 @@ internal partial class CommercialDocument : BusinessObject
 
                 XmlNode bankuNode;
 
-                if (!bankovniUcet.ExportXml(doc, out bankuNode))
+                if (!bankovniUcet.ExportToXml(doc, out bankuNode))
                 {
                     ErrorMessage = bankovniUcet.ErrorMessage;
                     return bReturn;
@@ -553,7 +553,7 @@ internal partial class CommercialDocument : BusinessObject
 
                         XmlNode node;
 
-                        if (!cenarozpocet.ExportXml(doc, out node))
+                        if (!cenarozpocet.ExportToXml(doc, out node))
                         {
                             ErrorMessage = cenarozpocet.ErrorMessage;
                             return bReturn;
@@ -707,7 +707,7 @@ internal partial class CommercialDocument : BusinessObject
         else
         {
             //nacist danou polozku z DB
-            if (!Load(Id))
+            if (!LoadRecord(Id))
                 return returnValue;
 
             //test, zda je v DB zaznam editovatelny
@@ -769,7 +769,7 @@ internal partial class CommercialDocument : BusinessObject
         // is saved.
         RecalculateTotals();
 
-        if (!Insert())
+        if (!Save())
             return returnValue;
 
         returnValue = true;

@@ -172,10 +172,10 @@ internal partial class CommercialDocument : BusinessObject
 
     #region PROTECTED
 
-    protected override bool BuildXmlDocument(out string description, out string xml)
+    protected override bool BuildXmlDescription(out string description, out string xml)
     {
         // The base class fills description and xml first; on its failure nothing here runs.
-        if (!base.BuildXmlDocument(out description, out xml))
+        if (!base.BuildXmlDescription(out description, out xml))
         {
             return false;
         }
@@ -448,7 +448,7 @@ internal partial class CommercialDocument : BusinessObject
                     // The address is saved only when the company or its contact actually changed.
                     if (changed)
                     {
-                        if (!address.SaveInTransaction())
+                        if (!address.Save())
                         {
                             this.ErrorMessage = address.ErrorMessage;
                             return result;
@@ -497,7 +497,7 @@ internal partial class CommercialDocument : BusinessObject
                     job.KonkretniTransakce(sqlTransaction);
                     if (job.NajdiDleID(jobId))
                     {
-                        job.SaveWithTransaction();
+                        job.Save();
                     }
                 }
             }

@@ -318,7 +318,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 
 		// Only this call writes to the database. The earlier steps change the object in memory
 		// only.
-		if (!((AddressRecord)BaseObject).SaveInTransaction())
+		if (!((AddressRecord)BaseObject).Save())
 		{
 			((AddressRecord)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824133), ((AddressRecord)BaseObject).ErrorMessage));
 			return isSavedAll;
@@ -609,7 +609,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		PriceLevel hladina = new PriceLevel((BaseObject as AddressRecord).BaseApplication);
 		try
 		{
-			if (hladina.EditById(VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedId))
+			if (hladina.Edit(VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedId))
 				VyberCenovehoOdstupnehoUrovnaIDTextBox.LoadFromDatabase((BaseObject as AddressRecord).BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775816736), StringResources.GetString(-1775816740), hladina.ID);
 		}
 		finally

@@ -121,7 +121,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         DocumentNumberSeriesCard card = new DocumentNumberSeriesCard(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication);
         try
         {
-            if (card.OpenEditorById(RequestTemplateList.SelectedId()))
+            if (card.Edit(RequestTemplateList.SelectedId()))
             {
                 RequestTemplateList.LoadFromDatabase(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775901856), StringResources.hic(-1775815170), card.Id);
             }
@@ -142,7 +142,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         PaymentTypeCard card = new PaymentTypeCard(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication);
         try
         {
-            if (card.CanEdit(OrderTemplateList.SelectedId()))
+            if (card.Edit(OrderTemplateList.SelectedId()))
             {
                 OrderTemplateList.LoadFromDatabase(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775901897), StringResources.hic(-1775815170), card.Id);
             }

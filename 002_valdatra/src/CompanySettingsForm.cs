@@ -506,7 +506,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
         // Only this call persists the settings. The method returns true only when it succeeds;
         // every earlier failure path returns false.
-        if (!(((SalesDefaultsSettings)BaseObject).InsertRecord()))
+        if (!(((SalesDefaultsSettings)BaseObject).Save()))
         {
             ((SalesDefaultsSettings)BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((SalesDefaultsSettings)BaseObject).ErrorMessage));
             return xret;
@@ -648,7 +648,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         NumberSeries2 f1 = new NumberSeries2(((SalesDefaultsSettings)BaseObject).BaseApplication);
         try
         {
-            if (f1.Save(AddressTemplateList.SelectedId()))
+            if (f1.Edit(AddressTemplateList.SelectedId()))
             {
                 AddressTemplateList.LoadFromDatabase(((SalesDefaultsSettings)BaseObject).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775902567), StringResources.hic(-1775815170), f1.ID);
             }

@@ -107,7 +107,7 @@ internal sealed class ContactListForm : BaseDetailForm
 			}
 			// The form reloads only when the AddressRecord call reports success. It then reloads
 			// the same contact ID.
-			if (addressRecord.Delete(iDUzivatel))
+			if (addressRecord.Edit(iDUzivatel))
 			{
 				this.ReloadActualRecordDataAndForm(iDOtevriKontakt);
 			}

@@ -25,7 +25,7 @@ internal sealed class ContactPerson : BusinessObject
         // This object is created with HasAccessRights set to false and its state initialised as
         // not new.
         this.HasAccessRights = false;
-        InitializeState(false);
+        Initialize(false);
     }
     #region properties
 
@@ -182,37 +182,37 @@ internal sealed class ContactPerson : BusinessObject
 
     #region functions
 
-    public override bool CanCreate()
+    public override bool Edit()
     {bool retVal = false;
-        if (base.CanCreate() == false)
+        if (base.Edit() == false)
             return retVal;
 
-        retVal = EditObject();
+        retVal = ShowEditForm();
         return retVal;
     }
 
 
-    public override bool CanEdit(Guid id)
+    public override bool Edit(Guid id)
     {bool retVal = false;
-        if (base.CanEdit(id) == false)
+        if (base.Edit(id) == false)
             return retVal;
 
-        if (LoadObjectBase(id) == false)
+        if (LoadRecord(id) == false)
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return retVal;
         }
 
-        retVal = EditObject();
+        retVal = ShowEditForm();
         return retVal;
     }
 
-    public override bool CanDuplicate(Guid id)
+    public override bool Create(Guid id)
     {bool retVal = false;
-        if (base.CanDuplicate(id) == false)
+        if (base.Create(id) == false)
             return retVal;
 
-        if (LoadObjectBase(id) == false)
+        if (LoadRecord(id) == false)
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return retVal;
@@ -221,15 +221,15 @@ internal sealed class ContactPerson : BusinessObject
         // The loaded copy is marked as new and its state is reset before the dialog opens, so
         // saving it creates a new record instead of updating the source one.
         IsNew = true;
-        InitializeState(true);
+        Initialize(true);
 
-        retVal = EditObject();
+        retVal = ShowEditForm();
         return retVal;
     }
 
-    public override bool LoadObjectBase(Guid id)
+    public override bool LoadRecord(Guid id)
     {bool retVal = false;
-        if (base.LoadObjectBase(id) == false)
+        if (base.LoadRecord(id) == false)
             return retVal;
 
         if (LoadProperties(id, this) == false)
@@ -239,9 +239,9 @@ internal sealed class ContactPerson : BusinessObject
         return retVal;
     }
 
-    public override bool IsValid()
+    public override bool Save()
     {bool retVal = false;
-        if (base.IsValid() == false)
+        if (base.Save() == false)
             return retVal;
 
         if (ValidateObjectBase(this) == false)
@@ -251,27 +251,27 @@ internal sealed class ContactPerson : BusinessObject
         return retVal;
     }
 
-    public override bool CanView(Guid id, bool IsNew)
+    public override bool Delete(Guid id, bool IsNew)
     {bool retVal = false;
-        if (base.CanView(id, IsNew) == false)
+        if (base.Delete(id, IsNew) == false)
             return retVal;
 
-        if (LoadObjectBase(id) == false)
+        if (LoadRecord(id) == false)
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return retVal;
         }
 
-        // After a successful load, CanView returns the result of SaveObjectBase for the same id,
+        // After a successful load, Delete returns the result of SaveObjectBase for the same id,
         // not just the result of the load.
         retVal = SaveObjectBase(id, (object)this);
         return retVal;
     }
 
-    public override bool EditObject()
+    public override bool ShowEditForm()
     {
         bool retVal = false;
-        if (base.EditObject() == false)
+        if (base.ShowEditForm() == false)
             return retVal;
 
         // The dialog works on this instance directly. Only DialogResult.OK counts as success, and
@@ -319,10 +319,10 @@ internal sealed class ContactPerson : BusinessObject
         return vystup;
     }
 
-    public override bool ExportXml(XmlDocument XMLDoc, out XmlNode BaseNode)
+    public override bool ExportToXml(XmlDocument XMLDoc, out XmlNode BaseNode)
     {
         bool retVal = false;
-        if (base.ExportXml(XMLDoc, out BaseNode) == false)
+        if (base.ExportToXml(XMLDoc, out BaseNode) == false)
             return retVal;
         // excluded
         XMLExportExcludePropertyList.Add(StringResources.GetString("GlobalObjectPropertyExportExcluded_IntelObj"));
@@ -338,7 +338,7 @@ internal sealed class ContactPerson : BusinessObject
         {
             XmlNode childItem = XMLDoc.CreateElement(StringResources.GetString("CAgenda_XMLItem_PoznamkaGDPR"));
             // The stored value is written as InnerXml, not InnerText, so it must be well-formed
-            // XML markup. ImportXml reads the same element back through InnerXml.
+            // XML markup. ImportFromXml reads the same element back through InnerXml.
             childItem.InnerXml = this.DuvodGDPRSet;
             BaseNode.AppendChild(childItem);
         }
@@ -347,10 +347,10 @@ internal sealed class ContactPerson : BusinessObject
         return retVal;
     }
 
-    public override bool ImportXml(XmlNode BaseNode)
+    public override bool ImportFromXml(XmlNode BaseNode)
     {
         bool retVal = false;
-        if (base.ImportXml(BaseNode) == false)
+        if (base.ImportFromXml(BaseNode) == false)
             return retVal;
         // excluded
         XMLImportExcludePropertyList.Add(StringResources.GetString("GlobalObjectPropertyExportExcluded_IntelObj"));
@@ -376,7 +376,7 @@ internal sealed class ContactPerson : BusinessObject
             {
                 // Each parsed record must pass Create before the set is accepted. The first
                 // failure stops the import and reports that record's own ErrorMessage.
-                if (item.Create() == false) 
+                if (item.Save() == false) 
                 {
                     this.ErrorMessage = string.Format(StringResources.GetString("CAgenda_Import_Error1"), item.ErrorMessage);
                     return retVal;
@@ -425,16 +425,16 @@ internal sealed class ContactPerson : BusinessObject
         return retVal;
     }
 
-    protected override bool InitializeState(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.InitializeState(isNew);
+        base.Initialize(isNew);
         return true;
     }
 
-    protected override bool ValidateRequiredFields()
+    protected override bool Validate()
     {
         bool retVal = false;
-        if (base.ValidateRequiredFields() == false)
+        if (base.Validate() == false)
             return retVal;
 
         // A surname is the only field this class requires. Null and empty are both rejected.
@@ -448,9 +448,9 @@ internal sealed class ContactPerson : BusinessObject
         return retVal;
     }
 
-    protected override void ApplyState(bool IsChanged)
+    protected override void ReleaseResources(bool IsChanged)
     {
-        base.ApplyState(IsChanged);
+        base.ReleaseResources(IsChanged);
     }
     #endregion
 }

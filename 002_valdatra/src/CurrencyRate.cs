@@ -16,7 +16,7 @@ internal sealed class CurrencyRate: BusinessObject
         ObjectName = StringResources.hic(-1775938161);
         ModuleCaption = StringResources.hic(-1775938462);
         HasAccessRights = false;
-        ValidateWithFlag(false);
+        Initialize(false);
 
     }
 
@@ -50,11 +50,11 @@ internal sealed class CurrencyRate: BusinessObject
 
     #region Metody seznamů
 
-    public override bool EditCurrent()
+    public override bool Edit()
     {
         bool result = false;
 
-        if (!base.EditCurrent())
+        if (!base.Edit())
             return result;
 
         result = ShowEditForm();
@@ -62,11 +62,11 @@ internal sealed class CurrencyRate: BusinessObject
         return result;
     }
 
-    public override bool EditById(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
 
-        if (!base.EditById(id))
+        if (!base.Edit(id))
             return result;
 
         if (!LoadRecord(id))
@@ -80,11 +80,11 @@ internal sealed class CurrencyRate: BusinessObject
         return result;
     }
 
-    public override bool CreateNew(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
 
-        if (!base.CreateNew(id))
+        if (!base.Create(id))
             return result;
 
         // A failed load shows the error and opens no dialog.
@@ -96,7 +96,7 @@ internal sealed class CurrencyRate: BusinessObject
 
         // Marked new after loading so the load cannot reset it.
         IsNew = true;
-        ValidateWithFlag(true);
+        Initialize(true);
         result = ShowEditForm();
 
         return result;
@@ -121,11 +121,11 @@ internal sealed class CurrencyRate: BusinessObject
 
     #region Metody primitivních editorů
         
-    public override bool CheckNew()
+    public override bool Save()
     {
         bool result = false;
 
-        if (!base.CheckNew())
+        if (!base.Save())
             return result;
 
         if (!lxg(this))
@@ -136,11 +136,11 @@ internal sealed class CurrencyRate: BusinessObject
         return result;
     }
 
-    public override bool EditWithCheck(Guid id, bool check)
+    public override bool Delete(Guid id, bool check)
     {
         bool result = false;
 
-        if (!base.EditWithCheck(id, check))
+        if (!base.Delete(id, check))
             return result;
 
         if (!LoadRecord(id))
@@ -185,9 +185,9 @@ internal sealed class CurrencyRate: BusinessObject
 
     #region Metody skriptu
 
-    protected override bool ValidateWithFlag(bool kontrola)
+    protected override bool Initialize(bool kontrola)
     {
-        base.ValidateWithFlag(kontrola);
+        base.Initialize(kontrola);
         // Always succeeds.
         return true;
     }
@@ -196,11 +196,11 @@ internal sealed class CurrencyRate: BusinessObject
 
     #region Metody kontroly
 
-    protected override bool ValidateData()
+    protected override bool Validate()
     {
         bool result = false;
 
-        if (!base.ValidateData())
+        if (!base.Validate())
             return result;
 
         // A zero rate is refused; negative rates pass this check.
@@ -219,10 +219,10 @@ internal sealed class CurrencyRate: BusinessObject
 
     #region Metody práce s tabulkami
 
-    protected override void ApplyChanges(bool immediate)
+    protected override void ReleaseResources(bool immediate)
     {
        
-        base.ApplyChanges(immediate);
+        base.ReleaseResources(immediate);
        
         
     }

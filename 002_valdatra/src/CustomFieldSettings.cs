@@ -23,7 +23,7 @@ sealed class CustomFieldSettings : BusinessObject
         HasAccessRights = false;
         this.InnerObjectDataTable = dataTable;
 
-        ApplyState(false);
+        Initialize(false);
     }
 
     private DataTable _innerObjectDataTable;
@@ -99,47 +99,47 @@ sealed class CustomFieldSettings : BusinessObject
         set { _entityType = value; }
     }
 
-    public override bool Initialize()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.Initialize())
+        if (!base.Edit())
         {
             return result;
         }
 
-        result = ShowDetailDlg();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool Open(Guid ID)
+    public override bool Edit(Guid ID)
     {
         bool result = false;
-        if (!base.Open(ID))
+        if (!base.Edit(ID))
         {
             return result;
         }
 
-        if (!InicializujObjekt(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
-        result = ShowDetailDlg();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool Save(Guid ID, bool option)
+    public override bool Delete(Guid ID, bool option)
     {
         bool result = false;
-        if (!base.Save(ID, option))
+        if (!base.Delete(ID, option))
         {
             return result;
         }
         // The record is loaded from the database before InsertObjektDB writes this object, so a
         // failed load leaves the stored record unchanged.
-        if (!InicializujObjekt(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -156,25 +156,25 @@ sealed class CustomFieldSettings : BusinessObject
         {
             return result;
         }
-        if (!InicializujObjekt(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
 
-        // Marked new before ApplyState(true) so the base state sees a new entity when deciding on
+        // Marked new before Initialize(true) so the base state sees a new entity when deciding on
         // the incremented ID.
         IsNew = true;
-        ApplyState(true);
-        result = ShowDetailDlg();
+        Initialize(true);
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool InicializujObjekt(Guid ID)
+    public override bool LoadRecord(Guid ID)
     {
         bool result = false;
-        if (!base.InicializujObjekt(ID))
+        if (!base.LoadRecord(ID))
         {
             return result;
         }
@@ -188,10 +188,10 @@ sealed class CustomFieldSettings : BusinessObject
     }
 
 
-    public override bool Verify()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.Verify())
+        if (!base.Save())
         {
             return result;
         }
@@ -207,10 +207,10 @@ sealed class CustomFieldSettings : BusinessObject
         return result;
     }
 
-    public override bool ShowDetailDlg()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (!base.ShowDetailDlg())
+        if (!base.ShowEditForm())
         {
             return result;
         }
@@ -281,9 +281,9 @@ sealed class CustomFieldSettings : BusinessObject
 
     #region Protected
 
-    protected override bool ApplyState(bool entityIncremetIDCondition)
+    protected override bool Initialize(bool entityIncremetIDCondition)
     {
-        base.ApplyState(entityIncremetIDCondition);
+        base.Initialize(entityIncremetIDCondition);
 
         return true;
     }
@@ -376,9 +376,9 @@ sealed class CustomFieldSettings : BusinessObject
     }
 
 
-    protected override void RefreshState(bool entityChanged)
+    protected override void ReleaseResources(bool entityChanged)
     {
-        base.RefreshState(entityChanged);
+        base.ReleaseResources(entityChanged);
 
         return;
     }

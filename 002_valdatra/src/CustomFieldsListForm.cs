@@ -178,7 +178,7 @@ internal sealed class CustomFieldsListForm : ListForm2
 
         // A row is added to the grid only when the settings object initialises; otherwise nothing
         // changes.
-        if (frmUzivatelskePoleIED.Initialize())
+        if (frmUzivatelskePoleIED.Edit())
         {
             BaseObject.CreateRowFromObject(frmUzivatelskePoleIED);
             Grid.FocusRow(frmUzivatelskePoleIED.Id);
@@ -243,7 +243,7 @@ internal sealed class CustomFieldsListForm : ListForm2
         frmUzivatelskePoleIED.IsInnerObject = true;
         frmUzivatelskePoleIED.InnerObjectDataRow = dataRow;
 
-        if (frmUzivatelskePoleIED.Open(Grid.GetFocusedId()))
+        if (frmUzivatelskePoleIED.Edit(Grid.GetFocusedId()))
         {
             BaseObject.FillRowFromObject(frmUzivatelskePoleIED, dataRow);
             Grid.FocusRow(frmUzivatelskePoleIED.Id);

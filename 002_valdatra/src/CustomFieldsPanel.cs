@@ -621,7 +621,7 @@ public sealed class ReportCommandHandler : DevExpress.XtraReports.UserDesigner.I
                 // Create writes it.
                 BaseObject.ReportData = SettingsContainer.DatabaseSettings.ReadStream(stream);
 
-                if (!BaseObject.Create())
+                if (!BaseObject.Save())
                 {
                     BaseObject.BaseApplication.ShowErrorMessage(string.Format("Šablonu dokladu se nepodařilo uložit.\n{0}", BaseObject.ErrorMessage));
                     // The designer state is left unsaved after a failure, so the prompt appears
@@ -700,7 +700,7 @@ internal sealed class ImageItemEditForm : BaseEditForm
         (BaseObject as AgendaGroup).Nazev = txtNazev.Text;
         (BaseObject as AgendaGroup).Code = txtKod.Text;
         (BaseObject as AgendaGroup).ImageIndex = cmbIcon1Index.SelectedIndex;
-        if (!(BaseObject as AgendaGroup).Insert())
+        if (!(BaseObject as AgendaGroup).Save())
         {
             (BaseObject as AgendaGroup).BaseApplication.ShowErrorMessage(string.Format("Podrobnost nebyla uložena, chyba:\n{0}", ((AgendaGroup)BaseObject).ErrorMessage));
             return result;

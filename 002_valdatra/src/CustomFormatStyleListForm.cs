@@ -63,7 +63,7 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     				    	    
     	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
     	ie.IsInnerObject = true;
-    	if (ie.CanEdit())
+    	if (ie.Edit())
     	{
     		// A row is only created when CanEdit returns true; a cancelled edit adds nothing to
     		// the table.
@@ -84,7 +84,7 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
     	ie.IsInnerObject = true;
     	ie.InnerObjectDataRow = ij;
-    	if (ie.CanEdit(Grid.mgl()))
+    	if (ie.Edit(Grid.mgl()))
     	{
     		this.BaseObject.FillRowFromObject(ie, ij);
     		

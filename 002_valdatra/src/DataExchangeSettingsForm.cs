@@ -64,7 +64,7 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
 		
 		// Validation fails and the form stays open when creating the exchange object fails; its
 		// error message is passed into the formatted message text.
-		if (!(this.BaseObject as AgendaExchangeObject).Create())
+		if (!(this.BaseObject as AgendaExchangeObject).Save())
 		{
 			(this.BaseObject as AgendaExchangeObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((AgendaExchangeObject)this.BaseObject).ErrorMessage));
 			return result;

@@ -103,7 +103,7 @@ internal sealed class DataTransferForm : BaseDetailForm
     AutomaticActionRecord record = new AutomaticActionRecord(this.OwnerApplication);
     try
     {
-      if (record.CanOpen())
+      if (record.Edit())
       {
         LoadList(record.Id);
       }
@@ -125,7 +125,7 @@ internal sealed class DataTransferForm : BaseDetailForm
     AutomaticActionRecord record = new AutomaticActionRecord(this.OwnerApplication);
     try
     {
-      if (record.OpenById(this.BaseObject.GetMainGridSelectedId()))
+      if (record.Edit(this.BaseObject.GetMainGridSelectedId()))
       {
         LoadList(record.Id);
       }
@@ -147,7 +147,7 @@ internal sealed class DataTransferForm : BaseDetailForm
     AutomaticActionRecord record = new AutomaticActionRecord(this.OwnerApplication);
     try
     {
-      if (record.CopyById(this.BaseObject.GetMainGridSelectedId()))
+      if (record.Create(this.BaseObject.GetMainGridSelectedId()))
       {
         LoadList(record.Id);
       }
@@ -200,7 +200,7 @@ internal sealed class DataTransferForm : BaseDetailForm
       {
         // The first record that fails its check stops the loop and its error message is the one
         // reported.
-        if (!record.OpenByIdChecked(ID, false))
+        if (!record.Delete(ID, false))
         {
           blokujiciChyba = true;
           message = record.ErrorMessage;

@@ -24,7 +24,7 @@ internal sealed class DocumentAddressReport : BusinessObject
     #region Constructor
 
     /// <summary>
-    /// The data set is built before SaveRecord so the tables exist before any base-class save logic
+    /// The data set is built before Initialize so the tables exist before any base-class save logic
     /// runs.
     /// </summary>
     public DocumentAddressReport(MainApplication pBaseApplication, List<Guid> pAdresaIDs, Guid pCurrentDoklad_ID, Guid pCurrentAdresa_ID)
@@ -41,7 +41,7 @@ internal sealed class DocumentAddressReport : BusinessObject
         this.CurrentAdresa_ID = pCurrentAdresa_ID;
 
         this.InitializeReportDataSet();
-        this.SaveRecord(false);
+        this.Initialize(false);
     }
     #endregion Constructor
 
@@ -130,56 +130,56 @@ internal sealed class DocumentAddressReport : BusinessObject
     #region public Methods
 
     #region reporting
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool Result = false;
 
-        if (!base.CanEdit())
+        if (!base.Edit())
         {
             return Result;
         }
 
         // Edit permission here means the report could be prepared and its detail dialog closed
         // with OK.
-        Result = this.__nbf0c4cccedbce3dfceb51572();
+        Result = this.ShowEditForm();
 
         return Result;
     }
 
-    public override bool CanEditById(Guid pReportDefinition_ID)
+    public override bool Edit(Guid pReportDefinition_ID)
     {
         bool Result = false;
 
-        if (!base.CanEditById(pReportDefinition_ID))
+        if (!base.Edit(pReportDefinition_ID))
         {
             return Result;
         }
 
         // A failed load by id shows the stored error message and stops before the report is
         // prepared.
-        if (!this.__nbf0c4cccedbce3dfceb51572(pReportDefinition_ID))
+        if (!this.LoadRecord(pReportDefinition_ID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return Result;
         }
 
-        Result = this.__nbf0c4cccedbce3dfceb51572();
+        Result = this.ShowEditForm();
 
         return Result;
     }
     #endregion reporting
 
     #region saving and loading
-    public override bool CanCopyById(Guid pEditingRecord_ID)
+    public override bool Create(Guid pEditingRecord_ID)
     {
         bool Result = false;
 
-        if (!base.CanCopyById(pEditingRecord_ID))
+        if (!base.Create(pEditingRecord_ID))
         {
             return Result;
         }
 
-        if (!this.__nbf0c4cccedbce3dfceb51572(pEditingRecord_ID))
+        if (!this.LoadRecord(pEditingRecord_ID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return Result;
@@ -187,23 +187,23 @@ internal sealed class DocumentAddressReport : BusinessObject
         // The copy is marked new before saving so it is stored as a new record rather than written
         // over the source.
         this.IsNew = true;
-        this.SaveRecord(true);
+        this.Initialize(true);
 
-        Result = this.__nbf0c4cccedbce3dfceb51572();
+        Result = this.ShowEditForm();
 
         return Result;
     }
 
-    public override bool CanEditByIdAndMode(Guid pEditingRecord_ID, bool pSaveAllRecords)
+    public override bool Delete(Guid pEditingRecord_ID, bool pSaveAllRecords)
     {
         bool Result = false;
 
-        if (!base.CanEditByIdAndMode(pEditingRecord_ID, pSaveAllRecords))
+        if (!base.Delete(pEditingRecord_ID, pSaveAllRecords))
         {
             return Result;
         }
 
-        if (!this.__nbf0c4cccedbce3dfceb51572(pEditingRecord_ID))
+        if (!this.LoadRecord(pEditingRecord_ID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return Result;
@@ -214,11 +214,11 @@ internal sealed class DocumentAddressReport : BusinessObject
         return Result;
     }
 
-    public override bool CanCopy()
+    public override bool Save()
     {
         bool Result = false;
 
-        if (!base.CanCopy())
+        if (!base.Save())
         {
             return Result;
         }
@@ -243,7 +243,7 @@ internal sealed class DocumentAddressReport : BusinessObject
         DocumentAddressReport[] InnerObjects = { this };
 
         this.InnerObjectDataRow = this.djy(InnerObjects);
-        return this.__nbf0c4cccedbce3dfceb51572();
+        return this.ShowEditForm();
     }
 
     public bool PrepareReport()
@@ -558,11 +558,11 @@ internal sealed class DocumentAddressReport : BusinessObject
     /// <summary>
     /// The result is always true, whatever the base save does.
     /// </summary>
-    protected override bool SaveRecord(Boolean pCheck)
+    protected override bool Initialize(Boolean pCheck)
     {
         bool Result = false;
 
-        base.SaveRecord(pCheck);
+        base.Initialize(pCheck);
 
         Result = true;
 
@@ -570,11 +570,11 @@ internal sealed class DocumentAddressReport : BusinessObject
     }
     #endregion Initializing and Finalizing
 
-    protected override bool ValidateSave()
+    protected override bool Validate()
     {
         bool Result = false;
 
-        if (!base.ValidateSave())
+        if (!base.Validate())
         {
             return Result;
         }
@@ -658,11 +658,11 @@ internal sealed class DocumentAddressReport : BusinessObject
     #endregion Reporting
 
     #region reporting
-    public override bool __nbf0c4cccedbce3dfceb51572(Guid pReportDefinition_ID)
+    public override bool LoadRecord(Guid pReportDefinition_ID)
     {
         bool Result = false;
 
-        if (!base.__nbf0c4cccedbce3dfceb51572(pReportDefinition_ID))
+        if (!base.LoadRecord(pReportDefinition_ID))
         {
             return Result;
         }
@@ -677,7 +677,7 @@ internal sealed class DocumentAddressReport : BusinessObject
         return Result;
     }
 
-    public override bool __nbf0c4cccedbce3dfceb51572()
+    public override bool ShowEditForm()
     {
         bool Result = false;
 
@@ -688,7 +688,7 @@ internal sealed class DocumentAddressReport : BusinessObject
             return Result;
         }
 
-        if (!base.__nbf0c4cccedbce3dfceb51572())
+        if (!base.ShowEditForm())
         {
             return Result;
         }

@@ -114,34 +114,34 @@ internal class DocumentAttachment : BusinessObject
 	}
 	#endregion
 
-	public override bool Open()
+	public override bool Edit()
 	{	
-		if (!base.Open()) return false;
-		return EditObject();
+		if (!base.Edit()) return false;
+		return ShowEditForm();
 	}
 
-	public override bool Open(Guid id)
+	public override bool Edit(Guid id)
 	{
-		if (!base.Open(id)) return false;
-		if (!LoadCollection(id))
+		if (!base.Edit(id)) return false;
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}
-		return EditObject();
+		return ShowEditForm();
 	}
 
-	public override bool LoadCollection(Guid id)
+	public override bool LoadRecord(Guid id)
 	{
 		// A loaded record already points at its final place, so no file action may run again on
 		// save.
 		FileActionCompleted = true;
-		if (!base.LoadCollection(id)) return false;
+		if (!base.LoadRecord(id)) return false;
 		if (!Load(id, (object)this)) return false;
 		return true;
 	}
 
-	public override bool Create()
+	public override bool Save()
 	{
 		// The file step runs at most once per record; FileActionCompleted is set afterwards so a
 		// second Create skips it.
@@ -171,15 +171,15 @@ internal class DocumentAttachment : BusinessObject
 			FileActionCompleted = true;
 		}
 
-		if (!base.Create()) return false;
+		if (!base.Save()) return false;
 		if (!Save((object)this)) return false;
 		return true;
 	}
 
-	public override bool Open(Guid id, bool deletePhysical)
+	public override bool Delete(Guid id, bool deletePhysical)
 	{
-		if (!base.Open(id, deletePhysical)) return false;
-		if (!LoadCollection(id)) 
+		if (!base.Delete(id, deletePhysical)) return false;
+		if (!LoadRecord(id)) 
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
@@ -187,9 +187,9 @@ internal class DocumentAttachment : BusinessObject
 		return Delete(id, (object)this);
 	}
 
-	public override bool EditObject()
+	public override bool ShowEditForm()
 	{
-		if (!base.EditObject()) return false;
+		if (!base.ShowEditForm()) return false;
 		bool result = false;
 		using (AttachedDocumentForm editForm = new AttachedDocumentForm())
 		{
@@ -274,9 +274,9 @@ internal class DocumentAttachment : BusinessObject
 		return false;
 	}
 
-	public override bool ExportXml(XmlDocument xmlDocument, out XmlNode parentNode)
+	public override bool ExportToXml(XmlDocument xmlDocument, out XmlNode parentNode)
 	{
-		if (!base.ExportXml(xmlDocument, out parentNode)) return false;
+		if (!base.ExportToXml(xmlDocument, out parentNode)) return false;
 		// These properties describe the pending save step only and are not exported.
 		XMLExportExcludePropertyList.Add("FileActionCompleted");
 		XMLExportExcludePropertyList.Add("PripojenyDokumentBaseType");
@@ -285,9 +285,9 @@ internal class DocumentAttachment : BusinessObject
 		return true;
 	}
 
-	public override bool ImportXml(XmlNode parentNode)
+	public override bool ImportFromXml(XmlNode parentNode)
 	{
-		if (!base.ImportXml(parentNode)) return false;
+		if (!base.ImportFromXml(parentNode)) return false;
 		XMLImportExcludePropertyList.Add("FileActionCompleted");
 		if (!Import((object)this, parentNode)) return false;
 		return true;
@@ -301,9 +301,9 @@ internal class DocumentAttachment : BusinessObject
 		return true;
 	}
 
-	protected override bool CheckRequiredFields()
+	protected override bool Validate()
 	{
-		if (!base.CheckRequiredFields()) return false;
+		if (!base.Validate()) return false;
 		switch (LocationType)
 		{
 			case PripojenyDokumentLocationTypeEnum.FileLink:
@@ -405,9 +405,9 @@ internal class DocumentAttachment : BusinessObject
 		return destinationFileName;
 	}
 
-	protected override void Dispose17(bool disposing)
+	protected override void ReleaseResources(bool disposing)
 	{
-		base.Dispose17(disposing);
+		base.ReleaseResources(disposing);
 	}
 	#endregion
 }

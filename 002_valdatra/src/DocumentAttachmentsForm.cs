@@ -153,7 +153,7 @@ internal sealed class DocumentAttachmentsForm : ListForm2
         doc.IsInnerObject = true;
         doc.Parent_ID = (BaseObject as ParentLinkedListEditor).Parent_ID;
 
-        if (doc.Open())
+        if (doc.Edit())
         {
             BaseObject.CreateRowFromObject(doc);
             Grid.FocusRow(doc.Id);
@@ -170,7 +170,7 @@ internal sealed class DocumentAttachmentsForm : ListForm2
         od.IsInnerObject = true;
         od.InnerObjectDataRow = curRow;
 
-        if (od.Open(Grid.GetFocusedRowId()))
+        if (od.Edit(Grid.GetFocusedRowId()))
         {
             BaseObject.FillRowFromObject(od, curRow);
             Grid.FocusRow(od.Id);

@@ -86,21 +86,21 @@ internal sealed class DocumentEditor2 : BusinessObject
 
 	#endregion
 	
-	public override bool Open()
+	public override bool Edit()
 	{	
-		if (!base.Open()) return false;
-		return EditObject();
+		if (!base.Edit()) return false;
+		return ShowEditForm();
 	}
 
-	public override bool Open(Guid id)
+	public override bool Edit(Guid id)
 	{
-		if (!base.Open(id)) return false;
-		if (!LoadCollection(id))
+		if (!base.Edit(id)) return false;
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}			
-		return EditObject();
+		return ShowEditForm();
 	}
 
 	/// <summary>
@@ -110,26 +110,26 @@ internal sealed class DocumentEditor2 : BusinessObject
 	public override bool Create(Guid parentId)
 	{
 		if (!base.Create(parentId)) return false;
-		if (!LoadCollection(parentId))
+		if (!LoadRecord(parentId))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}
 		IsNew = true;            
 		Initialize(true);
-		return EditObject();
+		return ShowEditForm();
 	}
 
-	public override bool LoadCollection(Guid id)
+	public override bool LoadRecord(Guid id)
 	{
-		if (!base.LoadCollection(id)) return false;
+		if (!base.LoadRecord(id)) return false;
 		if (!Load(id, (object)this)) return false;
 		return true;
 	}
 
-	public override bool Create()
+	public override bool Save()
 	{
-		if (!base.Create()) return false;
+		if (!base.Save()) return false;
 		if (!Save((object)this)) return false;
 		return true;
 	}
@@ -137,10 +137,10 @@ internal sealed class DocumentEditor2 : BusinessObject
 	/// <summary>
 	/// This overload loads the record and then deletes it instead of showing the editor.
 	/// </summary>
-	public override bool Open(Guid id, bool deletePhysical)
+	public override bool Delete(Guid id, bool deletePhysical)
 	{
-		if (!base.Open(id, deletePhysical)) return false;
-		if (!LoadCollection(id))
+		if (!base.Delete(id, deletePhysical)) return false;
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
@@ -148,9 +148,9 @@ internal sealed class DocumentEditor2 : BusinessObject
 		return Delete(id, (object)this);
 	}
 
-	public override bool EditObject()
+	public override bool ShowEditForm()
 	{
-		if (!base.EditObject()) return false;
+		if (!base.ShowEditForm()) return false;
 		bool result = false;
 		using (DocumentEditForm editForm = new DocumentEditForm())
 		{
@@ -218,7 +218,7 @@ internal sealed class DocumentEditor2 : BusinessObject
 				break;
 		}
 
-		if (po.Save(Doklad_ID))
+		if (po.Edit(Doklad_ID))
 		{
 			// Display fields are reloaded only after a successful save, so they show what was
 			// stored.
@@ -239,15 +239,15 @@ internal sealed class DocumentEditor2 : BusinessObject
 		return true;
 	}
 
-	protected override bool CheckRequiredFields()
+	protected override bool Validate()
 	{
-		if (!base.CheckRequiredFields()) return false;
+		if (!base.Validate()) return false;
 		return true;
 	}
 
-	protected override void Dispose25(bool disposing)
+	protected override void ReleaseResources(bool disposing)
 	{
-		base.Dispose25(disposing);
+		base.ReleaseResources(disposing);
 	}
 
 	#endregion

@@ -197,7 +197,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			settings.MenaKod = (BaseObject as CommercialDocument).MenaKod;
 			// On confirm, the totals are recalculated before the change flag is set, so the form
 			// shows the new rounding at once.
-			if (settings.CanEdit(settings.Id))
+			if (settings.Edit(settings.Id))
 			{
 				(BaseObject as CommercialDocument).Zaokrouhleni = settings.ZaokrouhleniType;
 				(BaseObject as CommercialDocument).RozpZaokrouhleni = settings.RozpZaokrouhleniType;
@@ -231,7 +231,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			vatRates.SazbaDPHSnizenaDoklad = SazbaDPHSnizena;
 			vatRates.SazbaDPHZakladniDoklad = SazbaDPHZakladni;
 			vatRates.SazbaDPHDalsi1Doklad = SazbaDPHDalsi1;
-			if (vatRates.EditById(vatRates.Id))
+			if (vatRates.Edit(vatRates.Id))
 			{
 				// The rates are copied back only after the dialog succeeds. If the dialog is
 				// cancelled, the form keeps its previous rates and no item is changed.
@@ -326,7 +326,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		using (ItemSummaryObject summary = (BaseObject as CommercialDocument).CreateInnerObject())
 		{
 			// The chosen abbreviations are applied to the items only when the dialog is confirmed.
-			if (summary.CanSave(summary.Id))
+			if (summary.Edit(summary.Id))
 			{
 				itemList.gyr(summary.SelectedZkratky.ToList<string>());
 			}
@@ -357,7 +357,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// RecalculateForeignAmounts needs the old pair to convert amounts from the old basis.
 			int previousQuantity = (BaseObject as CommercialDocument).MenaMnozstvi;
 			decimal previousRate = (BaseObject as CommercialDocument).MenaKurz;
-			if (currencyRate.EditById(currencyRate.Id))
+			if (currencyRate.Edit(currencyRate.Id))
 			{
 				(BaseObject as CommercialDocument).MenaKod = currencyRate.Kod;
 				(BaseObject as CommercialDocument).MenaMnozstvi = currencyRate.Mnozstvi;

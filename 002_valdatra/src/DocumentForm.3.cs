@@ -165,7 +165,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 				daOrderDocOutObj.InnerObjectDataRow = daOrderDocOutObj.FindRow(new object[]{daOrderDocOutObj});
 
-				if (!daOrderDocOutObj.CanSaveById(daOrderDocOutObj.Id))
+				if (!daOrderDocOutObj.Edit(daOrderDocOutObj.Id))
 				{
 					return false;
 				} 
@@ -189,7 +189,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			return false;
 		}
 
-		if (!((CommercialDocument)BaseObject).Insert()) 
+		if (!((CommercialDocument)BaseObject).Save()) 
 		{
 			((CommercialDocument)BaseObject).BaseApplication.ShowError(string.Format(StringResources.GetString(-1775824133),((CommercialDocument)BaseObject).ErrorMessage));	
 
@@ -636,7 +636,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 			using (AddressRecord formAddr = new AddressRecord(((CommercialDocument)BaseObject).BaseApplication))
 			{
-				if (!formAddr.LoadById(formAdr.SelectedID))
+				if (!formAddr.LoadRecord(formAdr.SelectedID))
 				{
 					Cursor = Cursors.Default;
 					((CommercialDocument)BaseObject).BaseApplication.ShowError(formAddr.ErrorMessage);
@@ -668,7 +668,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 		using (AddressRecord orgUnit = new AddressRecord(((CommercialDocument)BaseObject).BaseApplication))
 		{
-			if (!orgUnit.LoadById(orgUnitID))
+			if (!orgUnit.LoadRecord(orgUnitID))
 			{
 				((CommercialDocument)BaseObject).BaseApplication.ShowError(orgUnit.ErrorMessage);
 				return;
@@ -756,7 +756,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 					tOrgUnit.ICO = dodavatel ? totalsPanel.NullableText() : totalsPanelTwo.NullableText();
 					tOrgUnit.TaxId = dodavatel ? textBoxAddressName.Text : textBoxNote.Text;
 
-					if (!tOrgUnit.CanDelete())
+					if (!tOrgUnit.Edit())
 					{
 						Cursor = Cursors.Default;
 						return false;

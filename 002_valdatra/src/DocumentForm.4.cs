@@ -23,7 +23,7 @@ internal sealed partial class DocumentForm : BaseEditForm
         this.Cursor = Cursors.WaitCursor;
         using (AddressRecord address = new AddressRecord((BaseObject as CommercialDocument).BaseApplication))
         {
-            if (address.Delete(addressId))
+            if (address.Edit(addressId))
             {
                 ApplyCustomerAddress(isCustomer, address, false);
             }
@@ -70,7 +70,7 @@ internal sealed partial class DocumentForm : BaseEditForm
             // applied only when the call succeeds.
             address.SelfOpenKontaktMode = true;
             address.SelfOpenKontakt_ID = contactId;
-            if (address.Delete(addressId))
+            if (address.Edit(addressId))
             {
                 ApplyContactById(contactId, isCustomer);
             }
@@ -136,7 +136,7 @@ internal sealed partial class DocumentForm : BaseEditForm
                             // If the address loads but ApplyCustomerAddress refuses it, the whole
                             // selection stops there and the contact is not set. If the address
                             // fails to load, the code still goes on to set the contact.
-                            if (address.LoadById(inquiry.Firma_ID) && !ApplyCustomerAddress(true, address, false))
+                            if (address.LoadRecord(inquiry.Firma_ID) && !ApplyCustomerAddress(true, address, false))
                             {
                                 this.Cursor = Cursors.Default;
                                 return;
@@ -171,7 +171,7 @@ internal sealed partial class DocumentForm : BaseEditForm
         {
             // The agenda link is reloaded only when the inquiry record accepts the current id, so
             // the displayed text reflects the stored record.
-            if (inquiry.ValidateRecord(agendaPicker.SelectedId()))
+            if (inquiry.Edit(agendaPicker.SelectedId()))
             {
                 agendaPicker.LoadFromDatabase(document.BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775827471), StringResources.GetString(-1775816740), inquiry.Id);
             }
@@ -211,7 +211,7 @@ internal sealed partial class DocumentForm : BaseEditForm
             priceLevel.IsReadOnly = true;
             // The price level is opened read-only. The picker is reloaded from its id so its
             // display text matches the database.
-            if (priceLevel.EditById(priceLevelPicker.SelectedId()))
+            if (priceLevel.Edit(priceLevelPicker.SelectedId()))
             {
                 priceLevelPicker.LoadFromDatabase(document.BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775816736), StringResources.GetString(-1775816740), priceLevel.Id);
             }
@@ -240,7 +240,7 @@ internal sealed partial class DocumentForm : BaseEditForm
                 CommercialDocument document = BaseObject as CommercialDocument;
                 using (AddressRecord address = new AddressRecord(document.BaseApplication))
                 {
-                    if (!address.LoadById(companyPicker.SelectedId()))
+                    if (!address.LoadRecord(companyPicker.SelectedId()))
                     {
                         document.BaseApplication.ShowError(string.Format(StringResources.GetString(-1776084110), address.ErrorMessage));
                         // The early return skips both the price application and

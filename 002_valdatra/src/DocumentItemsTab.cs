@@ -791,7 +791,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 			newPolozka.MaxCount						= ((DocumentItemsEditor)this.BaseObject).MainGrid.MainView.RowCount;
 
 			// The document focus moves to the position only when the edit was confirmed.
-			if (newPolozka.EditObjectById(newPolozka.Id)) {
+			if (newPolozka.Edit(newPolozka.Id)) {
 				// Nastavení pozice na doklad
 				((DocumentItemsEditor)this.BaseObject).SetFocusedPosition(newPolozka.Poradi);
 			}
@@ -880,7 +880,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 		objPolozka.InnerObjectDataRow = rowFokus;
 
 		// Provedení vlastní akce
-		if (objPolozka.Validate(this.Grid.GetFocusedId())) {
+		if (objPolozka.Edit(this.Grid.GetFocusedId())) {
 			// Only a confirmed edit writes back. The row is refreshed first, then child quantities
 			// follow the new amount, then totals are recalculated.
 			this.BaseObject.FillRowFromObject(objPolozka, rowFokus);
@@ -918,7 +918,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 		objPolozka.Poradi = ((DocumentItemsEditor)this.BaseObject).NextPosition();
 
 		// Provedení vlastní akce
-		if (objPolozka.Duplicate(this.Grid.GetFocusedId())) {
+		if (objPolozka.Create(this.Grid.GetFocusedId())) {
 			// The rows below the original are counted before the copy is appended at the end.
 			// Moving the copy by that count places it right after the original. For example, with
 			// 3 rows below, the copy moves 3 places up.

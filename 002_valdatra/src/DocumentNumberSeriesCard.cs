@@ -19,7 +19,7 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
         this.HasAccessRights = false;
 
-        this.InitializeNew(false); // Doplní proměnné v objektu.
+        this.Initialize(false); // Doplní proměnné v objektu.
     }
 
 
@@ -74,12 +74,12 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
     /// <summary>Metoda otevře okno pro editaci.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool OpenEditor()
+    public override bool Edit()
     {
         bool functionReturnValue = false;
-        if (!base.OpenEditor()) return functionReturnValue;
+        if (!base.Edit()) return functionReturnValue;
 
-        functionReturnValue = this.ShowEditDialog();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -87,10 +87,10 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
     /// <summary>Metoda načte záznam a otevře okno pro editaci.</summary>
     /// <param name="id">ID záznamu.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool OpenEditorById(Guid id)
+    public override bool Edit(Guid id)
     {
         bool functionReturnValue = false;
-        if (!base.OpenEditorById(id)) return functionReturnValue;
+        if (!base.Edit(id)) return functionReturnValue;
 
         if (!this.LoadRecord(id))
         {
@@ -98,7 +98,7 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
             return functionReturnValue;
         }
 
-        functionReturnValue = this.ShowEditDialog();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -106,10 +106,10 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
     /// <summary>Metoda načte záznam jako předlohu nového záznamu a otevře okno pro editaci.</summary>
     /// <param name="id">ID záznamu.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool CopyFromId(Guid id)
+    public override bool Create(Guid id)
     {
         bool functionReturnValue = false;
-        if (!base.CopyFromId(id)) return functionReturnValue;
+        if (!base.Create(id)) return functionReturnValue;
 
         if (!this.LoadRecord(id))
         {
@@ -118,8 +118,8 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
         }
 
         this.IsNew = true;
-        this.InitializeNew(true);
-        functionReturnValue = this.ShowEditDialog();
+        this.Initialize(true);
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -148,10 +148,10 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
     /// <summary>Metoda zapíše data z proměnných do DB.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool SaveSettings()
+    public override bool Save()
     {
         bool functionReturnValue = false;
-        if (!base.SaveSettings()) return functionReturnValue;
+        if (!base.Save()) return functionReturnValue;
 
         // The record is saved only through SaveObject; unlike the e-mail card, no user settings
         // are written.
@@ -166,10 +166,10 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
     /// <param name="id">ID záznamu.</param>
     /// <param name="checkRecord">true = kontrolovat integritu záznamu; false = nekontrolovat integritu.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool OpenEditorByIdAndLock(Guid id, bool checkRecord)
+    public override bool Delete(Guid id, bool checkRecord)
     {
         bool functionReturnValue = false;
-        if (!base.OpenEditorByIdAndLock(id, checkRecord)) return functionReturnValue;
+        if (!base.Delete(id, checkRecord)) return functionReturnValue;
 
         if (!this.LoadRecord(id))
         {
@@ -186,10 +186,10 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
     /// <summary>Metoda zobrazí okno pro editaci záznamu.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool ShowEditDialog()
+    public override bool ShowEditForm()
     {
         bool functionReturnValue = false;
-        if (!base.ShowEditDialog()) return functionReturnValue;
+        if (!base.ShowEditForm()) return functionReturnValue;
 
         using (DocumentTypeEditor editor = new DocumentTypeEditor())
         {
@@ -209,9 +209,9 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
     /// <summary>Metoda doplní výchozí hodnoty proměnných.</summary>
     /// <param name="isNew">true = nový záznam; false = edituje se existující.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    protected override bool InitializeNew(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.InitializeNew(isNew);
+        base.Initialize(isNew);
 
         // The default heading is applied only when isNew is false; a copied record keeps the
         // heading loaded from its source.
@@ -229,10 +229,10 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
     /// <summary>Metoda zkontroluje data před uložením.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    protected override bool ValidateInput()
+    protected override bool Validate()
     {
         bool functionReturnValue = false;
-        if (!base.ValidateInput()) return functionReturnValue;
+        if (!base.Validate()) return functionReturnValue;
 
         // A null or empty name fails validation before any uniqueness query is run.
         if (string.IsNullOrEmpty(this.Nazev))
@@ -254,9 +254,9 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
     /// <summary>Metoda uloží nebo načte konfiguraci.</summary>
     /// <param name="store">true = 'store'; false = 'restore'.</param>
-    protected override void ApplyState(bool store)
+    protected override void ReleaseResources(bool store)
     {
-        base.ApplyState(store);
+        base.ReleaseResources(store);
     }
 
     #endregion ----- Vlastení implementace interfaců -----

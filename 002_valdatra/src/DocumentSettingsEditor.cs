@@ -117,7 +117,7 @@ internal sealed class DocumentSettingsEditor : BaseEditForm
 		(base.BaseObject as RoundingCard).TextPred = textBeforeEditor.editor.Rtf;
 		(base.BaseObject as RoundingCard).TextZa = textAfterEditor.editor.Rtf;
 		// Validation runs after all fields are copied so CanInsert sees the edited values.
-		if (!(base.BaseObject as RoundingCard).CanInsert())
+		if (!(base.BaseObject as RoundingCard).Save())
 		{
 			(base.BaseObject as RoundingCard).BaseApplication.ShowErrorMessage(string.Format(StringResources.Get(-1775824133), ((RoundingCard)BaseObject).ErrorMessage));
 			return flag;
@@ -182,7 +182,7 @@ internal sealed class DocumentSettingsEditor : BaseEditForm
 		NumberSeries numberSeries = new NumberSeries((base.BaseObject as RoundingCard).BaseApplication);
 		try
 		{
-			if (numberSeries.SaveRecord(numberSeriesPicker.SelectedId()))
+			if (numberSeries.Edit(numberSeriesPicker.SelectedId()))
 			{
 				numberSeriesPicker.LoadFromDatabase((base.BaseObject as RoundingCard).BaseApplication.SQLServer.AgendaConnection, StringResources.Get(-1775863049), StringResources.Get(-1775815170), numberSeries.Id);
 			}

@@ -202,7 +202,7 @@ internal sealed class DocumentSettingsEditor2 : BaseDialogForm
             {
                 // If the chosen id cannot be loaded, the record's error message is shown and the
                 // picker stays unchanged.
-                if (!record.__nbf0c4cccedbce3dfceb51572(selection.SelectedID))
+                if (!record.LoadRecord(selection.SelectedID))
                 {
                     Cursor = Cursors.Default;
                     (BaseObject as DocumentFilter).BaseApplication.ShowError(record.ErrorMessage);
@@ -246,7 +246,7 @@ internal sealed class DocumentSettingsEditor2 : BaseDialogForm
         InquiryRecord record = new InquiryRecord((BaseObject as DocumentFilter).BaseApplication);
         try
         {
-            if (record.ValidateRecord(orderPicker.SelectedId()))
+            if (record.Edit(orderPicker.SelectedId()))
             {
                 orderPicker.LoadFromDatabase((BaseObject as DocumentFilter).BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775827471), StringResources.GetString(-1775816740), record.Id);
             }

@@ -30,48 +30,48 @@ internal sealed class DocumentSettingsObject : BusinessObject
         set { documentSharedFolderPath = value; }
     }
 
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool result = false;
 
-        if (!base.CanEdit())
+        if (!base.Edit())
             return result;
 
         // After the base check passes, editing means showing the settings dialog; the result is
         // true only when it closes with OK.
-        result = DiskFileLoad();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool CanEdit(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
 
-        if (!base.CanEdit(id))
+        if (!base.Edit(id))
             return result;
 
         // The record is loaded first so the dialog opens on current values; a failed load shows
         // ErrorMessage and stops.
-        if (!DiskFileLoad(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
 
-        result = DiskFileLoad();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool CanInsert(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
 
-        if (!base.CanInsert(id))
+        if (!base.Create(id))
             return result;
 
-        if (!DiskFileLoad(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -82,16 +82,16 @@ internal sealed class DocumentSettingsObject : BusinessObject
         IsNew = true;
         Initialize(true);
 
-        result = DiskFileLoad();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool DiskFileLoad(Guid id)
+    public override bool LoadRecord(Guid id)
     {
         bool result = false;
 
-        if (!base.DiskFileLoad(id))
+        if (!base.LoadRecord(id))
             return result;
 
         if (!LoadRecord(id, this))
@@ -119,11 +119,11 @@ internal sealed class DocumentSettingsObject : BusinessObject
         return (Guid)value;
     }
 
-    public override bool CanInsert()
+    public override bool Save()
     {
         bool result = false;
 
-        if (!base.CanInsert())
+        if (!base.Save())
             return result;
 
         // The record is saved before the settings file is written, so a failed save leaves the
@@ -148,14 +148,14 @@ internal sealed class DocumentSettingsObject : BusinessObject
         return result;
     }
 
-    public override bool CanEdit(Guid id, bool confirm)
+    public override bool Delete(Guid id, bool confirm)
     {
         bool result = false;
 
-        if (!base.CanEdit(id, confirm))
+        if (!base.Delete(id, confirm))
             return result;
 
-        if (!DiskFileLoad(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -168,11 +168,11 @@ internal sealed class DocumentSettingsObject : BusinessObject
         return result;
     }
 
-    public override bool DiskFileLoad()
+    public override bool ShowEditForm()
     {
         bool result = false;
 
-        if (!base.DiskFileLoad())
+        if (!base.ShowEditForm())
             return result;
 
         using (SharedFolderSettingsForm form = new SharedFolderSettingsForm())
@@ -195,11 +195,11 @@ internal sealed class DocumentSettingsObject : BusinessObject
         return true;
     }
 
-    protected override bool ValidateData()
+    protected override bool Validate()
     {
         bool result = false;
 
-        if (!base.ValidateData())
+        if (!base.Validate())
             return result;
 
         result = true;
@@ -207,8 +207,8 @@ internal sealed class DocumentSettingsObject : BusinessObject
         return result;
     }
 
-    protected override void Cleanup(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
-        base.Cleanup(disposing);
+        base.ReleaseResources(disposing);
     }
 }

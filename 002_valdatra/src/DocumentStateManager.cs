@@ -141,7 +141,7 @@ sealed class DocumentStateManager : IDisposable
                     
                     // A failed save is logged and the loop goes on, so one bad document never
                     // stops the rest.
-                    if (!VDoklad.Insert())
+                    if (!VDoklad.Save())
                     {
                         ErrorLog.AppendLine(string.Format(StringResources.hic(-1776058471), VDoklad.CisloDokladu, VDoklad.ErrorMessage));
                         bError = true;

@@ -91,7 +91,7 @@ internal sealed class DocumentTypeEditor : BaseEditForm
 			((DocumentNumberSeriesCard)this.BaseObject).TextPred = this.customTextControl_cstgeneralCislaDokladuTextyInzeraty.editor.Rtf;
 			((DocumentNumberSeriesCard)this.BaseObject).TextZa = this.customTextControl_cstgeneralCislaDokladuTextyZmluv.editor.Rtf;
 			//save
-			if (!((DocumentNumberSeriesCard)this.BaseObject).SaveSettings())
+			if (!((DocumentNumberSeriesCard)this.BaseObject).Save())
 			{
 				((DocumentNumberSeriesCard)this.BaseObject).BaseApplication.ShowErrorMessage(string.Format("Chyba pri ukladaní dát.\n{0}", ((DocumentNumberSeriesCard)this.BaseObject).ErrorMessage));
 				return isOk;

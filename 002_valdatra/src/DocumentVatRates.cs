@@ -53,7 +53,7 @@ internal sealed class DocumentVatRates : BusinessObject
   }
 
   /// <summary>
-  /// Has a private setter, so only LoadById sets it. It stays at zero until a record is loaded.
+  /// Has a private setter, so only LoadRecord sets it. It stays at zero until a record is loaded.
   /// </summary>
   public decimal Old_SazbaDPHSnizenaDoklad
   {
@@ -110,12 +110,12 @@ internal sealed class DocumentVatRates : BusinessObject
     return flag;
   }
 
-  public override bool EditById(Guid pID)
+  public override bool Edit(Guid pID)
   {
     bool flag = false;
-    if (!base.EditById(pID))
+    if (!base.Edit(pID))
       return flag;
-    if (!this.LoadById(pID))
+    if (!this.LoadRecord(pID))
     {
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
@@ -124,12 +124,12 @@ internal sealed class DocumentVatRates : BusinessObject
     return flag;
   }
 
-  public override bool CreateFromId(Guid pID)
+  public override bool Create(Guid pID)
   {
     bool flag = false;
-    if (!base.CreateFromId(pID))
+    if (!base.Create(pID))
       return flag;
-    if (!this.LoadById(pID))
+    if (!this.LoadRecord(pID))
     {
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
@@ -140,10 +140,10 @@ internal sealed class DocumentVatRates : BusinessObject
     return flag;
   }
 
-  public override bool LoadById(Guid pID)
+  public override bool LoadRecord(Guid pID)
   {
     bool flag = false;
-    if (!base.LoadById(pID))
+    if (!base.LoadRecord(pID))
       return flag;
     if (!this.LoadObject(pID, this))
       return flag;
@@ -156,10 +156,10 @@ internal sealed class DocumentVatRates : BusinessObject
     return flag;
   }
 
-  public override bool Create()
+  public override bool Save()
   {
     bool flag = false;
-    if (!base.Create())
+    if (!base.Save())
       return flag;
     if (!this.CreateObject(this))
       return flag;
@@ -167,12 +167,12 @@ internal sealed class DocumentVatRates : BusinessObject
     return flag;
   }
 
-  public override bool OpenById(Guid pID, bool pLockRecord)
+  public override bool Delete(Guid pID, bool pLockRecord)
   {
     bool flag = false;
-    if (!base.OpenById(pID, pLockRecord))
+    if (!base.Delete(pID, pLockRecord))
       return flag;
-    if (!this.LoadById(pID))
+    if (!this.LoadRecord(pID))
     {
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
@@ -225,8 +225,8 @@ internal sealed class DocumentVatRates : BusinessObject
     return flag;
   }
 
-  protected override void Cleanup(bool pLooseLockOK)
+  protected override void ReleaseResources(bool pLooseLockOK)
   {
-    base.Cleanup(pLooseLockOK);
+    base.ReleaseResources(pLooseLockOK);
   }
 }

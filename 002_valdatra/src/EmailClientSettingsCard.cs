@@ -21,7 +21,7 @@ internal sealed class EmailClientSettingsCard : BusinessObject
         this.DoNotLockRecord = true;
 
         // Passing false fills in defaults for an existing record rather than a new one.
-        this.InitializeNew(false); // Doplní proměnné v objektu.
+        this.Initialize(false); // Doplní proměnné v objektu.
     }
 
 
@@ -45,14 +45,14 @@ internal sealed class EmailClientSettingsCard : BusinessObject
 
     /// <summary>Metoda otevře okno pro editaci.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool OpenEditor()
+    public override bool Edit()
     {
         Boolean functionReturnValue = false;
         // Each override runs the base step first and stops on false, so the base class can veto
         // the action before any dialog opens.
-        if (!base.OpenEditor()) return functionReturnValue;
+        if (!base.Edit()) return functionReturnValue;
 
-        functionReturnValue = this.ShowEditDialog();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -60,10 +60,10 @@ internal sealed class EmailClientSettingsCard : BusinessObject
     /// <summary>Metoda načte záznam a otevře okno pro editaci.</summary>
     /// <param name="id">ID záznamu.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool OpenEditorById(Guid id)
+    public override bool Edit(Guid id)
     {
         Boolean functionReturnValue = false;
-        if (!base.OpenEditorById(id)) return functionReturnValue;
+        if (!base.Edit(id)) return functionReturnValue;
 
         if (!this.LoadRecord(id))
         {
@@ -71,7 +71,7 @@ internal sealed class EmailClientSettingsCard : BusinessObject
             return functionReturnValue;
         }
 
-        functionReturnValue = this.ShowEditDialog();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -79,10 +79,10 @@ internal sealed class EmailClientSettingsCard : BusinessObject
     /// <summary>Metoda načte záznam jako předlohu nového záznamu a otevře okno pro editaci.</summary>
     /// <param name="id">ID záznamu.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool CopyFromId(Guid id)
+    public override bool Create(Guid id)
     {
         Boolean functionReturnValue = false;
-        if (!base.CopyFromId(id)) return functionReturnValue;
+        if (!base.Create(id)) return functionReturnValue;
 
         if (!this.LoadRecord(id))
         {
@@ -93,8 +93,8 @@ internal sealed class EmailClientSettingsCard : BusinessObject
         // The copy is loaded as an existing record and then flagged as new, so saving it creates a
         // record instead of overwriting the source.
         this.IsNew = true;
-        this.InitializeNew(true);
-        functionReturnValue = this.ShowEditDialog();
+        this.Initialize(true);
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
 
@@ -135,10 +135,10 @@ internal sealed class EmailClientSettingsCard : BusinessObject
 
     /// <summary>Metoda zapíše data z proměnných do DB.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override bool SaveSettings()
+    public override bool Save()
     {
         bool functionReturnValue = false;
-        if (!base.SaveSettings()) return functionReturnValue;
+        if (!base.Save()) return functionReturnValue;
 
         // The user settings are written only after SaveObject succeeds, so a failed database save
         // leaves them as they were.
@@ -160,10 +160,10 @@ internal sealed class EmailClientSettingsCard : BusinessObject
     /// <param name="id">ID záznamu.</param>
     /// <param name="checkRecord">true = kontrolovat integritu záznamu; false = nekontrolovat integritu.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override Boolean OpenEditorByIdAndLock(Guid id, Boolean checkRecord)
+    public override Boolean Delete(Guid id, Boolean checkRecord)
     {
         Boolean functionReturnValue = false;
-        if (!base.OpenEditorByIdAndLock(id, checkRecord)) return functionReturnValue;
+        if (!base.Delete(id, checkRecord)) return functionReturnValue;
 
         if (!this.LoadRecord(id))
         {
@@ -179,10 +179,10 @@ internal sealed class EmailClientSettingsCard : BusinessObject
 
     /// <summary>Metoda zobrazí okno pro editaci nastavení.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    public override Boolean ShowEditDialog()
+    public override Boolean ShowEditForm()
     {
         Boolean functionReturnValue = false;
-        if (!base.ShowEditDialog()) return functionReturnValue;
+        if (!base.ShowEditForm()) return functionReturnValue;
 
         using (EmailClientSettingsPage page = new EmailClientSettingsPage())
         {
@@ -203,19 +203,19 @@ internal sealed class EmailClientSettingsCard : BusinessObject
     /// <summary>Metoda doplní výchozí hodnoty proměnných.</summary>
     /// <param name="isNew">true = nový záznam; false = edituje se existující.</param>
     /// <returns>Vrací true při úspěchu.</returns>
-    protected override bool InitializeNew(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.InitializeNew(isNew);
+        base.Initialize(isNew);
         return true;
     }
 
 
     /// <summary>Metoda zkontroluje data před uložením.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    protected override bool ValidateInput()
+    protected override bool Validate()
     {
         bool functionReturnValue = false;
-        if (!base.ValidateInput()) return functionReturnValue;
+        if (!base.Validate()) return functionReturnValue;
 
         functionReturnValue = true;
         return functionReturnValue;
@@ -224,9 +224,9 @@ internal sealed class EmailClientSettingsCard : BusinessObject
 
     /// <summary>Metoda uloží nebo načte konfiguraci.</summary>
     /// <param name="store">true = 'store'; false = 'restore'.</param>
-    protected override void ApplyState(Boolean store)
+    protected override void ReleaseResources(Boolean store)
     {
-        base.ApplyState(store);
+        base.ReleaseResources(store);
     }
 
 

@@ -100,14 +100,14 @@ sealed class EmailDispatch : BusinessObject
     /// Metoda provede kontrolu a zobrazí dialog pro úpravu objektu.
     /// </summary>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool IsValid()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.IsValid())
+        if (!base.Edit())
         {
             return result;
         }
-        result = ShowEditor();
+        result = ShowEditForm();
 
         return result;
     }
@@ -117,19 +117,19 @@ sealed class EmailDispatch : BusinessObject
     /// </summary>
     /// <param name="id">Identifikátor objektu.</param>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool IsValid(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
-        if (!base.IsValid(id))
+        if (!base.Edit(id))
         {
             return result;
         }
-        if (!Load(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
-        result = this.ShowEditor();
+        result = this.ShowEditForm();
 
         return result;
     }
@@ -146,7 +146,7 @@ sealed class EmailDispatch : BusinessObject
         {
             return result;
         }
-        if (!Load(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -155,7 +155,7 @@ sealed class EmailDispatch : BusinessObject
         // Initialize(true) replaces EmailClient with a fresh card after Load, so the copy keeps
         // none of the client state loaded from the source.
         Initialize(true);
-        result = ShowEditor();
+        result = ShowEditForm();
 
         return result;
     }
@@ -165,10 +165,10 @@ sealed class EmailDispatch : BusinessObject
     /// </summary>
     /// <param name="id">Identifikátor objektu.</param>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool Load(Guid id)
+    public override bool LoadRecord(Guid id)
     {
         bool result = false;
-        if (!base.Load(id))
+        if (!base.LoadRecord(id))
         {
             return result;
         }
@@ -190,10 +190,10 @@ sealed class EmailDispatch : BusinessObject
     /// Metoda provede vložení nového objektu do databáze.
     /// </summary>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool Create()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.Create())
+        if (!base.Save())
         {
             return result;
         }
@@ -211,16 +211,16 @@ sealed class EmailDispatch : BusinessObject
     /// <param name="id">Identifikátor objektu.</param>
     /// <param name="replace">Priznak, zda je dany objekt možné pøepsat.</param>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool Save(Guid id, bool replace)
+    public override bool Delete(Guid id, bool replace)
     {
         bool result = false;
-        if (!base.Save(id, replace))
+        if (!base.Delete(id, replace))
         {
             return result;
         }
         // The object is reloaded from the database before the update, so values read in Load
         // overwrite the in-memory ones first.
-        if (!Load(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -233,10 +233,10 @@ sealed class EmailDispatch : BusinessObject
     /// Metoda zobrazí dialog pro úpravu dat objektu.
     /// </summary>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (!base.ShowEditor())
+        if (!base.ShowEditForm())
         {
             return result;
         }
@@ -338,10 +338,10 @@ sealed class EmailDispatch : BusinessObject
     /// Metoda provadí bázové kontroly a datové korekce objektu před vložením (aktualizací) totoho objektu do databáze.
     /// </summary>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    protected override bool ValidateFields()
+    protected override bool Validate()
     {
         bool result = false;
-        if (!base.ValidateFields())
+        if (!base.Validate())
         {
             return result;
         }

@@ -64,7 +64,7 @@ internal sealed class EmailRecipientsForm : BaseEditForm
 
         // Saving the form is what sends the message; if Create fails, the error is shown and the
         // form stays open.
-        if (!(this.BaseObject as EmailDispatch).Create())
+        if (!(this.BaseObject as EmailDispatch).Save())
         {
             (this.BaseObject as EmailDispatch).BaseApplication.ShowErrorMessage(string.Format("Požadovanou operaci nelze dokončit z důvodu technické chyby:\n\n{0}",((EmailDispatch)this.BaseObject).ErrorMessage));
             return Result;

@@ -35,7 +35,7 @@ internal sealed partial class EntityListForm : BaseDetailForm
         // card reports a change, using the card's id.
         using(ImportDefinitionCard card = new ImportDefinitionCard(((AgendaBrowser)BaseObject).BaseApplication, ((AgendaBrowser)BaseObject).EntityName,((AgendaBrowser)BaseObject).OnlyEmbeddedXMLDefMode))
         {
-            if(card.CanEdit() == true) this.RefreshRecord(card.ID);
+            if(card.Edit() == true) this.RefreshRecord(card.ID);
         }
 
         this.Cursor = Cursors.Default;
@@ -51,7 +51,7 @@ internal sealed partial class EntityListForm : BaseDetailForm
         {
             // Edits the row selected in the main grid and refreshes it by the card's id, which may
             // differ from the selected id.
-            if(card.CanEditRecord(BaseObject.GetMainGridSelectedId()) == true) this.RefreshRecord(card.ID);
+            if(card.Edit(BaseObject.GetMainGridSelectedId()) == true) this.RefreshRecord(card.ID);
         }
 
         this.Cursor = Cursors.Default;
@@ -67,7 +67,7 @@ internal sealed partial class EntityListForm : BaseDetailForm
         {
             // Copies the selected row, so the refreshed id is the new copy's id taken from the
             // card.
-            if(card.CanCopyRecord(BaseObject.GetMainGridSelectedId()) == true) this.RefreshRecord(card.ID);
+            if(card.Create(BaseObject.GetMainGridSelectedId()) == true) this.RefreshRecord(card.ID);
         }
 
         this.Cursor = Cursors.Default;
@@ -104,7 +104,7 @@ internal sealed partial class EntityListForm : BaseDetailForm
         {
             using (ImportDefinitionCard card = new ImportDefinitionCard(((AgendaBrowser)BaseObject).BaseApplication, ((AgendaBrowser)BaseObject).EntityName,((AgendaBrowser)BaseObject).OnlyEmbeddedXMLDefMode))
             {
-                if (card.CanSaveRecord(id, false) == false)
+                if (card.Delete(id, false) == false)
                 {
                     failed = true;
                     errorMessage = card.ErrorMessage;

@@ -43,7 +43,7 @@ sealed internal class ExportDefinitionCard : BusinessObject
         ModuleCaption = StringResources.GetString(-1775860805);
         HasAccessRights = false;
         CurrentDefiniceExportu = objCurrentDefiniceExportu;
-        InitializeState(false);
+        Initialize(false);
     }
     public override bool Edit()
     {
@@ -52,11 +52,11 @@ sealed internal class ExportDefinitionCard : BusinessObject
         functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
-    public override bool EditById(System.Guid objGuid)
+    public override bool Edit(System.Guid objGuid)
     {
         bool functionReturnValue = false;
-        if (!base.EditById(objGuid)) { return functionReturnValue; }
-        if (!LoadData(objGuid))
+        if (!base.Edit(objGuid)) { return functionReturnValue; }
+        if (!LoadRecord(objGuid))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
@@ -64,44 +64,44 @@ sealed internal class ExportDefinitionCard : BusinessObject
         functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
-    public override bool CreateFrom(System.Guid objGuid)
+    public override bool Create(System.Guid objGuid)
     {
         bool functionReturnValue = false;
-        if (!base.CreateFrom(objGuid)) { return functionReturnValue; }
-        if (!LoadData(objGuid))
+        if (!base.Create(objGuid)) { return functionReturnValue; }
+        if (!LoadRecord(objGuid))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
         }
         IsNew = true;
-        InitializeState(true);
+        Initialize(true);
         functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }
     /// <summary>
     /// Only the persisted fields are filled here; there are no derived values to load.
     /// </summary>
-    public override bool LoadData(System.Guid objGuid)
+    public override bool LoadRecord(System.Guid objGuid)
     {
         bool functionReturnValue = false;
-        if (!base.LoadData(objGuid)) { return functionReturnValue; }
+        if (!base.LoadRecord(objGuid)) { return functionReturnValue; }
         if (!BeforeFillObjectProperties(objGuid, this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
-    public override bool ValidateNew()
+    public override bool Save()
     {
         bool functionReturnValue = false;
-        if (!base.ValidateNew()) { return functionReturnValue; }
+        if (!base.Save()) { return functionReturnValue; }
         if (!AfterUpdateObjectProperties(this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
-    public override bool EditWithMode(System.Guid objGuid, bool permanentDelete)
+    public override bool Delete(System.Guid objGuid, bool permanentDelete)
     {
         bool functionReturnValue = false;
-        if (!base.EditWithMode(objGuid, permanentDelete)) { return functionReturnValue; }
-        if (!LoadData(objGuid))
+        if (!base.Delete(objGuid, permanentDelete)) { return functionReturnValue; }
+        if (!LoadRecord(objGuid))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
@@ -139,21 +139,21 @@ sealed internal class ExportDefinitionCard : BusinessObject
     }
     #endregion
     #region Custom Methods
-    protected override bool InitializeState(bool isNewObject)
+    protected override bool Initialize(bool isNewObject)
     {
-        base.InitializeState(isNewObject);
+        base.Initialize(isNewObject);
         return true;
     }
-    protected override bool InitializeState()
+    protected override bool Validate()
     {
         bool functionReturnValue = false;
-        if (!base.InitializeState()) { return functionReturnValue; }
+        if (!base.Validate()) { return functionReturnValue; }
         functionReturnValue = true;
         return functionReturnValue;
     }
-    protected override void ResetState(bool tempTransaction)
+    protected override void ReleaseResources(bool tempTransaction)
     {
-        base.ResetState(tempTransaction);
+        base.ReleaseResources(tempTransaction);
     }
     #endregion
 }

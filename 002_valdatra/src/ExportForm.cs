@@ -121,7 +121,7 @@ internal sealed class ExportForm : BaseEditForm
             return result;
         }
 
-        if (!(BaseObject as RecordExporter).CanInsert())
+        if (!(BaseObject as RecordExporter).Save())
         {
             (this.BaseObject as RecordExporter).BaseApplication.ShowErrorMessage(string.Format("Chyba: {0}", ((RecordExporter)this.BaseObject).ErrorMessage));
             return result;

@@ -58,7 +58,7 @@ internal sealed class ExportImportForm : BusinessObject
         AddProgressHandler(new EventHandler(this.ProtocolChange));
 
         // Activation runs once at construction as not new. Create activates again as new.
-        OnActivate(false);
+        Initialize(false);
     }
 
     /// <summary>
@@ -179,16 +179,16 @@ internal sealed class ExportImportForm : BusinessObject
 
     #region Povinné overridy
 
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool IsOk = false;
 
-        if (!base.CanEdit())
+        if (!base.Edit())
         {
             return IsOk;
         }
 
-        IsOk = ShowEditor();
+        IsOk = ShowEditForm();
 
         return IsOk;
     }
@@ -204,13 +204,13 @@ internal sealed class ExportImportForm : BusinessObject
 
         // The stored state is loaded before the editor opens, and a load failure is shown to the
         // user.
-        if (!LoadFromServer(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return IsOk;
         }
 
-        IsOk = ShowEditor();
+        IsOk = ShowEditForm();
 
         return IsOk;
     }
@@ -224,7 +224,7 @@ internal sealed class ExportImportForm : BusinessObject
             return IsOk;
         }
 
-        if (!LoadFromServer(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return IsOk;
@@ -233,18 +233,18 @@ internal sealed class ExportImportForm : BusinessObject
         // The object is flagged as new and activated as new only after the stored state has
         // loaded.
         IsNew = true;
-        OnActivate(true);
+        Initialize(true);
 
-        IsOk = ShowEditor();
+        IsOk = ShowEditForm();
 
         return IsOk;
     }
 
-    public override bool LoadFromServer(Guid ID)
+    public override bool LoadRecord(Guid ID)
     {
         bool IsOk = false;
 
-        if (!base.LoadFromServer(ID))
+        if (!base.LoadRecord(ID))
         {
             return IsOk;
         }
@@ -258,11 +258,11 @@ internal sealed class ExportImportForm : BusinessObject
         return IsOk;
     }
 
-    public override bool CanCreate()
+    public override bool Save()
     {
         bool IsOk = false;
 
-        if (!base.CanCreate())
+        if (!base.Save())
         {
             return IsOk;
         }
@@ -276,16 +276,16 @@ internal sealed class ExportImportForm : BusinessObject
         return IsOk;
     }
 
-    public override bool ApplyEdit(Guid ID, bool flag)
+    public override bool Delete(Guid ID, bool flag)
     {
         bool IsOk = false;
 
-        if (!base.ApplyEdit(ID, flag))
+        if (!base.Delete(ID, flag))
         {
             return IsOk;
         }
 
-        if (!LoadFromServer(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return IsOk;
@@ -297,11 +297,11 @@ internal sealed class ExportImportForm : BusinessObject
         return IsOk;
     }
 
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         bool IsOk = false;
 
-        if (!base.ShowEditor())
+        if (!base.ShowEditForm())
         {
             return IsOk;
         }
@@ -322,17 +322,17 @@ internal sealed class ExportImportForm : BusinessObject
         return IsOk;
     }
 
-    protected override bool OnActivate(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.OnActivate(isNew);
+        base.Initialize(isNew);
         return true;
     }
 
-    protected override bool CanActivate()
+    protected override bool Validate()
     {
         bool IsOk = false;
 
-        if (!base.CanActivate())
+        if (!base.Validate())
         {
             return IsOk;
         }
@@ -738,7 +738,7 @@ internal sealed class ExportImportForm : BusinessObject
                     return _Status;
                 }
 
-                if (!group.ExportXml(xmlDocument, out catElement))
+                if (!group.ExportToXml(xmlDocument, out catElement))
                 {
                     AppendProtocol(string.Format("... Export adresáře: Nelze exportovat skupinu '{0}' ({1})", group_ID.ToString(), group.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -803,7 +803,7 @@ internal sealed class ExportImportForm : BusinessObject
                     return _Status;
                 }
 
-                if (!record.ExportXml(xmlDocument, out catElement))
+                if (!record.ExportToXml(xmlDocument, out catElement))
                 {
                     AppendProtocol(string.Format("... Export adresáře: Nelze exportovat záznam '{0}' ({1})", record_ID.ToString(), record.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1025,7 +1025,7 @@ internal sealed class ExportImportForm : BusinessObject
                     return _Status;
                 }
 
-                if (!group.ExportXml(xmlDocument, out catElement))
+                if (!group.ExportToXml(xmlDocument, out catElement))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze exportovat skupinu '{0}' ({1})", group_ID.ToString(), group.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1092,7 +1092,7 @@ internal sealed class ExportImportForm : BusinessObject
                     return _Status;
                 }
 
-                if (!record.ExportXml(xmlDocument, out catElement))
+                if (!record.ExportToXml(xmlDocument, out catElement))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze exportovat záznam '{0}' ({1})", record_ID.ToString(), record.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1343,7 +1343,7 @@ internal sealed class ExportImportForm : BusinessObject
                 group.ObjectName = "PohledSkupina";
                 group.SheetTableName = "Pohled";
 
-                if (!group.ImportXml(skGroupElement))
+                if (!group.ImportFromXml(skGroupElement))
                 {
                     AppendProtocol(string.Format("... Import adresáře: Nelze naimportovat skupinu '{0}' ({1})", record_ID.ToString(), group.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1418,7 +1418,7 @@ internal sealed class ExportImportForm : BusinessObject
 
             try
             {
-                if (!record.ImportXml(adresarItem))
+                if (!record.ImportFromXml(adresarItem))
                 {
                     AppendProtocol(string.Format("... Import adresáře: Nelze naimportovat záznam '{0}' ({1})", record_ID.ToString(), record.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1571,7 +1571,7 @@ internal sealed class ExportImportForm : BusinessObject
                 group.ObjectName = "CeníkSkupina";
                 group.SheetTableName = "Ceník";
 
-                if (!group.ImportXml(skElement))
+                if (!group.ImportFromXml(skElement))
                 {
                     AppendProtocol(string.Format("... Import ceníku: Nelze naimportovat skupinu '{0}' ({1})", record_ID.ToString(), group.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1655,7 +1655,7 @@ internal sealed class ExportImportForm : BusinessObject
 
             try
             {
-                if (!record.ImportXml(cenikItem))
+                if (!record.ImportFromXml(cenikItem))
                 {
                     AppendProtocol(string.Format("... Import ceníku: Nelze naimportovat záznam '{0}' ({1})", record_ID.ToString(), record.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1693,7 +1693,7 @@ internal sealed class ExportImportForm : BusinessObject
                 PriceListItem accessoryRecord = new PriceListItem(BaseApplication);
                 try
                 {
-                    if (!accessoryRecord.ImportXml(accessoryItem))
+                    if (!accessoryRecord.ImportFromXml(accessoryItem))
                     {
                         AppendProtocol(string.Format("... Import ceníku: Nelze naimportovat záznam '{0}' ({1})", record_ID.ToString(), accessoryRecord.ErrorMessage), ExportImportStatusTypeEnum.Error);
                         return _Status;
@@ -1718,7 +1718,7 @@ internal sealed class ExportImportForm : BusinessObject
 
     #region Overridy
 
-    protected override void Dispose23(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
         if (disposing)
         {
@@ -1744,7 +1744,7 @@ internal sealed class ExportImportForm : BusinessObject
                 this.ExpImpProgressInfo = null;
             }
         }
-        base.Dispose23(disposing);
+        base.ReleaseResources(disposing);
     }
 
     #endregion

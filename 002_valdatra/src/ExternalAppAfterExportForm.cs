@@ -66,7 +66,7 @@ internal sealed class ExternalAppAfterExportForm : BaseEditForm
 
         // The values are written to the definition before validation, so a rejected save still
         // leaves them set on it.
-        if(!(BaseObject as ExportDefinitionCard).ValidateNew())
+        if(!(BaseObject as ExportDefinitionCard).Save())
         {
             var message = string.Format(StringResources.GetString(-1775824133),
                 ((ExportDefinitionCard)BaseObject).ErrorMessage);

@@ -40,7 +40,7 @@ internal sealed class FeeItem : BusinessObject
         base.ModuleCaption = StringResources.GetString(-1775888028);
         base.HasAccessRights = false;
         // With false, PocetMJ starts at 1 for a freshly constructed line.
-        this.ApplyDefaults(false);
+        this.Initialize(false);
     }
 
     #endregion // Konstruktor, destruktor
@@ -95,13 +95,13 @@ internal sealed class FeeItem : BusinessObject
     /// Metoda nastavi housenitko pro metodu NaCti...
     /// </summary>
     /// <returns>housenitko</returns>
-    public override bool EditRecord()
+    public override bool Edit()
     {
         bool res = false;
-        if (!base.EditRecord())
+        if (!base.Edit())
             return res;
 
-        res = this.ShowEditor();
+        res = this.ShowEditForm();
         return res;
     }
 
@@ -110,10 +110,10 @@ internal sealed class FeeItem : BusinessObject
     /// </summary>
     /// <param name="instanceGuid">instanceGuid objektu s kterym se bude pracovat (if Guid=Guid.Empty => NEW Object)</param>
     /// <returns>housenitko</returns>
-    public override bool EditRecordById(Guid instanceGuid)
+    public override bool Edit(Guid instanceGuid)
     {
         bool res = false;
-        if (!base.EditRecordById(instanceGuid))
+        if (!base.Edit(instanceGuid))
             return res;
 
         if (!this.LoadRecord(instanceGuid))
@@ -122,7 +122,7 @@ internal sealed class FeeItem : BusinessObject
             return res;
         }
 
-        res = this.ShowEditor();
+        res = this.ShowEditForm();
         return res;
     }
 
@@ -131,10 +131,10 @@ internal sealed class FeeItem : BusinessObject
     /// </summary>
     /// <param name="instanceGuid">instanceGuid objektu s kterym se bude pracovat (if Guid=Guid.Empty => NEW Object)</param>
     /// <returns>housenitko</returns>
-    public override bool AddRecord(Guid instanceGuid)
+    public override bool Create(Guid instanceGuid)
     {
         bool res = false;
-        if (!base.AddRecord(instanceGuid))
+        if (!base.Create(instanceGuid))
             return res;
 
         if (!this.LoadRecord(instanceGuid))
@@ -145,8 +145,8 @@ internal sealed class FeeItem : BusinessObject
 
         this.IsNew = true;
         // With true, PocetMJ is not reset, so the quantity read by LoadRecord is kept.
-        this.ApplyDefaults(true);
-        res = this.ShowEditor();
+        this.Initialize(true);
+        res = this.ShowEditForm();
         return res;
     }
 
@@ -178,10 +178,10 @@ internal sealed class FeeItem : BusinessObject
     /// Metoda zkontroluje a nastavi property po nacteni Firma
     /// </summary>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    public override bool ValidateNewRecord()
+    public override bool Save()
     {
         bool res = false;
-        if (!base.ValidateNewRecord())
+        if (!base.Save())
             return res;
 
         if (!base.CheckProperties(this))
@@ -197,10 +197,10 @@ internal sealed class FeeItem : BusinessObject
     /// <param name="instanceGuid">instanceGuid objektu s kterym se bude pracovat</param>
     /// <param name="DLG">Zobrazit dialog</param>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    public override bool EditRecordWithCheck(Guid instanceGuid, bool DLG)
+    public override bool Delete(Guid instanceGuid, bool DLG)
     {
         bool res = false;
-        if (!base.EditRecordWithCheck(instanceGuid, DLG))
+        if (!base.Delete(instanceGuid, DLG))
             return res;
 
         if (!this.LoadRecord(instanceGuid))
@@ -217,10 +217,10 @@ internal sealed class FeeItem : BusinessObject
     /// Metoda pro editaci dat
     /// </summary>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         bool res = false;
-        if (!base.ShowEditor())
+        if (!base.ShowEditForm())
             return res;
 
         using (UnitCountEditForm dlgEditor = new UnitCountEditForm())
@@ -266,9 +266,9 @@ internal sealed class FeeItem : BusinessObject
     /// </summary>
     /// <param name="AddValidate">Zda se bude IsValidEvent volat</param>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    protected override bool ApplyDefaults(bool AddValidate)
+    protected override bool Initialize(bool AddValidate)
     {
-        base.ApplyDefaults(AddValidate);
+        base.Initialize(AddValidate);
 
         // Only the initial call sets the quantity; a call with validation leaves the current value
         // alone.
@@ -282,10 +282,10 @@ internal sealed class FeeItem : BusinessObject
     /// Metoda kontrolniho mechanizmu - slouzi ke kontrole spravnosti zadanych dat
     /// </summary>
     /// <returns>false - metoda skoncila chybou, true - metoda probehla v poradku</returns>
-    protected override bool ValidateFee()
+    protected override bool Validate()
     {
         bool res = false;
-        if (!base.ValidateFee())
+        if (!base.Validate())
             return res;
 
         // Zero and negative quantities are rejected; fractions such as 0.5 pass, since PocetMJ is
@@ -309,9 +309,9 @@ internal sealed class FeeItem : BusinessObject
     /// Predchazi se nastaveni property relativnim cislem.
     /// </summary>
     /// <param name="justCheck">zda se jedna o Check</param>
-    protected override void Dispose28(bool justCheck)
+    protected override void ReleaseResources(bool justCheck)
     {
-        base.Dispose28(justCheck);
+        base.ReleaseResources(justCheck);
     }
 
     #endregion // Events Handling

@@ -202,7 +202,7 @@ internal sealed class FilterSettingsEditor:BaseDialogForm
 		{
 			// The picker is reloaded only when the currently selected id validates. Otherwise the
 			// displayed order is left as it is.
-			if (Zakazka_Obj.ValidateRecord(cbZakazka.SelectedId()))
+			if (Zakazka_Obj.Edit(cbZakazka.SelectedId()))
 				cbZakazka.LoadFromDatabase(BaseObject.BaseApplication.SQLServer.AgendaConnection,
 					ZakazkaTable, ZakazkaZkratka, 
 					Zakazka_Obj.Id);

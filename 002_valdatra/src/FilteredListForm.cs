@@ -88,7 +88,7 @@ internal sealed class FilteredListForm : BaseDetailForm
         base.AddItem();
         using (var entity = new CodedEntity((this.BaseObject as AgendaListView).BaseApplication, (this.BaseObject as AgendaListView).EntityName))
         {
-            if (entity.LoadRecord())
+            if (entity.Edit())
             {
                 this.RefreshAndSelect(entity.Id);
             }
@@ -103,7 +103,7 @@ internal sealed class FilteredListForm : BaseDetailForm
         base.EditItem();
         using (var entity = new CodedEntity((this.BaseObject as AgendaListView).BaseApplication, (this.BaseObject as AgendaListView).EntityName))
         {
-            if (entity.LoadRecord(this.BaseObject.GetMainGridSelectedId()))
+            if (entity.Edit(this.BaseObject.GetMainGridSelectedId()))
             {
                 this.RefreshAndSelect(entity.Id);
             }
@@ -118,7 +118,7 @@ internal sealed class FilteredListForm : BaseDetailForm
         {
             // After a delete, CreateRecord is called with the selected id and the list is
             // refreshed to select the resulting entity.
-            if (entity.CreateRecord(this.BaseObject.GetMainGridSelectedId()))
+            if (entity.Create(this.BaseObject.GetMainGridSelectedId()))
             {
                 this.RefreshAndSelect(entity.Id);
             }
@@ -154,7 +154,7 @@ internal sealed class FilteredListForm : BaseDetailForm
         {
             using (CodedEntity entity = new CodedEntity((this.BaseObject as AgendaListView).BaseApplication, (this.BaseObject as AgendaListView).EntityName))
             {
-                if (!entity.LoadRecordWithLock(id, false))
+                if (!entity.Delete(id, false))
                 {
                     failed = true;
                     errorMessage = entity.ErrorMessage;

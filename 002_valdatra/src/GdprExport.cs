@@ -56,7 +56,7 @@ internal sealed partial class GdprExport : BusinessObject
 
     /// <summary>
     /// Sets up the module identity, subscribes the placeholder protocol handler, builds the empty
-    /// grid table and applies default filter state. The table must exist before ApplyNewState or
+    /// grid table and applies default filter state. The table must exist before Initialize or
     /// any search touches it.
     /// </summary>
     public GdprExport(MainApplication application)
@@ -68,7 +68,7 @@ internal sealed partial class GdprExport : BusinessObject
         this.HasAccessRights = true;
         this.ProtocolMessageAdded += new EventHandler(this.OnProtocolMessageAdded);
         this.CreateObjectDataTable();
-        this.ApplyNewState(false);
+        this.Initialize(false);
     }
 
     public bool UseFindAdresa
@@ -651,10 +651,10 @@ internal sealed partial class GdprExport : BusinessObject
     /// Passing the base check opens the search form. The method's result is the dialog outcome, not
     /// a yes/no answer about deleting.
     /// </summary>
-    public override bool CanDelete()
+    public override bool Edit()
     {
         bool flag = false;
-        if (!base.CanDelete())
+        if (!base.Edit())
         {
             return flag;
         }
@@ -663,17 +663,17 @@ internal sealed partial class GdprExport : BusinessObject
     }
 
     /// <summary>
-    /// Delete, Insert and DeleteWithTransaction all load the record first and show ErrorMessage if
+    /// Delete, Insert and Delete all load the record first and show ErrorMessage if
     /// loading fails.
     /// </summary>
-    public override bool Delete(Guid guid)
+    public override bool Edit(Guid guid)
     {
         bool flag = false;
-        if (!base.Delete(guid))
+        if (!base.Edit(guid))
         {
             return flag;
         }
-        if (!this.LoadData(guid))
+        if (!this.LoadRecord(guid))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return flag;
@@ -682,28 +682,28 @@ internal sealed partial class GdprExport : BusinessObject
         return flag2;
     }
 
-    public override bool Insert(Guid guid)
+    public override bool Create(Guid guid)
     {
         bool flag = false;
-        if (!base.Insert(guid))
+        if (!base.Create(guid))
         {
             return flag;
         }
-        if (!this.LoadData(guid))
+        if (!this.LoadRecord(guid))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return flag;
         }
         this.IsNew = true;
-        this.ApplyNewState(true);
+        this.Initialize(true);
         bool flag2 = this.ShowEditForm();
         return flag2;
     }
 
-    public override bool LoadData(Guid guid)
+    public override bool LoadRecord(Guid guid)
     {
         bool flag = false;
-        if (!base.LoadData(guid))
+        if (!base.LoadRecord(guid))
         {
             return flag;
         }
@@ -715,10 +715,10 @@ internal sealed partial class GdprExport : BusinessObject
         return flag;
     }
 
-    public override bool SaveInTransaction()
+    public override bool Save()
     {
         bool flag = false;
-        if (!base.SaveInTransaction())
+        if (!base.Save())
         {
             return flag;
         }
@@ -730,14 +730,14 @@ internal sealed partial class GdprExport : BusinessObject
         return flag;
     }
 
-    public override bool DeleteWithTransaction(Guid guid, bool useTransaction)
+    public override bool Delete(Guid guid, bool useTransaction)
     {
         bool flag = false;
-        if (!base.DeleteWithTransaction(guid, useTransaction))
+        if (!base.Delete(guid, useTransaction))
         {
             return flag;
         }
-        if (!this.LoadData(guid))
+        if (!this.LoadRecord(guid))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return flag;
@@ -965,9 +965,9 @@ internal sealed partial class GdprExport : BusinessObject
     /// Anonymization is on by default, so ProcessSelectedRows anonymizes unless the caller switches
     /// modes.
     /// </summary>
-    protected override bool ApplyNewState(bool setDefaultValues)
+    protected override bool Initialize(bool setDefaultValues)
     {
-        base.ApplyNewState(setDefaultValues);
+        base.Initialize(setDefaultValues);
         this.UseFindAdresa = false;
         this.UseFindAdresaFyzickaOsoba = false;
         this.UseFindKontakt = false;
@@ -1012,10 +1012,10 @@ internal sealed partial class GdprExport : BusinessObject
         return true;
     }
 
-    protected override bool CheckBeforeSave()
+    protected override bool Validate()
     {
         bool flag = false;
-        if (!base.CheckBeforeSave())
+        if (!base.Validate())
         {
             return flag;
         }
@@ -1756,7 +1756,7 @@ internal sealed partial class GdprExport : BusinessObject
                         }
                         adresa.Category_IDs = SettingsContainer.DatabaseSettings.IdsToString(list2);
                     }
-                    if (!adresa.SaveInTransaction())
+                    if (!adresa.Save())
                     {
                         this.AddProtocolMessage(string.Format(StringResources.GetString(-1775922747), guid.ToString(), adresa.ErrorMessage), valdatra.ExportImportStatusTypeEnum.Error);
                         num++;

@@ -50,7 +50,7 @@ internal sealed class GroupEditForm : BaseEditForm
         ((AgendaSheet)BaseObject).Kod = this.codeTextBox.Text;
         // When CanCreate refuses, the form stays open with an error, and the values already
         // written remain on the object.
-        if (!((AgendaSheet)BaseObject).CanCreate()) {
+        if (!((AgendaSheet)BaseObject).Save()) {
             ((AgendaSheet)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824133), ((AgendaSheet)this.BaseObject).ErrorMessage));
             return result;
         }

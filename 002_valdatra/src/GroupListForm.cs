@@ -47,7 +47,7 @@ internal sealed class GroupListForm : BaseDetailForm
         {
             // A card is opened in the list only when the editor reports success. The card object
             // is always disposed afterwards.
-            if (Card.OpenEditor())
+            if (Card.Edit())
             {
                 OpenCard(Card.ID);
             }
@@ -73,7 +73,7 @@ internal sealed class GroupListForm : BaseDetailForm
         try
         {
             // The card opened for editing is the row currently selected in the main grid.
-            if (Card.OpenEditorById(BaseObject.GetMainGridSelectedId()))
+            if (Card.Edit(BaseObject.GetMainGridSelectedId()))
             {
                 OpenCard(Card.ID);
             }
@@ -100,7 +100,7 @@ internal sealed class GroupListForm : BaseDetailForm
         {
             // Duplicating copies the selected row into a new card and opens it only if the copy
             // succeeded.
-            if (Card.CopyFromId(BaseObject.GetMainGridSelectedId()))
+            if (Card.Create(BaseObject.GetMainGridSelectedId()))
             {
                 OpenCard(Card.ID);
             }
@@ -154,7 +154,7 @@ internal sealed class GroupListForm : BaseDetailForm
             Card = new DocumentNumberSeriesCard(((ContactListObject)BaseObject).BaseApplication);
             try
             {
-                if (!Card.OpenEditorByIdAndLock(NodeID, false))
+                if (!Card.Delete(NodeID, false))
                 {
                     HasError = true;
                     ErrorMessage = Card.ErrorMessage;

@@ -105,7 +105,7 @@ internal sealed class ImportController : BusinessObject
 
         this.AddHandlerImportExportProtocolRefreshProgress(new EventHandler(__referesh_ImportExportProtocolRefreshProgress));
 
-        this.ApplyDefaults(false);
+        this.Initialize(false);
     }
 
     /// <summary>
@@ -340,17 +340,17 @@ internal sealed class ImportController : BusinessObject
     /// Access rights validations.
     /// </summary>
     /// <returns></returns>
-    public override Boolean CanEdit()
+    public override Boolean Edit()
     {
         Boolean tmpResult = false;
 
         // prava na cteni
-        if (base.CanEdit() == false)
+        if (base.Edit() == false)
             return tmpResult;
 
         // The parameterless overload opens the import dialog, so passing the edit check means the
         // user confirmed that dialog.
-        tmpResult = this.__BaseCanReadPart();
+        tmpResult = this.ShowEditForm();
 
         return tmpResult;
     }
@@ -361,23 +361,23 @@ internal sealed class ImportController : BusinessObject
     /// </summary>
     /// <param name="argIDEntity"></param>
     /// <returns></returns>
-    public override Boolean CanEditRecord(Guid argIDEntity)
+    public override Boolean Edit(Guid argIDEntity)
     {
         Boolean tmpResult = false;
 
         // prava na cteni
-        if (base.CanEditRecord(argIDEntity) == false)
+        if (base.Edit(argIDEntity) == false)
             return tmpResult;
 
         // zákaz přístupu na záznam dle příznaku uživatele
-        if (this.__BaseCanReadPart(argIDEntity) == false)
+        if (this.LoadRecord(argIDEntity) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return tmpResult;
         }
         // The per-record check only gates access. The final result comes from the dialog opened by
         // the parameterless overload.
-        tmpResult = this.__BaseCanReadPart();
+        tmpResult = this.ShowEditForm();
 
         return tmpResult;
     }
@@ -388,16 +388,16 @@ internal sealed class ImportController : BusinessObject
     /// </summary>
     /// <param name="argIDEntity"></param>
     /// <returns></returns>
-    public override Boolean CanCopyRecord(Guid argIDEntity)
+    public override Boolean Create(Guid argIDEntity)
     {
         Boolean tmpResult = false;
 
         // prava na nacteni
-        if (base.CanCopyRecord(argIDEntity) == false)
+        if (base.Create(argIDEntity) == false)
             return tmpResult;
 
         // zákaz přístupu na záznam dle příznaku uživatele
-        if (this.__BaseCanReadPart(argIDEntity) == false)
+        if (this.LoadRecord(argIDEntity) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return tmpResult;
@@ -405,9 +405,9 @@ internal sealed class ImportController : BusinessObject
         // A copy is treated as a new record, and defaults are applied again with argValue true
         // before the dialog opens.
         this.IsNew = true;
-        this.ApplyDefaults(true);
+        this.Initialize(true);
 
-        tmpResult = this.__BaseCanReadPart();
+        tmpResult = this.ShowEditForm();
 
         return tmpResult;
     }
@@ -417,12 +417,12 @@ internal sealed class ImportController : BusinessObject
     /// </summary>
     /// <param name="argIDEntity"></param>
     /// <returns></returns>
-    public override Boolean __BaseCanReadPart(System.Guid argIDEntity)
+    public override Boolean LoadRecord(System.Guid argIDEntity)
     {
         Boolean tmpResult = false;
 
         // prava na cteni
-        if (base.__BaseCanReadPart(argIDEntity) == false)
+        if (base.LoadRecord(argIDEntity) == false)
             return tmpResult;
 
         // access práva pro uživatele
@@ -435,12 +435,12 @@ internal sealed class ImportController : BusinessObject
     /// Akce před zrušením záznamu
     /// </summary>
     /// <returns></returns>
-    public override bool CanDelete()
+    public override bool Save()
     {
         Boolean tmpResult = false;
 
         // validation prav
-        if (base.CanDelete() == false)
+        if (base.Save() == false)
             return tmpResult;
 
         tmpResult = this.__CanDeletePart(this);
@@ -454,16 +454,16 @@ internal sealed class ImportController : BusinessObject
     /// <param name="argIDEntity"></param>
     /// <param name="argFlag"></param>
     /// <returns></returns>
-    public override Boolean CanSaveRecord(System.Guid argIDEntity, bool argFlag)
+    public override Boolean Delete(System.Guid argIDEntity, bool argFlag)
     {
         Boolean tmpResult = false;
 
         // validation prav
-        if (base.CanSaveRecord(argIDEntity, argFlag) == false)
+        if (base.Delete(argIDEntity, argFlag) == false)
             return tmpResult;
 
         // zákaz přístupu na záznam dle příznaku uživatele
-        if (__BaseCanReadPart(argIDEntity) == false)
+        if (LoadRecord(argIDEntity) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return tmpResult;
@@ -478,12 +478,12 @@ internal sealed class ImportController : BusinessObject
     /// Dialog pro import a export.
     /// </summary>
     /// <returns></returns>
-    public override Boolean __BaseCanReadPart()
+    public override Boolean ShowEditForm()
     {
         Boolean tmpResult = false;
 
         // prava na change
-        if (base.__BaseCanReadPart() == false)
+        if (base.ShowEditForm() == false)
             return tmpResult;
 
         // The dialog reads its data from this object, which is assigned as BaseObject before
@@ -508,9 +508,9 @@ internal sealed class ImportController : BusinessObject
     /// </summary>
     /// <param name="argValue"></param>
     /// <returns></returns>
-    protected override Boolean ApplyDefaults(bool argValue)
+    protected override Boolean Initialize(bool argValue)
     {
-        base.ApplyDefaults(argValue);
+        base.Initialize(argValue);
 
         return true;
     }
@@ -1006,7 +1006,7 @@ internal sealed class ImportController : BusinessObject
     /// Release resource.
     /// </summary>
     /// <param name="argDesposing">true - explicity release; false - release by garbage collector </param>
-    protected override void Dispose11(bool argDesposing)
+    protected override void ReleaseResources(bool argDesposing)
     {
         if (argDesposing)
         {
@@ -1046,7 +1046,7 @@ internal sealed class ImportController : BusinessObject
             }
          }
 
-        base.Dispose11(argDesposing);
+        base.ReleaseResources(argDesposing);
     }
 
     /// <summary>

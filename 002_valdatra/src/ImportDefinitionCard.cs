@@ -17,7 +17,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         ObjectName = "CImport";
         ModuleCaption = "Importní šablony";
 
-        // EntityName has to be assigned before InitSelectLists and ApplyDefaults run, since
+        // EntityName has to be assigned before InitSelectLists and Initialize run, since
         // EntityType is derived from it on every read.
         this.EntityName = sEntityName;
         this.EmbeddedXMLDefMode = EmbeddedXMLDefMode;
@@ -26,14 +26,14 @@ internal sealed class ImportDefinitionCard : BusinessObject
         ParentAccessRightsObjectName = sEntityName;
 
 
-        // The field list must exist before ApplyDefaults, because the defaults index it by key and
+        // The field list must exist before Initialize, because the defaults index it by key and
         // would throw KeyNotFoundException on an empty dictionary. It also needs EntityName, set
         // above, because the list is chosen through EntityType.
         InitSelectLists();
 
         // The constructor passes false, so the import-setting and field defaults below are applied
         // here. Only the copy path passes true.
-        ApplyDefaults(false);
+        Initialize(false);
     }
 
 
@@ -628,14 +628,14 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Ověření záznamu a zobrazení dialogu pro jeho editaci.
     /// </summary>
-    public override Boolean CanEdit()
+    public override Boolean Edit()
     {
         Boolean nResult = false;
 
-        if (!base.CanEdit())
+        if (!base.Edit())
             return nResult;
 
-        nResult = EditCard();
+        nResult = ShowEditForm();
 
         return nResult;
     }
@@ -644,22 +644,22 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Načtení dat záznamu na základě zadaného PrimaryKey a zobrazení dialogu pro jeho editaci.
     /// </summary>
-    public override Boolean CanEditRecord(Guid PrimaryKey)
+    public override Boolean Edit(Guid PrimaryKey)
     {
         Boolean nResult = false;
 
-        if (!base.CanEditRecord(PrimaryKey))
+        if (!base.Edit(PrimaryKey))
             return nResult;
 
         // LoadDefinition reads the record and then unpacks DefData into the field list. On
         // failure, ErrorMessage carries the reason shown to the user.
-        if (!LoadDefinition(PrimaryKey))
+        if (!LoadRecord(PrimaryKey))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return nResult;
         }
 
-        nResult = EditCard();
+        nResult = ShowEditForm();
 
         return nResult;
     }
@@ -668,30 +668,30 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Vytvoření nového záznamu a načtení dat záznamu do plnohodnotného objektu s daty ze záznamu na základě zadaného PrimaryKey.
     /// </summary>
-    public override Boolean CanCopyRecord(Guid PrimaryKey)
+    public override Boolean Create(Guid PrimaryKey)
     {
         Boolean nResult = false;
 
-        if (!base.CanCopyRecord(PrimaryKey))
+        if (!base.Create(PrimaryKey))
             return nResult;
 
-        if (!LoadDefinition(PrimaryKey))
+        if (!LoadRecord(PrimaryKey))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return nResult;
         }
 
-        // IsNew is set before ApplyDefaults(true), so that the copy is written as a new record
+        // IsNew is set before Initialize(true), so that the copy is written as a new record
         // with a freshly generated code.
         IsNew = true;
 
-        if (!ApplyDefaults(true))
+        if (!Initialize(true))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return nResult;
         }
 
-        nResult = EditCard();
+        nResult = ShowEditForm();
 
         return nResult;
     }
@@ -700,11 +700,11 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Načtení definice objektu.
     /// </summary> 
-    public override Boolean LoadDefinition(Guid PrimaryKey)
+    public override Boolean LoadRecord(Guid PrimaryKey)
     {
         Boolean nResult = false;
 
-        if (!base.LoadDefinition(PrimaryKey))
+        if (!base.LoadRecord(PrimaryKey))
             return nResult;
 
         if (!this.ReadRecord(PrimaryKey, this))
@@ -722,7 +722,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Kontroluje validitu záznamu před uložením.
     /// </summary>
-    public override bool CanDelete()
+    public override bool Save()
     {
         Boolean nResult = false;
 
@@ -731,7 +731,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         if (!SaveDefinition())
             return nResult;
 
-        if (!base.CanDelete())
+        if (!base.Save())
             return nResult;
 
         if (!CheckRecord(this))
@@ -746,16 +746,16 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Uložení dat objektu do databáze jako nového záznamu.
     /// </summary>
-    public override bool CanSaveRecord(Guid PrimaryKey, bool bCheck)
+    public override bool Delete(Guid PrimaryKey, bool bCheck)
     {
         Boolean nResult = false;
 
-        if (!base.CanSaveRecord(PrimaryKey, bCheck))
+        if (!base.Delete(PrimaryKey, bCheck))
             return nResult;
 
         // The record is reloaded before writing. This replaces any in-memory values with those
         // stored under PrimaryKey.
-        if (!LoadDefinition(PrimaryKey))
+        if (!LoadRecord(PrimaryKey))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return nResult;
@@ -786,11 +786,11 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Zobrazí dialog pro editaci navázaného záznamu na aktuální záznam.
     /// </summary>
-    public override Boolean EditCard()
+    public override Boolean ShowEditForm()
     {
         Boolean nResult = false;
 
-        if (!base.EditCard())
+        if (!base.ShowEditForm())
             return nResult;
 
         using (ImportSettingsForm nForm = new ImportSettingsForm())
@@ -1005,9 +1005,9 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Nastavení výchozích hodnot záznamu.
     /// </summary>
-    protected override Boolean ApplyDefaults(Boolean isNew)
+    protected override Boolean Initialize(Boolean isNew)
     {
-        base.ApplyDefaults(isNew);
+        base.Initialize(isNew);
 
         // The settings and field defaults are applied only when false is passed, as the
         // constructor does. The copy path passes true and keeps the settings just loaded from the
@@ -1129,7 +1129,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
     /// <summary>
     /// Dispose objektu.
     /// </summary>
-    protected override void Dispose11(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
         // The dictionary is released only on explicit disposal. The finalizer path leaves managed
         // objects untouched.
@@ -1139,6 +1139,6 @@ internal sealed class ImportDefinitionCard : BusinessObject
             ImportDefSelectList = null;
         }
 
-        base.Dispose11(disposing);
+        base.ReleaseResources(disposing);
     }
 } // internal sealed class ImportDefinitionCard : BusinessObject

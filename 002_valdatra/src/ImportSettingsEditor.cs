@@ -196,7 +196,7 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
     if (!CheckControls()) return bRet;
     // Insert runs before the progress tab is shown. If it fails, the form stays on the main tab
     // and nothing is imported.
-    if (!(BaseObject as PriceListImport).Insert())
+    if (!(BaseObject as PriceListImport).Save())
     {
       (BaseObject as PriceListImport).BaseApplication.UserErrorMessage(string.Format(StringResources.GetString(-1775824133), ((PriceListImport)BaseObject).ErrorMessage));
       return bRet;

@@ -386,7 +386,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // The final check runs after the card holds the new values. If CanDelete fails, the card's
         // ErrorMessage is shown and the dialog stays open. The values copied above stay on the
         // card.
-        if (!(BaseObject as ImportDefinitionCard).CanDelete())
+        if (!(BaseObject as ImportDefinitionCard).Save())
         {
             (BaseObject as ImportDefinitionCard).BaseApplication.glb(String.Format(StringResources.hic(-1775824133), (BaseObject as ImportDefinitionCard).ErrorMessage));
             return false;
@@ -2339,7 +2339,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         ImportDefinitionCard card = new ImportDefinitionCard((BaseObject as ImportDefinitionCard).BaseApplication, StringResources.hic(-1775819765), true);
         try
         {
-            if (card.CanEditRecord(subDef1Picker.SelectedId()))
+            if (card.Edit(subDef1Picker.SelectedId()))
                 subDef1Picker.LoadFromDatabase((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775858078), StringResources.hic(-1775815170), card.Id);
         }
         finally
@@ -2382,7 +2382,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         ImportDefinitionCard card = new ImportDefinitionCard((BaseObject as ImportDefinitionCard).BaseApplication, StringResources.hic(-1775805302), true);
         try
         {
-            if (card.CanEditRecord(subDef2Picker.SelectedId()))
+            if (card.Edit(subDef2Picker.SelectedId()))
                 subDef2Picker.LoadFromDatabase((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775858078), StringResources.hic(-1775815170), card.Id);
         }
         finally

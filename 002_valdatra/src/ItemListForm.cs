@@ -84,7 +84,7 @@ internal sealed class ItemListForm : ListForm2
 			item.Popis = innerObjectName;
 
 			// An item that fails validation is dropped silently, with no row and no message.
-			if (item.Validate())
+			if (item.Edit())
 			{
 				// A null row means creation failed, and the list object's ErrorMessage explains
 				// why.
@@ -120,7 +120,7 @@ internal sealed class ItemListForm : ListForm2
 
 		// The row is refreshed only when the focused ID is accepted. Otherwise the row keeps its
 		// old values.
-		if (item.ValidateId(this.Grid.GetFocusedRowID()))
+		if (item.Edit(this.Grid.GetFocusedRowID()))
 		{
 			this.BaseObject.FillRowFromObject(item, parentDataRow);
 			this.Grid.selectItem(item.ID);

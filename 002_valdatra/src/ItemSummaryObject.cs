@@ -21,7 +21,7 @@ sealed class ItemSummaryObject : BusinessObject
 
         this.SelectedZkratky = new List<string>();
 
-        this.InitializeState(false);
+        this.Initialize(false);
     }
     public DataTable ObjectDataTable { get { return objectDataTable; } set { objectDataTable = value; } }
     CommercialDocument currentBaseDoklad;
@@ -32,27 +32,27 @@ sealed class ItemSummaryObject : BusinessObject
     public bool DomaciMenaPreview { get { return domaciMenaPreview; } set { domaciMenaPreview = value; } }
     List<string> selectedZkratky;
     public List<string> SelectedZkratky { get { return selectedZkratky; } set { selectedZkratky = value; } }
-    public override bool CanSave()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.CanSave()) return result;
+        if (!base.Edit()) return result;
 
-        result = this.ShowPreview();
+        result = this.ShowEditForm();
 
         return result;
     }
-    public override bool CanSave(Guid objectID)
+    public override bool Edit(Guid objectID)
     {
         bool result = false;
-        if (!base.CanSave(objectID)) return result;
+        if (!base.Edit(objectID)) return result;
 
-        if (!this.LoadObjectDataTable(objectID))
+        if (!this.LoadRecord(objectID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
 
-        result = this.ShowPreview();
+        result = this.ShowEditForm();
 
         return result;
     }
@@ -60,12 +60,12 @@ sealed class ItemSummaryObject : BusinessObject
     /// The object is marked new and state reinitialised only after the data has loaded, so a failed
     /// load leaves IsNew untouched.
     /// </summary>
-    public override bool CanCreate(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
-        if (!base.CanCreate(id)) return result;
+        if (!base.Create(id)) return result;
 
-        if (!this.LoadObjectDataTable(id))
+        if (!this.LoadRecord(id))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -73,9 +73,9 @@ sealed class ItemSummaryObject : BusinessObject
 
         this.IsNew = true;
 
-        this.InitializeState(true);
+        this.Initialize(true);
 
-        result = this.ShowPreview();
+        result = this.ShowEditForm();
 
         return result;
     }
@@ -83,10 +83,10 @@ sealed class ItemSummaryObject : BusinessObject
     /// Loading fails if the base load, djy or filling the table fails; the fill itself always
     /// reports success.
     /// </summary>
-    public override bool LoadObjectDataTable(Guid objectID)
+    public override bool LoadRecord(Guid objectID)
     {
         bool result = false;
-        if (!base.LoadObjectDataTable(objectID)) return result;
+        if (!base.LoadRecord(objectID)) return result;
 
         if (!this.djy(objectID, this)) return result;
 
@@ -96,10 +96,10 @@ sealed class ItemSummaryObject : BusinessObject
         result = true;
         return result;
     }
-    public override bool CanCreateNew()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.CanCreateNew()) return result;
+        if (!base.Save()) return result;
 
         if (!lxg(this)) return result;
         result = true;
@@ -108,12 +108,12 @@ sealed class ItemSummaryObject : BusinessObject
     /// <summary>
     /// Deletion first requires the data to load; the outcome of djz is returned as is.
     /// </summary>
-    public override bool CanDelete(Guid objectID, bool flag)
+    public override bool Delete(Guid objectID, bool flag)
     {
         bool result = false;
-        if (!base.CanDelete(objectID, flag)) return result;
+        if (!base.Delete(objectID, flag)) return result;
 
-        if (!this.LoadObjectDataTable(objectID))
+        if (!this.LoadRecord(objectID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -126,10 +126,10 @@ sealed class ItemSummaryObject : BusinessObject
     /// Returns true only when the preview closes with OK; lxh runs after the dialog closes whatever
     /// its result.
     /// </summary>
-    public override bool ShowPreview()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (!base.ShowPreview()) return result;
+        if (!base.ShowEditForm()) return result;
 
         using (CurrencyPreviewForm previewForm = new CurrencyPreviewForm())
         {
@@ -144,16 +144,16 @@ sealed class ItemSummaryObject : BusinessObject
 
         return result;
     }
-    protected override bool InitializeState(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.InitializeState(isNew);
+        base.Initialize(isNew);
 
         return true;
     }
-    protected override bool InitializeDefaults()
+    protected override bool Validate()
     {
         bool result = false;
-        if (!base.InitializeDefaults()) return result;
+        if (!base.Validate()) return result;
 
         result = true;
         return result;
@@ -319,7 +319,7 @@ sealed class ItemSummaryObject : BusinessObject
     /// The list and table are released only on explicit disposal; the base cleanup runs in every
     /// case.
     /// </summary>
-    protected override void Dispose21(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
         if (disposing)
         {
@@ -335,6 +335,6 @@ sealed class ItemSummaryObject : BusinessObject
                 ObjectDataTable = null;
             }
         }
-        base.Dispose21(disposing);
+        base.ReleaseResources(disposing);
     }
 }

@@ -39,7 +39,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         // cursor.
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
         {
-            if (obj.Save())
+            if (obj.Edit())
             {
                 this.__n80da4ca9321f91696b10e76a(obj.Id);
             }
@@ -54,7 +54,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
         {
             // A copy is saved from the row currently selected in the main grid.
-            if (obj.Save(base.BaseObject.GetMainGridSelectedId()))
+            if (obj.Edit(base.BaseObject.GetMainGridSelectedId()))
             {
                 this.__n80da4ca9321f91696b10e76a(obj.Id);
             }
@@ -109,7 +109,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         {
             using (@if = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
             {
-                if (!@if.Update(on, false))
+                if (!@if.Delete(on, false))
                 {
                     @in = true;
                     @is = @if.ErrorMessage;

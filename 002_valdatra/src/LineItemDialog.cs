@@ -80,7 +80,7 @@ internal sealed partial class LineItemDialog : BaseEditForm
     }
     // CheckNew runs after the fields are written, so it checks the values just entered; on failure
     // the dialog stays open with its error.
-    if (!(BaseObject as CurrencyRate).CheckNew())
+    if (!(BaseObject as CurrencyRate).Save())
     {
       (BaseObject as CurrencyRate).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824133), (BaseObject as CurrencyRate).ErrorMessage));
       return result;

@@ -51,7 +51,7 @@ internal sealed class ListForm: BaseDetailForm
         // between actions.
         using (PriceGroup f = new PriceGroup(((AgendaRecordListModule)this.BaseObject).BaseApplication))
         {
-            if (f.ValidateData())
+            if (f.Edit())
                 __n80da4ca9321f91696b10e76a(f.Id);
         }
         Cursor = Cursors.Default;
@@ -63,7 +63,7 @@ internal sealed class ListForm: BaseDetailForm
         using (PriceGroup f = new PriceGroup(((AgendaRecordListModule)this.BaseObject).BaseApplication))
         {
             // Acts on the row selected in the main grid when the action runs.
-            if (f.ValidateAndConfirmSave(this.BaseObject.GetMainGridSelectedId()))
+            if (f.Edit(this.BaseObject.GetMainGridSelectedId()))
                 __n80da4ca9321f91696b10e76a(f.Id);
         }
         Cursor = Cursors.Default;
@@ -74,7 +74,7 @@ internal sealed class ListForm: BaseDetailForm
         base.DeleteRecord();
         using (PriceGroup f = new PriceGroup(((AgendaRecordListModule)this.BaseObject).BaseApplication))
         {
-            if (f.PrepareNew(this.BaseObject.GetMainGridSelectedId()))
+            if (f.Create(this.BaseObject.GetMainGridSelectedId()))
                 __n80da4ca9321f91696b10e76a(f.Id);
         }
         Cursor = Cursors.Default;
@@ -115,7 +115,7 @@ internal sealed class ListForm: BaseDetailForm
             f = new PriceGroup(((AgendaRecordListModule)this.BaseObject).BaseApplication);
             try
             {
-                if (!f.SaveRecordWithFlag(id, false))
+                if (!f.Delete(id, false))
                 {
                     failed = true;
                     errMessage = f.ErrorMessage;

@@ -35,7 +35,7 @@ internal sealed class ListForm3 : BaseDetailForm
         try
         {
             // The grid is refreshed to the edited record only when the edit reports success.
-            if (myTemp.EditCurrent())
+            if (myTemp.Edit())
             {
                 RestoreData(myTemp.Id);
             }
@@ -56,7 +56,7 @@ internal sealed class ListForm3 : BaseDetailForm
         try
         {
             // Edits the record currently selected in the main grid.
-            if (myTemp.EditById(this.BaseObject.GetMainGridSelectedId()))
+            if (myTemp.Edit(this.BaseObject.GetMainGridSelectedId()))
             {
                 RestoreData(myTemp.Id);
             }
@@ -77,7 +77,7 @@ internal sealed class ListForm3 : BaseDetailForm
         {
             // The new price level is based on the selected record, which makes this the copy
             // action.
-            if (myTemp.CreateNew(this.BaseObject.GetMainGridSelectedId()))
+            if (myTemp.Create(this.BaseObject.GetMainGridSelectedId()))
             {
                 RestoreData(myTemp.Id);
             }
@@ -120,7 +120,7 @@ internal sealed class ListForm3 : BaseDetailForm
             try
             {
                 // Each ID gets its own PriceLevel instance so one failure cannot affect the next.
-                if (!myTemp.EditWithCheck(ID, false))
+                if (!myTemp.Delete(ID, false))
                 {
                     Error = true;
                     ErrorMsg = myTemp.ErrorMessage;

@@ -35,17 +35,17 @@ internal sealed class LogImport : BusinessObject
 
     #region PROTECTED
 
-    protected override bool InitializeObject(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.InitializeObject(isNew);
+        base.Initialize(isNew);
         return true;
     }
 
-    protected override bool InitializeDefaults()
+    protected override bool Validate()
     {
         bool result = false;
 
-        if (!base.InitializeDefaults())
+        if (!base.Validate())
         {
             return result;
         }
@@ -82,7 +82,7 @@ internal sealed class LogImport : BusinessObject
 
         this.CreateLogTable();
         // The object starts as not new.
-        this.InitializeObject(false);
+        this.Initialize(false);
     }
 
     public string MainCaption { get { return this.mainCaption; } set { this.mainCaption = value; } }
@@ -91,50 +91,50 @@ internal sealed class LogImport : BusinessObject
 
     public DataTable LogTable { get { return this.logTable; } set { this.logTable = value; } }
 
-    public override bool LoadData() 
+    public override bool Edit() 
     {
         bool result = false;
 
-        if (!base.LoadData())
+        if (!base.Edit())
         {
             return result;
         }
 
-        result = this.ShowEditor();
+        result = this.ShowEditForm();
 
         return result;
     }
 
-    public override bool LoadDataById(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
 
-        if (!base.LoadDataById(id))
+        if (!base.Edit(id))
         {
             return result;
         }
 
-        if (!this.NajdiDleID(id))
+        if (!this.LoadRecord(id))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
 
-        result = this.ShowEditor();
+        result = this.ShowEditForm();
 
         return result;
     }
 
-    public override bool CreateFromId(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
 
-        if (!base.CreateFromId(id))
+        if (!base.Create(id))
         {
             return result;
         }
 
-        if (!this.NajdiDleID(id))
+        if (!this.LoadRecord(id))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -142,18 +142,18 @@ internal sealed class LogImport : BusinessObject
 
         // The loaded record is treated as a new one, so a save creates a copy.
         this.IsNew = true;
-        this.InitializeObject(true);
+        this.Initialize(true);
 
-        result = this.ShowEditor();
+        result = this.ShowEditForm();
 
         return result;
     }
 
-    public override bool NajdiDleID(Guid id)
+    public override bool LoadRecord(Guid id)
     {
         bool result = false;
 
-        if (!base.NajdiDleID(id))
+        if (!base.LoadRecord(id))
         {
             return result;
         }
@@ -168,11 +168,11 @@ internal sealed class LogImport : BusinessObject
         return result;
     }
 
-    public override bool SaveChanges()
+    public override bool Save()
     {
         bool result = false;
 
-        if (!base.SaveChanges())
+        if (!base.Save())
         {
             return result;
         }
@@ -190,16 +190,16 @@ internal sealed class LogImport : BusinessObject
     /// <summary>
     /// This overload deletes the record after it has been found.
     /// </summary>
-    public override bool LoadDataById(Guid id, bool confirm)
+    public override bool Delete(Guid id, bool confirm)
     {
         bool result = false;
 
-        if (!base.LoadDataById(id, confirm))
+        if (!base.Delete(id, confirm))
         {
             return result;
         }
 
-        if (!this.NajdiDleID(id))
+        if (!this.LoadRecord(id))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -210,11 +210,11 @@ internal sealed class LogImport : BusinessObject
         return result;
     }
 
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         bool result = false;
 
-        if (!base.ShowEditor())
+        if (!base.ShowEditForm())
         {
             return result;
         }
@@ -252,7 +252,7 @@ internal sealed class LogImport : BusinessObject
         }
         // The row is built from this object alone so the viewer has a single inner record.
         this.InnerObjectDataRow = this.CreateDataRow(new LogImport[] { this });
-        result = this.ShowEditor();
+        result = this.ShowEditForm();
         return result;
     }
 

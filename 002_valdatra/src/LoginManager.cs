@@ -329,7 +329,7 @@ internal sealed class LoginManager : IDisposable
             {
                 using (AgendaDatabase agenda = new AgendaDatabase(this.BaseApplication, true))
                 {
-                    if (!agenda.ValidateNewRecord())
+                    if (!agenda.Save())
                     {
                         this.ErrorMessage = string.Format(StringResources.GetString(-1775979157), agenda.ErrorMessage);
                     }

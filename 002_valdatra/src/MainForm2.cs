@@ -138,7 +138,7 @@ internal sealed class MainForm2 : Form {
     Agenda Firma = new Agenda(BaseObject.BaseApplication);
     // The current firm and the main form's visual items change only when Validate succeeds.
     // Otherwise the Agenda instance is dropped without further use.
-    if (Firma.Validate(Firma.NextAgendaId())) {
+    if (Firma.Edit(Firma.NextAgendaId())) {
       BaseObject.BaseApplication.CurrentFirma = Firma;
       BaseObject.BaseApplication.RefreshMainFormVisualItems();
     }
@@ -184,7 +184,7 @@ internal sealed class MainForm2 : Form {
     // The new settings object replaces the application's current one only if SaveSettings returns
     // true. The old instance is disposed before the swap, so nothing else may keep a reference to
     // it. On false, the new instance is disposed and the current settings stay untouched.
-    if (InnerBaseObject.SaveSettings(InnerBaseObject.NextGuidFromDb())) {
+    if (InnerBaseObject.Edit(InnerBaseObject.NextGuidFromDb())) {
       BaseObject.BaseApplication.CurrentGlobalniNastaveni.Dispose();
       BaseObject.BaseApplication.CurrentGlobalniNastaveni = InnerBaseObject;
     } else
@@ -250,7 +250,7 @@ internal sealed class MainForm2 : Form {
     // even on failure.
     AgendaBackupModule InnerBaseObject = new AgendaBackupModule(BaseObject.BaseApplication);
     try {
-      InnerBaseObject.LoadById(InnerBaseObject.GetAgendaId());
+      InnerBaseObject.Edit(InnerBaseObject.GetAgendaId());
     } finally {
       InnerBaseObject.Dispose();
     }
@@ -273,7 +273,7 @@ internal sealed class MainForm2 : Form {
     try {
       // When EditItem returns true, ProgramEnd is called before the finally block disposes the
       // object and before the cursor is reset, so restoring a backup ends the program on success.
-      if (InnerBaseObject.EditItem(InnerBaseObject.GetAgendaGuid()))
+      if (InnerBaseObject.Edit(InnerBaseObject.GetAgendaGuid()))
         BaseObject.BaseApplication.ProgramEnd();
     } finally {
       InnerBaseObject.Dispose();
@@ -343,7 +343,7 @@ internal sealed class MainForm2 : Form {
       };
       Rows = LocalRows;
       InnerBaseObject.InnerObjectDataRow = InnerBaseObject.GetDataRow(Rows);
-      InnerBaseObject.Open(InnerBaseObject.Id);
+      InnerBaseObject.Edit(InnerBaseObject.Id);
     } finally {
       InnerBaseObject.Dispose();
     }

@@ -266,7 +266,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
         }
 
         // kontrola dat před změnou (mimo režim TrackBar)
-        if (!((MassChangeItem)BaseObject).UseTrackBar && !((MassChangeItem)BaseObject).CanCreate())
+        if (!((MassChangeItem)BaseObject).UseTrackBar && !((MassChangeItem)BaseObject).Save())
         {
             ((MassChangeItem)BaseObject).BaseApplication.AppMessage(String.Format(StringResources.GetString(-1775824133), ((MassChangeItem)BaseObject).ErrorMessage));
             return ret;

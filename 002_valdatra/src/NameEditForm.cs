@@ -37,7 +37,7 @@ sealed partial class NameEditForm : BaseEditForm
         if (!base.SaveFormData()) return Result;
         (BaseObject as AgendaDatabase).Name = tb_Name.Text;
 
-        if (!(BaseObject as AgendaDatabase).ValidateNewRecord())
+        if (!(BaseObject as AgendaDatabase).Save())
         {
             (BaseObject as AgendaDatabase).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775801418), ((AgendaDatabase)BaseObject).ErrorMessage));
             return Result;

@@ -68,7 +68,7 @@ internal sealed class NoteEditForm : BaseEditForm
         (BaseObject as NoteRecord).ZobrazitOstatnim = showToOthersCheckBox.Checked;
         (BaseObject as NoteRecord).Agenda_ID = allAgendasCheckBox.Checked ? System.Guid.Empty : (BaseObject as NoteRecord).BaseApplication.CurrentAgenda.Id;
         (BaseObject as NoteRecord).TextPoznamky = noteEditor.editor.Rtf;
-        if (!(BaseObject as NoteRecord).Insert())
+        if (!(BaseObject as NoteRecord).Save())
         {
             (BaseObject as NoteRecord).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824133), ((NoteRecord)BaseObject).ErrorMessage));
             return result;

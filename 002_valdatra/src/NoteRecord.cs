@@ -79,12 +79,12 @@ internal sealed class NoteRecord : BusinessObject
     /// Opens the edit dialog only after the base save succeeds. Returns true only when the user
     /// confirms the dialog with OK.
     /// </summary>
-    public override bool Save()
+    public override bool Edit()
     {
         bool returnValue = false;
-        if (!base.Save()) return returnValue;
+        if (!base.Edit()) return returnValue;
 
-        returnValue = LoadRecordForEditWithCheckRights();
+        returnValue = ShowEditForm();
         return returnValue;
     }
 
@@ -92,17 +92,17 @@ internal sealed class NoteRecord : BusinessObject
     /// Reloads the stored record before opening the dialog. If loading fails, the error is shown
     /// and the dialog is never opened.
     /// </summary>
-    public override bool Save(System.Guid recordId)
+    public override bool Edit(System.Guid recordId)
     {
         bool returnValue = false;
-        if (!base.Save(recordId)) return returnValue;
+        if (!base.Edit(recordId)) return returnValue;
 
-        if (!LoadObjectDirect(recordId))
+        if (!LoadRecord(recordId))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
         }
-        returnValue = LoadRecordForEditWithCheckRights();
+        returnValue = ShowEditForm();
         return returnValue;
     }
 
@@ -116,7 +116,7 @@ internal sealed class NoteRecord : BusinessObject
         bool returnValue = false;
         if (!base.Create(copyRecordId)) return returnValue;
 
-        if (!LoadObjectDirect(copyRecordId))
+        if (!LoadRecord(copyRecordId))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
@@ -127,7 +127,7 @@ internal sealed class NoteRecord : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
         }
-        returnValue = LoadRecordForEditWithCheckRights();
+        returnValue = ShowEditForm();
         return returnValue;
     }
 
@@ -136,21 +136,21 @@ internal sealed class NoteRecord : BusinessObject
     /// </summary>
     /// <param name="loadingID"></param>
     /// <returns>True = vše proběhlo v pořádku, false = nastala chyba</returns>
-    public override bool LoadObjectDirect(System.Guid loadingID)
+    public override bool LoadRecord(System.Guid loadingID)
     {
         // The base load must succeed before the fields are filled from the stored XML for this id.
         // Either failure returns false.
-        if (!base.LoadObjectDirect(loadingID)) return false;
+        if (!base.LoadRecord(loadingID)) return false;
 
         if (!GetDataFromXml(loadingID, this))  return false;
 
         return true;
     }
 
-    public override bool Insert()
+    public override bool Save()
     {
         bool returnValue = false;
-        if (!base.Insert()) return returnValue;
+        if (!base.Save()) return returnValue;
 
         if (!InsertIntoDatabase(this)) return returnValue;
 
@@ -162,12 +162,12 @@ internal sealed class NoteRecord : BusinessObject
     /// Fields are reloaded from storage under recordId before writing, so any unsaved in-memory
     /// values are replaced by the stored ones.
     /// </summary>
-    public override bool Update(System.Guid recordId, bool checkRights)
+    public override bool Delete(System.Guid recordId, bool checkRights)
     {
         bool returnValue = false;
-        if (!base.Update(recordId, checkRights)) return returnValue;
+        if (!base.Delete(recordId, checkRights)) return returnValue;
 
-        if (!LoadObjectDirect(recordId))
+        if (!LoadRecord(recordId))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
@@ -176,10 +176,10 @@ internal sealed class NoteRecord : BusinessObject
         return returnValue;
     }
 
-    public override bool LoadRecordForEditWithCheckRights()
+    public override bool ShowEditForm()
     {
         bool returnValue = false;
-        if (!base.LoadRecordForEditWithCheckRights()) return returnValue;
+        if (!base.ShowEditForm()) return returnValue;
 
         // The using block disposes the dialog whether it ends with OK or Cancel.
         using (NoteEditForm kfy = new NoteEditForm())
@@ -236,8 +236,8 @@ internal sealed class NoteRecord : BusinessObject
         return returnValue;
     }
 
-    protected override void Dispose19(bool rk)
+    protected override void ReleaseResources(bool rk)
     {
-        base.Dispose19(rk);
+        base.ReleaseResources(rk);
     }
 }

@@ -43,26 +43,26 @@ internal sealed class NumberSeries2 : BusinessObject
         set { kodAdresyRadaId = value; }
     }
 
-    public override bool Save()
+    public override bool Edit()
     {
         bool returnValue = false;
-        if (!base.Save()) return returnValue;
+        if (!base.Edit()) return returnValue;
 
-        returnValue = LoadRecordForEditWithCheckRights();
+        returnValue = ShowEditForm();
         return returnValue;
     }
 
-    public override bool Save(System.Guid recordId)
+    public override bool Edit(System.Guid recordId)
     {
         bool returnValue = false;
-        if (!base.Save(recordId)) return returnValue;
+        if (!base.Edit(recordId)) return returnValue;
 
-        if (!LoadObjectDirect(recordId))
+        if (!LoadRecord(recordId))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
         }
-        returnValue = LoadRecordForEditWithCheckRights();
+        returnValue = ShowEditForm();
         return returnValue;
     }
 
@@ -71,7 +71,7 @@ internal sealed class NumberSeries2 : BusinessObject
         bool returnValue = false;
         if (!base.Create(copyRecordId)) return returnValue;
 
-        if (!LoadObjectDirect(copyRecordId))
+        if (!LoadRecord(copyRecordId))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
@@ -80,23 +80,23 @@ internal sealed class NumberSeries2 : BusinessObject
         // The result of Initialize is not checked. For a copy it draws a new code, so the copy
         // does not repeat the source code.
         Initialize(true);
-        returnValue = LoadRecordForEditWithCheckRights();
+        returnValue = ShowEditForm();
         return returnValue;
     }
 
-    public override bool LoadObjectDirect(System.Guid loadingID)
+    public override bool LoadRecord(System.Guid loadingID)
     {
-        if (!base.LoadObjectDirect(loadingID)) return false;
+        if (!base.LoadRecord(loadingID)) return false;
 
         if (!GetDataFromXml(loadingID, this)) return false;
 
         return true;
     }
 
-    public override bool Insert()
+    public override bool Save()
     {
         bool returnValue = false;
-        if (!base.Insert()) return returnValue;
+        if (!base.Save()) return returnValue;
 
         if (!InsertIntoDatabase(this)) return returnValue;
 
@@ -104,12 +104,12 @@ internal sealed class NumberSeries2 : BusinessObject
         return returnValue;
     }
 
-    public override bool Update(System.Guid recordId, bool checkRights)
+    public override bool Delete(System.Guid recordId, bool checkRights)
     {
         bool returnValue = false;
-        if (!base.Update(recordId, checkRights)) return returnValue;
+        if (!base.Delete(recordId, checkRights)) return returnValue;
 
-        if (!LoadObjectDirect(recordId))
+        if (!LoadRecord(recordId))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
@@ -118,10 +118,10 @@ internal sealed class NumberSeries2 : BusinessObject
         return returnValue;
     }
 
-    public override bool LoadRecordForEditWithCheckRights()
+    public override bool ShowEditForm()
     {
         bool returnValue = false;
-        if (!base.LoadRecordForEditWithCheckRights()) return returnValue;
+        if (!base.ShowEditForm()) return returnValue;
 
         using (NumberSeriesForm frmKartaNadrizenyVyrobek = new NumberSeriesForm())
         {
@@ -172,8 +172,8 @@ internal sealed class NumberSeries2 : BusinessObject
         return returnValue;
     }
 
-    protected override void Dispose20(bool rk)
+    protected override void ReleaseResources(bool rk)
     {
-        base.Dispose20(rk);
+        base.ReleaseResources(rk);
     }
 }

@@ -41,7 +41,7 @@ protected override bool SaveToObject()
 
 	// Save goes through Insert even when editing an existing record; on failure the record's
 	// ErrorMessage is shown and false keeps the dialog from treating the edit as saved.
-	if (!(base.BaseObject as NumberSeries2).Insert())
+	if (!(base.BaseObject as NumberSeries2).Save())
 	{
 	  (base.BaseObject as NumberSeries2).BaseApplication.glb(String.Format(StringResources.hic(-1775824133), (base.BaseObject as NumberSeries2).ErrorMessage));
 	  return result;

@@ -79,7 +79,7 @@ internal sealed class ObjectCardForm : BaseEditForm
 
         // On a failed Copy the error is shown here and false keeps the dialog from closing as
         // applied.
-        if (!((SeriesObject)BaseObject).Copy())
+        if (!((SeriesObject)BaseObject).Save())
         {
             ((SeriesObject)BaseObject).BaseApplication.ShowErrorMessage(string.Format(@"Uloha byla neúspěšně provedena. {0}", ((SeriesObject)BaseObject).ErrorMessage));
 

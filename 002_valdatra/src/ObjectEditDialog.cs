@@ -79,7 +79,7 @@ internal sealed class ObjectEditDialog : BaseEditForm
 		(this.BaseObject as AgendaRecord).Poradi = (int)this.positionNumericEdit.GetValue();
 
 		// Uložení / Update objektu
-		if (!(this.BaseObject as AgendaRecord).CanCopyObject())
+		if (!(this.BaseObject as AgendaRecord).Save())
 		{
 			(this.BaseObject as AgendaRecord).BaseApplication.ShowErrorMessage(string.Format("Chyba při pokusu o uložení položky. Podrobnější informace:\r\n\r\n{0}", ((AgendaRecord)this.BaseObject).ErrorMessage));
 			return returnVal;

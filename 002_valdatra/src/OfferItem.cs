@@ -182,44 +182,44 @@ internal sealed class OfferItem : BusinessObject
 
     #region IObject Members
     
-    public override bool Validate()
+    public override bool Edit()
     {
         bool deleteobject_result = false;
 
-        if (!base.Validate())
+        if (!base.Edit())
         {
             return deleteobject_result;
         }
         
-        deleteobject_result = EditObject();
+        deleteobject_result = ShowEditForm();
 
         return deleteobject_result;
     }
 
-    public override bool Validate(Guid objectid)
+    public override bool Edit(Guid objectid)
     {
         bool deleteobject_result = false;
 
-        if (!base.Validate(objectid))
+        if (!base.Edit(objectid))
         {
             return deleteobject_result;
         }
 
-        if (!LoadObject(objectid))
+        if (!LoadRecord(objectid))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return deleteobject_result;
         }
-        deleteobject_result = EditObject();
+        deleteobject_result = ShowEditForm();
 
         return deleteobject_result;
     }
 
-    public override bool LoadObject(Guid objectid)
+    public override bool LoadRecord(Guid objectid)
     {
         bool loadobject_result = false;
 
-        if (!base.LoadObject(objectid))
+        if (!base.LoadRecord(objectid))
         {
             return loadobject_result;
         }
@@ -241,15 +241,15 @@ internal sealed class OfferItem : BusinessObject
         return loadobject_result;
     }
 
-    public override bool Validate(Guid objectid, bool savesnapshot)
+    public override bool Delete(Guid objectid, bool savesnapshot)
     {
         bool saveobject_result = false;
 
-        if (!base.Validate(objectid, savesnapshot))
+        if (!base.Delete(objectid, savesnapshot))
         {
             return saveobject_result;
         }
-        if (!LoadObject(objectid))
+        if (!LoadRecord(objectid))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return saveobject_result;
@@ -260,11 +260,11 @@ internal sealed class OfferItem : BusinessObject
         return saveobject_result;
     }
 
-    public override bool CheckState()
+    public override bool Save()
     {
         bool saveobject_result = false;
 
-        if (!base.CheckState())
+        if (!base.Save())
         {
             return saveobject_result;
         }
@@ -279,18 +279,18 @@ internal sealed class OfferItem : BusinessObject
         return saveobject_result;
     }
 
-    public override bool Duplicate(Guid newobjectid)
+    public override bool Create(Guid newobjectid)
     {
         bool insertobject_result = false;
 
-        if (!base.Duplicate(newobjectid))
+        if (!base.Create(newobjectid))
         {
             return insertobject_result;
         }
-        // LoadObject overwrites every persisted field, so the order number is saved first and
+        // LoadRecord overwrites every persisted field, so the order number is saved first and
         // restored on the copy.
         int poradi = Poradi;
-        if (!LoadObject(newobjectid))
+        if (!LoadRecord(newobjectid))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return insertobject_result;
@@ -304,16 +304,16 @@ internal sealed class OfferItem : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return insertobject_result;
         }
-        insertobject_result = EditObject();
+        insertobject_result = ShowEditForm();
 
         return insertobject_result;
     }
 
-    public override bool EditObject()
+    public override bool ShowEditForm()
     {
         bool editobject_result = false;
 
-        if (!base.EditObject())
+        if (!base.ShowEditForm())
         {
             return editobject_result;
         }
@@ -566,11 +566,11 @@ internal sealed class OfferItem : BusinessObject
         return true;
     }
 
-    protected override bool CheckRequiredFields()
+    protected override bool Validate()
     {
         bool validateitem_result = false;
         
-        if (!base.CheckRequiredFields())
+        if (!base.Validate())
         {
             return validateitem_result;
         }
@@ -811,9 +811,9 @@ internal sealed class OfferItem : BusinessObject
         return Math.Round(ProdejniCena / shlevy, 4, MidpointRounding.AwayFromZero);
     }
     
-    protected override void ReloadState(bool isnew)
+    protected override void ReleaseResources(bool isnew)
     {
-        base.ReloadState(isnew);
+        base.ReleaseResources(isnew);
     }
 
     #endregion

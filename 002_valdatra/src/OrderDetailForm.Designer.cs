@@ -453,7 +453,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.Cursor = Cursors.WaitCursor;
         using (AddressRecord address = new AddressRecord((BaseObject as InquiryRecord).BaseApplication))
         {
-            if (address.Delete(companyId))
+            if (address.Edit(companyId))
             {
                 ApplyCompany(address, false);
             }
@@ -662,7 +662,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         {
             address.SelfOpenKontaktMode = true;
             address.SelfOpenKontakt_ID = contactId;
-            if (address.Delete(companyId))
+            if (address.Edit(companyId))
             {
                 ApplyContact(contactId);
             }

@@ -371,7 +371,7 @@ internal sealed class OrderListView : BaseDetailForm
             objItem.Group_ID = BaseObject.GetGroupId(true);
             objItem.Sheet_ID = BaseObject.GetSheetId();
 
-            if (objItem.Validate())
+            if (objItem.Edit())
             {
                 OnRecordSaved(objItem.Id);
             }
@@ -394,7 +394,7 @@ internal sealed class OrderListView : BaseDetailForm
         InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
         try
         {
-            if (objItem.ValidateRecord(BaseObject.GetFocusedId()))
+            if (objItem.Edit(BaseObject.GetFocusedId()))
             {
                 OnRecordSaved(objItem.Id);
             }
@@ -418,7 +418,7 @@ internal sealed class OrderListView : BaseDetailForm
         InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
         try
         {
-            if (objItem.CopyFrom(BaseObject.GetFocusedId()))
+            if (objItem.Create(BaseObject.GetFocusedId()))
             {
                 OnRecordSaved(objItem.Id);
             }
@@ -464,7 +464,7 @@ internal sealed class OrderListView : BaseDetailForm
             InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
             try
             {
-                if (!objItem.SaveRecord(objID, false))
+                if (!objItem.Delete(objID, false))
                 {
                     standardRemoveUnsuccessful = true;
                     // Only the error text of the failing record is kept and shown.

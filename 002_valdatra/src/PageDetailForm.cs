@@ -58,7 +58,7 @@ internal sealed partial class PageDetailForm : BaseEditForm {
 
         // CanAdd is checked only after both fields are copied, so it validates the values the user
         // entered. Its ErrorMessage is shown inside the localized message template.
-        if (!((AgendaNoteEditor)BaseObject).CanAdd()) {
+        if (!((AgendaNoteEditor)BaseObject).Save()) {
             ((AgendaNoteEditor)BaseObject).BaseApplication.ShowErrorMessage(
                 String.Format(StringResources.GetString(-1775824133),
                     ((AgendaNoteEditor)BaseObject).ErrorMessage));

@@ -235,14 +235,14 @@ internal sealed class PaymentTypeCard : BusinessObject
     /// Shows the editor for the card as it is already loaded; it returns false when the base check
     /// fails or the dialog is not confirmed.
     /// </summary>
-    public override Boolean CanEdit()
+    public override Boolean Edit()
     {
         Boolean retval = false;
-        if (!base.CanEdit())
+        if (!base.Edit())
         {
             return retval;
         }
-        retval = this.ShowCard();
+        retval = this.ShowEditForm();
         return retval;
     }
 
@@ -250,19 +250,19 @@ internal sealed class PaymentTypeCard : BusinessObject
     /// Loads the record first so that the editor opens on stored values; if loading fails, the
     /// error is shown and no dialog opens.
     /// </summary>
-    public override Boolean CanEdit(Guid newID)
+    public override Boolean Edit(Guid newID)
     {
         Boolean retval = false;
-        if (!base.CanEdit(newID))
+        if (!base.Edit(newID))
         {
             return retval;
         }
-        if (!this.LoadCard(newID))
+        if (!this.LoadRecord(newID))
         {
             BaseApplication.ShowErrorMessage(base.ErrorMessage);
             return retval;
         }
-        retval = this.ShowCard();
+        retval = this.ShowEditForm();
         return retval;
     }
 
@@ -271,21 +271,21 @@ internal sealed class PaymentTypeCard : BusinessObject
     /// fresh code while the copied values stay. Initialize must run after IsNew so that the new
     /// code belongs to the copy.
     /// </summary>
-    public override Boolean CanInsert(Guid newObjectID)
+    public override Boolean Create(Guid newObjectID)
     {
         Boolean retval = false;
-        if (!base.CanInsert(newObjectID))
+        if (!base.Create(newObjectID))
         {
             return retval;
         }
-        if (!this.LoadCard(newObjectID))
+        if (!this.LoadRecord(newObjectID))
         {
             BaseApplication.ShowErrorMessage(base.ErrorMessage);
             return retval;
         }
         this.IsNew = true;
         this.Initialize(true);
-        retval = this.ShowCard();
+        retval = this.ShowEditForm();
         return retval;
     }
 
@@ -293,9 +293,9 @@ internal sealed class PaymentTypeCard : BusinessObject
     /// For a firm that is not a VAT payer, the dissolve rounding type is forced to NulovaSazba on
     /// every load, whatever was stored.
     /// </summary>
-    public override Boolean LoadCard(Guid oid)
+    public override Boolean LoadRecord(Guid oid)
     {
-        if (!base.LoadCard(oid))
+        if (!base.LoadRecord(oid))
         {
             return false;
         }
@@ -313,10 +313,10 @@ internal sealed class PaymentTypeCard : BusinessObject
     /// <summary>
     /// Only prepares a new object; no dialog is shown here.
     /// </summary>
-    public override Boolean CanInsert()
+    public override Boolean Save()
     {
         Boolean retval = false;
-        if (!base.CanInsert())
+        if (!base.Save())
         {
             return retval;
         }
@@ -332,14 +332,14 @@ internal sealed class PaymentTypeCard : BusinessObject
     /// This overload deletes the record: it loads the card, then calls DeleteObject. The clone flag
     /// is passed only to the base check.
     /// </summary>
-    public override Boolean CanEdit(Guid requestID, Boolean clone)
+    public override Boolean Delete(Guid requestID, Boolean clone)
     {
         Boolean retval = false;
-        if (!base.CanEdit(requestID, clone))
+        if (!base.Delete(requestID, clone))
         {
             return retval;
         }
-        if (!this.LoadCard(requestID))
+        if (!this.LoadRecord(requestID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return retval;
@@ -350,10 +350,10 @@ internal sealed class PaymentTypeCard : BusinessObject
         return retval;
     }
 
-    public override Boolean ShowCard()
+    public override Boolean ShowEditForm()
     {
         Boolean retval = false;
-        if (!base.ShowCard())
+        if (!base.ShowEditForm())
         {
             return retval;
         }
@@ -390,10 +390,10 @@ internal sealed class PaymentTypeCard : BusinessObject
         return true;
     }
 
-    protected override Boolean ValidateData()
+    protected override Boolean Validate()
     {
         Boolean retval = false;
-        if (!base.ValidateData())
+        if (!base.Validate())
         {
             return retval;
         }
@@ -417,8 +417,8 @@ internal sealed class PaymentTypeCard : BusinessObject
         return retval;
     }
 
-    protected override void Cleanup(Boolean needHandle)
+    protected override void ReleaseResources(Boolean needHandle)
     {
-        base.Cleanup(needHandle);
+        base.ReleaseResources(needHandle);
     }
 }

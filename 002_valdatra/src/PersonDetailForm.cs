@@ -143,7 +143,7 @@ internal sealed class PersonDetailForm : BaseEditForm
 
         // Object validation runs after every field, the note and the consent reasons are copied
         // in, so it checks the complete edited state.
-        if(!((ContactPerson)BaseObject).IsValid())
+        if(!((ContactPerson)BaseObject).Save())
         {
             ((ContactPerson)BaseObject).BaseApplication.ShowInfo(string.Format(RM.GetString("AD_NELZE_ULOZIT_S_PRICINOU"), ((ContactPerson)BaseObject).ErrorMessage));
             return ret;

@@ -75,7 +75,7 @@ internal sealed class PicturePreviewForm : Form {
 		aPAI_Obrazok_CardNew.IsInnerObject = true;
 		aPAI_Obrazok_CardNew.Parent_ID = BaseObject.Parent_ID;
 
-		if (aPAI_Obrazok_CardNew.Open()) {
+		if (aPAI_Obrazok_CardNew.Edit()) {
 			TabPage aTabPage = AddTrabPage(aPAI_Obrazok_CardNew);
 			// The host is notified after every add, remove and reorder, so callers can react to
 			// changes in the attachment list.
@@ -102,7 +102,7 @@ internal sealed class PicturePreviewForm : Form {
 		// Edit opens the existing document by Id, using the data row it finds for this single
 		// object.
 		aPAI_Obrazok_CardNew.InnerObjectDataRow = aPAI_Obrazok_CardNew.FindFirstDataRow(drs);
-		if (aPAI_Obrazok_CardNew.Open(aPAI_Obrazok_CardNew.Id )) {
+		if (aPAI_Obrazok_CardNew.Edit(aPAI_Obrazok_CardNew.Id )) {
 			ShowImage();
 		}
 	}

@@ -106,88 +106,88 @@ internal sealed class PriceDiscount:BusinessObject
 		ObjectName="ObjRalsalioForm10";
 		ModuleCaption="Modul požadavku na deregistraci VIN";
 		HasAccessRights=false;
-		InitializeDefaults(false);
+		Initialize(false);
 	}
 
 
 	#endregion
 
 	#region NADEFINOVANÉ METODY
-	public override Boolean CanRemove()
+	public override Boolean Edit()
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.CanRemove()) return res;
+		if (!base.Edit()) return res;
 
-		res = OpenForm();
+		res = ShowEditForm();
 		return res;
 	}
-	public override Boolean RemoveById(System.Guid ATransID)
+	public override Boolean Edit(System.Guid ATransID)
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.RemoveById(ATransID)) return res;
+		if (!base.Edit(ATransID)) return res;
 
-		if (!FindObject(ATransID)) {
+		if (!LoadRecord(ATransID)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return res;
 		}
-		res = OpenForm();
+		res = ShowEditForm();
 		return res;
 	}
-	public override Boolean CreateFromId(System.Guid ATransID)
+	public override Boolean Create(System.Guid ATransID)
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.CreateFromId(ATransID)) return res;
+		if (!base.Create(ATransID)) return res;
 
-		if (!FindObject(ATransID)) {
+		if (!LoadRecord(ATransID)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return res;
 		}
 		IsNew = true;
-		InitializeDefaults(true);
-		res = OpenForm();
+		Initialize(true);
+		res = ShowEditForm();
 		return res;
 	}
-	public override Boolean FindObject(System.Guid ATransID)
+	public override Boolean LoadRecord(System.Guid ATransID)
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.FindObject(ATransID)) return res;
+		if (!base.LoadRecord(ATransID)) return res;
 
 		res = SaveLogOperation(ATransID, this);
 		return res;
 	}
-	public override Boolean ValidateState()
+	public override Boolean Save()
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.ValidateState()) return res;
+		if (!base.Save()) return res;
 
 		if (!CheckIsLockAllowForObject(this)) return res;
 
 		res = true;
 		return res;
 	}
-	public override Boolean RemoveByIdWithFlag(System.Guid ATransID, Boolean ADeleteTable)
+	public override Boolean Delete(System.Guid ATransID, Boolean ADeleteTable)
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.RemoveByIdWithFlag(ATransID, ADeleteTable)) return res;
+		if (!base.Delete(ATransID, ADeleteTable)) return res;
 
-		if (!FindObject(ATransID)) {
+		if (!LoadRecord(ATransID)) {
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return res;
 		}
 		res = DeleteLogOperation(ATransID, this);
 		return res;
 	}
-	public override Boolean OpenForm()
+	public override Boolean ShowEditForm()
 	{
 		Boolean res = false;
 		// Z předka.
-		if (!base.OpenForm()) return res;
+		if (!base.ShowEditForm()) return res;
 		using (PriceEditForm FormObject = new PriceEditForm())
 		{
 			FormObject.BaseObject=this;
@@ -217,7 +217,7 @@ internal sealed class PriceDiscount:BusinessObject
 		// dialog edits this in-memory instance.
 		IsInnerObject = true;
 		InnerObjectDataRow = GetNewDataRow(new PriceDiscount[] { this });
-		return OpenForm();
+		return ShowEditForm();
 	}
 	public void CalculateNewPrice()
 	{
@@ -238,27 +238,27 @@ internal sealed class PriceDiscount:BusinessObject
 		PercentageValue = Math.Round(100*deleter/OriginalPrice, 2, MidpointRounding.AwayFromZero);
 	}
 
-	protected override Boolean InitializeDefaults(Boolean AddNew)
+	protected override Boolean Initialize(Boolean AddNew)
 	{
 		// z předka 
-		base.InitializeDefaults(AddNew);
+		base.Initialize(AddNew);
 		// Defaults to 4 decimal places. SetPriceAndEdit overrides this with the caller's
 		// precision.
 		DecimalDigits = 4;
 		return true;
 	}
-	protected override Boolean CheckInitialized()
+	protected override Boolean Validate()
 	{
 		Boolean result = false;
 		// z předka 
-		if (!base.CheckInitialized()) return result;
+		if (!base.Validate()) return result;
 
 		result = true;
 		return result;
 	}
-	protected override void OnStateChanged(Boolean with_check)
+	protected override void ReleaseResources(Boolean with_check)
 	{
-		base.OnStateChanged(with_check);
+		base.ReleaseResources(with_check);
 	}
 
 	#endregion

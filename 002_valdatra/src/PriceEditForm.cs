@@ -98,7 +98,7 @@ internal sealed class PriceEditForm : BaseEditForm
 		// runs.
 		GetPostProcessData();
 
-		if (!(BaseObject as PriceDiscount).ValidateState())
+		if (!(BaseObject as PriceDiscount).Save())
 		{
 			(BaseObject as PriceDiscount).BaseApplication.ShowErrorMessage(string.Format("Problém při ukládání dat, kontaktujte prosím podporu:\n{0}", ((PriceDiscount)BaseObject).ErrorMessage));
 			return lResult;

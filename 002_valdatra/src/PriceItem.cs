@@ -19,8 +19,8 @@ internal sealed class PriceItem : BusinessObject
         this.ObjectName = StringResources.GetString(-1776155827);
         this.ModuleCaption = StringResources.GetString(-1776155863);
         this.HasAccessRights = false;
-        // Read-only by default; only CreateNew enables editing.
-        this.SetAllowEdit(false);
+        // Read-only by default; only Create enables editing.
+        this.Initialize(false);
     }
 
     public CenaTypeEnum FinalCenaTyp {
@@ -51,9 +51,9 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    public override bool Validate() {
+    public override bool Edit() {
         bool result = false;
-        if (!base.Validate()) {
+        if (!base.Edit()) {
             return result;
         }
         // Validation here simply means the user confirmed the editor with OK.
@@ -62,13 +62,13 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    public override bool ValidateById(Guid id) {
+    public override bool Edit(Guid id) {
         bool result = false;
-        if (!base.ValidateById(id)) {
+        if (!base.Edit(id)) {
             return result;
         }
         // A record that fails to load is reported and the editor is never opened.
-        if (!this.ReadData(id)) {
+        if (!this.LoadRecord(id)) {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
@@ -77,27 +77,27 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    public override bool CreateNew(Guid id) {
+    public override bool Create(Guid id) {
         bool result = false;
-        if (!base.CreateNew(id)) {
+        if (!base.Create(id)) {
             return result;
         }
         // The new item is first filled from the record with the given id, then marked new, so
         // saving inserts it instead of updating that record.
-        if (!this.ReadData(id)) {
+        if (!this.LoadRecord(id)) {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
         this.IsNew = true;
-        this.SetAllowEdit(true);
+        this.Initialize(true);
         result = this.ShowEditForm();
         return result;
     }
 
     /// <inheritdoc />
-    public override bool ReadData(Guid id) {
+    public override bool LoadRecord(Guid id) {
         bool result = false;
-        if (!base.ReadData(id)) {
+        if (!base.LoadRecord(id)) {
             return result;
         }
         // Base loading must succeed before this object's own fields are read from the record.
@@ -109,9 +109,9 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    public override bool Insert() {
+    public override bool Save() {
         bool result = false;
-        if (!base.Insert()) {
+        if (!base.Save()) {
             return result;
         }
         if (!this.SaveRecord(this)) {
@@ -122,12 +122,12 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    public override bool ValidateUpdate(Guid id, bool flag) {
+    public override bool Delete(Guid id, bool flag) {
         bool result = false;
-        if (!base.ValidateUpdate(id, flag)) {
+        if (!base.Delete(id, flag)) {
             return result;
         }
-        if (!this.ReadData(id)) {
+        if (!this.LoadRecord(id)) {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
@@ -155,16 +155,16 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    protected override bool SetAllowEdit(bool allowEdit) {
-        base.SetAllowEdit(allowEdit);
+    protected override bool Initialize(bool allowEdit) {
+        base.Initialize(allowEdit);
         // Always reports success, whatever the base call did.
         return true;
     }
 
     /// <inheritdoc />
-    protected override bool CanEdit() {
+    protected override bool Validate() {
         bool result = false;
-        if (!base.CanEdit()) {
+        if (!base.Validate()) {
             return result;
         }
         result = true;
@@ -172,7 +172,7 @@ internal sealed class PriceItem : BusinessObject
     }
 
     /// <inheritdoc />
-    protected override void Dispose9(bool disposing) {
-        base.Dispose9(disposing);
+    protected override void ReleaseResources(bool disposing) {
+        base.ReleaseResources(disposing);
     }
 }

@@ -20,7 +20,7 @@ sealed class PriceItem2 : BusinessObject
         ModuleCaption = StringResources.GetString(-1776135765);
         HasAccessRights = false;
         
-        InitObject(false);
+        Initialize(false);
     }
 
     #region public
@@ -228,14 +228,14 @@ sealed class PriceItem2 : BusinessObject
         set { _Zaokrouhleni_2 = value; }
     }
 
-    public override bool NewWithForm()
+    public override bool Edit()
     {
-        if (!base.NewWithForm())
+        if (!base.Edit())
         {
             return false;
         }
         
-        if (!WidthForm())
+        if (!ShowEditForm())
         {
             return false;
         }
@@ -243,22 +243,22 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    public override bool NewWithForm(Guid vZaber_ID)
+    public override bool Edit(Guid vZaber_ID)
     {
-        if (!base.NewWithForm(vZaber_ID))
+        if (!base.Edit(vZaber_ID))
         {
             return false;
         }
 
         // Rights are checked after the base has prepared the new record, so the VAT defaults
         // applied inside the check land on that record.
-        if (!CheckCenterRights(vZaber_ID))
+        if (!LoadRecord(vZaber_ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return false;
         }
 
-        if (!WidthForm())
+        if (!ShowEditForm())
         {
             return false;
         }
@@ -266,14 +266,14 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    public override bool DeleteWithForm(Guid vZaber_ID)
+    public override bool Create(Guid vZaber_ID)
     {
-        if (!base.DeleteWithForm(vZaber_ID))
+        if (!base.Create(vZaber_ID))
         {
             return false;
         }
 
-        if (!CheckCenterRights(vZaber_ID))
+        if (!LoadRecord(vZaber_ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return false;
@@ -283,11 +283,11 @@ sealed class PriceItem2 : BusinessObject
         // so saving stores a separate record rather than changing or removing the original.
         IsNew = true;
 
-        // InitObject must follow the IsNew flag; running it first would give the code and defaults
+        // Initialize must follow the IsNew flag; running it first would give the code and defaults
         // to a record still marked as existing.
-        InitObject(true);
+        Initialize(true);
 
-        if (!WidthForm())
+        if (!ShowEditForm())
         {
             return false;
         }
@@ -295,9 +295,9 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    public override bool CheckCenterRights(Guid vZaber_ID)
+    public override bool LoadRecord(Guid vZaber_ID)
     {
-        if (!base.CheckCenterRights(vZaber_ID))
+        if (!base.LoadRecord(vZaber_ID))
         {
             return false;
         }
@@ -321,9 +321,9 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    public override bool SaveLD()
+    public override bool Save()
     {
-        if (!base.SaveLD())
+        if (!base.Save())
         {
             return false;
         }
@@ -337,16 +337,16 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    public override bool NewLD(Guid vZaber_ID, bool vBrowse)
+    public override bool Delete(Guid vZaber_ID, bool vBrowse)
     {
-        if (!base.NewLD(vZaber_ID, vBrowse))
+        if (!base.Delete(vZaber_ID, vBrowse))
         {
             return false;
         }
 
         // On failure the message set by the rights check is shown here, since the check itself
         // only returns false.
-        if (!CheckCenterRights(vZaber_ID))
+        if (!LoadRecord(vZaber_ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return false;
@@ -357,9 +357,9 @@ sealed class PriceItem2 : BusinessObject
         return NewLDBrowse(vZaber_ID, this);
     }
 
-    public override bool WidthForm()
+    public override bool ShowEditForm()
     {
-        if (!base.WidthForm())
+        if (!base.ShowEditForm())
         {
             return false;
         }
@@ -389,9 +389,9 @@ sealed class PriceItem2 : BusinessObject
 
     #region protected
 
-    protected override bool InitObject(bool clearAll)
+    protected override bool Initialize(bool clearAll)
     {
-        base.InitObject(clearAll);
+        base.Initialize(clearAll);
 
         // The default VAT rate is taken only on the first setup; a call with clearAll set keeps
         // whatever rate the base reset leaves.
@@ -417,9 +417,9 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    protected override bool Valid()
+    protected override bool Validate()
     {
-        if (!base.Valid())
+        if (!base.Validate())
         {
             return false;
         }
@@ -448,9 +448,9 @@ sealed class PriceItem2 : BusinessObject
         return true;
     }
 
-    protected override void MoveData(bool toAgenda)
+    protected override void ReleaseResources(bool toAgenda)
     {
-        base.MoveData(toAgenda);
+        base.ReleaseResources(toAgenda);
     }
 
     #endregion

@@ -466,7 +466,7 @@ internal sealed class PriceItemForm : BaseEditForm
             item.KodPolozky = txtKodPolozky.Text;
         }
 
-        if (!item.CheckState())
+        if (!item.Save())
         {
             item.BaseApplication.ProcessErrorMessage(string.Format(StringResources.GetString(-1775824133), item.ErrorMessage));
             return false;
@@ -1259,7 +1259,7 @@ internal sealed class PriceItemForm : BaseEditForm
         PriceListItem cenik = new PriceListItem((BaseObject as OfferItem).BaseApplication);
         try
         {
-            cenik.ValidateSave((BaseObject as OfferItem).Cenik_ID);
+            cenik.Edit((BaseObject as OfferItem).Cenik_ID);
         }
         finally
         {

@@ -17,16 +17,16 @@ internal sealed class PriceLevel: BusinessObject
         ObjectName = StringResources.hic(-1775816736);
         ModuleCaption = StringResources.hic(-1775887718);
         HasAccessRights = true;
-        // Called with false here; CreateNew calls it again with true after the record is marked
+        // Called with false here; Create calls it again with true after the record is marked
         // new.
-        ValidateWithFlag(false);
+        Initialize(false);
 
     }
 
     #region Vlastnosti
     
     /// <summary>
-    /// Length limit 10; ValidateData requires it to be non-empty and stores it upper-cased.
+    /// Length limit 10; Validate requires it to be non-empty and stores it upper-cased.
     /// </summary>
     [LengthField(10)]
     [Persisted]
@@ -37,7 +37,7 @@ internal sealed class PriceLevel: BusinessObject
     }
 
     /// <summary>
-    /// Length limit 50; must be non-empty to pass ValidateData.
+    /// Length limit 50; must be non-empty to pass Validate.
     /// </summary>
     [LengthField(50)]
     [Persisted]
@@ -83,11 +83,11 @@ internal sealed class PriceLevel: BusinessObject
 
     #region Metody seznamů
 
-    public override bool EditCurrent()
+    public override bool Edit()
     {
         bool result = false;
 
-        if (!base.EditCurrent())
+        if (!base.Edit())
             return result;
 
         result = ShowEditForm();
@@ -95,11 +95,11 @@ internal sealed class PriceLevel: BusinessObject
         return result;
     }
 
-    public override bool EditById(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
 
-        if (!base.EditById(id))
+        if (!base.Edit(id))
             return result;
 
         // A record that fails to load shows the error and opens no form.
@@ -114,11 +114,11 @@ internal sealed class PriceLevel: BusinessObject
         return result;
     }
 
-    public override bool CreateNew(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
 
-        if (!base.CreateNew(id))
+        if (!base.Create(id))
             return result;
 
         if (!LoadRecord(id))
@@ -129,7 +129,7 @@ internal sealed class PriceLevel: BusinessObject
 
         // IsNew is set after LoadRecord so loading cannot clear it before the form opens.
         IsNew = true;
-        ValidateWithFlag(true);
+        Initialize(true);
         result = ShowEditForm();
 
         return result;
@@ -154,11 +154,11 @@ internal sealed class PriceLevel: BusinessObject
 
     #region Metody primitivních editorů
         
-    public override bool CheckNew()
+    public override bool Save()
     {
         bool result = false;
 
-        if (!base.CheckNew())
+        if (!base.Save())
             return result;
 
         if (!lxg(this))
@@ -169,11 +169,11 @@ internal sealed class PriceLevel: BusinessObject
         return result;
     }
 
-    public override bool EditWithCheck(Guid id, bool check)
+    public override bool Delete(Guid id, bool check)
     {
         bool result = false;
 
-        if (!base.EditWithCheck(id, check))
+        if (!base.Delete(id, check))
             return result;
 
         if (!LoadRecord(id))
@@ -255,8 +255,8 @@ internal sealed class PriceLevel: BusinessObject
         if (!djy(this, data))
             return result;
 
-        // The imported values must pass CheckNew before the import is reported as successful.
-        if (!CheckNew())
+        // The imported values must pass Save before the import is reported as successful.
+        if (!Save())
             return result;
 
         result = true;
@@ -273,9 +273,9 @@ internal sealed class PriceLevel: BusinessObject
     /// <summary>
     /// Always returns true, whatever the flag or the base result.
     /// </summary>
-    protected override bool ValidateWithFlag(bool kontrola)
+    protected override bool Initialize(bool kontrola)
     {
-        base.ValidateWithFlag(kontrola);
+        base.Initialize(kontrola);
         return true;
     }
 
@@ -283,11 +283,11 @@ internal sealed class PriceLevel: BusinessObject
 
     #region Metody kontroly
 
-    protected override bool ValidateData()
+    protected override bool Validate()
     {
         bool result = false;
 
-        if (!base.ValidateData())
+        if (!base.Validate())
             return result;
 
         // Checked before upper-casing so a null code never reaches ToUpper.
@@ -320,15 +320,15 @@ internal sealed class PriceLevel: BusinessObject
 
     #region Metody práce s tabulkami
 
-    protected override void ApplyId(Guid agendaId)
+    protected override void AssignParentIds(Guid agendaId)
     {
-        base.ApplyId(agendaId);
+        base.AssignParentIds(agendaId);
     }
 
-    protected override void ApplyChanges(bool immediate)
+    protected override void ReleaseResources(bool immediate)
     {
        
-        base.ApplyChanges(immediate);
+        base.ReleaseResources(immediate);
        
         
     }

@@ -105,7 +105,7 @@ internal sealed class PriceLevelEditForm : BaseEditForm
     (BaseObject as PriceLevelItem).ProdejniCena = sellingPriceBox.GetValue();
     // Validation runs after the new price is assigned, so the object keeps the entered value even
     // when saving is refused.
-    if (!(BaseObject as PriceLevelItem).CanCreate())
+    if (!(BaseObject as PriceLevelItem).Save())
     {
       (BaseObject as PriceLevelItem).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((PriceLevelItem)BaseObject).ErrorMessage));
       return false;

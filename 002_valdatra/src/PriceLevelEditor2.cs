@@ -160,7 +160,7 @@ internal sealed class PriceLevelEditor2 : BaseEditForm {
         }
 
         // uloz bazovu cenovu hladinu
-        if (!(BaseObject as PriceGroup).SaveRecord())
+        if (!(BaseObject as PriceGroup).Save())
         {
             (BaseObject as PriceGroup).BaseApplication.ShowError(string.Format("Zadávaná data nemohou být uložena!\n\nChyba: {0}", (BaseObject as PriceGroup).ErrorMessage));
             // The error text comes from the record's ErrorMessage, not from the child editor's.

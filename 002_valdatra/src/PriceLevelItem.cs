@@ -78,13 +78,13 @@ internal sealed class PriceLevelItem : BusinessObject
     }
     #endregion
 
-    public override bool Modify()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.Modify())
+        if (!base.Edit())
             return result;
 
-        result = Edit();
+        result = ShowEditForm();
 
         return result;
     }
@@ -93,18 +93,18 @@ internal sealed class PriceLevelItem : BusinessObject
     /// Loads the record by id first; a failed load shows the error message and returns false
     /// without opening the dialog.
     /// </summary>
-    public override bool Modify(Guid idInstance)
+    public override bool Edit(Guid idInstance)
     {
         bool result = false;
-        if (!base.Modify(idInstance))
+        if (!base.Edit(idInstance))
             return result;
 
-        if (!Load(idInstance))
+        if (!LoadRecord(idInstance))
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
-        result = Edit();
+        result = ShowEditForm();
 
         return result;
     }
@@ -119,7 +119,7 @@ internal sealed class PriceLevelItem : BusinessObject
         if (!base.Create(idInstance))
             return result;
 
-        if (!Load(idInstance))
+        if (!LoadRecord(idInstance))
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -129,7 +129,7 @@ internal sealed class PriceLevelItem : BusinessObject
         this.IsNew = true;
 
         this.Initialize(true);
-        result = Edit();
+        result = ShowEditForm();
 
         return result;
     }
@@ -137,11 +137,11 @@ internal sealed class PriceLevelItem : BusinessObject
     /// <summary>
     /// Returns true only when both the base load and djy succeed for this instance.
     /// </summary>
-    public override bool Load(Guid idInstance)
+    public override bool LoadRecord(Guid idInstance)
     {
         bool result = false;
 
-        if (!base.Load(idInstance))
+        if (!base.LoadRecord(idInstance))
             return result;
 
         if (!djy(idInstance, this))
@@ -154,10 +154,10 @@ internal sealed class PriceLevelItem : BusinessObject
     /// <summary>
     /// Creation is allowed only if the base check and lxg both pass.
     /// </summary>
-    public override bool CanCreate()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.CanCreate())
+        if (!base.Save())
             return result;
 
         if (!lxg(this))
@@ -171,13 +171,13 @@ internal sealed class PriceLevelItem : BusinessObject
     /// This overload loads the record and returns the result of djz instead of opening the edit
     /// dialog.
     /// </summary>
-    public override bool Modify(Guid idInstance, bool deleteCascade)
+    public override bool Delete(Guid idInstance, bool deleteCascade)
     {
         bool result = false;
-        if (!base.Modify(idInstance, deleteCascade))
+        if (!base.Delete(idInstance, deleteCascade))
             return result;
 
-        if (!Load(idInstance))
+        if (!LoadRecord(idInstance))
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -191,10 +191,10 @@ internal sealed class PriceLevelItem : BusinessObject
     /// Returns true only when the dialog closes with OK; lxh runs after the dialog whatever the
     /// result.
     /// </summary>
-    public override bool Edit()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (! base.Edit() ) return result;
+        if (! base.ShowEditForm() ) return result;
 
         using (PriceLevelEditForm f = new PriceLevelEditForm())
         {
@@ -217,10 +217,10 @@ internal sealed class PriceLevelItem : BusinessObject
         return true;
     }
 
-    protected override bool Initialize()
+    protected override bool Validate()
     {
         bool result = false;
-        if (!base.Initialize()) return result;
+        if (!base.Validate()) return result;
 
 
         result = true;
@@ -228,9 +228,9 @@ internal sealed class PriceLevelItem : BusinessObject
     }
     #endregion
 
-    protected override void Dispose13(bool bApplyChange)
+    protected override void ReleaseResources(bool bApplyChange)
     {
-        base.Dispose13(bApplyChange);
+        base.ReleaseResources(bApplyChange);
     }
 
 }

@@ -77,7 +77,7 @@ internal sealed class PriceLevelItemList : ListForm2 {
             item.Popis = number;
 
             // nahraj polozku
-            if (item.EditRecord())
+            if (item.Edit())
             {
                 // pridej polozku na formular
                 if (BaseObject.CreateRowFromObject(item) != null)
@@ -113,7 +113,7 @@ internal sealed class PriceLevelItemList : ListForm2 {
         // Because the item is an inner object bound to this row, the edit works on the row's data.
         item.InnerObjectDataRow = row;
 
-        if (item.EditRecordById(Grid.GetFocusedId()))
+        if (item.Edit(Grid.GetFocusedId()))
         {
             // The row is refreshed from the edited item only when the edit was confirmed.
             BaseObject.FillRowFromObject(item, row);

@@ -122,7 +122,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
 
         // Row and card stay unchanged when validation fails, even though the question was already
         // answered Yes.
-        if (!eval.ValidateNew()) {
+        if (!eval.Save()) {
             BaseObject.BaseApplication.ShowErrorMessage(eval.ErrorMessage);
             return;
         }
@@ -277,7 +277,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
 
             PriceLevel clicClient = new PriceLevel(BaseObject.BaseApplication);
             // When the price level editor is cancelled, the row stays untouched.
-            if (clicClient.EditById((Guid)row[CeniHladZadanyKlient.ColumnNames.CenHladina_ID])) {
+            if (clicClient.Edit((Guid)row[CeniHladZadanyKlient.ColumnNames.CenHladina_ID])) {
 
                 PriceLevelCard eval = new PriceLevelCard(BaseObject.BaseApplication);
                 eval.IsInnerObject = true;
@@ -295,7 +295,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
             PriceLevelCard eval = new PriceLevelCard(BaseObject.BaseApplication);
             eval.IsInnerObject = true;
             eval.InnerObjectDataRow = row;
-            if (eval.EditById(Grid.GetFocusedId())) {
+            if (eval.Edit(Grid.GetFocusedId())) {
                 BaseObject.FillRowFromObject(eval, row);
             }
         }

@@ -187,7 +187,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         // The cursor reset that follows is not in a finally block. If this call throws, the wait
         // cursor stays.
         using (var pohledFakturaDialog = new AddressRecord((BaseObject as PriceListReport).BaseApplication))
-            pohledFakturaDialog.Delete(inputSSQLFaktury);
+            pohledFakturaDialog.Edit(inputSSQLFaktury);
 
         Cursor = Cursors.Default;
     }
@@ -252,7 +252,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
         // The linked document must not overwrite the stored window position of its normal window.
         vazanyObjekt.DoNotLoadAndSaveWindowPosition = true;
-        vazanyObjekt.Save(inputSSQLVazby);
+        vazanyObjekt.Edit(inputSSQLVazby);
         vazanyObjekt.Dispose();
 
         Cursor = Cursors.Default;

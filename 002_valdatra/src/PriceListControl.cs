@@ -690,7 +690,7 @@ internal sealed class PriceListControl : UserControl
     {
         using (PriceGroup group = new PriceGroup(CurrentCenikCard.BaseApplication))
         {
-            if (group.ValidateAndConfirmSave(cardSelector.SelectedId()))
+            if (group.Edit(cardSelector.SelectedId()))
             {
                 // The fixed prices of the old group are saved first, so that ApplyPriceGroup can
                 // restore them against the confirmed group.
@@ -902,7 +902,7 @@ internal sealed class PriceListControl : UserControl
         level.TypZmeny = (DataModel.CenovaHladinaTypZmenyTypeEnum)row[StringResources.GetString(-1775892613)];
         level.VychoziCena = (DataModel.CenovaHladinaVychoziCenaTypeEnum)row[StringResources.GetString(-1775892656)];
         level.HodnotaZmeny = (decimal)row[StringResources.GetString(-1775893350)];
-        if (level.Modify(level.ID))
+        if (level.Edit(level.ID))
         {
             CurrentCenikCard.SetFixedLevelPrice(price, (Guid)row[StringResources.GetString(-1775828826)], level.ProdejniCena);
             RefreshPriceLevels();

@@ -168,31 +168,31 @@ internal sealed class PriceListImport : BusinessObject
 
     #region Public Methods
 
-    public override bool Load()
+    public override bool Edit()
     {
-        if (!base.Load()) { return false; }
+        if (!base.Edit()) { return false; }
 
-        return this.Edit();
+        return this.ShowEditForm();
     }
 
-    public override bool Load(Guid parentID)
+    public override bool Edit(Guid parentID)
     {
-        if (!base.Load(parentID)) { return false; }
+        if (!base.Edit(parentID)) { return false; }
 
-        if (!this.Edit(parentID))
+        if (!this.LoadRecord(parentID))
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return false;
         }
 
-        return this.Edit();
+        return this.ShowEditForm();
     }
 
-    public override bool Insert(Guid parentID)
+    public override bool Create(Guid parentID)
     {
-        if (!base.Insert(parentID)) { return false; }
+        if (!base.Create(parentID)) { return false; }
 
-        if (!this.Edit(parentID))
+        if (!this.LoadRecord(parentID))
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return false;
@@ -201,12 +201,12 @@ internal sealed class PriceListImport : BusinessObject
         this.IsNew = true;
         this.Initialize(true);
 
-        return this.Edit();
+        return this.ShowEditForm();
     }
 
-    public override bool Edit(Guid parentID)
+    public override bool LoadRecord(Guid parentID)
     {
-        if (!base.Edit(parentID)) { return false; }
+        if (!base.LoadRecord(parentID)) { return false; }
 
         if (!this.CanAddOrEditInner(parentID, this))
         {
@@ -220,9 +220,9 @@ internal sealed class PriceListImport : BusinessObject
         return true;
     }
 
-    public override bool Insert()
+    public override bool Save()
     {
-        if (!base.Insert()) { return false; }
+        if (!base.Save()) { return false; }
 
         if (!this.BrowseInner(this))
         {
@@ -239,7 +239,7 @@ internal sealed class PriceListImport : BusinessObject
     {
         if (!base.Delete(id, checkLoc)) { return false; }
 
-        if (!this.Edit(id))
+        if (!this.LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return false;
@@ -248,11 +248,11 @@ internal sealed class PriceListImport : BusinessObject
         return this.CanDeleteCheck(id, this);
     }
 
-    public override bool Edit()
+    public override bool ShowEditForm()
     {
         bool retval = false;
 
-        if (!base.Edit()) { return retval; }
+        if (!base.ShowEditForm()) { return retval; }
 
         using (ImportSettingsEditor editor = new ImportSettingsEditor())
         {
@@ -276,8 +276,8 @@ internal sealed class PriceListImport : BusinessObject
         this.IsInnerObject = true;
         PriceListImport[] bases = new PriceListImport[] { this };
         this.InnerObjectDataRow = this.GetInnerObjectData(bases);
-        this.Edit(Guid.Empty);
-        return this.Edit();
+        this.LoadRecord(Guid.Empty);
+        return this.ShowEditForm();
     }
 
     public bool WriteUserSettings(string defData)
@@ -952,9 +952,9 @@ internal sealed class PriceListImport : BusinessObject
         return true;
     }
 
-    protected override bool Initialize()
+    protected override bool Validate()
     {
-        if (!base.Initialize()) { return false; }
+        if (!base.Validate()) { return false; }
 
         return true;
     }
@@ -1705,7 +1705,7 @@ internal sealed class PriceListImport : BusinessObject
 
     #region Protected Destructructors
 
-    protected override void Dispose15(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
 
         // The field dictionary is released only when disposing is true.
@@ -1715,7 +1715,7 @@ internal sealed class PriceListImport : BusinessObject
             this.ImportDefSelectList = null;
         }
 
-        base.Dispose15(disposing);
+        base.ReleaseResources(disposing);
     }
 
     #endregion

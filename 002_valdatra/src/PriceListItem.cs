@@ -32,9 +32,9 @@ internal sealed class PriceListItem : BusinessObject
 		Poplatky = new List<FeeItem>();
 		Prislusenstvi = new List<AgendaAccessory>();
 
-		// Runs after the three child lists are created, because InitializeNew adds the base price
+		// Runs after the three child lists are created, because Initialize adds the base price
 		// row to CenikoveCeny and records the loaded-price snapshot from ZakladniCena.
-		InitializeNew(false);
+		Initialize(false);
 	}
 
     /// <summary>
@@ -375,11 +375,11 @@ internal sealed class PriceListItem : BusinessObject
     /// exists. If none is resolved, the id is empty and that step is skipped. Cancelling the
     /// resolver or failing the template ends with false.
     /// </summary>
-    public override bool ValidateDelete()
+    public override bool Edit()
     {
         bool __returnValue = false;
 
-        if (!(base.ValidateDelete()))
+        if (!(base.Edit()))
         {
             return __returnValue;
         }
@@ -402,57 +402,57 @@ internal sealed class PriceListItem : BusinessObject
                 return __returnValue;
             }
         }
-        __returnValue = __nbf0c4cccedbce3dfceb51572();
+        __returnValue = ShowEditForm();
 
         return __returnValue;
     }
 
-    public override bool ValidateSave(Guid ID)
+    public override bool Edit(Guid ID)
     {
         bool __returnValue = false;
 
-        if (!(base.ValidateSave(ID)))
+        if (!(base.Edit(ID)))
         {
             return __returnValue;
         }
 
-        if (!__nbf0c4cccedbce3dfceb51572(ID))
+        if (!LoadRecord(ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return __returnValue;
         }
 
-        __returnValue = __nbf0c4cccedbce3dfceb51572();
+        __returnValue = ShowEditForm();
 
         return __returnValue;
     }
 
     /// <summary>
     /// Prepares a copy. The source is loaded into this object, then IsNew is set before
-    /// InitializeNew(true), so the children are re-flagged as new under the new Id.
+    /// Initialize(true), so the children are re-flagged as new under the new Id.
     /// </summary>
-    public override bool ValidateInsert(Guid copyFrom_ID)
+    public override bool Create(Guid copyFrom_ID)
     {
         bool __returnValue = false;
 
-        if (!(base.ValidateInsert(copyFrom_ID)))
+        if (!(base.Create(copyFrom_ID)))
         {
             return __returnValue;
         }
 
-        if (!__nbf0c4cccedbce3dfceb51572(copyFrom_ID))
+        if (!LoadRecord(copyFrom_ID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return __returnValue;
         }
         IsNew = true;
-        if (!InitializeNew(true))
+        if (!Initialize(true))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return __returnValue;
         }
 
-        __returnValue = __nbf0c4cccedbce3dfceb51572();
+        __returnValue = ShowEditForm();
 
         return __returnValue;
     }
@@ -463,11 +463,11 @@ internal sealed class PriceListItem : BusinessObject
     /// Loads the item and its children. On success the loaded state is the new baseline for change
     /// detection, because StoreLoadedPrices runs last.
     /// </summary>
-    public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+    public override bool LoadRecord(Guid id)
     {
         bool __returnValue = false;
 
-        if (!(base.__nbf0c4cccedbce3dfceb51572(id)))
+        if (!(base.LoadRecord(id)))
         {
             return __returnValue;
         }
@@ -525,11 +525,11 @@ internal sealed class PriceListItem : BusinessObject
     /// transaction ta, and any failure rolls back only when this call opened the transaction, so an
     /// outer caller keeps control of its own transaction.
     /// </summary>
-    public override bool SaveRecord()
+    public override bool Save()
     {
         bool __returnValue = false;
 
-        if (!(base.SaveRecord()))
+        if (!(base.Save()))
         {
             return __returnValue;
         }
@@ -647,16 +647,16 @@ internal sealed class PriceListItem : BusinessObject
     /// and the header last, all in one transaction. This order removes children before the record
     /// they point to.
     /// </summary>
-    public override bool SaveRecordWithLines(Guid id, bool isInnerObject)
+    public override bool Delete(Guid id, bool isInnerObject)
     {
         bool __returnValue = false;
 
-        if (!(base.SaveRecordWithLines(id, isInnerObject)))
+        if (!(base.Delete(id, isInnerObject)))
         {
             return __returnValue;
         }
 
-        if (!__nbf0c4cccedbce3dfceb51572(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return __returnValue;
@@ -744,11 +744,11 @@ internal sealed class PriceListItem : BusinessObject
     /// Opens the card dialog bound to this object. Only OK counts as success; any other result
     /// returns false.
     /// </summary>
-    public override bool __nbf0c4cccedbce3dfceb51572()
+    public override bool ShowEditForm()
     {
         bool __returnValue = false;
 
-        if (!(base.__nbf0c4cccedbce3dfceb51572()))
+        if (!(base.ShowEditForm()))
         {
             return __returnValue;
         }
@@ -1577,11 +1577,11 @@ internal sealed class PriceListItem : BusinessObject
     /// price fields when the user may not see purchase prices, and appends prices, fees and
     /// accessories.
     /// </summary>
-    public override bool ExportXml(XmlDocument xmlDoc, out XmlNode outXmlNode)
+    public override bool ExportToXml(XmlDocument xmlDoc, out XmlNode outXmlNode)
     {
         bool __returnValue = false;
 
-        if (!(base.ExportXml(xmlDoc, out outXmlNode)))
+        if (!(base.ExportToXml(xmlDoc, out outXmlNode)))
         {
             return __returnValue;
         }
@@ -1719,11 +1719,11 @@ internal sealed class PriceListItem : BusinessObject
     /// sections follow the header, and the result is saved at the end, so a successful import is
     /// already persisted.
     /// </summary>
-    public override bool ImportXml(XmlNode inXmlNode)
+    public override bool ImportFromXml(XmlNode inXmlNode)
     {
         bool __returnValue = false;
 
-        if (!(base.ImportXml(inXmlNode)))
+        if (!(base.ImportFromXml(inXmlNode)))
         {
             return __returnValue;
         }
@@ -1787,7 +1787,7 @@ internal sealed class PriceListItem : BusinessObject
         }
         else
         {
-            if (!(__nbf0c4cccedbce3dfceb51572(Id)))
+            if (!(LoadRecord(Id)))
             {
                 return __returnValue;
             }
@@ -1839,7 +1839,7 @@ internal sealed class PriceListItem : BusinessObject
             }
         }
 
-        if (!SaveRecord())
+        if (!Save())
         {
             return __returnValue;
         }
@@ -1971,11 +1971,11 @@ internal sealed class PriceListItem : BusinessObject
     /// the new Id. A PLU is taken from the same series so the copy does not reuse the source's
     /// number. Comment and stock quantity are reset.
     /// </summary>
-    protected override bool InitializeNew(bool copy_SaveCopy)
+    protected override bool Initialize(bool copy_SaveCopy)
     {
         bool __returnValue = false;
 
-        base.InitializeNew(copy_SaveCopy);
+        base.Initialize(copy_SaveCopy);
 
         if (!(copy_SaveCopy))
         {
@@ -2046,11 +2046,11 @@ internal sealed class PriceListItem : BusinessObject
     /// card is shown with a form. After all checks pass, the header price columns are filled from
     /// the base price row.
     /// </summary>
-    protected override bool ValidateBeforeSave()
+    protected override bool Validate()
     {
         bool __returnValue = false;
 
-        if (!(base.ValidateBeforeSave()))
+        if (!(base.Validate()))
         {
             return __returnValue;
         }
@@ -2163,7 +2163,7 @@ internal sealed class PriceListItem : BusinessObject
         // Update detail data fields
         NakupniCenaBDPH_DM = ZakladniCena.NakupniCenaBDPH;
         // The header columns are a copy of the base price row, so lists can show prices without
-        // loading the children. They must be refreshed here, before SaveRecord compares them with
+        // loading the children. They must be refreshed here, before Save compares them with
         // the snapshot.
         ProdejniCenaBDPH_DM = ZakladniCena.GetPriceByType(CenaTypeEnum.BezDPH, SazbaDPHProdej);
         ProdejniCenaSDPH_DM = ZakladniCena.GetPriceByType(CenaTypeEnum.SDPH, SazbaDPHProdej);
@@ -2199,9 +2199,9 @@ internal sealed class PriceListItem : BusinessObject
     /// Re-points every child to the current Id after the record gets a new id. Children saved later
     /// must carry it.
     /// </summary>
-    protected override void SetChildParentIds(Guid new_ID)
+    protected override void AssignParentIds(Guid new_ID)
     {
-        base.SetChildParentIds(new_ID);
+        base.AssignParentIds(new_ID);
 
         // Update parent ID
         foreach (var objectItem in CenikoveCeny)
@@ -2994,7 +2994,7 @@ internal sealed class PriceListItem : BusinessObject
     /// <summary>
     /// Disposes only the base price row; the other lists are just cleared and released.
     /// </summary>
-    protected override void ReleaseManagedResources(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
         if (disposing)
         {
@@ -3021,7 +3021,7 @@ internal sealed class PriceListItem : BusinessObject
                 Prislusenstvi = null;
             }
         }
-        base.ReleaseManagedResources(disposing);
+        base.ReleaseResources(disposing);
     }
 
     #endregion

@@ -159,13 +159,13 @@ internal sealed class PriceListMassChange : BusinessObject
 	}
 
 	/// <summary>
-	/// This overload never runs CheckBusinessRules. Only the base check guards the dialog.
+	/// This overload never runs LoadRecord. Only the base check guards the dialog.
 	/// </summary>
-	public override Boolean CanSave()
+	public override Boolean Edit()
 	{
 		Boolean result = false;
-		if (!base.CanSave()) { return result; }
-		result = ShowDialogEditForm();
+		if (!base.Edit()) { return result; }
+		result = ShowEditForm();
 		return result;
 	}
 
@@ -173,16 +173,16 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// If the rules fail, ErrorMessage is shown here and the dialog never opens. The caller only
 	/// gets false.
 	/// </summary>
-	public override Boolean CanSave(Guid pSessionID)
+	public override Boolean Edit(Guid pSessionID)
 	{
 		Boolean result = false;
-		if (!base.CanSave(pSessionID)) { return result; }
-		if (!CheckBusinessRules(pSessionID))
+		if (!base.Edit(pSessionID)) { return result; }
+		if (!LoadRecord(pSessionID))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
-		result = ShowDialogEditForm();
+		result = ShowEditForm();
 		return result;
 	}
 
@@ -190,11 +190,11 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// The rules are checked against the key first. On success, the object is re-initialised as new
 	/// before the dialog opens.
 	/// </summary>
-	public override Boolean CanCopy(Guid pCheckKeyID)
+	public override Boolean Create(Guid pCheckKeyID)
 	{
 		Boolean result = false;
-		if (!base.CanCopy(pCheckKeyID)) { return result; }
-		if (!CheckBusinessRules(pCheckKeyID))
+		if (!base.Create(pCheckKeyID)) { return result; }
+		if (!LoadRecord(pCheckKeyID))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
@@ -204,7 +204,7 @@ internal sealed class PriceListMassChange : BusinessObject
 		// This discards any sheet IDs collected so far and resets ZmenaCenyTypMeny to
 		// PouzeDomaciMena. Any other setting keeps its current value.
 		Initialize(true);
-		result = ShowDialogEditForm();
+		result = ShowEditForm();
 		return result;
 	}
 
@@ -212,10 +212,10 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// Both checks must pass, in this order. The database check is skipped when the base check
 	/// fails. This method sets no message itself, so callers show ErrorMessage.
 	/// </summary>
-	public override Boolean CheckBusinessRules(Guid pCheckKeyID)
+	public override Boolean LoadRecord(Guid pCheckKeyID)
 	{
 		Boolean result = false;
-		if (!base.CheckBusinessRules(pCheckKeyID)) { return result; }
+		if (!base.LoadRecord(pCheckKeyID)) { return result; }
 		if (!dbCheckBusinessRules(pCheckKeyID, this)) { return result; }
 		result = true;
 		return result;
@@ -225,10 +225,10 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// Unlike CanCopy(Guid), this overload opens no dialog and shows no error message. It only
 	/// reports whether the step rules pass.
 	/// </summary>
-	public override Boolean CanCopy()
+	public override Boolean Save()
 	{
 		Boolean result = false;
-		if (!base.CanCopy()) { return result; }
+		if (!base.Save()) { return result; }
 		if (!CheckBusinessRulesCenikyHromadnyZasahStep(this)) { return result; }
 		result = true;
 		return result;
@@ -238,11 +238,11 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// On this path the result comes from the step check with deleting, not from the dialog. Only a
 	/// failure of the general rules shows ErrorMessage here.
 	/// </summary>
-	public override Boolean CanSave(Guid pCheckKeyID, Boolean pDeletingRight)
+	public override Boolean Delete(Guid pCheckKeyID, Boolean pDeletingRight)
 	{
 		Boolean result = false;
-		if (!base.CanSave(pCheckKeyID, pDeletingRight)) { return result; }
-		if (!CheckBusinessRules(pCheckKeyID))
+		if (!base.Delete(pCheckKeyID, pDeletingRight)) { return result; }
+		if (!LoadRecord(pCheckKeyID))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
@@ -256,11 +256,11 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// Returns true only when the editor closes with OK. Cancel, closing the window or any other
 	/// result gives false.
 	/// </summary>
-	public override Boolean ShowDialogEditForm()
+	public override Boolean ShowEditForm()
 	{
 		Boolean result = false;
 		// When the base check fails, neither the editor nor AfterShowDialog runs.
-		if (!base.ShowDialogEditForm()) { return result; }
+		if (!base.ShowEditForm()) { return result; }
 		using (PriceMassChangesEditor form = new PriceMassChangesEditor())
 		{
 			// The editor works on this instance directly, so changes made in it stay on this
@@ -290,10 +290,10 @@ internal sealed class PriceListMassChange : BusinessObject
 		return true;
 	}
 
-	protected override Boolean CanInitialize()
+	protected override Boolean Validate()
 	{
 		Boolean result = false;
-		if (!base.CanInitialize()) { return result; }
+		if (!base.Validate()) { return result; }
 		result = true;
 		return result;
 	}
@@ -301,7 +301,7 @@ internal sealed class PriceListMassChange : BusinessObject
 	/// <summary>
 	/// The list is released only when pCallFrom is true. Otherwise only the base cleanup runs.
 	/// </summary>
-	protected override void Dispose22(Boolean pCallFrom)
+	protected override void ReleaseResources(Boolean pCallFrom)
 	{
 		if (pCallFrom)
 		{
@@ -314,6 +314,6 @@ internal sealed class PriceListMassChange : BusinessObject
 			}
 		}
 		// The base cleanup runs last, after the list has been released.
-		base.Dispose22(pCallFrom);
+		base.ReleaseResources(pCallFrom);
 	}
 }

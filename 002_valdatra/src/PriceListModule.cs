@@ -339,7 +339,7 @@ internal sealed class PriceListModule : ObjectListForm
                 }
                 // Each item is saved on its own; a failed save is logged and counted, and the loop
                 // goes on.
-                if (!item.SaveRecord())
+                if (!item.Save())
                 {
                     report.AppendLine(string.Format(StringResources.GetString(-1775800065), id.ToString(), item.ErrorMessage)); 
                     errorCount++;

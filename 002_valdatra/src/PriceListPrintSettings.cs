@@ -24,7 +24,7 @@ internal sealed class PriceListPrintSettings : BusinessObject
 
         // The six column objects must exist before ApplySettingsText runs, because it indexes them
         // without creating any.
-        ResetColumns(false);
+        Initialize(false);
     }
 
     #region -= Atributy =-
@@ -33,7 +33,7 @@ internal sealed class PriceListPrintSettings : BusinessObject
     /// Number of columns
     /// </summary>
     public static int PocetSloupcu {
-        // Sets the number of price columns; ResetColumns, ApplySettingsText and BuildSettingsText
+        // Sets the number of price columns; Initialize, ApplySettingsText and BuildSettingsText
         // all count from 1 to this value, so the list needs exactly this many items.
         get { return 6; }
     }
@@ -79,34 +79,34 @@ internal sealed class PriceListPrintSettings : BusinessObject
     #endregion
 
     #region -= Ovladani zaznamu =-
-    public override  bool ValidateForInsert() {
+    public override  bool Edit() {
         bool success = false;
 
-        if (!base.ValidateForInsert()) return success;
+        if (!base.Edit()) return success;
 
-        success = ShowEditor();
+        success = ShowEditForm();
 
         return success;
     }
 
-    public override  bool ValidateForEdit(Guid id) {
+    public override  bool Edit(Guid id) {
         bool success = false;
 
-        if (!base.ValidateForEdit(id)) return success;
-        if (!Load(id)) {
+        if (!base.Edit(id)) return success;
+        if (!LoadRecord(id)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return success;
         }
-        success = ShowEditor();
+        success = ShowEditForm();
 
         return success;
     }
 
-    public override  bool SaveNew(Guid id) {
+    public override  bool Create(Guid id) {
         bool success = false;
 
-        if (!base.SaveNew(id)) return success;
-        if (!Load(id)) {
+        if (!base.Create(id)) return success;
+        if (!LoadRecord(id)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return success;
         }
@@ -114,16 +114,16 @@ internal sealed class PriceListPrintSettings : BusinessObject
         IsNew = true;
         // A new record gets six fresh columns, so nothing from the loaded record carries over into
         // its column settings.
-        ResetColumns(true);
-        success = ShowEditor();
+        Initialize(true);
+        success = ShowEditForm();
 
         return success;
     }
 
-    public override  bool Load(Guid id) {
+    public override  bool LoadRecord(Guid id) {
         bool success = false;
 
-        if (!base.Load(id)) return success;
+        if (!base.LoadRecord(id)) return success;
         if (!LoadObject(id, this)) return success;
         
         // The title and columns come from user settings stored in the agenda under ObjectName and
@@ -148,10 +148,10 @@ internal sealed class PriceListPrintSettings : BusinessObject
         return success;
     }
 
-    public override  bool ValidateForCopy(Guid id, bool flag) {
+    public override  bool Delete(Guid id, bool flag) {
         bool success = false;
-        if (!base.ValidateForCopy(id, flag)) return success;
-        if (!Load(id)) {
+        if (!base.Delete(id, flag)) return success;
+        if (!LoadRecord(id)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return success;
         }
@@ -160,10 +160,10 @@ internal sealed class PriceListPrintSettings : BusinessObject
         return success;
     }
 
-    public override  bool ShowEditor() {
+    public override  bool ShowEditForm() {
         bool success = false;
 
-        if (!base.ShowEditor()) return success;
+        if (!base.ShowEditForm()) return success;
 
         using (PriceTableForm form = new PriceTableForm()) {
             form.BaseObject = this;
@@ -182,11 +182,11 @@ internal sealed class PriceListPrintSettings : BusinessObject
         // The object wraps itself in an inner data row before loading, so it runs without a
         // separate list form.
         InnerObjectDataRow = CreateInnerObjectDataRow(new object[] { this });
-        if (!Load(Id)) {
+        if (!LoadRecord(Id)) {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return false;
         }
-        return ShowEditor();
+        return ShowEditForm();
     }
     #endregion
 
@@ -249,8 +249,8 @@ internal sealed class PriceListPrintSettings : BusinessObject
     #endregion
 
     #region -= Privatni metody =-
-    protected override  bool ResetColumns(bool reset) {
-        base.ResetColumns(reset);
+    protected override  bool Initialize(bool reset) {
+        base.Initialize(reset);
 
         // Replaces the whole list, so any reference taken earlier from CenoveSloupce no longer
         // sees later changes.
@@ -263,22 +263,22 @@ internal sealed class PriceListPrintSettings : BusinessObject
         return true;
     }
 
-    protected override  bool ValidateColumns() {
+    protected override  bool Validate() {
         bool success = false;
 
-        if (!base.ValidateColumns()) return success;
+        if (!base.Validate()) return success;
 
         success = true;
         return success;
     }
 
-    protected override  void Dispose4(bool disposing) {
+    protected override  void ReleaseResources(bool disposing) {
         // Only the exchange rate table is released here; it is loaded again on every Load.
         if (disposing && KurzovniListek != null) {
             KurzovniListek.Clear();
             KurzovniListek.Dispose();
         }
-        base.Dispose4(disposing);
+        base.ReleaseResources(disposing);
     }
     #endregion
 }

@@ -28,7 +28,7 @@ internal sealed class PriceListReport : BusinessObject {
         // The tables must exist before InitializeObject and before any load, because BuildReport
         // reads them by name and expects them to be present.
         CreateReportDataSet();
-        InitializeObject(false);
+        Initialize(false);
     }
 
     #region \"Custom Properties\"
@@ -113,17 +113,17 @@ internal sealed class PriceListReport : BusinessObject {
     /// <returns>
     /// System.Boolean.
     /// </returns>
-    public override bool CanEdit() {
+    public override bool Edit() {
 
         // checkign parent method
         bool retVal = false;
-        if (!base.CanEdit()) {
+        if (!base.Edit()) {
             // return failed
             return retVal;
         }
 
         // load and display report
-        retVal = LoadObject();
+        retVal = ShowEditForm();
 
         return retVal;
     }
@@ -138,17 +138,17 @@ internal sealed class PriceListReport : BusinessObject {
     /// A <see cref="System.Boolean"/>.
     /// bool.
     /// </returns>
-    public override bool CanEdit(System.Guid id) {
+    public override bool Edit(System.Guid id) {
 
         // checkign parent method
         bool retVal = false;
-        if (!base.CanEdit(id)) {
+        if (!base.Edit(id)) {
             // return failed
             return retVal;
         }
 
         // load object
-        if (!LoadObject(id)) {
+        if (!LoadRecord(id)) {
             // display error
             base.BaseApplication.ShowErrorMessage(base.ErrorMessage);
             // return failed
@@ -156,7 +156,7 @@ internal sealed class PriceListReport : BusinessObject {
         }
 
         // load and display report
-        retVal = LoadObject();
+        retVal = ShowEditForm();
 
         return retVal;
     }
@@ -167,17 +167,17 @@ internal sealed class PriceListReport : BusinessObject {
     /// <param name="id">
     /// A <see cref="Guid"/>.
     /// </param>
-    public override bool CanCreate(System.Guid id) {
+    public override bool Create(System.Guid id) {
 
         // check parent new obj
         bool retVal = false;
-        if (!base.CanCreate(id)) {
+        if (!base.Create(id)) {
             // return fail
             return retVal;
         }
 
         // load object
-        if (!LoadObject(id)) {
+        if (!LoadRecord(id)) {
             // display error
             base.BaseApplication.ShowErrorMessage(base.ErrorMessage);
             // return failed
@@ -188,10 +188,10 @@ internal sealed class PriceListReport : BusinessObject {
         base.IsNew = true;
 
         // initialize object
-        InitializeObject(true);
+        Initialize(true);
 
         // load and display report
-        retVal = LoadObject();
+        retVal = ShowEditForm();
 
         return retVal;
     }
@@ -206,11 +206,11 @@ internal sealed class PriceListReport : BusinessObject {
     /// A <see cref="System.Boolean"/>.
     /// bool.
     /// </returns>
-    public override bool LoadObject(System.Guid id) {
+    public override bool LoadRecord(System.Guid id) {
 
         // checkign parent method
         bool retVal = false;
-        if (!base.LoadObject(id)) {
+        if (!base.LoadRecord(id)) {
             // return failed
             return retVal;
         }
@@ -234,11 +234,11 @@ internal sealed class PriceListReport : BusinessObject {
     /// A <see cref="System.Boolean"/>.
     /// bool.
     /// </returns>
-    public override bool CanCreate() {
+    public override bool Save() {
 
         // checkign parent method
         bool retVal = false;
-        if (!base.CanCreate()) {
+        if (!base.Save()) {
             // return failed
             return retVal;
         }
@@ -262,17 +262,17 @@ internal sealed class PriceListReport : BusinessObject {
     /// A <see cref="System.Boolean"/>.
     /// bool.
     /// </returns>
-    public override bool CanDelete(System.Guid id, bool close) {
+    public override bool Delete(System.Guid id, bool close) {
 
         // checkign parent method
         bool retVal = false;
-        if (!base.CanDelete(id, close)) {
+        if (!base.Delete(id, close)) {
             // return failed
             return retVal;
         }
 
         // load object
-        if (!LoadObject(id)) {
+        if (!LoadRecord(id)) {
             // display error
             base.BaseApplication.ShowErrorMessage(base.ErrorMessage);
             // return failed
@@ -292,7 +292,7 @@ internal sealed class PriceListReport : BusinessObject {
     /// A <see cref="System.Boolean"/>.
     /// bool.
     /// </returns>
-    public override bool LoadObject() {
+    public override bool ShowEditForm() {
 
         // parent
         bool retVal = false;
@@ -303,7 +303,7 @@ internal sealed class PriceListReport : BusinessObject {
             return retVal;
         }
 
-        if (!base.LoadObject()) {
+        if (!base.ShowEditForm()) {
             // return failed
             return retVal;
         }
@@ -328,7 +328,7 @@ internal sealed class PriceListReport : BusinessObject {
         // load data
         IsInnerObject = true;
         InnerObjectDataRow = this.LoadData(new object[] { this });
-        return LoadObject();
+        return ShowEditForm();
     }
 
     public bool PromptFilter() {
@@ -668,16 +668,16 @@ internal sealed class PriceListReport : BusinessObject {
     /// <summary>
     /// The base result is ignored; this overload always reports success.
     /// </summary>
-    protected override bool InitializeObject(bool value) {
-        base.InitializeObject(value);
+    protected override bool Initialize(bool value) {
+        base.Initialize(value);
         return true;
     }
 
-    protected override bool InitializeObject() {
+    protected override bool Validate() {
 
         // check parent obj check 
         bool retVal = false;
-        if (!base.InitializeObject()) {
+        if (!base.Validate()) {
             // return failed
             return retVal;
         }
@@ -760,7 +760,7 @@ internal sealed class PriceListReport : BusinessObject {
     /// <summary>
     /// Custom on dispose method.
     /// </summary>
-    protected override void DisposeResources(bool druhe) {
+    protected override void ReleaseResources(bool druhe) {
 
         // Filter and data set are disposed only on the explicit dispose path. The base class is
         // always called afterwards.
@@ -778,7 +778,7 @@ internal sealed class PriceListReport : BusinessObject {
         }
 
         // parent
-        base.DisposeResources(druhe);
+        base.ReleaseResources(druhe);
     }
 
     #endregion

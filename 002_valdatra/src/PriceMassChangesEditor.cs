@@ -470,7 +470,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         (BaseObject as PriceListMassChange).UseFilter = filterCheckBox.Checked;
         // Final check by the object itself, after all values are set, so it sees the new state.
         // Its ErrorMessage is placed into the shown text.
-        if (!(BaseObject as PriceListMassChange).CanCopy())
+        if (!(BaseObject as PriceListMassChange).Save())
         {
             (BaseObject as PriceListMassChange).BaseApplication.glb(string.Format(StringResources.hic(-1775824133),
                                                       ((PriceListMassChange) BaseObject).ErrorMessage));
@@ -953,7 +953,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         using (NumberSeries numberSeries =
             new NumberSeries((BaseObject as PriceListMassChange).BaseApplication))
         {
-            if (numberSeries.SaveRecord(pluSeriesSelector.SelectedId()))
+            if (numberSeries.Edit(pluSeriesSelector.SelectedId()))
             {
                 pluSeriesSelector.LoadFromDatabase((BaseObject as PriceListMassChange).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775863049),
                                    StringResources.hic(-1775815170), numberSeries.ID);
@@ -1079,7 +1079,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
         using (PriceGroup priceGroup = new PriceGroup((BaseObject as PriceListMassChange).BaseApplication))
         {
-            if (priceGroup.ValidateAndConfirmSave(priceGroupSelector.SelectedId()))
+            if (priceGroup.Edit(priceGroupSelector.SelectedId()))
             {
                 priceGroupSelector.LoadFromDatabase((BaseObject as PriceListMassChange).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775881239),
                                    StringResources.hic(-1775816740), priceGroup.ID);
@@ -1241,7 +1241,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
         using (PriceLevel priceLevel = new PriceLevel((BaseObject as PriceListMassChange).BaseApplication))
         {
-            if (priceLevel.EditById(repricingLevelSelector.SelectedId()))
+            if (priceLevel.Edit(repricingLevelSelector.SelectedId()))
             {
                 repricingLevelSelector.LoadFromDatabase((BaseObject as PriceListMassChange).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775816736),
                                    StringResources.hic(-1775816740), priceLevel.ID);

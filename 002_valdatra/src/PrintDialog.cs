@@ -250,7 +250,7 @@ internal sealed partial class PrintDialog : Form
         try
         {
             reportObject.SectionCaption = "Âàðèàíòà äëÿ ïå÷àòè è ýêñïîðòà";
-            if (!reportObject.CreateFromId(BaseObject.GetSelectedReportId()))
+            if (!reportObject.Create(BaseObject.GetSelectedReportId()))
                 return;
             BaseObject.RefreshDesignReportList(reportObject.Id);
         }
@@ -279,7 +279,7 @@ internal sealed partial class PrintDialog : Form
         var reportObject = new PrintReport(BaseObject.BaseApplication);
         try
         {
-            if (!reportObject.OpenById(BaseObject.GetSelectedReportId(), true))
+            if (!reportObject.Delete(BaseObject.GetSelectedReportId(), true))
                 return;
             // The list is reloaded with Guid.Empty rather than a report id.
             BaseObject.RefreshDesignReportList(Guid.Empty);
@@ -301,7 +301,7 @@ internal sealed partial class PrintDialog : Form
         try
         {
             reportObject.SectionCaption = "Âàðèàíòû äëÿ ïå÷àòè è ýêñïîðòà";
-            if (!reportObject.EditById(BaseObject.GetSelectedReportId()))
+            if (!reportObject.Edit(BaseObject.GetSelectedReportId()))
                 return;
             BaseObject.RefreshDesignReportList(reportObject.Id);
         }
@@ -330,7 +330,7 @@ internal sealed partial class PrintDialog : Form
             {
                 // The report is loaded by id before SaveToXml, so the file reflects the stored
                 // copy and not unsaved edits in this dialog.
-                if (!reportObject.LoadById(BaseObject.GetSelectedReportId()))
+                if (!reportObject.LoadRecord(BaseObject.GetSelectedReportId()))
                 {
                     BaseObject.BaseApplication.ShowError(reportObject.ErrorMessage);
                     return;
@@ -384,7 +384,7 @@ internal sealed partial class PrintDialog : Form
                             openFileDialog.FileName));
                     return;
                 }
-                if (!reportObject.Create())
+                if (!reportObject.Save())
                 {
                     BaseObject.BaseApplication.ShowError(
                         String.Format("Íåâîçìîæíî çàãðóçèòü ôàéë çàêîíîäàòåëüñòâà: {0}",

@@ -139,12 +139,12 @@ internal sealed class PrintReport : BusinessObject
     return flag;
   }
 
-  public override bool EditById(Guid pID)
+  public override bool Edit(Guid pID)
   {
     bool flag = false;
-    if (!base.EditById(pID))
+    if (!base.Edit(pID))
       return flag;
-    if (!this.LoadById(pID))
+    if (!this.LoadRecord(pID))
     {
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
@@ -153,12 +153,12 @@ internal sealed class PrintReport : BusinessObject
     return flag;
   }
 
-  public override bool CreateFromId(Guid pID)
+  public override bool Create(Guid pID)
   {
     bool flag = false;
-    if (!base.CreateFromId(pID))
+    if (!base.Create(pID))
       return flag;
-    if (!this.LoadById(pID))
+    if (!this.LoadRecord(pID))
     {
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
@@ -172,10 +172,10 @@ internal sealed class PrintReport : BusinessObject
     return flag;
   }
 
-  public override bool LoadById(Guid pID)
+  public override bool LoadRecord(Guid pID)
   {
     bool flag = false;
-    if (!base.LoadById(pID))
+    if (!base.LoadRecord(pID))
       return flag;
     if (!this.LoadObject(pID, this))
       return flag;
@@ -183,10 +183,10 @@ internal sealed class PrintReport : BusinessObject
     return flag;
   }
 
-  public override bool Create()
+  public override bool Save()
   {
     bool flag = false;
-    if (!base.Create())
+    if (!base.Save())
       return flag;
     if (!this.CreateObject(this))
       return flag;
@@ -194,12 +194,12 @@ internal sealed class PrintReport : BusinessObject
     return flag;
   }
 
-  public override bool OpenById(Guid pID, bool pLockRecord)
+  public override bool Delete(Guid pID, bool pLockRecord)
   {
     bool flag = false;
-    if (!base.OpenById(pID, pLockRecord))
+    if (!base.Delete(pID, pLockRecord))
       return flag;
-    if (!this.LoadById(pID))
+    if (!this.LoadRecord(pID))
     {
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
@@ -328,7 +328,7 @@ internal sealed class PrintReport : BusinessObject
   }
 
   /// <summary>
-  /// Every initialization sets IsUser to true, including the copy made in CreateFromId.
+  /// Every initialization sets IsUser to true, including the copy made in Create.
   /// </summary>
   protected override bool Initialize(bool pAcquireLock)
   {
@@ -352,8 +352,8 @@ internal sealed class PrintReport : BusinessObject
     return flag;
   }
 
-  protected override void Cleanup(bool pLooseLockOK)
+  protected override void ReleaseResources(bool pLooseLockOK)
   {
-    base.Cleanup(pLooseLockOK);
+    base.ReleaseResources(pLooseLockOK);
   }
 }

@@ -50,7 +50,7 @@ internal sealed class PrintableListForm : BaseDetailForm
 		// BaseObject is cast with "as"; if it is not an AgendaListForm2 the cast yields null and
 		// this line throws.
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
-			if (series.Load()) {
+			if (series.Edit()) {
 				base.SelectObject(series.Id);
 			}
 		}
@@ -64,7 +64,7 @@ internal sealed class PrintableListForm : BaseDetailForm
 		Cursor = Cursors.WaitCursor;
 		base.SetSelectedUser();
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
-			if (series.Load(BaseObject.GetMainGridSelectedId())) {
+			if (series.Edit(BaseObject.GetMainGridSelectedId())) {
 				base.SelectObject(series.Id);
 			}
 		}
@@ -78,7 +78,7 @@ internal sealed class PrintableListForm : BaseDetailForm
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
 			// Copy creates a new series from the selected record, and the copy's Id is selected
 			// instead of the original's.
-			if (series.Copy(BaseObject.GetMainGridSelectedId())) {
+			if (series.Create(BaseObject.GetMainGridSelectedId())) {
 				base.SelectObject(series.Id);
 			}
 		}
@@ -111,7 +111,7 @@ internal sealed class PrintableListForm : BaseDetailForm
 		// and its error message is shown. An empty list passes with loaded still false.
 		foreach (Guid current in ids) {
 			using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
-				if (!series.Load(current, false)) {
+				if (!series.Delete(current, false)) {
 					failed = true;
 					text = series.ErrorMessage;
 					break;

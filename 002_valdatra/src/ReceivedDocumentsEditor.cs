@@ -16,39 +16,39 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         this.HasAccessRights = false;
         SeznamPrevzatychDokladuTable = __seznamPrevzatychDokladuTable;
         // Initialise with events enabled, because disableEvents is false.
-        this.InitializeData(false);
+        this.Initialize(false);
     }
 
     public DataTable SeznamPrevzatychDokladuTable { get { return receivedDocumentsTable; } set { receivedDocumentsTable = value; } }
 
-    public override bool CanSave()
+    public override bool Edit()
     {
         bool functionReturnValue = false;
-        if (base.CanSave() == false)
+        if (base.Edit() == false)
             return functionReturnValue;
-        functionReturnValue = this.ShowEditDialog();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
-    public override bool CanSaveById(Guid __key)
+    public override bool Edit(Guid __key)
     {
         bool functionReturnValue = false;
-        if (base.CanSaveById(__key) == false)
+        if (base.Edit(__key) == false)
             return functionReturnValue;
-        // A load failure is reported to the user here, while LoadById itself shows no message.
-        if (this.LoadById(__key) == false)
+        // A load failure is reported to the user here, while LoadRecord itself shows no message.
+        if (this.LoadRecord(__key) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return functionReturnValue;
         }
-        functionReturnValue = this.ShowEditDialog();
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
-    public override bool CanInsertFrom(Guid __key)
+    public override bool Create(Guid __key)
     {
         bool functionReturnValue = false;
-        if (base.CanInsertFrom(__key) == false)
+        if (base.Create(__key) == false)
             return functionReturnValue;
-        if (this.LoadById(__key) == false)
+        if (this.LoadRecord(__key) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return functionReturnValue;
@@ -57,14 +57,14 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         // The record loaded from the source key is turned into a new one, and data is
         // reinitialised with events disabled before the dialog opens.
         IsNew = true;
-        this.InitializeData(true);
-        functionReturnValue = this.ShowEditDialog();
+        this.Initialize(true);
+        functionReturnValue = this.ShowEditForm();
         return functionReturnValue;
     }
-    public override bool LoadById(Guid __key)
+    public override bool LoadRecord(Guid __key)
     {
         bool functionReturnValue = false;
-        if (base.LoadById(__key) == false)
+        if (base.LoadRecord(__key) == false)
             return functionReturnValue;
         if (this.Refresh_(__key, this) == false)
             return functionReturnValue;
@@ -73,10 +73,10 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
 
         return functionReturnValue;
     }
-    public override bool CanInsert()
+    public override bool Save()
     {
         bool functionReturnValue = false;
-        if (base.CanInsert() == false)
+        if (base.Save() == false)
             return functionReturnValue;
         // Insert succeeds only if Update_ on this object succeeds.
         if (this.Update_(this) == false)
@@ -84,16 +84,16 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         functionReturnValue = true;
         return functionReturnValue;
     }
-    public override bool SaveById(Guid __key, bool __delete)
+    public override bool Delete(Guid __key, bool __delete)
     {
         bool functionReturnValue = false;
 
-        if (base.SaveById(__key, __delete) == false)
+        if (base.Delete(__key, __delete) == false)
             return functionReturnValue;
 
         // The record is loaded before Delete_ is called; if loading fails the user sees
         // ErrorMessage and nothing is deleted. The delete runs whatever the value of __delete.
-        if (this.LoadById(__key) == false)
+        if (this.LoadRecord(__key) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return functionReturnValue;
@@ -104,11 +104,11 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
 
         return functionReturnValue;
     }
-    public override bool ShowEditDialog()
+    public override bool ShowEditForm()
     {
         bool functionReturnValue = false;
 
-        if (base.ShowEditDialog() == false)
+        if (base.ShowEditForm() == false)
             return functionReturnValue;
 
         using (TakenOverDocumentsForm __frm = new TakenOverDocumentsForm())
@@ -124,17 +124,17 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
 
         return functionReturnValue;
     }
-    protected override bool InitializeData(bool disableEvents)
+    protected override bool Initialize(bool disableEvents)
     {
-        base.InitializeData(disableEvents);
+        base.Initialize(disableEvents);
         return true;
     }
-    protected override bool CanInitialize()
+    protected override bool Validate()
     {
 
         bool functionReturnValue = false;
 
-        if (base.CanInitialize() == false)
+        if (base.Validate() == false)
             return functionReturnValue;
 
         functionReturnValue = true;

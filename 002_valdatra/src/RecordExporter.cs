@@ -271,18 +271,18 @@ internal sealed class RecordExporter : BusinessObject
 		}
 	}
 
-	public override bool Validate()
+	public override bool Edit()
 	{
-		if (!base.Validate())
+		if (!base.Edit())
 		{
 			return false;
 		}
-		return this.EditRecord();
+		return this.ShowEditForm();
 	}
 
-	public override bool Validate(Guid rowid)
+	public override bool Edit(Guid rowid)
 	{
-		if (!base.Validate(rowid))
+		if (!base.Edit(rowid))
 		{
 			return false;
 		}
@@ -291,12 +291,12 @@ internal sealed class RecordExporter : BusinessObject
 			this.BaseApplication.ShowErrorMessage(base.ErrorMessage);
 			return false;
 		}
-		return this.EditRecord();
+		return this.ShowEditForm();
 	}
 
-	public override bool Insert(Guid lastId)
+	public override bool Create(Guid lastId)
 	{
-		if (!base.Insert(lastId))
+		if (!base.Create(lastId))
 		{
 			return false;
 		}
@@ -307,7 +307,7 @@ internal sealed class RecordExporter : BusinessObject
 		}
 		this.IsNew = true;
 		this.Initialize(true);
-		return this.EditRecord();
+		return this.ShowEditForm();
 	}
 
 	public override bool LoadRecord(Guid recordID)
@@ -323,9 +323,9 @@ internal sealed class RecordExporter : BusinessObject
 		return true;
 	}
 
-	public override bool CanInsert()
+	public override bool Save()
 	{
-		if (!base.CanInsert())
+		if (!base.Save())
 		{
 			return false;
 		}
@@ -336,9 +336,9 @@ internal sealed class RecordExporter : BusinessObject
 		return true;
 	}
 
-	public override bool Update(Guid recordID, bool forceHardDelete)
+	public override bool Delete(Guid recordID, bool forceHardDelete)
 	{
-		if (!base.Update(recordID, forceHardDelete))
+		if (!base.Delete(recordID, forceHardDelete))
 		{
 			return false;
 		}
@@ -350,9 +350,9 @@ internal sealed class RecordExporter : BusinessObject
 		return this.RemoveRecord(recordID, this);
 	}
 
-	public override bool EditRecord()
+	public override bool ShowEditForm()
 	{
-		if (!base.EditRecord())
+		if (!base.ShowEditForm())
 		{
 			return false;
 		}
@@ -556,9 +556,9 @@ internal sealed class RecordExporter : BusinessObject
 		return true;
 	}
 
-	protected override bool IsInitialized()
+	protected override bool Validate()
 	{
-		if (!base.IsInitialized())
+		if (!base.Validate())
 		{
 			return false;
 		}
@@ -603,7 +603,7 @@ internal sealed class RecordExporter : BusinessObject
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775941914), guid.ToString(), faBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
 					}
-					if (!faBaseObject.ExportXml(xmlDocument, out xmlNode3))
+					if (!faBaseObject.ExportToXml(xmlDocument, out xmlNode3))
 					{
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775942009), guid.ToString(), faBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
@@ -618,7 +618,7 @@ internal sealed class RecordExporter : BusinessObject
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775941690), guid.ToString(), kfBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
 					}
-					if (!kfBaseObject.ExportXml(xmlDocument, out xmlNode3))
+					if (!kfBaseObject.ExportToXml(xmlDocument, out xmlNode3))
 					{
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775942057), guid.ToString(), kfBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
@@ -720,7 +720,7 @@ internal sealed class RecordExporter : BusinessObject
 				// Truncated to 255 characters, the length the action name is limited to here.
 				rnBaseObject.NazevAkce = SettingsContainer.DatabaseSettings.Truncate(string.Format(StringResources.GetString(-1775941391), this.CurrentTargetFileName), 255);
 				rnBaseObject.DataAkce = string.Empty;
-				rnBaseObject.CanCreate();
+				rnBaseObject.Save();
 			}
 		}
 	}
@@ -797,7 +797,7 @@ internal sealed class RecordExporter : BusinessObject
 	/// The export definition and protocol are owned and released here. The progress controls are
 	/// disposed only when ForeignImportProgress is false, because otherwise the caller owns them.
 	/// </summary>
-	protected override void Dispose14(bool bDisposing)
+	protected override void ReleaseResources(bool bDisposing)
 	{
 		if (bDisposing)
 		{
@@ -826,7 +826,7 @@ internal sealed class RecordExporter : BusinessObject
 				}
 			}
 		}
-		base.Dispose14(bDisposing);
+		base.ReleaseResources(bDisposing);
 	}
 
 	private EventHandler csExportProtocolChanged;

@@ -71,7 +71,7 @@ internal sealed class RecordListForm : BaseDetailForm
 		// browse on the added row.
 		using (var objItem = new BankAccount((BaseObject as AgendaList).BaseApplication))
 		{
-			if (objItem.CanEdit())
+			if (objItem.Edit())
 			{
 				InnerRefreshBrowse(objItem.Id);
 			}
@@ -87,7 +87,7 @@ internal sealed class RecordListForm : BaseDetailForm
 
 		using (var objItem = new BankAccount((BaseObject as AgendaList).BaseApplication))
 		{
-			if (objItem.CanEdit(BaseObject.GetMainGridSelectedId()))
+			if (objItem.Edit(BaseObject.GetMainGridSelectedId()))
 			{
 				InnerRefreshBrowse(objItem.Id);
 			}
@@ -105,7 +105,7 @@ internal sealed class RecordListForm : BaseDetailForm
 		{
 			// This handler calls PrepareCopy on the selected id rather than a delete, so the
 			// browse refreshes onto the copy's Id.
-			if (objItem.PrepareCopy(BaseObject.GetMainGridSelectedId()))
+			if (objItem.Create(BaseObject.GetMainGridSelectedId()))
 			{
 				InnerRefreshBrowse(objItem.Id);
 			}
@@ -148,7 +148,7 @@ internal sealed class RecordListForm : BaseDetailForm
 		foreach (var guidItem in lstIds)
 		{
 			using (var objItem = new BankAccount((BaseObject as AgendaList).BaseApplication))
-				if (!objItem.DeleteRecord(guidItem, false))
+				if (!objItem.Delete(guidItem, false))
 				{
 					bDeny = true;
 					strDenyMess = objItem.ErrorMessage;

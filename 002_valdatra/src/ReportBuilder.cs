@@ -535,7 +535,7 @@ internal sealed class ReportBuilder : IDisposable
 
             try
             {
-                if (objednavka_Evidence_Or_Karta_Adresy_Nakladu_Odberatele.LoadById(iPrintData.Odberatel_ID))
+                if (objednavka_Evidence_Or_Karta_Adresy_Nakladu_Odberatele.LoadRecord(iPrintData.Odberatel_ID))
                 {
                     // The customer address fills the customer prefix. It also fills the recipient
                     // prefix unless the document has a different contact recipient.
@@ -562,7 +562,7 @@ internal sealed class ReportBuilder : IDisposable
 
             try
             {
-                if (objednavka_Evidence_Or_Karta_Adresy_Nakladu_KonPrij.LoadById(iPrintData.KonPrij_ID))
+                if (objednavka_Evidence_Or_Karta_Adresy_Nakladu_KonPrij.LoadRecord(iPrintData.KonPrij_ID))
                 {
                     FillCleanHodnotyAdresy(objednavka_Evidence_Or_Karta_Adresy_Nakladu_KonPrij, StringResources.GetString(-1775884254), ref dataRow);
                 }

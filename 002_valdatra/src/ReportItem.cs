@@ -17,7 +17,7 @@ internal sealed class ReportItem : BusinessObject
         this.ModuleCaption = caption;
         this.HasAccessRights = false;
         // A fresh instance starts in the non-new state, which sets Poradi to 1.
-        this.SetNewState(false);
+        this.Initialize(false);
     }
 
     [Persisted]
@@ -100,65 +100,65 @@ internal sealed class ReportItem : BusinessObject
         }
     }
 
-    public override bool CanView()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.CanView())
+        if (!base.Edit())
         {
             return result;
         }
-        result = this.EditData();
+        result = this.ShowEditForm();
         return result;
     }
 
-    public override bool CanViewRecord(Guid PID)
+    public override bool Edit(Guid PID)
     {
         bool result = false;
-        if (!base.CanViewRecord(PID))
+        if (!base.Edit(PID))
         {
             return result;
         }
-        if (!this.DataSelect(PID))
+        if (!this.LoadRecord(PID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
-        result = this.EditData();
+        result = this.ShowEditForm();
         return result;
     }
 
-    public override bool CopyRecord(Guid newID)
+    public override bool Create(Guid newID)
     {
         bool result = false;
-        if (!base.CopyRecord(newID))
+        if (!base.Create(newID))
         {
             return result;
         }
         // Poradi is saved before the copy is reloaded so the reload cannot replace it; it is
         // restored once the record is marked new.
         int poradi = this.Poradi;
-        if (!this.DataSelect(newID))
+        if (!this.LoadRecord(newID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
-        // IsNew is set before SetNewState(true), so the copy is stored as a new record and not
+        // IsNew is set before Initialize(true), so the copy is stored as a new record and not
         // written over its source.
         this.IsNew = true;
         this.Poradi = poradi;
-        if (!this.SetNewState(true))
+        if (!this.Initialize(true))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
-        result = this.EditData();
+        result = this.ShowEditForm();
         return result;
     }
 
-    public override bool DataSelect(Guid ID)
+    public override bool LoadRecord(Guid ID)
     {
         bool result = false;
-        if (!base.DataSelect(ID))
+        if (!base.LoadRecord(ID))
         {
             return result;
         }
@@ -170,10 +170,10 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
-    public override bool CanAdd()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.CanAdd())
+        if (!base.Save())
         {
             return result;
         }
@@ -185,14 +185,14 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
-    public override bool CanViewRecordLocked(Guid newID, bool IsChilds)
+    public override bool Delete(Guid newID, bool IsChilds)
     {
         bool result = false;
-        if (!base.CanViewRecordLocked(newID, IsChilds))
+        if (!base.Delete(newID, IsChilds))
         {
             return result;
         }
-        if (!this.DataSelect(newID))
+        if (!this.LoadRecord(newID))
         {
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
@@ -201,10 +201,10 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
-    public override bool EditData()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (!base.EditData())
+        if (!base.ShowEditForm())
         {
             return result;
         }
@@ -223,10 +223,10 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
-    public override bool DataSave(XmlDocument XMLDoc, out XmlNode XMLNode)
+    public override bool ExportToXml(XmlDocument XMLDoc, out XmlNode XMLNode)
     {
         bool result = false;
-        if (!base.DataSave(XMLDoc, out XMLNode))
+        if (!base.ExportToXml(XMLDoc, out XMLNode))
         {
             return result;
         }
@@ -246,10 +246,10 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
-    public override bool DataLoad(XmlNode XMLNode)
+    public override bool ImportFromXml(XmlNode XMLNode)
     {
         bool result = false;
-        if (!base.DataLoad(XMLNode))
+        if (!base.ImportFromXml(XMLNode))
         {
             return result;
         }
@@ -267,9 +267,9 @@ internal sealed class ReportItem : BusinessObject
     /// <summary>
     /// Always returns true; only the non-new state resets Poradi to 1.
     /// </summary>
-    protected override bool SetNewState(bool forNew)
+    protected override bool Initialize(bool forNew)
     {
-        base.SetNewState(forNew);
+        base.Initialize(forNew);
         if (!forNew)
         {
             this.Poradi = 1;
@@ -277,10 +277,10 @@ internal sealed class ReportItem : BusinessObject
         return true;
     }
 
-    protected override bool ValidateTitle()
+    protected override bool Validate()
     {
         bool result = false;
-        if (!base.ValidateTitle())
+        if (!base.Validate())
         {
             return result;
         }
@@ -294,9 +294,9 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
-    protected override void ApplyState(bool forUpdate)
+    protected override void ReleaseResources(bool forUpdate)
     {
-        base.ApplyState(forUpdate);
+        base.ReleaseResources(forUpdate);
     }
 
     private Guid parentId;

@@ -438,7 +438,7 @@ internal sealed class ReportPrintManager : IDisposable
             dispatch.InnerObjectDataRow = dispatch.CreateDataRow(new EmailDispatch[] { dispatch });
             // An invalid dispatch counts as a cancel: it returns true with no error and sends
             // nothing.
-            if (!dispatch.IsValid(dispatch.Id))
+            if (!dispatch.Edit(dispatch.Id))
             {
                 if (StatusControl != null)
                 {
@@ -943,7 +943,7 @@ internal sealed class ReportPrintManager : IDisposable
         // report even when this returns false, and must dispose it on every path.
         report = new XtraReport();
         PrintReport printReport = new PrintReport(BaseApplication);
-        if (!printReport.LoadById(reportId))
+        if (!printReport.LoadRecord(reportId))
         {
             if (StatusControl != null)
             {

@@ -100,7 +100,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
         ((ExitConfirmation)BaseObject).SQLServerLocalSourcePath = txtLoadBackupLocalPath.Text;
         ((ExitConfirmation)BaseObject).SQLServerLocalSourceFileName = txtLoadBackupLocalFileName.Text;
 
-        if (!((ExitConfirmation)BaseObject).SaveSettings())
+        if (!((ExitConfirmation)BaseObject).Save())
         {
             ((ExitConfirmation)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1776068070), ((ExitConfirmation)BaseObject).ErrorMessage));
             return result;

@@ -373,28 +373,28 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         HasAccessRights = true;
         CreatePluginListTable();
 
-        InitializeBase(false);
+        Initialize(false);
     }
 
     #endregion
 
     #region Methods
 
-    public override bool ValidateData()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.ValidateData())
+        if (!base.Edit())
             return result;
 
-        result = EditRecord();
+        result = ShowEditForm();
 
         return result;
     }
 
-    public override bool SaveSettings(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
-        if (!base.SaveSettings(id))
+        if (!base.Edit(id))
             return result;
 
         if (!LoadRecord(id))
@@ -403,7 +403,7 @@ internal sealed class SalesDefaultsSettings : BusinessObject
             return result;
         }
 
-        // Old VAT rates must be captured before EditRecord, because the dialog writes the new
+        // Old VAT rates must be captured before ShowEditForm, because the dialog writes the new
         // rates into the same properties.
         decimal sazbaDPHZakladni = SazbaDPHZakladni;
         decimal sazbaDPHSnizena = SazbaDPHSnizena;
@@ -422,7 +422,7 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         // type changed and skip the full job pass when it did not.
         ZakazkaZiskCalculateTypeEnum ziskovaMarzeTypVypoctuBefore = ZakazkaZiskVypocetTyp;
 
-        result = EditRecord();
+        result = ShowEditForm();
 
         if (result)
         {
@@ -440,10 +440,10 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         return result;
     }
 
-    public override bool PrepareNew(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
-        if (!base.PrepareNew(id))
+        if (!base.Create(id))
             return result;
 
         if (!LoadRecord(id))
@@ -454,9 +454,9 @@ internal sealed class SalesDefaultsSettings : BusinessObject
 
         IsNew = true;
 
-        InitializeBase(true);
+        Initialize(true);
 
-        result = EditRecord();
+        result = ShowEditForm();
 
         return result;
     }
@@ -503,10 +503,10 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         return globalSetId;
     }
 
-    public override bool InsertRecord()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.InsertRecord())
+        if (!base.Save())
             return result;
 
         // A transaction is opened here only when none is active; in that case this method commits
@@ -552,10 +552,10 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         return result;
     }
 
-    public override bool DeleteRecord(Guid iDToDelete, bool gDPRHardDelete)
+    public override bool Delete(Guid iDToDelete, bool gDPRHardDelete)
     {
         bool result = false;
-        if (!base.DeleteRecord(iDToDelete, gDPRHardDelete))
+        if (!base.Delete(iDToDelete, gDPRHardDelete))
             return result;
 
         if (!LoadRecord(iDToDelete))
@@ -569,10 +569,10 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         return result;
     }
 
-    public override bool EditRecord()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (!base.EditRecord())
+        if (!base.ShowEditForm())
             return result;
 
         using (CompanySettingsForm dialog = new CompanySettingsForm())
@@ -677,7 +677,7 @@ internal sealed class SalesDefaultsSettings : BusinessObject
 
             using (ActionRecord2 uzivatelskaPoleHodnota = new ActionRecord2(BaseApplication, default, string.Empty))
             {
-                if (!uzivatelskaPoleHodnota.DeleteRecord((Guid)dr[StringResources.GetString(-1775816048)], false))
+                if (!uzivatelskaPoleHodnota.Delete((Guid)dr[StringResources.GetString(-1775816048)], false))
                 {
                     ErrorMessage = uzivatelskaPoleHodnota.ErrorMessage;
                     return result;
@@ -880,16 +880,16 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         }
     }
 
-    protected override bool InitializeBase(bool isNew)
+    protected override bool Initialize(bool isNew)
     {
-        base.InitializeBase(isNew);
+        base.Initialize(isNew);
         return true;
     }
 
-    protected override bool ValidateCurrencySymbol()
+    protected override bool Validate()
     {
         bool result = false;
-        if (!base.ValidateCurrencySymbol())
+        if (!base.Validate())
         {
             return result;
         }
@@ -1031,7 +1031,7 @@ internal sealed class SalesDefaultsSettings : BusinessObject
                     // Jobs that fail to load are skipped silently.
                     if (zakazkaPolozka.LoadRecord((Guid)dr[StringResources.GetString(-1775816048)]))
                     {
-                        zakazkaPolozka.SaveWithTransaction();
+                        zakazkaPolozka.Save();
                     }
                 }
             }
@@ -1296,7 +1296,7 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         PluginListTable.Columns.Add(StringResources.GetString(-1775895419), typeof(string));
     }
 
-    protected override void DisposeManaged(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
         if (disposing)
         {
@@ -1310,7 +1310,7 @@ internal sealed class SalesDefaultsSettings : BusinessObject
             }
         }
 
-        base.DisposeManaged(disposing);
+        base.ReleaseResources(disposing);
     }
     #endregion
 }

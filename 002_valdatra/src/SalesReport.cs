@@ -22,7 +22,7 @@ internal sealed class SalesReport : BusinessObject
         HasAccessRights = false;
         EntityName = entityName;
         InitializeReportDataSet();
-        Validate(false);
+        Initialize(false);
     }
 
     public string EntityName
@@ -60,44 +60,12 @@ internal sealed class SalesReport : BusinessObject
         }
     }
 
-    public override bool Load()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.Load()) return result;
+        if (!base.Edit()) return result;
 
-        result = Edit();
-        return result;
-    }
-
-    public override bool Load(Guid id)
-    {
-        bool result = false;
-        if (!base.Load(id)) return result;
-
-        if (!Edit(id))
-        {
-            BaseApplication.ShowErrorMessage(ErrorMessage);
-            return result;
-        }
-
-        result = Edit();
-        return result;
-    }
-
-    public override bool Copy(Guid id)
-    {
-        bool result = false;
-        if (!base.Copy(id)) return result;
-
-        if (!Edit(id))
-        {
-            BaseApplication.ShowErrorMessage(ErrorMessage);
-            return result;
-        }
-
-        IsNew = true;
-        Validate(true);
-        result = Edit();
+        result = ShowEditForm();
         return result;
     }
 
@@ -105,6 +73,38 @@ internal sealed class SalesReport : BusinessObject
     {
         bool result = false;
         if (!base.Edit(id)) return result;
+
+        if (!LoadRecord(id))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return result;
+        }
+
+        result = ShowEditForm();
+        return result;
+    }
+
+    public override bool Create(Guid id)
+    {
+        bool result = false;
+        if (!base.Create(id)) return result;
+
+        if (!LoadRecord(id))
+        {
+            BaseApplication.ShowErrorMessage(ErrorMessage);
+            return result;
+        }
+
+        IsNew = true;
+        Initialize(true);
+        result = ShowEditForm();
+        return result;
+    }
+
+    public override bool LoadRecord(Guid id)
+    {
+        bool result = false;
+        if (!base.LoadRecord(id)) return result;
 
         if (!djy(id, this))
         {
@@ -115,22 +115,22 @@ internal sealed class SalesReport : BusinessObject
         return result;
     }
 
-    public override bool Copy()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.Copy()) return result;
+        if (!base.Save()) return result;
 
         if (!lxg(this)) return result;
         result = true;
         return result;
     }
 
-    public override bool Load(Guid id, bool detailCardMode)
+    public override bool Delete(Guid id, bool detailCardMode)
     {
         bool result = false;
-        if (!base.Load(id, detailCardMode)) return result;
+        if (!base.Delete(id, detailCardMode)) return result;
 
-        if (!Edit(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -144,11 +144,11 @@ internal sealed class SalesReport : BusinessObject
     /// The filter dialog and data build run before the form opens; cancelling the filter returns
     /// false without showing the report.
     /// </summary>
-    public override bool Edit()
+    public override bool ShowEditForm()
     {
         bool result = false;
         if (!ApplyFilter()) return result;
-        if (!base.Edit()) return result;
+        if (!base.ShowEditForm()) return result;
 
         using (SalesReportForm form = new SalesReportForm())
         {
@@ -171,7 +171,7 @@ internal sealed class SalesReport : BusinessObject
     {
         IsInnerObject = true;
         InnerObjectDataRow = this.djy(new SalesReport[] { this });
-        bool result = Edit();
+        bool result = ShowEditForm();
         return result;
     }
 
@@ -436,9 +436,9 @@ internal sealed class SalesReport : BusinessObject
         }
     }
 
-    protected override bool Validate(bool internalNewMode)
+    protected override bool Initialize(bool internalNewMode)
     {
-        base.Validate(internalNewMode);
+        base.Initialize(internalNewMode);
         return true;
     }
 
@@ -479,7 +479,7 @@ internal sealed class SalesReport : BusinessObject
     /// <summary>
     /// Owns the filter and the data set, and releases them only on an explicit dispose.
     /// </summary>
-    protected override void Dispose18(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
         if (disposing)
         {
@@ -496,6 +496,6 @@ internal sealed class SalesReport : BusinessObject
             }
         }
 
-        base.Dispose18(disposing);
+        base.ReleaseResources(disposing);
     }
 }

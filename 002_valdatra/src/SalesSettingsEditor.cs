@@ -49,7 +49,7 @@ internal sealed class SalesSettingsEditor : BaseEditForm
         (this.BaseObject as AgendaObject).UsePoptavky = this.usePoptavkyCheckBox.Checked;
         (this.BaseObject as AgendaObject).UseNabidky = this.useNabidkyCheckBox.Checked;
         (this.BaseObject as AgendaObject).UseObjednavky = this.useObjednavkyCheckBox.Checked;
-        if (!(this.BaseObject as AgendaObject).SaveSettings())
+        if (!(this.BaseObject as AgendaObject).Save())
         {
             (this.BaseObject as AgendaObject).BaseApplication.ShowErrorMessage(string.Format("Požadované operace nelze pøi èekání na pøihlášení do DS provést.\r\n{0}", ((AgendaObject)this.BaseObject).ErrorMessage));
             return result;

@@ -19,7 +19,7 @@ internal sealed class SeriesObject : BusinessObject
         ObjectName = StringResources.hic(-1775881189);
         ModuleCaption = StringResources.hic(-1776011573);
         HasAccessRights = true;
-        Validate(false);
+        Initialize(false);
     }
 
     [Persisted]
@@ -48,11 +48,11 @@ internal sealed class SeriesObject : BusinessObject
     /// <summary>
     /// Opens the card dialog with no record loaded; true only when the user confirms with OK.
     /// </summary>
-    public override bool Load()
+    public override bool Edit()
     {
         bool result = false;
-        if (!base.Load()) return result;
-        result = Edit();
+        if (!base.Edit()) return result;
+        result = ShowEditForm();
         return result;
     }
 
@@ -60,17 +60,17 @@ internal sealed class SeriesObject : BusinessObject
     /// Fills this object from the stored record with the given id, then opens the card; a load
     /// failure is shown to the user and returns false without opening it.
     /// </summary>
-    public override bool Load(Guid id)
+    public override bool Edit(Guid id)
     {
         bool result = false;
-        if (!base.Load(id)) return result;
-        if (!Edit(id))
+        if (!base.Edit(id)) return result;
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
 
-        result = Edit();
+        result = ShowEditForm();
         return result;
     }
 
@@ -78,31 +78,31 @@ internal sealed class SeriesObject : BusinessObject
     /// Copying reads the source record, then sets IsNew before Validate(true), so the copy is saved
     /// as a new record and does not overwrite the source.
     /// </summary>
-    public override bool Copy(Guid id)
+    public override bool Create(Guid id)
     {
         bool result = false;
-        if (!base.Copy(id)) return result;
-        if (!Edit(id))
+        if (!base.Create(id)) return result;
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
 
         IsNew = true;
-        if (!Validate(true))
+        if (!Initialize(true))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
 
-        result = Edit();
+        result = ShowEditForm();
         return result;
     }
 
-    public override bool Edit(Guid id)
+    public override bool LoadRecord(Guid id)
     {
         bool result = false;
-        if (!base.Edit(id)) return result;
+        if (!base.LoadRecord(id)) return result;
 
         if (!djy(id, this))
         {
@@ -113,10 +113,10 @@ internal sealed class SeriesObject : BusinessObject
         return result;
     }
 
-    public override bool Copy()
+    public override bool Save()
     {
         bool result = false;
-        if (!base.Copy()) return result;
+        if (!base.Save()) return result;
 
         if (!lxg(this)) return result;
         result = true;
@@ -127,12 +127,12 @@ internal sealed class SeriesObject : BusinessObject
     /// Detail-card mode loads the record but returns the result of djz instead of opening the modal
     /// card.
     /// </summary>
-    public override bool Load(Guid id, bool detailCardMode)
+    public override bool Delete(Guid id, bool detailCardMode)
     {
         bool result = false;
-        if (!base.Load(id, detailCardMode)) return result;
+        if (!base.Delete(id, detailCardMode)) return result;
 
-        if (!Edit(id))
+        if (!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
@@ -146,10 +146,10 @@ internal sealed class SeriesObject : BusinessObject
     /// The result reports only whether the dialog closed with OK; lxh still runs after the form is
     /// disposed, whatever the outcome.
     /// </summary>
-    public override bool Edit()
+    public override bool ShowEditForm()
     {
         bool result = false;
-        if (!base.Edit()) return result;
+        if (!base.ShowEditForm()) return result;
 
         using (ObjectCardForm form = new ObjectCardForm())
         {
@@ -193,9 +193,9 @@ internal sealed class SeriesObject : BusinessObject
         return result;
     }
 
-    protected override bool Validate(bool internalNewMode)
+    protected override bool Initialize(bool internalNewMode)
     {
-        base.Validate(internalNewMode);
+        base.Initialize(internalNewMode);
         return true;
     }
 
@@ -238,8 +238,8 @@ internal sealed class SeriesObject : BusinessObject
         return result;
     }
 
-    protected override void Dispose16(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
-        base.Dispose16(disposing);
+        base.ReleaseResources(disposing);
     }
 }

@@ -51,7 +51,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
 			iwl.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
 
-			if (iwl.CanView())
+			if (iwl.Edit())
 			{
                 // The grid is reloaded and the record is selected only if the editor reports
                 // success. A cancelled edit leaves the list as it is.
@@ -81,7 +81,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
 
             // Opens the row selected in the main grid. RunSecondaryAction copies that row instead.
-            if (iwl.CanViewRecord((BaseObject).GetMainGridSelectedId()))
+            if (iwl.Edit((BaseObject).GetMainGridSelectedId()))
 			{
 				RefreshAndSelect(iwl.ID);
 			}
@@ -105,7 +105,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 		{
 			iwl.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
 
-			if (iwl.CopyRecord((BaseObject).GetMainGridSelectedId()))
+			if (iwl.Create((BaseObject).GetMainGridSelectedId()))
 			{
                 RefreshAndSelect(iwl.ID);
 			}
@@ -155,7 +155,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
             try
             {
-                if (!iwl.CanViewRecordLocked(ad, false))
+                if (!iwl.Delete(ad, false))
                 {
                     error = true;
                     msg = iwl.ErrorMessage;

@@ -259,7 +259,7 @@ internal sealed class SheetListForm : Form
 			saTableControl_.ObjectLocation = this.BaseObject.CurrentBaseList.ListObjectLocation;
 			saTableControl_.ObjectName = this.BaseObject.CurrentBaseList.SheetTableName;
 			saTableControl_.GroupTableName = this.BaseObject.CurrentBaseList.GroupTableName;
-			if (saTableControl_.CanSave())
+			if (saTableControl_.Edit())
 			{
 				this.ReloadAndFocus(saTableControl_.Id);
 				this.BaseObject.WasChangeDatabase = true;
@@ -285,7 +285,7 @@ internal sealed class SheetListForm : Form
 			saTableControl_.ObjectLocation = this.BaseObject.CurrentBaseList.ListObjectLocation;
 			saTableControl_.ObjectName = this.BaseObject.CurrentBaseList.SheetTableName;
 			saTableControl_.GroupTableName = this.BaseObject.CurrentBaseList.GroupTableName;
-			if (saTableControl_.CanSaveWithId(this.sheetGrid.mgl()))
+			if (saTableControl_.Edit(this.sheetGrid.mgl()))
 			{
 				this.ReloadAndFocus(saTableControl_.Id);
 				this.BaseObject.WasChangeDatabase = true;
@@ -348,7 +348,7 @@ internal sealed class SheetListForm : Form
 			{
 				saDac.ObjectLocation = this.BaseObject.CurrentBaseList.ListObjectLocation;
 				saDac.ObjectName = this.BaseObject.CurrentBaseList.GroupTableName;
-				if (!saDac.CanEditWithFlag(guid3, true))
+				if (!saDac.Delete(guid3, true))
 				{
 					this.BaseObject.BaseApplication.ShowErrorMessage(string.Format("スケッチ情報から除去に失敗しました。\r\r{0}", saDac.ErrorMessage));
 					return;
@@ -360,7 +360,7 @@ internal sealed class SheetListForm : Form
 			saTableControl_.ObjectLocation = this.BaseObject.CurrentBaseList.ListObjectLocation;
 			saTableControl_.ObjectName = this.BaseObject.CurrentBaseList.SheetTableName;
 			saTableControl_.GroupTableName = this.BaseObject.CurrentBaseList.GroupTableName;
-			if (!saTableControl_.Save(guid, true))
+			if (!saTableControl_.Delete(guid, true))
 			{
 				this.BaseObject.BaseApplication.ShowErrorMessage(string.Format("除去に失敗しました。\r\r{0}", saTableControl_.ErrorMessage));
 				return;

@@ -43,7 +43,7 @@ sealed partial class UnitCountEditForm : BaseEditForm
         if (!base.SaveFormData()) return Result;
         (BaseObject as FeeItem).PocetMJ = unitCountUpDown.GetValue();
 
-        if (!(BaseObject as FeeItem).ValidateNewRecord())
+        if (!(BaseObject as FeeItem).Save())
         {
             (BaseObject as FeeItem).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((FeeItem)BaseObject).ErrorMessage));
             return Result;

@@ -435,7 +435,7 @@ internal sealed class UserEditForm : BaseEditForm
 
         // CanInsert runs last, so the record is checked with every value from the form already
         // applied. When it fails, its ErrorMessage is put into the message shown to the user.
-        if (!((UserRecord)BaseObject).CanInsert())
+        if (!((UserRecord)BaseObject).Save())
         {
             ((UserRecord)BaseObject).BaseApplication.ShowError(String.Format(StringResources.GetString(-1775824133), ((UserRecord)BaseObject).ErrorMessage));
             return bl;

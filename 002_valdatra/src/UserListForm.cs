@@ -53,7 +53,7 @@ internal sealed class UserListForm : BaseDetailForm
         using (UserRecord user = new UserRecord((this.BaseObject as InquiryTemplateList).BaseApplication))
         {
             // The list is refreshed and focused on the record only when this call returns true.
-            if (user.CanDelete())
+            if (user.Edit())
             {
                 this.RefreshAndFocus(user.Id);
             }
@@ -70,7 +70,7 @@ internal sealed class UserListForm : BaseDetailForm
         base.OnEditItem();
 
         UserRecord user = new UserRecord((this.BaseObject as InquiryTemplateList).BaseApplication);
-        if (user.CanDelete(this.BaseObject.GetMainGridSelectedId()))
+        if (user.Edit(this.BaseObject.GetMainGridSelectedId()))
         {
             this.RefreshAndFocus(user.Id);
             // When the edited user is the one logged in, the new object replaces CurrentUser and
@@ -105,7 +105,7 @@ internal sealed class UserListForm : BaseDetailForm
 
         using (UserRecord user = new UserRecord((this.BaseObject as InquiryTemplateList).BaseApplication))
         {
-            if (user.CanInsert(this.BaseObject.GetMainGridSelectedId()))
+            if (user.Create(this.BaseObject.GetMainGridSelectedId()))
             {
                 this.RefreshAndFocus(user.Id);
             }

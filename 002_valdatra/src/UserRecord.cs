@@ -87,7 +87,7 @@ internal sealed class UserRecord : BusinessObject
 		ObjectName = StringResources.hic(-1776120757);
 		ModuleCaption = StringResources.hic(-1776120770);
 		HasAccessRights = true;
-		SetDefaults(false);
+		Initialize(false);
 	}
 
 	[LengthField(50)]
@@ -1091,56 +1091,56 @@ internal sealed class UserRecord : BusinessObject
 		}
 	}
 
-    public override bool CanDelete()
+    public override bool Edit()
 	{
 		if (!CanAddUser())
 		{
 			return false;
 		}
-		if (!base.CanDelete())
+		if (!base.Edit())
 		{
 			return false;
 		}
-		return Edit();
+		return ShowEditForm();
 	}
 
-    public override bool CanDelete(Guid id)
+    public override bool Edit(Guid id)
 	{
-		if (!base.CanDelete(id))
+		if (!base.Edit(id))
 		{
 			return false;
 		}
-		if (!Load(id))
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}
-		return Edit();
+		return ShowEditForm();
 	}
 
-    public override bool CanInsert(Guid sourceId)
+    public override bool Create(Guid sourceId)
 	{
 		if (!CanAddUser())
 		{
 			return false;
 		}
-		if (!base.CanInsert(sourceId))
+		if (!base.Create(sourceId))
 		{
 			return false;
 		}
-		if (!Load(sourceId))
+		if (!LoadRecord(sourceId))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}
 		IsNew = true;
-		SetDefaults(true);
-		return Edit();
+		Initialize(true);
+		return ShowEditForm();
 	}
 
-    public override bool Load(Guid id)
+    public override bool LoadRecord(Guid id)
 	{
-		if (!base.Load(id))
+		if (!base.LoadRecord(id))
 		{
 			return false;
 		}
@@ -1151,9 +1151,9 @@ internal sealed class UserRecord : BusinessObject
 		return true;
 	}
 
-    public override bool CanInsert()
+    public override bool Save()
 	{
-		if (!base.CanInsert())
+		if (!base.Save())
 		{
 			return false;
 		}
@@ -1180,7 +1180,7 @@ internal sealed class UserRecord : BusinessObject
 		{
 			return false;
 		}
-		if (!Load(id))
+		if (!LoadRecord(id))
 		{
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
@@ -1188,10 +1188,10 @@ internal sealed class UserRecord : BusinessObject
 		return djz(id, this);
 	}
 
-    public override bool Edit()
+    public override bool ShowEditForm()
 	{
 		bool result = false;
-		if (!base.Edit())
+		if (!base.ShowEditForm())
 		{
 			return false;
 		}
@@ -1403,7 +1403,7 @@ internal sealed class UserRecord : BusinessObject
 		{
 			return result;
 		}
-		return Load(guid);
+		return LoadRecord(guid);
 	}
 
 	public bool LoginExists(string UserName)
@@ -1493,9 +1493,9 @@ internal sealed class UserRecord : BusinessObject
 		return true;
 	}
 
-    protected override bool SetDefaults(bool isCopy)
+    protected override bool Initialize(bool isCopy)
 	{
-		base.SetDefaults(isCopy);
+		base.Initialize(isCopy);
 		if (!isCopy)
 		{
 			AllowUserLock = true;
@@ -1547,9 +1547,9 @@ internal sealed class UserRecord : BusinessObject
 		return true;
 	}
 
-    protected override bool ValidateFields()
+    protected override bool Validate()
 	{
-		if (!base.ValidateFields())
+		if (!base.Validate())
 		{
 			return false;
 		}
@@ -1607,8 +1607,8 @@ internal sealed class UserRecord : BusinessObject
 		return true;
 	}
 
-    protected override void OnAfterLoad(bool isCopy)
+    protected override void ReleaseResources(bool isCopy)
 	{
-		base.OnAfterLoad(isCopy);
+		base.ReleaseResources(isCopy);
 	}
 }

@@ -450,7 +450,7 @@ sealed class AgendaListForm3 : BaseDetailForm
     {
       // The list is refreshed and the message shown only when the edit dialog reports success. The
       // cursor is reset after the using block in either case.
-      if (npAgenda.EditRecord())
+      if (npAgenda.Edit())
       {
         OnRefreshCommonData(npAgenda.ID);
         if ((this.BaseObject as AgendaListModule).ShowInfoMessageAfterAddNewAgenda)
@@ -518,7 +518,7 @@ sealed class AgendaListForm3 : BaseDetailForm
         {
           // A failing agenda stops the loop and its ErrorMessage is shown. Agendas handled before
           // it are not rolled back.
-          if (!tempAgenda.EditRecordWithCheck(Guid, false))
+          if (!tempAgenda.Delete(Guid, false))
           {
             errorOccured = true;
             errorMessage = tempAgenda.ErrorMessage;

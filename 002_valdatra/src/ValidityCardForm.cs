@@ -57,7 +57,7 @@ internal sealed class ValidityCardForm : BaseEditForm {
         (BaseObject as ValidityRecord).Poznamka = noteTextBox.Text;
         // Fields are copied onto the record before Create, so on failure the record already holds
         // the edited values while the dialog stays open.
-        if (!(BaseObject as ValidityRecord).Create()) {
+        if (!(BaseObject as ValidityRecord).Save()) {
             (BaseObject as ValidityRecord).BaseApplication.ShowError(string.Format(StringResources.GetString(-1775824133), (BaseObject as ValidityRecord).ErrorMessage));
             return false;
         }

@@ -159,7 +159,7 @@ internal sealed class ValidityPeriodEditor : DataObjectList
                 }
                 // Save failure returns false before the XML is rebuilt, but the fields set above
                 // remain changed in memory.
-                if (!record.Create())
+                if (!record.Save())
                 {
                     this.ErrorMessage = record.ErrorMessage;
                     return result;
@@ -210,7 +210,7 @@ internal sealed class ValidityPeriodEditor : DataObjectList
                     record.IsInnerObject = true;
                     // One bad node fails the whole parse, and records keeps what was read before
                     // it.
-                    if (!record.LoadFromXml(xmlNode))
+                    if (!record.ImportFromXml(xmlNode))
                     {
                         errorMessage = record.ErrorMessage;
                         return result;

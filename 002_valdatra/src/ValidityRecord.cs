@@ -31,10 +31,10 @@ internal sealed class ValidityRecord : BusinessObject
         this.ObjectName = StringResources.GetString(-1775936675);
         this.ModuleCaption = StringResources.GetString(-1775936691);
         this.HasAccessRights = false;
-        // The sibling table must be set before InitializeNew so validation can check codes against
+        // The sibling table must be set before Initialize so validation can check codes against
         // it.
         this.InnerObjectDataTable = innerObjectDataTable;
-        InitializeNew(false);
+        Initialize(false);
     }
 
 
@@ -118,29 +118,29 @@ internal sealed class ValidityRecord : BusinessObject
             return result;
         }
 
-        result = ShowEditor();
+        result = ShowEditForm();
 
         return result;
     }
 
 
 
-    public override bool EditById(System.Guid id)
+    public override bool Edit(System.Guid id)
     {
         var result = false;
-        if(!base.EditById(id))
+        if(!base.Edit(id))
         {
             return result;
         }
 
-        if(!Load(id))
+        if(!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
 
             return result;
         }
 
-        result = ShowEditor();
+        result = ShowEditForm();
 
         return result;
     }
@@ -151,38 +151,38 @@ internal sealed class ValidityRecord : BusinessObject
     /// Copies an existing record: loads it by id, then treats it as a new, unsaved record in the
     /// editor.
     /// </summary>
-    public override bool CreateFrom(System.Guid id)
+    public override bool Create(System.Guid id)
     {
         var result = false;
-        if(!base.CreateFrom(id))
+        if(!base.Create(id))
         {
             return result;
         }
 
-        if(!Load(id))
+        if(!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
 
             return result;
         }
 
-        // Marking the loaded copy as new before InitializeNew makes saving create a second record
+        // Marking the loaded copy as new before Initialize makes saving create a second record
         // instead of overwriting the source.
         IsNew = true;
 
-        InitializeNew(true);
+        Initialize(true);
 
-        result = ShowEditor();
+        result = ShowEditForm();
 
         return result;
     }
 
 
 
-    public override bool Load(System.Guid id)
+    public override bool LoadRecord(System.Guid id)
     {
         var result = false;
-        if(!base.Load(id))
+        if(!base.LoadRecord(id))
         {
             return result;
         }
@@ -199,10 +199,10 @@ internal sealed class ValidityRecord : BusinessObject
 
 
 
-    public override bool Create()
+    public override bool Save()
     {
         var result = false;
-        if(!base.Create())
+        if(!base.Save())
         {
             return result;
         }
@@ -219,22 +219,22 @@ internal sealed class ValidityRecord : BusinessObject
 
 
 
-    public override bool EditWithFlag(System.Guid id, bool flag)
+    public override bool Delete(System.Guid id, bool flag)
     {
         var result = false;
-        if(!base.EditWithFlag(id, flag))
+        if(!base.Delete(id, flag))
         {
             return result;
         }
 
-        if(!Load(id))
+        if(!LoadRecord(id))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
 
             return result;
         }
 
-        // Unlike EditById, this saves through EditObject without showing the editor.
+        // Unlike Edit, this saves through EditObject without showing the editor.
         result = EditObject(id, this);
 
         return result;
@@ -242,10 +242,10 @@ internal sealed class ValidityRecord : BusinessObject
 
 
 
-    public override bool ShowEditor()
+    public override bool ShowEditForm()
     {
         var result = false;
-        if(!base.ShowEditor())
+        if(!base.ShowEditForm())
         {
             return result;
         }
@@ -299,10 +299,10 @@ internal sealed class ValidityRecord : BusinessObject
 
 
 
-    public override bool LoadFromXml(System.Xml.XmlNode node)
+    public override bool ImportFromXml(System.Xml.XmlNode node)
     {
         var result = false;
-        if(!base.LoadFromXml(node))
+        if(!base.ImportFromXml(node))
         {
             return result;
         }
@@ -323,9 +323,9 @@ internal sealed class ValidityRecord : BusinessObject
     /// keepValues is true when copying an existing record, so the loaded values survive; a fresh
     /// record only gets today's date, without time, as PlatnostOd.
     /// </summary>
-    protected override bool InitializeNew(bool keepValues)
+    protected override bool Initialize(bool keepValues)
     {
-        base.InitializeNew(keepValues);
+        base.Initialize(keepValues);
 
         if(!(keepValues))
         {
@@ -336,10 +336,10 @@ internal sealed class ValidityRecord : BusinessObject
 
 
 
-    protected override bool ValidateData()
+    protected override bool Validate()
     {
         var result = false;
-        if(!base.ValidateData())
+        if(!base.Validate())
         {
             return result;
         }
@@ -397,8 +397,8 @@ internal sealed class ValidityRecord : BusinessObject
 
 
 
-    protected override void NotifySaved(bool saved)
+    protected override void ReleaseResources(bool saved)
     {
-        base.NotifySaved(saved);
+        base.ReleaseResources(saved);
     }
 }

@@ -60,7 +60,7 @@ internal sealed class XmlImportTask : XmlImportBase
             {
                 // A failed record is logged as a warning with its ID and error, and the loop
                 // continues with the next record.
-                if (!priceItem.ImportXml(item))
+                if (!priceItem.ImportFromXml(item))
                 {
                     CurrentImportWorkerCard.gvu(string.Format(StringResources.hic(-1775878300), itemID, priceItem.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                 }

@@ -93,7 +93,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
 
         // Validation runs only after every field has been copied to the card, so it sees the
         // edited values. On failure the card keeps those values while the dialog reports false.
-        if (!((PaymentTypeCard)BaseObject).CanInsert())
+        if (!((PaymentTypeCard)BaseObject).Save())
         {
             ((PaymentTypeCard)BaseObject).BaseApplication.ShowErrorMessage(string.Format("Při uložení došlo k chybě: {0}", ((PaymentTypeCard)BaseObject).ErrorMessage));
             return result;
@@ -157,7 +157,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         try
         {
             // Reloads with the dialog's ID so the picker shows any renamed or replaced series.
-            if (l_dlg.SaveRecord(m_cmbCisloRady.SelectedId()))
+            if (l_dlg.Edit(m_cmbCisloRady.SelectedId()))
             {
                 m_cmbCisloRady.LoadFromDatabase(((PaymentTypeCard)BaseObject).BaseApplication.SQLServer.AgendaConnection, "CisloDokladuRada", "Nazev", l_dlg.ID);
             }
@@ -223,7 +223,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         BankAccount l_dlg = new BankAccount(((PaymentTypeCard)BaseObject).BaseApplication);
         try
         {
-            if (l_dlg.CanEdit(m_cmbBankovniUcet.SelectedId()))
+            if (l_dlg.Edit(m_cmbBankovniUcet.SelectedId()))
             {
                 m_cmbBankovniUcet.LoadFromDatabase(((PaymentTypeCard)BaseObject).BaseApplication.SQLServer.AgendaConnection, "BankovniUcet", "Nazev", l_dlg.ID);
             }

@@ -96,38 +96,38 @@ internal sealed class MassChangeItem : BusinessObject
         // Created here and released in Dispose26, so this object owns it for its whole lifetime.
         ConfigJineUdaje = new SearchOptions(aBaseApplication);
         // Passing false leaves the key value in place. Only CanCreate(Guid) clears it, with true.
-        InitializeState(false);
+        Initialize(false);
     }
     #endregion
 
     #region public methods
-    public override bool CanEdit()
+    public override bool Edit()
     {
         bool IsSuccessfull = false;
-        if(!base.CanEdit())
+        if(!base.Edit())
             return IsSuccessfull;
-        IsSuccessfull = ParameterForm();
+        IsSuccessfull = ShowEditForm();
         return IsSuccessfull;
     }
 
-    public override bool CanEdit(Guid aID)
+    public override bool Edit(Guid aID)
     {
         bool IsSuccessfull = false;
-        if(!base.CanEdit(aID))
+        if(!base.Edit(aID))
             return IsSuccessfull;
         if(!LoadRecord(aID))
         {
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return IsSuccessfull;
         }
-        IsSuccessfull = ParameterForm();
+        IsSuccessfull = ShowEditForm();
         return IsSuccessfull;
     }
 
-    public override bool CanCreate(Guid aID)
+    public override bool Create(Guid aID)
     {
         bool IsSuccessfull = false;
-        if(!base.CanCreate(aID))
+        if(!base.Create(aID))
             return IsSuccessfull;
         if(!LoadRecord(aID))
         {
@@ -137,8 +137,8 @@ internal sealed class MassChangeItem : BusinessObject
         // IsNew is set and state reset after the record loads, so the loaded values become a
         // template for a new record with a cleared key.
         IsNew = true;
-        InitializeState(true);
-        IsSuccessfull = ParameterForm();
+        Initialize(true);
+        IsSuccessfull = ShowEditForm();
         return IsSuccessfull;
     }
 
@@ -153,10 +153,10 @@ internal sealed class MassChangeItem : BusinessObject
         return IsSuccessfull;
     }
 
-    public override bool CanCreate()
+    public override bool Save()
     {
 		bool IsSuccessfull = false;
-		if (!base.CanCreate())
+		if (!base.Save())
 			return IsSuccessfull;
 		if (!CopyFromObject(this))
 			return IsSuccessfull;
@@ -168,10 +168,10 @@ internal sealed class MassChangeItem : BusinessObject
     /// Unlike the other CanEdit overloads, this one opens no dialog. It loads the record and saves
     /// it straight back under the same ID.
     /// </summary>
-    public override bool CanEdit(Guid aID, bool aOption)
+    public override bool Delete(Guid aID, bool aOption)
     {
         bool IsSuccessfull = false;
-        if(!base.CanEdit(aID, aOption))
+        if(!base.Delete(aID, aOption))
             return IsSuccessfull;
         if(!LoadRecord(aID))
         {
@@ -185,10 +185,10 @@ internal sealed class MassChangeItem : BusinessObject
     /// <summary>
     /// Returns true only when the dialog closes with OK. AfterEditForm still runs after Cancel.
     /// </summary>
-    public override bool ParameterForm()
+    public override bool ShowEditForm()
     {
         bool IsSuccessfull = false;
-        if(!base.ParameterForm())
+        if(!base.ShowEditForm())
             return IsSuccessfull;
         using(MassChangeForm form = new MassChangeForm())
         {
@@ -211,25 +211,25 @@ internal sealed class MassChangeItem : BusinessObject
 		MassChangeItem[] p = { this };
 		InnerObjectDataRow = GetInnerObjectDataRow(p);
 
-		bool IsSuccessfull = ParameterForm();
+		bool IsSuccessfull = ShowEditForm();
 
 		return IsSuccessfull;
 	}
     #endregion
 
     #region protected methods
-    protected override bool InitializeState(bool aClearKeyValue)
+    protected override bool Initialize(bool aClearKeyValue)
     {
         // The base result is overwritten, so this method always reports success.
-        bool IsSuccessfull = base.InitializeState(aClearKeyValue);
+        bool IsSuccessfull = base.Initialize(aClearKeyValue);
         IsSuccessfull = true;
         return IsSuccessfull;
     }
 
-    protected override bool ApplyChanges()
+    protected override bool Validate()
     {
         bool IsSuccessfull = false;
-        if(!base.ApplyChanges())
+        if(!base.Validate())
             return IsSuccessfull;
         // When the change is anything other than a VAT-rate change and the option is Reset, the
         // entered value is discarded and set to 0. A VAT-rate change keeps its value under Reset.
@@ -242,13 +242,13 @@ internal sealed class MassChangeItem : BusinessObject
     /// Disposes ConfigJineUdaje only on an explicit dispose and leaves it untouched during
     /// finalization, then always passes on to the base.
     /// </summary>
-    protected override void Dispose26(bool aDisposing)
+    protected override void ReleaseResources(bool aDisposing)
     {
         if(aDisposing)
         {
             ConfigJineUdaje.Dispose();
         }
-        base.Dispose26(aDisposing);
+        base.ReleaseResources(aDisposing);
     }
     #endregion
 }

@@ -57,7 +57,7 @@ internal sealed class PasswordChangeForm : Form
             BaseObject.BaseApplication.ShowErrorMessage(user.ErrorMessage);
             return;
         }
-        if (!user.CanInsert())
+        if (!user.Save())
         {
             BaseObject.BaseApplication.ShowErrorMessage(user.ErrorMessage);
             return;

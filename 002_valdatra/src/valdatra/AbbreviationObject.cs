@@ -47,37 +47,37 @@ namespace valdatra
         /// The base method runs first in each override and its false result stops the operation
         /// before loading or showing the dialog.
         /// </summary>
-        public override bool Open()
+        public override bool Edit()
         {
             bool returnValue = false;
 
-            if (!base.Open())
+            if (!base.Edit())
             {
                 return returnValue;
             }
 
-            returnValue = this.EditInDialog();
+            returnValue = this.ShowEditForm();
 
             return returnValue;
         }
 
-        public override bool Open(Guid id)
+        public override bool Edit(Guid id)
         {
             bool returnValue = false;
 
-            if (!base.Open(id))
+            if (!base.Edit(id))
             {
                 return returnValue;
             }
 
             // When loading the record by id fails, the error is shown and the dialog never opens.
-            if (!this.LoadData(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return returnValue;
             }
 
-            returnValue = this.EditInDialog();
+            returnValue = this.ShowEditForm();
 
             return returnValue;
         }
@@ -91,7 +91,7 @@ namespace valdatra
                 return returnValue;
             }
 
-            if (!this.LoadData(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return returnValue;
@@ -101,16 +101,16 @@ namespace valdatra
             // edited as new from the data loaded for that id.
             this.IsNew = true;
             this.Initialize(true);
-            returnValue = this.EditInDialog();
+            returnValue = this.ShowEditForm();
 
             return returnValue;
         }
 
-        public override bool LoadData(Guid id)
+        public override bool LoadRecord(Guid id)
         {
             bool returnValue = false;
 
-            if (!base.LoadData(id))
+            if (!base.LoadRecord(id))
             {
                 return returnValue;
             }
@@ -125,11 +125,11 @@ namespace valdatra
             return returnValue;
         }
 
-        public override bool Create()
+        public override bool Save()
         {
             bool returnValue = false;
 
-            if (!base.Create())
+            if (!base.Save())
             {
                 return returnValue;
             }
@@ -147,16 +147,16 @@ namespace valdatra
         /// <summary>
         /// This overload only loads and refreshes the data and never shows the edit dialog.
         /// </summary>
-        public override bool Open(Guid id, bool refreshDataChecked)
+        public override bool Delete(Guid id, bool refreshDataChecked)
         {
             bool returnValue = false;
 
-            if (!base.Open(id, refreshDataChecked))
+            if (!base.Delete(id, refreshDataChecked))
             {
                 return returnValue;
             }
 
-            if (!this.LoadData(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return returnValue;
@@ -169,11 +169,11 @@ namespace valdatra
         #endregion Database methods
 
         #region Actions
-        public override bool EditInDialog()
+        public override bool ShowEditForm()
         {
             bool returnValue = false;
 
-            if (!base.EditInDialog())
+            if (!base.ShowEditForm())
             {
                 return returnValue;
             }
@@ -209,11 +209,11 @@ namespace valdatra
             return true;
         }
 
-        protected override bool Initialize()
+        protected override bool Validate()
         {
             bool returnValue = false;
 
-            if (!base.Initialize())
+            if (!base.Validate())
             {
                 return returnValue;
             }
@@ -225,9 +225,9 @@ namespace valdatra
         #endregion Private methods
 
         #region Overridden methods
-        protected override void Dispose8(bool freeAllStaticMemebers)
+        protected override void ReleaseResources(bool freeAllStaticMemebers)
         {
-            base.Dispose8(freeAllStaticMemebers);
+            base.ReleaseResources(freeAllStaticMemebers);
         }
         #endregion Overridden methods
         #endregion Methods

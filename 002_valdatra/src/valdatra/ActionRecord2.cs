@@ -67,38 +67,38 @@ namespace valdatra
             set { dataAkce = value; }
         }
 
-        public override bool CanDelete()
+        public override bool Edit()
         {
             bool Result = false;
-            if (!base.CanDelete())
+            if (!base.Edit())
                 return Result;
             // Deletion here is confirmed through the same dialog used for editing.
-            Result = this.__nbf0c4cccedbce3dfceb51572();
+            Result = this.ShowEditForm();
             return Result;
         }
 
-        public override bool CanDeleteFor(Guid id)
+        public override bool Edit(Guid id)
         {
             bool Result = false;
-            if (!base.CanDeleteFor(id))
+            if (!base.Edit(id))
                 return Result;
             // The id is checked before the dialog opens; on failure the error is shown and nothing
             // is deleted.
-            if (!this.__nbf0c4cccedbce3dfceb51572(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
             }
-            Result = this.__nbf0c4cccedbce3dfceb51572();
+            Result = this.ShowEditForm();
             return Result;
         }
 
-        public override bool CreateFor(Guid ParentRecord_ID)
+        public override bool Create(Guid ParentRecord_ID)
         {
             bool Result = false;
-            if (!base.CreateFor(ParentRecord_ID))
+            if (!base.Create(ParentRecord_ID))
                 return Result;
-            if (!this.__nbf0c4cccedbce3dfceb51572(ParentRecord_ID))
+            if (!this.LoadRecord(ParentRecord_ID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
@@ -106,14 +106,14 @@ namespace valdatra
             // Marked new and reinitialised before the dialog so it opens on a fresh record.
             IsNew = true;
             Initialize(true);
-            Result = this.__nbf0c4cccedbce3dfceb51572();
+            Result = this.ShowEditForm();
             return Result;
         }
 
-        public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+        public override bool LoadRecord(Guid id)
         {
             bool Result = false;
-            if (!base.__nbf0c4cccedbce3dfceb51572(id))
+            if (!base.LoadRecord(id))
                 return Result;
             if (!this.djy(id, this))
                 return Result;
@@ -121,10 +121,10 @@ namespace valdatra
             return Result;
         }
 
-        public override bool CanCreate()
+        public override bool Save()
         {
             bool Result = false;
-            if (!base.CanCreate())
+            if (!base.Save())
                 return Result;
             if (!this.lxg(this))
                 return Result;
@@ -132,14 +132,14 @@ namespace valdatra
             return Result;
         }
 
-        public override bool DeleteRecord(Guid UID, bool Query)
+        public override bool Delete(Guid UID, bool Query)
         {
             bool Result = false;
             // The base delete must succeed first; a later failed check shows the error, and only
             // then does djz carry out the removal.
-            if (!base.DeleteRecord(UID, Query))
+            if (!base.Delete(UID, Query))
                 return Result;
-            if (!__nbf0c4cccedbce3dfceb51572(UID))
+            if (!LoadRecord(UID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
@@ -148,10 +148,10 @@ namespace valdatra
             return Result;
         }
 
-        public override bool __nbf0c4cccedbce3dfceb51572()
+        public override bool ShowEditForm()
         {
             bool Result = false;
-            if (!base.__nbf0c4cccedbce3dfceb51572())
+            if (!base.ShowEditForm())
                 return Result;
             // True only when the dialog closes with OK; lxh still runs whichever button closed it.
             using (MainForm frm = new MainForm())
@@ -170,10 +170,10 @@ namespace valdatra
             return true;
         }
 
-        protected override bool CanInitialize()
+        protected override bool Validate()
         {
             bool Result = false;
-            if (!base.CanInitialize())
+            if (!base.Validate())
                 return Result;
             Result = true;
             return Result;

@@ -22,11 +22,11 @@ namespace valdatra
 
             TargetAdresa_ID = targetId;
 
-            // The source table must exist before ValidateWithBase runs, because Validate reads its
+            // The source table must exist before Initialize runs, because Validate reads its
             // rows.
             CreateScrDataTable();
 
-            ValidateWithBase(false);
+            Initialize(false);
         }
 
         public Guid TargetAdresa_ID
@@ -47,37 +47,37 @@ namespace valdatra
 
             if (!base.Edit()) return result;
 
-            result = MergeData();
+            result = ShowEditForm();
 
             return result;
         }
 
-        public override bool EditById(Guid sourceId)
+        public override bool Edit(Guid sourceId)
         {
             bool result = false;
 
-            if (!base.EditById(sourceId)) return result;
+            if (!base.Edit(sourceId)) return result;
 
             // The source is loaded through MergeData(Guid) before the parameterless MergeData
             // opens the dialog; if loading fails, the error is shown and the dialog never opens.
-            if (!MergeData(sourceId))
+            if (!LoadRecord(sourceId))
             {
                 BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return result;
             }
 
-            result = MergeData();
+            result = ShowEditForm();
 
             return result;
         }
 
-        public override bool CreateNew(Guid newId)
+        public override bool Create(Guid newId)
         {
             bool result = false;
 
-            if (!base.CreateNew(newId)) return result;
+            if (!base.Create(newId)) return result;
 
-            if (!MergeData(newId))
+            if (!LoadRecord(newId))
             {
                 BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return result;
@@ -87,18 +87,18 @@ namespace valdatra
             // loaded, and before the dialog is shown.
             IsNew = true;
 
-            ValidateWithBase(true);
+            Initialize(true);
 
-            result = MergeData();
+            result = ShowEditForm();
 
             return result;
         }
 
-        public override bool MergeData(Guid sourceId)
+        public override bool LoadRecord(Guid sourceId)
         {
             bool result = false;
 
-            if (!base.MergeData(sourceId))
+            if (!base.LoadRecord(sourceId))
             {
                 return result;
             }
@@ -113,11 +113,11 @@ namespace valdatra
             return result;
         }
 
-        public override bool Create()
+        public override bool Save()
         {
             bool result = false;
 
-            if (!base.Create())
+            if (!base.Save())
             {
                 return result;
             }
@@ -132,30 +132,30 @@ namespace valdatra
             return result;
         }
 
-        public override bool EditByIdWithCheck(Guid sourceId, bool check)
+        public override bool Delete(Guid sourceId, bool check)
         {
             bool result = false;
 
-            if (!base.EditByIdWithCheck(sourceId, check)) return result;
+            if (!base.Delete(sourceId, check)) return result;
 
-            if (!MergeData(sourceId))
+            if (!LoadRecord(sourceId))
             {
                 BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return result;
             }
 
-            // Unlike EditById, this path stores the loaded business objects directly and does not
+            // Unlike Edit, this path stores the loaded business objects directly and does not
             // show the merge dialog.
             result = StoreBusinessObjects(sourceId, this);
 
             return result;
         }
 
-        public override bool MergeData()
+        public override bool ShowEditForm()
         {
             bool result = false;
 
-            if (!base.MergeData()) return result;
+            if (!base.ShowEditForm()) return result;
 
             using (TargetAddressEditor frm = new TargetAddressEditor())
             {
@@ -175,9 +175,9 @@ namespace valdatra
             return result;
         }
 
-        protected override bool ValidateWithBase(bool setDefaultValues)
+        protected override bool Initialize(bool setDefaultValues)
         {
-            base.ValidateWithBase(setDefaultValues);
+            base.Initialize(setDefaultValues);
 
             return true;
         }

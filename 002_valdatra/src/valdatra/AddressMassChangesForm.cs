@@ -212,7 +212,7 @@ namespace valdatra
             ((AddressMassChanges)BaseObject).UseFilter = chkUseFilter.Checked;
 
             //předat SET
-            if (!((AddressMassChanges)BaseObject).CanCreateNew())
+            if (!((AddressMassChanges)BaseObject).Save())
             {
                 ((AddressMassChanges)BaseObject).BaseApplication.GUIMessageBoxError(string.Format(StringResources.GetString(-1775824133), ((AddressMassChanges)BaseObject).ErrorMessage));
                 return ret;
@@ -395,7 +395,7 @@ namespace valdatra
             PriceLevel dlg = new PriceLevel(((AddressMassChanges)BaseObject).BaseApplication);
             try
             {
-                if (dlg.EditById(cboCenHladina.SelectedId()))
+                if (dlg.Edit(cboCenHladina.SelectedId()))
                 {
                     this.cboCenHladina.LoadFromDatabase(((AddressMassChanges)BaseObject).BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775816736), StringResources.GetString(-1775816740), dlg.ID);
                 }
@@ -448,7 +448,7 @@ namespace valdatra
             NumberSeries dlg = new NumberSeries(((AddressMassChanges)BaseObject).BaseApplication);
             try
             {
-                if (dlg.SaveRecord(cboKodAdresyRada.SelectedId()))
+                if (dlg.Edit(cboKodAdresyRada.SelectedId()))
                 {
                     this.cboKodAdresyRada.LoadFromDatabase(((AddressMassChanges)BaseObject).BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775863049), StringResources.GetString(-1775815170), dlg.ID);
                 }

@@ -73,60 +73,60 @@ namespace valdatra
 
 
 
-		public override bool Validate()
+		public override bool Edit()
 		{
 			bool result = false;
-			if (!(base.Validate()))
+			if (!(base.Edit()))
 			{
 				return result;
 			}
-			result = this.Edit();
+			result = this.ShowEditForm();
 			return result;
 		}
 
 
-		public override bool ValidateId(Guid id)
+		public override bool Edit(Guid id)
 		{
 			bool result = false;
-			if (!(base.ValidateId(id)))
+			if (!(base.Edit(id)))
 			{
 				return result;
 			}
-			if (!(this.LoadData(id)))
+			if (!(this.LoadRecord(id)))
 			{
 				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 				return result;
 			}
-			result = this.Edit();
+			result = this.ShowEditForm();
 			return result;
 		}
 
 
-		public override bool CreateNew(Guid id)
+		public override bool Create(Guid id)
 		{
 			bool result = false;
-			if (!(base.CreateNew(id)))
+			if (!(base.Create(id)))
 			{
 				return result;
 			}
-			if (!(this.LoadData(id)))
+			if (!(this.LoadRecord(id)))
 			{
 				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 				return result;
 			}
 			this.IsNew = true;
-			// Initialize(true) runs after LoadData, so the defaults of quantity 1 and question set
+			// Initialize(true) runs after LoadRecord, so the defaults of quantity 1 and question set
 			// are not reapplied over loaded values.
 			this.Initialize(true);
-			result = this.Edit();
+			result = this.ShowEditForm();
 			return result;
 		}
 
 
-		public override bool LoadData(Guid id)
+		public override bool LoadRecord(Guid id)
 		{
 			bool result = false;
-			if (!(base.LoadData(id)))
+			if (!(base.LoadRecord(id)))
 			{
 				return result;
 			}
@@ -146,14 +146,14 @@ namespace valdatra
 		}
 
 
-		public override bool CanDelete()
+		public override bool Save()
 		{
 			bool result = false;
-			if (!(base.CanDelete()))
+			if (!(base.Save()))
 			{
 				return result;
 			}
-			// CanDelete performs the deletion itself, so a true result means the record is already
+			// Save performs the deletion itself, so a true result means the record is already
 			// gone.
 			if (!(this.DeleteObject(this)))
 			{
@@ -164,16 +164,16 @@ namespace valdatra
 		}
 
 
-		public override bool Save(Guid id, bool flag)
+		public override bool Delete(Guid id, bool flag)
 		{
 			bool result = false;
-			if (!(base.Save(id, flag)))
+			if (!(base.Delete(id, flag)))
 			{
 				return result;
 			}
 			// Save reloads the stored record by id before writing, so any failure to load stops
 			// the save and reports ErrorMessage.
-			if (!(this.LoadData(id)))
+			if (!(this.LoadRecord(id)))
 			{
 				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 				return result;
@@ -183,10 +183,10 @@ namespace valdatra
 		}
 
 
-		public override bool Edit()
+		public override bool ShowEditForm()
 		{
 			bool result = false;
-			if (!(base.Edit()))
+			if (!(base.ShowEditForm()))
 			{
 				return result;
 			}
@@ -239,10 +239,10 @@ namespace valdatra
 		}
 
 
-		protected override bool CheckQuantity()
+		protected override bool Validate()
 		{
 			bool result = false;
-			if (!(base.CheckQuantity()))
+			if (!(base.Validate()))
 			{
 				return result;
 			}
@@ -258,9 +258,9 @@ namespace valdatra
 		}
 
 
-		protected override void Release(bool disposing)
+		protected override void ReleaseResources(bool disposing)
 		{
-            base.Release(disposing);
+            base.ReleaseResources(disposing);
 			return;
 		}
 	}

@@ -35,7 +35,7 @@ namespace valdatra {
             HasAccessRights = true;
             this.DoNotLockRecord = true;	// Objektu není nutné uzamykat. V rámci objektu uživatel edituje jen nastavení, k tomu nedochází logický zámek agendy-uživatele.
             // Prepared for edit straight away, as an existing object rather than a new one.
-            PrepareForEdit(false);
+            Initialize(false);
         }
 
         [Persisted]
@@ -171,53 +171,53 @@ namespace valdatra {
             }
         }
 
-        public override bool Load() {
+        public override bool Edit() {
             bool result = false;
-            if (!base.Load())
+            if (!base.Edit())
                 return result;
 
-            result = ShowEditFormAndGetResult();
+            result = ShowEditForm();
 
             return result;
         }
 
-        public override bool LoadById(System.Guid id) {
+        public override bool Edit(System.Guid id) {
             bool result = false;
-            if (!base.LoadById(id))
+            if (!base.Edit(id))
                 return result;
 
-            if (!LoadData(id)) {
+            if (!LoadRecord(id)) {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
             }
 
-            result = ShowEditFormAndGetResult();
+            result = ShowEditForm();
 
             return result;
         }
 
-        public override bool CreateNewById(System.Guid id) {
+        public override bool Create(System.Guid id) {
             bool result = false;
-            if (!base.CreateNewById(id))
+            if (!base.Create(id))
                 return result;
 
-            if (!LoadData(id)) {
+            if (!LoadRecord(id)) {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
             }
 
             IsNew = true;
 
-            PrepareForEdit(true);
+            Initialize(true);
 
-            result = ShowEditFormAndGetResult();
+            result = ShowEditForm();
 
             return result;
         }
 
-        public override bool LoadData(System.Guid id) {
+        public override bool LoadRecord(System.Guid id) {
             bool result = false;
-            if (!base.LoadData(id))
+            if (!base.LoadRecord(id))
                 return result;
 
             //nektere property zobrazuji hodnoty z uzivatelskeho nastaveni, a ne z agendy
@@ -257,9 +257,9 @@ namespace valdatra {
 
         /// <summary>Uložení dat v editačním formuláři do databáze</summary>
         /// <returns>True, pokud se objekt podařilo uložit.</returns>
-        public override bool SaveUserSettings() {
+        public override bool Save() {
             bool result = false;
-            if (!base.SaveUserSettings())
+            if (!base.Save())
                 return result;
 
             // The record is saved before the per-user settings; if that fails none of them are
@@ -286,12 +286,12 @@ namespace valdatra {
             return result;
         }
 
-        public override bool LoadByIdAndFlag(System.Guid id,  bool flag) {
+        public override bool Delete(System.Guid id,  bool flag) {
             bool result = false;
-            if (!base.LoadByIdAndFlag(id,  flag))
+            if (!base.Delete(id,  flag))
                 return result;
 
-            if (!LoadData(id)) {
+            if (!LoadRecord(id)) {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
             }
@@ -300,9 +300,9 @@ namespace valdatra {
             return result;
         }
 
-        public override bool ShowEditFormAndGetResult() {
+        public override bool ShowEditForm() {
             bool result = false;
-            if (!base.ShowEditFormAndGetResult())
+            if (!base.ShowEditForm())
                 return result;
 
             using (BackupSettingsControl settingsForm = new BackupSettingsControl()) {
@@ -429,14 +429,14 @@ namespace valdatra {
             return result;
         }
 
-        protected override bool PrepareForEdit(bool isNew) {
-            base.PrepareForEdit(isNew);
+        protected override bool Initialize(bool isNew) {
+            base.Initialize(isNew);
             return true;
         }
 
-        protected override bool ValidateSettings() {
+        protected override bool Validate() {
             bool result = false;
-            if (!base.ValidateSettings())
+            if (!base.Validate())
                 return result;
 
             // A backup folder is always required; file names are required only for the databases
@@ -575,8 +575,8 @@ namespace valdatra {
             return result;
         }
 
-        protected override void Dispose6(bool disposing) {
-            base.Dispose6(disposing);
+        protected override void ReleaseResources(bool disposing) {
+            base.ReleaseResources(disposing);
         }
     }
 

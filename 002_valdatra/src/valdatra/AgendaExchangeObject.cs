@@ -12,7 +12,7 @@ namespace valdatra
         #region Members
         private DataExchangeTypeEnum _dataExchangeType;
         /// <summary>
-        /// Stays false until the settings dialog sets it; EditInDialog reads it after the dialog
+        /// Stays false until the settings dialog sets it; ShowEditForm reads it after the dialog
         /// closes to decide whether to start a run.
         /// </summary>
         private bool _makeAction = false;
@@ -67,38 +67,38 @@ namespace valdatra
         /// Each override calls the base method first and stops on false, so the base checks always
         /// run before any load or dialog.
         /// </summary>
-        public override bool Open()
+        public override bool Edit()
         {
             bool returnValue = false;
 
-            if (!base.Open())
+            if (!base.Edit())
             {
                 return returnValue;
             }
 
-            returnValue = this.EditInDialog();
+            returnValue = this.ShowEditForm();
 
             return returnValue;
         }
 
-        public override bool Open(Guid id)
+        public override bool Edit(Guid id)
         {
             bool returnValue = false;
 
-            if (!base.Open(id))
+            if (!base.Edit(id))
             {
                 return returnValue;
             }
 
             // A load failure is reported here with the message set by the failed call, and the
             // dialog is not shown.
-            if (!this.LoadData(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return returnValue;
             }
 
-            returnValue = this.EditInDialog();
+            returnValue = this.ShowEditForm();
 
             return returnValue;
         }
@@ -112,26 +112,26 @@ namespace valdatra
                 return returnValue;
             }
 
-            if (!this.LoadData(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return returnValue;
             }
             
-            // IsNew and the refreshed initialization are applied after LoadData, so values read
+            // IsNew and the refreshed initialization are applied after LoadRecord, so values read
             // for the given id are reset to new-record defaults before editing.
             this.IsNew = true;
             this.Initialize(true);
-            returnValue = this.EditInDialog();
+            returnValue = this.ShowEditForm();
 
             return returnValue;
         }
 
-        public override bool LoadData(Guid id)
+        public override bool LoadRecord(Guid id)
         {
             bool returnValue = false;
 
-            if (!base.LoadData(id))
+            if (!base.LoadRecord(id))
             {
                 return returnValue;
             }
@@ -146,11 +146,11 @@ namespace valdatra
             return returnValue;
         }
 
-        public override bool Create()
+        public override bool Save()
         {
             bool returnValue = false;
 
-            if (!base.Create())
+            if (!base.Save())
             {
                 return returnValue;
             }
@@ -165,16 +165,16 @@ namespace valdatra
             return returnValue;
         }
 
-        public override bool Open(Guid id, bool refreshDataChecked)
+        public override bool Delete(Guid id, bool refreshDataChecked)
         {
             bool returnValue = false;
 
-            if (!base.Open(id, refreshDataChecked))
+            if (!base.Delete(id, refreshDataChecked))
             {
                 return returnValue;
             }
 
-            if (!this.LoadData(id))
+            if (!this.LoadRecord(id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return returnValue;
@@ -189,11 +189,11 @@ namespace valdatra
         #endregion Database methods
 
         #region Actions
-        public override bool EditInDialog()
+        public override bool ShowEditForm()
         {
             bool returnValue = false;
 
-            if (!base.EditInDialog())
+            if (!base.ShowEditForm())
             {
                 return returnValue;
             }
@@ -255,11 +255,11 @@ namespace valdatra
             return true;
         }
 
-        protected override bool Initialize()
+        protected override bool Validate()
         {
             bool returnValue = false;
 
-            if (!base.Initialize())
+            if (!base.Validate())
             {
                 return returnValue;
             }
@@ -271,9 +271,9 @@ namespace valdatra
         #endregion
 
         #region Overridden methods
-        protected override void Dispose7(bool freeAllStaticMemebers)
+        protected override void ReleaseResources(bool freeAllStaticMemebers)
         {
-            base.Dispose7(freeAllStaticMemebers);
+            base.ReleaseResources(freeAllStaticMemebers);
         }
         #endregion Overridden methods
         #endregion Methods

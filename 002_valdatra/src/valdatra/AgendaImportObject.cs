@@ -15,59 +15,21 @@ namespace valdatra
 			ModuleCaption = "Nastavení úseků dat celého programu/aplikace";
 			HasAccessRights = false;
 			CurrentDefiniceImportu = importDefinition;
-			ApplyState(false);
+			Initialize(false);
 		}
 
 		public ImportDefinitionCard CurrentDefiniceImportu { get { return currentImportDefinition; } set { currentImportDefinition = value; } }
 
-		public override bool Save()
+		public override bool Edit()
 		{
 			bool result = false;
-			if (base.Save() == false)
+			if (base.Edit() == false)
 			{
 				return result;
 			}
 			// After a successful base save, the editor dialog opens, and the result reflects only
 			// whether the user pressed OK.
-			result = Edit();
-			return result;
-		}
-
-		public override bool Save(Guid id)
-		{
-			bool result = false;
-			if (base.Save(id) == false)
-			{
-				return result;
-			}
-			// The record is loaded by id before editing; a failed load shows ErrorMessage and
-			// stops with false.
-			if (Edit(id) == false)
-			{
-				BaseApplication.ShowErrorMessage(ErrorMessage);
-				return result;
-			}
-			result = Edit();
-			return result;
-		}
-
-		public override bool InitializeNew(Guid id)
-		{
-			bool result = false;
-			if (base.InitializeNew(id) == false)
-			{
-				return result;
-			}
-			if (Edit(id) == false)
-			{
-				BaseApplication.ShowErrorMessage(ErrorMessage);
-				return result;
-			}
-			// IsNew is set only after the load by id succeeds, so a failed load leaves the flag
-			// unchanged.
-			IsNew = true;
-			ApplyState(true);
-			result = Edit();
+			result = ShowEditForm();
 			return result;
 		}
 
@@ -75,6 +37,44 @@ namespace valdatra
 		{
 			bool result = false;
 			if (base.Edit(id) == false)
+			{
+				return result;
+			}
+			// The record is loaded by id before editing; a failed load shows ErrorMessage and
+			// stops with false.
+			if (LoadRecord(id) == false)
+			{
+				BaseApplication.ShowErrorMessage(ErrorMessage);
+				return result;
+			}
+			result = ShowEditForm();
+			return result;
+		}
+
+		public override bool Create(Guid id)
+		{
+			bool result = false;
+			if (base.Create(id) == false)
+			{
+				return result;
+			}
+			if (LoadRecord(id) == false)
+			{
+				BaseApplication.ShowErrorMessage(ErrorMessage);
+				return result;
+			}
+			// IsNew is set only after the load by id succeeds, so a failed load leaves the flag
+			// unchanged.
+			IsNew = true;
+			Initialize(true);
+			result = ShowEditForm();
+			return result;
+		}
+
+		public override bool LoadRecord(Guid id)
+		{
+			bool result = false;
+			if (base.LoadRecord(id) == false)
 			{
 				return result;
 			}
@@ -86,10 +86,10 @@ namespace valdatra
 			return result;
 		}
 
-		public override bool Initialize()
+		public override bool Save()
 		{
 			bool result = false;
-			if (base.Initialize() == false)
+			if (base.Save() == false)
 			{
 				return result;
 			}
@@ -101,14 +101,14 @@ namespace valdatra
 			return result;
 		}
 
-		public override bool Save(Guid id, bool value)
+		public override bool Delete(Guid id, bool value)
 		{
 			bool result = false;
-			if (base.Save(id, value) == false)
+			if (base.Delete(id, value) == false)
 			{
 				return result;
 			}
-			if (Edit(id) == false)
+			if (LoadRecord(id) == false)
 			{
 				BaseApplication.ShowErrorMessage(ErrorMessage);
 				return result;
@@ -119,10 +119,10 @@ namespace valdatra
 			return result;
 		}
 
-		public override bool Edit()
+		public override bool ShowEditForm()
 		{
 			bool result = false;
-			if (base.Edit() == false)
+			if (base.ShowEditForm() == false)
 			{
 				return result;
 			}
@@ -146,19 +146,19 @@ namespace valdatra
 			// build the row held in InnerObjectDataRow.
 			AgendaImportObject[] items = new AgendaImportObject[] { this };
 			InnerObjectDataRow = FillData(items);
-			return Edit();
+			return ShowEditForm();
 		}
 
-		protected override bool ApplyState(bool value)
+		protected override bool Initialize(bool value)
 		{
-			base.ApplyState(value);
+			base.Initialize(value);
 			return true;
 		}
 
-		protected override bool CheckState()
+		protected override bool Validate()
 		{
 			bool result = false;
-			if (base.CheckState() == false)
+			if (base.Validate() == false)
 			{
 				return result;
 			}
@@ -166,9 +166,9 @@ namespace valdatra
 			return result;
 		}
 
-		protected override void NotifyChanged(bool value)
+		protected override void ReleaseResources(bool value)
 		{
-			base.NotifyChanged(value);
+			base.ReleaseResources(value);
 		}
 
 	}

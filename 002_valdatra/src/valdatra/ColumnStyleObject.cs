@@ -36,9 +36,9 @@ namespace valdatra
             this.InnerObjectDataTable = dataTable;
             this.ProgramModule = programModule;
 
-            // ProgramModule is assigned before ResetDefaults, because the reset branches on it.
+            // ProgramModule is assigned before Initialize, because the reset branches on it.
             // Reversing these two lines would reset the defaults for the wrong module.
-            this.ResetDefaults(false);
+            this.Initialize(false);
         }
 
         /// <summary>
@@ -86,23 +86,23 @@ namespace valdatra
             set { this._program_module = value; }
         }
 
-        public override bool CanEdit()
+        public override bool Edit()
         {
             bool bOK = false;
-            if (!base.CanEdit())
+            if (!base.Edit())
             {
                 return bOK;
             }
 
-            bOK = Save();
+            bOK = ShowEditForm();
 
             return bOK;
         }
 
-        public override bool CanEdit(System.Guid ObjectParentID)
+        public override bool Edit(System.Guid ObjectParentID)
         {
             bool bOK = false;
-            if (!base.CanEdit(ObjectParentID))
+            if (!base.Edit(ObjectParentID))
             {
                 return bOK;
             }
@@ -112,19 +112,19 @@ namespace valdatra
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
             }
-            bOK = Save();
+            bOK = ShowEditForm();
 
             return bOK;
         }
 
         /// <summary>
-        /// IsNew is set before ResetDefaults(true), so the new record opens in the dialog with
+        /// IsNew is set before Initialize(true), so the new record opens in the dialog with
         /// default colour and no strike-out.
         /// </summary>
-        public override bool CanInsert(System.Guid SourceObjectId)
+        public override bool Create(System.Guid SourceObjectId)
         {
             bool bOK = false;
-            if (!base.CanInsert(SourceObjectId))
+            if (!base.Create(SourceObjectId))
             {
                 return bOK;
             }
@@ -136,16 +136,16 @@ namespace valdatra
             }
 
             this.IsNew = true;
-            ResetDefaults(true);
-            bOK = Save();
+            Initialize(true);
+            bOK = ShowEditForm();
 
             return bOK;
         }
 
-        public override bool RefreshObject(System.Guid SourceObjectId)
+        public override bool LoadRecord(System.Guid SourceObjectId)
         {
             bool bOK = false;
-            if (!base.RefreshObject(SourceObjectId))
+            if (!base.LoadRecord(SourceObjectId))
             {
                 return bOK;
             }
@@ -159,10 +159,10 @@ namespace valdatra
             return bOK;
         }
 
-        public override bool CanInsert()
+        public override bool Save()
         {
             bool bOK = false;
-            if (!base.CanInsert())
+            if (!base.Save())
             {
                 return bOK;
             }
@@ -181,10 +181,10 @@ namespace valdatra
         /// This overload opens no dialog. It only loads the record for editing, after the rights
         /// check.
         /// </summary>
-        public override bool Save(System.Guid SourceObjectId, bool EditFlag)
+        public override bool Delete(System.Guid SourceObjectId, bool EditFlag)
         {
             bool bOK = false;
-            if (!base.Save(SourceObjectId, EditFlag))
+            if (!base.Delete(SourceObjectId, EditFlag))
             {
                 return bOK;
             }
@@ -204,10 +204,10 @@ namespace valdatra
         /// The result is true only on OK. CloseForms runs after the using block on both the OK and
         /// the Cancel path.
         /// </summary>
-        public override bool Save()
+        public override bool ShowEditForm()
         {
             bool bOK = false;
-            if (!base.Save())
+            if (!base.ShowEditForm())
             {
                 return bOK;
             }
@@ -291,9 +291,9 @@ namespace valdatra
             return bOK;
         }
 
-        protected override bool ResetDefaults(bool SuppressUpdate)
+        protected override bool Initialize(bool SuppressUpdate)
         {
-            base.ResetDefaults(SuppressUpdate);
+            base.Initialize(SuppressUpdate);
 
             // Only the Zakazky module gets an empty condition. In other modules Expression1 keeps
             // its previous value through the reset.
@@ -312,10 +312,10 @@ namespace valdatra
             return true;
         }
 
-        protected override bool IsValid()
+        protected override bool Validate()
         {
             bool bOK = false;
-            if (!base.IsValid())
+            if (!base.Validate())
             {
                 return bOK;
             }
@@ -357,9 +357,9 @@ namespace valdatra
             return bOK;
         }
 
-        protected override void Release(bool IsNew)
+        protected override void ReleaseResources(bool IsNew)
         {
-            base.Release(IsNew);
+            base.ReleaseResources(IsNew);
         }
     }
 }

@@ -31,36 +31,36 @@ namespace valdatra
             ModuleCaption = "Komentar Pengantar";
             HasAccessRights = false;
             // A new comment object starts read-only. Only Open(Guid) turns editing on.
-            SetEditable(false);
+            Initialize(false);
         }
 
-        public override bool Create()
+        public override bool Edit()
         {
             bool result = false;
-            if (!(base.Create())) return result;
-            result = Edit();
+            if (!(base.Edit())) return result;
+            result = ShowEditForm();
             return result;
         }
 
-        public override bool Create(Guid ID)
+        public override bool Edit(Guid ID)
         {
             bool result = false;
-            if (!(base.Create(ID))) return result;
+            if (!(base.Edit(ID))) return result;
             // If the load fails, the error is shown here and the dialog is never opened.
-            if (!(LoadObject(ID)))
+            if (!(LoadRecord(ID)))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
             }
-            result = Edit();
+            result = ShowEditForm();
             return result;
         }
 
-        public override bool Open(Guid ParentID)
+        public override bool Create(Guid ParentID)
         {
             bool result = false;
-            if (!(base.Open(ParentID))) return result;
-            if (!(LoadObject(ParentID)))
+            if (!(base.Create(ParentID))) return result;
+            if (!(LoadRecord(ParentID)))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
@@ -68,34 +68,34 @@ namespace valdatra
             // The record is loaded from ParentID but marked new and made editable, so the dialog
             // works with it as an unsaved object.
             IsNew = true;
-            SetEditable(true);
-            result = Edit();
+            Initialize(true);
+            result = ShowEditForm();
             return result;
         }
 
-        public override bool LoadObject(Guid ProposedID)
+        public override bool LoadRecord(Guid ProposedID)
         {
             bool result = false;
-            if (!(base.LoadObject(ProposedID))) return result;
+            if (!(base.LoadRecord(ProposedID))) return result;
             if (!(SetInnerObjectDataRow(ProposedID, this))) return result;
             result = true;
             return result;
         }
 
-        public override bool Open()
+        public override bool Save()
         {
             bool result = false;
-            if (!(base.Open())) return result;
+            if (!(base.Save())) return result;
             if (!(ValidateObject(this))) return result;
             result = true;
             return result;
         }
 
-        public override bool Create(Guid ProposedID, bool ChangeToDeleted)
+        public override bool Delete(Guid ProposedID, bool ChangeToDeleted)
         {
             bool result = false;
-            if (!(base.Create(ProposedID, ChangeToDeleted))) return result;
-            if (!(LoadObject(ProposedID)))
+            if (!(base.Delete(ProposedID, ChangeToDeleted))) return result;
+            if (!(LoadRecord(ProposedID)))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
@@ -106,10 +106,10 @@ namespace valdatra
             return result;
         }
 
-        public override bool Edit()
+        public override bool ShowEditForm()
         {
             bool result = false;
-            if (!(base.Edit())) return result;
+            if (!(base.ShowEditForm())) return result;
             using (ContactEditForm Form3 = new ContactEditForm())
             {
                 Form3.BaseObject = this;
@@ -143,7 +143,7 @@ namespace valdatra
             // The UPDATE runs only after Create(Id) succeeds. That call reloads this object and
             // opens the edit dialog, so the text written is whatever the user left in
             // KomentarText.
-            if (Create(Id))
+            if (Edit(Id))
             {
                 SqlCommand cmd = GetConnection().CreateCommand();
                 cmd.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
@@ -178,9 +178,9 @@ namespace valdatra
             return result;
         }
 
-        protected override bool SetEditable(bool isEditable)
+        protected override bool Initialize(bool isEditable)
         {
-            base.SetEditable(isEditable);
+            base.Initialize(isEditable);
             return true;
         }
 
@@ -192,9 +192,9 @@ namespace valdatra
             return result;
         }
 
-        protected override void Initialize(bool isChanging)
+        protected override void ReleaseResources(bool isChanging)
         {
-            base.Initialize(isChanging);
+            base.ReleaseResources(isChanging);
         }
     }
 }

@@ -389,7 +389,7 @@ namespace valdatra
             {
                 case ObjRalsalioPopDokladTypeEnum.Poptavka:
                     DisposeForwardingObject poptavky = new DisposeForwardingObject(BaseApplication);
-                    if (!poptavky.Load(doklad_ID))
+                    if (!poptavky.LoadRecord(doklad_ID))
                     {
                         ErrorMessage = poptavky.ErrorMessage;
                         poptavky.Dispose();
@@ -399,7 +399,7 @@ namespace valdatra
                     break;
                 case ObjRalsalioPopDokladTypeEnum.Nabidka:
                     ApplyStateForm nabidky = new ApplyStateForm(BaseApplication);
-                    if (!nabidky.Load(doklad_ID))
+                    if (!nabidky.LoadRecord(doklad_ID))
                     {
                         ErrorMessage = nabidky.ErrorMessage;
                         nabidky.Dispose();

@@ -644,7 +644,7 @@ return false;
 PriceListItem priceListItem= new PriceListItem(BaseApplication);
 try
 {
-if (priceListItem.__nbf0c4cccedbce3dfceb51572 ((Guid) foundRows.Rows[0]["ID"])==false)
+if (priceListItem.LoadRecord ((Guid) foundRows.Rows[0]["ID"])==false)
 {
 ErrorMessage = "Není možná výchozí inicializace ceníku se zadaným identifikátorem " + priceListItem.Id.ToString() + ".\r\n" + priceListItem.ErrorMessage;
 return false;

@@ -37,7 +37,7 @@ namespace valdatra
             priceItem.InnerObjectDataRow = priceItem.CreateDataRow((object[]) items);
             // A false result, such as the user cancelling, leaves the document and the stored
             // price type unchanged.
-            if (!priceItem.ValidateById(priceItem.Id))
+            if (!priceItem.Edit(priceItem.Id))
                return;
             ((CommercialDocument) this.BaseObject).BaseApplication.UserSettings.SetIntValue(this.ObjectNameForUserSettings, StringResources.GetString(-1776089189), (int) priceItem.FinalCenaTyp, ((CommercialDocument) this.BaseObject).ObjectLocation);
             bool showProtocol = false;
@@ -321,7 +321,7 @@ namespace valdatra
          {
             // The footer is reloaded only when CanEdit accepts the currently selected Id.
             // Otherwise the footer stays as it is.
-            if (bankAccount.CanEdit(this.footerEditor.SelectedId()))
+            if (bankAccount.Edit(this.footerEditor.SelectedId()))
                this.footerEditor.LoadFromDatabase(((CommercialDocument) this.BaseObject).BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775781320), StringResources.GetString(-1775815170), bankAccount.Id);
          }
          finally

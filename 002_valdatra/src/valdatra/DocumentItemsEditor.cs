@@ -434,7 +434,7 @@ namespace valdatra
 
             if (askUser)
             {
-                if (!newItem.Validate())
+                if (!newItem.Edit())
                 {
                     cancelled = true;
                     result = true;
@@ -447,7 +447,7 @@ namespace valdatra
             }
             else
             {
-                if (!newItem.CheckState())
+                if (!newItem.Save())
                 {
                     this.ErrorMessage = newItem.ErrorMessage;
                     return result;
@@ -511,7 +511,7 @@ namespace valdatra
                 item.RemainingUnits = remainingUnits * (decimal)child[StringResources.GetString(-1776076081)];
                 
                 item.CalculatePrices();
-                item.CheckState();
+                item.Save();
 
                 this.FillRowFromObject(item, child);
 
@@ -624,7 +624,7 @@ namespace valdatra
                 }
 
                 item.CalculatePrices();
-                if (!item.CheckState())
+                if (!item.Save())
                 {
                     hasErrors = true;
                     this.ErrorMessage = this.CurrentBaseDoklad.ErrorMessage;
@@ -661,7 +661,7 @@ namespace valdatra
 
                 item.ProdejniCenaTyp = CenaTypeEnum.BezDPH;
                 item.CalculatePrices();
-                if (!item.CheckState())
+                if (!item.Save())
                 {
                     hasErrors = true;
                     this.ErrorMessage = this.CurrentBaseDoklad.ErrorMessage;
@@ -914,7 +914,7 @@ namespace valdatra
 
                 // The item object is already changed even when CheckState fails. In that case only
                 // its grid row is left unchanged.
-                if (!item.CheckState())
+                if (!item.Save())
                 {
                     logBuilder.AppendLine(String.Format(StringResources.GetString(-1776046897), item.Popis, item.ErrorMessage));
                     hasErrors = true;

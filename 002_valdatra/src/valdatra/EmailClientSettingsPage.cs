@@ -114,7 +114,7 @@ namespace valdatra
             ((EmailClientSettingsCard)this.BaseObject).Thunderbird_ProgramFullFileName = TextBox_Thunderbird.Text;
             ((EmailClientSettingsCard)this.BaseObject).Outlook_ProgramFullFileName = TextBox_Outlook.Text;
             //
-            if (!((EmailClientSettingsCard)this.BaseObject).SaveSettings())
+            if (!((EmailClientSettingsCard)this.BaseObject).Save())
             {
                 ((EmailClientSettingsCard)this.BaseObject).BaseApplication.ShowError(string.Format(StringResources.hic(-1775824133), ((EmailClientSettingsCard)this.BaseObject).ErrorMessage));
                 return bResult;

@@ -29,15 +29,15 @@ namespace valdatra
             DoNotLockRecord = true;
             Initialize(false);
         }
-        public override bool EditItem()
+        public override bool Edit()
         {
             bool Result = false;
-            if (!base.EditItem())
+            if (!base.Edit())
                 return Result;
-            Result = EditDialog();
+            Result = ShowEditForm();
             return Result;
         }
-        public override bool EditItem(Guid __pOid)
+        public override bool Edit(Guid __pOid)
         {
             bool Result = false;
             if (BaseApplication.LicenceInfo.LicenceStatus != LicenceStatusType.Registered)
@@ -51,35 +51,35 @@ namespace valdatra
                 BaseApplication.ShowErrorMessage(__ErrorMessage);
                 return Result;
             }
-            if (!base.EditItem(__pOid))
+            if (!base.Edit(__pOid))
                 return Result;
-            if (!Fill_Object_FromDB(__pOid))
+            if (!LoadRecord(__pOid))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
             }
-            Result = EditDialog();
+            Result = ShowEditForm();
             return Result;
         }
-        public override bool CreateItem(Guid __pOid)
+        public override bool Create(Guid __pOid)
         {
             bool Result = false;
-            if (!base.CreateItem(__pOid))
+            if (!base.Create(__pOid))
                 return Result;
-            if (!Fill_Object_FromDB(__pOid))
+            if (!LoadRecord(__pOid))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
             }
             IsNew = true;
             Initialize(true);
-            Result = EditDialog();
+            Result = ShowEditForm();
             return Result;
         }
-        public override bool Fill_Object_FromDB(Guid __pOid)
+        public override bool LoadRecord(Guid __pOid)
         {
             bool Result = false;
-            if (!base.Fill_Object_FromDB(__pOid))
+            if (!base.LoadRecord(__pOid))
                 return Result;
             if (!Is_DatabaseObject_Exist(__pOid, this))
                 return Result;
@@ -118,10 +118,10 @@ namespace valdatra
                             new object[] { });
             return (Guid)Oid;
         }
-        public override bool SaveSettings()
+        public override bool Save()
         {
             bool Result = false;
-            if (!base.SaveSettings())
+            if (!base.Save())
                 return Result;
             if (!Save_Object_ToDB(this))
                 return Result;
@@ -131,12 +131,12 @@ namespace valdatra
             Result = true;
             return Result;
         }
-        public override bool EditItemLocked(Guid __pOid, bool __pDrop)
+        public override bool Delete(Guid __pOid, bool __pDrop)
         {
             bool Result = false;
-            if (!base.EditItemLocked(__pOid, __pDrop))
+            if (!base.Delete(__pOid, __pDrop))
                 return Result;
-            if (!Fill_Object_FromDB(__pOid))
+            if (!LoadRecord(__pOid))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
@@ -145,10 +145,10 @@ namespace valdatra
             Result = Delete_Object_OnDB(__pOid, this);
             return Result;
         }
-        public override bool EditDialog()
+        public override bool ShowEditForm()
         {
             bool Result = false;
-            if (!base.EditDialog())
+            if (!base.ShowEditForm())
                 return Result;
             using (RestoreSettingsForm editDialog = new RestoreSettingsForm())
             {
@@ -333,9 +333,9 @@ namespace valdatra
             }
             return Result;
         }
-        protected override void ApplyState(bool __pDisposing)
+        protected override void ReleaseResources(bool __pDisposing)
         {
-            base.ApplyState(__pDisposing);
+            base.ReleaseResources(__pDisposing);
         }
     }
 }

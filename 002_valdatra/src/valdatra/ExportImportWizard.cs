@@ -127,7 +127,7 @@ namespace valdatra
 
             // The form's own data check runs after the base validation; its error message is shown
             // inside the standard warning text.
-            if (!(this.BaseObject as ExportImportForm).CanCreate())
+            if (!(this.BaseObject as ExportImportForm).Save())
             {
                 (this.BaseObject as ExportImportForm).BaseApplication.ShowWarningMessage(string.Format(DataCheckMessages.WarningDataCheckIncorrectData, (this.BaseObject as ExportImportForm).ErrorMessage));
                 return result;
@@ -633,7 +633,7 @@ namespace valdatra
         {
             using (var backup = new AgendaBackupModule((this.BaseObject as ExportImportForm).BaseApplication))
             {
-                backup.LoadById(backup.GetAgendaId());
+                backup.Edit(backup.GetAgendaId());
             }
         }
 

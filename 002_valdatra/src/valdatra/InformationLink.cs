@@ -107,7 +107,7 @@ namespace valdatra
             this.ModuleCaption = "Informationen";
             this.HasAccessRights = false;
             this.CurrentObject_ID = aCurrentObject_ID;
-            // Initialize(false) runs at construction; CreateNew runs it again with true once the
+            // Initialize(false) runs at construction; Create runs it again with true once the
             // record is marked as new.
             this.Initialize( false );
         }
@@ -119,14 +119,14 @@ namespace valdatra
         /// Zobrazí záznam v okně
         /// </summary>
         /// <returns>True, pokud se zadařilo</returns>
-        public override bool CanView()
+        public override bool Edit()
         {
             bool aRetVal = false;
             // Zkusím to schovat do předka
-            if( !base.CanView() ) return aRetVal;
+            if( !base.Edit() ) return aRetVal;
 
             // Nahodím si ActiveWindow
-            aRetVal = this.Open();
+            aRetVal = this.ShowEditForm();
 
             return aRetVal;
         }
@@ -136,21 +136,21 @@ namespace valdatra
         /// </summary>
         /// <param name="aParentObject_ID">ID záznamu</param>
         /// <returns>True, pokud se zadařilo</returns>
-        public override bool View( Guid aParentObject_ID )
+        public override bool Edit( Guid aParentObject_ID )
         {
             bool aRetVal = false;
             // Zkusím to schovat do předka
-            if( !base.View( aParentObject_ID ) ) return aRetVal;
+            if( !base.Edit( aParentObject_ID ) ) return aRetVal;
 
             // Načtu záznam
-            if( !this.Open( aParentObject_ID ) )
+            if( !this.LoadRecord( aParentObject_ID ) )
             {
                 this.BaseApplication.ShowErrorMessage( this.ErrorMessage );
                 return aRetVal;
             }
 
             // Nahodím si ActiveWindow
-            aRetVal = this.Open();
+            aRetVal = this.ShowEditForm();
 
             return aRetVal;
         }
@@ -160,14 +160,14 @@ namespace valdatra
         /// </summary>
         /// <param name="aParentObject_ID">ID podřízeného objektu</param>
         /// <returns>True, pokud se zadařilo</returns>
-        public override bool CreateNew( Guid aParentObject_ID )
+        public override bool Create( Guid aParentObject_ID )
         {
             bool aRetVal = false;
             // Zkusím to schovat do předka
-            if( !base.CreateNew( aParentObject_ID ) ) return aRetVal;
+            if( !base.Create( aParentObject_ID ) ) return aRetVal;
 
             // Načtu záznam
-            if( !this.Open( aParentObject_ID ) )
+            if( !this.LoadRecord( aParentObject_ID ) )
             {
                 this.BaseApplication.ShowErrorMessage( this.ErrorMessage );
                 return aRetVal;
@@ -180,7 +180,7 @@ namespace valdatra
             this.Initialize( true );
 
             // Nahodím si ActiveWindow
-            aRetVal = this.Open();
+            aRetVal = this.ShowEditForm();
 
             return aRetVal;
         }
@@ -190,12 +190,12 @@ namespace valdatra
         /// </summary>
         /// <param name="aParentObject_ID">ID záznamu</param>
         /// <returns>True, pokud se zadařilo</returns>
-        public override bool Open( Guid aParentObject_ID )
+        public override bool LoadRecord( Guid aParentObject_ID )
         {
             bool aRetVal = false;
 
             // Schovám do předka
-            if( !base.Open( aParentObject_ID ) ) return aRetVal;
+            if( !base.LoadRecord( aParentObject_ID ) ) return aRetVal;
 
             // Načtu data
             if( !this.djy( aParentObject_ID, this ) ) return aRetVal;
@@ -212,12 +212,12 @@ namespace valdatra
         /// Provede kontrolu záznamu
         /// </summary>
         /// <returns>True, pokud se zadařilo</returns>
-        public override bool CanCreate()
+        public override bool Save()
         {
             bool aRetVal = false;
 
             // Schovám do předka
-            if( !base.CanCreate() ) return aRetVal;
+            if( !base.Save() ) return aRetVal;
 
             // Kontrola
             if( !this.lxg( this ) ) return aRetVal;
@@ -233,14 +233,14 @@ namespace valdatra
         /// <param name="aObject_ID">ID záznamu</param>
         /// <param name="aRestore">True, obnovuje záznam na původní stav</param>
         /// <returns>True, pokud se zadařilo</returns>
-        public override bool Remove( Guid aObject_ID, bool aRestore )
+        public override bool Delete( Guid aObject_ID, bool aRestore )
         {
             bool aRetVal = false;
             // Zkusím to schovat do předka
-            if( !base.Remove( aObject_ID, aRestore ) ) return aRetVal;
+            if( !base.Delete( aObject_ID, aRestore ) ) return aRetVal;
 
             // Nahodím do objektu objekt
-            if( !this.Open( aObject_ID ) )
+            if( !this.LoadRecord( aObject_ID ) )
             {
                 this.BaseApplication.ShowErrorMessage( this.ErrorMessage );
                 return aRetVal;
@@ -258,12 +258,12 @@ namespace valdatra
         /// Zobrazí záznam v dialogovém okně
         /// </summary>
         /// <returns>True, pokud uživatel okno potvrdil</returns>
-        public override bool Open()
+        public override bool ShowEditForm()
         {
             bool aRetVal = false;
 
             // Zkusím to schovat do předka
-            if( !base.Open() ) return aRetVal;
+            if( !base.ShowEditForm() ) return aRetVal;
 
             // Zobrazím dialog
             using( DialogForm aActiveWindow = new DialogForm() )

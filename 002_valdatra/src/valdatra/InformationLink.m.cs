@@ -24,11 +24,11 @@ namespace valdatra
         /// Inicializace objektu
         /// </summary>
         /// <returns>True, pokud se zadařilo</returns>
-        protected override bool Initialize()
+        protected override bool Validate()
         {
             bool aRetVal = false;
             // A base failure returns false; there is no other check.
-            if( !base.Initialize() ) return aRetVal;
+            if( !base.Validate() ) return aRetVal;
 
             aRetVal = true;
 
@@ -36,9 +36,9 @@ namespace valdatra
             return aRetVal;
         }
 
-        protected override void Finish( bool aInitializeGrid )
+        protected override void ReleaseResources( bool aInitializeGrid )
         {
-            base.Finish( aInitializeGrid );
+            base.ReleaseResources( aInitializeGrid );
         }
         #endregion
     }

@@ -25,7 +25,7 @@ namespace valdatra
             HasAccessRights = true;
             SupportPripojeneDokumenty = true;
             // The list must exist before Initialize runs, because Initialize(true) walks it;
-            // ReleaseItems later sets it to null.
+            // ReleaseResources later sets it to null.
             Polozky = new List<ReportItem>();
             // Passing false turns all three automatic date flags on for a fresh record.
             Initialize(false);
@@ -146,7 +146,7 @@ namespace valdatra
         private int hodnoceni = 1;
 
         /// <summary>
-        /// Starts at 1; CheckValues rejects anything outside 0 to 100, so 0 and 100 pass but -1 and
+        /// Starts at 1; Validate rejects anything outside 0 to 100, so 0 and 100 pass but -1 and
         /// 101 fail.
         /// </summary>
         [Persisted]
@@ -562,7 +562,7 @@ namespace valdatra
 
         /// <summary>
         /// When true, a record that is not new also writes the series counter on save and passes
-        /// the flag to the code check in CheckValues.
+        /// the flag to the code check in Validate.
         /// </summary>
         public bool EnforceGenerateUnique_ZkratkaRada
         {
@@ -591,41 +591,41 @@ namespace valdatra
             get { return StringResources.hic(-1776105662); }
         }
         //-
-        public override bool Validate()
+        public override bool Edit()
         {
             bool result = false;
 
-            if (!base.Validate()) return result;
+            if (!base.Edit()) return result;
 
             // Only runs after the base check passes; a false base result returns false without
             // reaching this call.
-            result = __nbf0c4cccedbce3dfceb51572();
+            result = ShowEditForm();
 
             return result;
         }
         //-
-        public override bool ValidateRecord(Guid id)
+        public override bool Edit(Guid id)
         {
             bool result = false;
 
-            if (!base.ValidateRecord(id)) return result;
+            if (!base.Edit(id)) return result;
 
             // The record is read by id first and the call below runs only if that read succeeds;
             // on failure the error is shown and false is returned.
-            if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return result; }
-            result = __nbf0c4cccedbce3dfceb51572();
+            if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return result; }
+            result = ShowEditForm();
 
             return result;
         }
         //-
-        public override bool CopyFrom(Guid copyedid)
+        public override bool Create(Guid copyedid)
         {
             bool result = false;
 
-            if (!base.CopyFrom(copyedid)) return result;
+            if (!base.Create(copyedid)) return result;
 
             // Zkopirovat cely zaznam navoleneho kopirovaciho zaznamu
-            if (!__nbf0c4cccedbce3dfceb51572(copyedid)) { BaseApplication.ShowErrorMessage(ErrorMessage); return result; }
+            if (!LoadRecord(copyedid)) { BaseApplication.ShowErrorMessage(ErrorMessage); return result; }
 
             // Prehodit priznak noveho
             IsNew = true;
@@ -633,18 +633,18 @@ namespace valdatra
             // Nastavit Child_ID u kopirovanych neulozenych zaznamu
             Initialize(true);
 
-            result = __nbf0c4cccedbce3dfceb51572();
+            result = ShowEditForm();
 
             return result;
         }
         //-
-        public override bool __nbf0c4cccedbce3dfceb51572(Guid id)
+        public override bool LoadRecord(Guid id)
         {
             bool result = false;
 
             // Runs the base load first; then this record, its line items and its attached
             // documents are read, all with the same transaction.
-            if (!base.__nbf0c4cccedbce3dfceb51572(id)) return result;
+            if (!base.LoadRecord(id)) return result;
 
             // Nacteni dat z DB podle ID
             if (!djy(id, (object)this)) return result;
@@ -660,11 +660,11 @@ namespace valdatra
             return result;
         }
         //-
-        public override bool SaveWithTransaction()
+        public override bool Save()
         {
             bool result = false;
 
-            if (!base.SaveWithTransaction()) return result;
+            if (!base.Save()) return result;
 
             // Zjistit jestli se jedna o transakci nebo o jednotlive ulozeni
             bool isRollUp = (this.transaction == null) ? true : false;
@@ -698,15 +698,15 @@ namespace valdatra
             return result;
         }
         //-
-        public override bool SaveRecord(Guid id, bool isInnerObject)
+        public override bool Delete(Guid id, bool isInnerObject)
         {
             bool result = false;
 
-            if (!base.SaveRecord(id, isInnerObject)) return result;
+            if (!base.Delete(id, isInnerObject)) return result;
 
             // The record is loaded first so its current line items and attached documents are
             // known and can be removed before the record itself.
-            if (!__nbf0c4cccedbce3dfceb51572(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return result; }
+            if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return result; }
 
             // Zjistit jestli se jedna o transakci nebo o jednotlive ulozeni
             bool isRollUp = (transaction == null) ? true : false;
@@ -731,11 +731,11 @@ namespace valdatra
             return result;
         }
         //-
-        public override bool __nbf0c4cccedbce3dfceb51572()
+        public override bool ShowEditForm()
         {
             bool result = false;
 
-            if (!base.__nbf0c4cccedbce3dfceb51572()) return result;
+            if (!base.ShowEditForm()) return result;
 
             // Returns true only when the dialog closes with OK; the call after the using block
             // runs whatever the dialog result.
@@ -822,7 +822,7 @@ namespace valdatra
                     // With no linked company, or when the user has no address rights, the address
                     // writes only its document-mode properties.
                     if (Firma_ID == Guid.Empty || BaseApplication.CurrentUser.Adresa_AR == AccessRightsEnum.None) iar.UseXMLExportOnlyDokladPropertyMode = true;
-                    if (!iar.ExportXml(xmlDoc, out addNode)) { ErrorMessage = iar.ErrorMessage; return result; }
+                    if (!iar.ExportToXml(xmlDoc, out addNode)) { ErrorMessage = iar.ErrorMessage; return result; }
                     elementListNode.AppendChild(addNode);
                     elementToAdd.AppendChild(elementListNode);
                 }
@@ -887,12 +887,12 @@ namespace valdatra
             return true;
         }
         //-
-        protected override bool CheckValues()
+        protected override bool Validate()
         {
             bool result = false;
 
             // Upravit data
-            if (!base.CheckValues()) return result;
+            if (!base.Validate()) return result;
 
             // Ošetřit prázdné řetězce
             if (string.IsNullOrEmpty(Nazev)) { ErrorMessage = StringResources.hic(-1776105574); return result; }
@@ -1087,7 +1087,7 @@ namespace valdatra
             return true;
         }
         //-
-        protected override void ReleaseItems(bool disposing)
+        protected override void ReleaseResources(bool disposing)
         {
             // Uvolnit spravovane prostredky
             if (disposing && Polozky != null)
@@ -1098,7 +1098,7 @@ namespace valdatra
                 Polozky = null;
             }
 
-            base.ReleaseItems(disposing);
+            base.ReleaseResources(disposing);
         }
     }
 }

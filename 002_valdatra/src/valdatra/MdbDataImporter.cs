@@ -66,7 +66,7 @@ namespace valdatra
 
 			HasAccessRights = false;
 
-			__n8cd24f884adc57caf354c9bc(false); // nacist default
+			Initialize(false); // nacist default
 		}
 
 		#endregion
@@ -346,52 +346,52 @@ namespace valdatra
 
 		#region __n5c78440e490f54d09cad0dbb
 
-		public override bool __n5c78440e490f54d09cad0dbb()
+		public override bool Edit()
 		{
 			bool result = false;
 
-			if (!base.__n5c78440e490f54d09cad0dbb())
+			if (!base.Edit())
 				return result;
 
-			result = __nbf0c4cccedbce3dfceb51572();
+			result = ShowEditForm();
 			return result;
 		}
 
-		public override bool __n5c78440e490f54d09cad0dbb(System.Guid objectId)
+		public override bool Edit(System.Guid objectId)
 		{
 			bool result = false;
 
-			if (!base.__n5c78440e490f54d09cad0dbb(objectId))
+			if (!base.Edit(objectId))
 				return result;
 
-			if (!__nbf0c4cccedbce3dfceb51572(objectId))
+			if (!LoadRecord(objectId))
 			{
 				BaseApplication.ShowErrorMessage(ErrorMessage);
 				return result;
 			}
 
-			result = __nbf0c4cccedbce3dfceb51572();
+			result = ShowEditForm();
 
 			return result;
 		}
 
-		public override bool __n0df796458dab43628d156517(Guid sheetId)
+		public override bool Create(Guid sheetId)
 		{
 			bool result = false;
 
-			if (!base.__n0df796458dab43628d156517(sheetId))
+			if (!base.Create(sheetId))
 				return result;
 
-			if (!__nbf0c4cccedbce3dfceb51572(sheetId))
+			if (!LoadRecord(sheetId))
 			{
 				BaseApplication.ShowErrorMessage(ErrorMessage);
 				return result;
 			}
 
 			IsNew = true;
-			__n8cd24f884adc57caf354c9bc(true);
+			Initialize(true);
 
-			result = __nbf0c4cccedbce3dfceb51572();
+			result = ShowEditForm();
 
 			return result;
 		}
@@ -399,11 +399,11 @@ namespace valdatra
 		#endregion // __n5c78440e490f54d09cad0dbb
 		#region __nbf0c4cccedbce3dfceb51572
 
-		public override bool __nbf0c4cccedbce3dfceb51572(Guid objectId)
+		public override bool LoadRecord(Guid objectId)
 		{
 			bool result = false;
 
-			if (!base.__nbf0c4cccedbce3dfceb51572(objectId))
+			if (!base.LoadRecord(objectId))
 				return result;
 
 			if (!djy(objectId, this))
@@ -413,11 +413,11 @@ namespace valdatra
 			return result;
 		}
 
-		public override bool __n0df796458dab43628d156517()
+		public override bool Save()
 		{
 			bool result = false;
 
-			if (!base.__n0df796458dab43628d156517())
+			if (!base.Save())
 				return result;
 
 			if (!lxg(this))
@@ -427,14 +427,14 @@ namespace valdatra
 			return result;
 		}
 
-		public override bool __n5c78440e490f54d09cad0dbb(Guid objectId, bool disposeObject)
+		public override bool Delete(Guid objectId, bool disposeObject)
 		{
 			bool result = false;
 
-			if (!base.__n5c78440e490f54d09cad0dbb(objectId, disposeObject))
+			if (!base.Delete(objectId, disposeObject))
 				return result;
 
-			if (!__nbf0c4cccedbce3dfceb51572(objectId))
+			if (!LoadRecord(objectId))
 			{
 				BaseApplication.ShowErrorMessage(ErrorMessage);
 				return result;
@@ -445,11 +445,11 @@ namespace valdatra
 			return result;
 		}
 
-		public override bool __nbf0c4cccedbce3dfceb51572()
+		public override bool ShowEditForm()
 		{
 			bool result = false;
 
-			if (!base.__nbf0c4cccedbce3dfceb51572())
+			if (!base.ShowEditForm())
 				return result;
 
 			// The import runs only when the settings dialog confirms. The protocol is shown
@@ -503,7 +503,7 @@ namespace valdatra
 
 			InnerObjectDataRow = djy(new MdbDataImporter[1] { this });
 
-			bool result = __nbf0c4cccedbce3dfceb51572();
+			bool result = ShowEditForm();
 
 			return result;
 		}
@@ -684,11 +684,11 @@ namespace valdatra
 		/// Defaults enable every stage and leave staged mode off. The protocol buffer is recreated
 		/// here.
 		/// </summary>
-		protected override bool __n8cd24f884adc57caf354c9bc(bool reinitValues)
+		protected override bool Initialize(bool reinitValues)
 		{
 			#region Default atributy
 
-			base.__n8cd24f884adc57caf354c9bc(reinitValues);
+			base.Initialize(reinitValues);
 
 			UseVisualProgress = true;
 
@@ -715,11 +715,11 @@ namespace valdatra
 			return true;
 		}
 
-		protected override bool __n8cd24f884adc57caf354c9bc()
+		protected override bool Validate()
 		{
 			bool result = false;
 
-			if (!base.__n8cd24f884adc57caf354c9bc())
+			if (!base.Validate())
 				return result;
 
 			// Validation order matters: the path must be set before it is normalised and the
@@ -2590,7 +2590,7 @@ namespace valdatra
 		/// Releases the protocol, the DataSet and every id map. Clearing the maps before dropping
 		/// them empties them even if another reference exists.
 		/// </summary>
-		protected override void __n19ae43413f99fe86a9dc3d54(bool disposing)
+		protected override void ReleaseResources(bool disposing)
 		{
 			if (disposing)
 			{
@@ -2633,7 +2633,7 @@ namespace valdatra
 				}
 			}
 
-			base.__n19ae43413f99fe86a9dc3d54(disposing);
+			base.ReleaseResources(disposing);
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace valdatra
 
             // Passing false applies the defaults for a new series: five digits, counter 1, padding
             // on.
-            this.InitializeNew(false);
+            this.Initialize(false);
         }
 
         [Persisted]
@@ -92,23 +92,23 @@ namespace valdatra
             return result;
         }
 
-        public override bool CanSave()
+        public override bool Edit()
         {
             bool rval = false;
 
-            if (!base.CanSave())
+            if (!base.Edit())
                 return rval;
 
-            rval = this.EditRecord();
+            rval = this.ShowEditForm();
 
             return rval;
         }
 
-        public override bool SaveRecord(Guid id)
+        public override bool Edit(Guid id)
         {
             bool rval = false;
 
-            if (!base.SaveRecord(id))
+            if (!base.Edit(id))
                 return rval;
 
             // The record is reloaded after the base save so the editor shows the values as they
@@ -119,16 +119,16 @@ namespace valdatra
                 return rval;
             }
 
-            rval = this.EditRecord();
+            rval = this.ShowEditForm();
 
             return rval;
         }
 
-        public override bool CreateRecord(Guid id)
+        public override bool Create(Guid id)
         {
             bool rval = false;
 
-            if (!base.CreateRecord(id))
+            if (!base.Create(id))
                 return rval;
 
             if (!this.LoadRecord(id))
@@ -137,12 +137,12 @@ namespace valdatra
                 return rval;
             }
 
-            // The record is reloaded before setting IsNew and calling InitializeNew(true), so the
+            // The record is reloaded before setting IsNew and calling Initialize(true), so the
             // loaded values are kept rather than replaced by defaults.
             this.IsNew = true;
-            this.InitializeNew(true);
+            this.Initialize(true);
 
-            rval = this.EditRecord();
+            rval = this.ShowEditForm();
 
             return rval;
         }
@@ -162,11 +162,11 @@ namespace valdatra
             return rval;
         }
 
-        public override bool CanCreate()
+        public override bool Save()
         {
             bool rval = false;
 
-            if (!base.CanCreate())
+            if (!base.Save())
                 return rval;
 
             if (!this.lxg(this))
@@ -177,11 +177,11 @@ namespace valdatra
             return rval;
         }
 
-        public override bool SaveRecordWithResult(Guid id, bool flag)
+        public override bool Delete(Guid id, bool flag)
         {
             bool rval = false;
 
-            if (!base.SaveRecordWithResult(id, flag))
+            if (!base.Delete(id, flag))
                 return rval;
 
             if (!this.LoadRecord(id))
@@ -195,11 +195,11 @@ namespace valdatra
             return rval;
         }
 
-        public override bool EditRecord()
+        public override bool ShowEditForm()
         {
             bool rval = false;
 
-            if (!base.EditRecord())
+            if (!base.ShowEditForm())
                 return rval;
 
             using (RecordEditorForm editorForm = new RecordEditorForm())
@@ -279,9 +279,9 @@ namespace valdatra
             return rval;
         }
         #region protected
-        protected override bool InitializeNew(bool keepValues)
+        protected override bool Initialize(bool keepValues)
         {
-            base.InitializeNew(keepValues);
+            base.Initialize(keepValues);
 
             // keepValues true leaves loaded values untouched; false resets the counter fields to
             // their defaults.

@@ -93,7 +93,7 @@ namespace valdatra
             (BaseObject as PriceLevel).Fixni = fixedCheckBox.Checked;
             // Control values are copied onto the object before CheckNew runs. On failure the
             // object keeps the edited values and the method returns false, so the form stays open.
-            if (!(BaseObject as PriceLevel).CheckNew())
+            if (!(BaseObject as PriceLevel).Save())
             {
                 (BaseObject as PriceLevel).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((PriceLevel)BaseObject).ErrorMessage));
                 return result;

@@ -277,7 +277,7 @@ namespace valdatra
 
                 // CanSave returning false means the user backed out, so nothing is changed and the
                 // list is not refreshed.
-                if (!massChange.CanSave(massChange.Id))
+                if (!massChange.Edit(massChange.Id))
                 {
                     this.Cursor = Cursors.Default;
                     return;
@@ -344,7 +344,7 @@ namespace valdatra
                 priceListItem.Group_ID = BaseObject.GetCurrentGroupId(true);
                 priceListItem.Sheet_ID = BaseObject.GetCurrentSheetId();
 
-                if (priceListItem.ValidateDelete()) this.RefreshRecord(priceListItem.Id);
+                if (priceListItem.Edit()) this.RefreshRecord(priceListItem.Id);
             }
 
             this.Cursor = Cursors.Default;
@@ -356,7 +356,7 @@ namespace valdatra
             base.OnDeleteRecord();
             using (PriceListItem priceListItem = new PriceListItem(((PriceListModule)this.BaseObject).BaseApplication))
             {
-                if (priceListItem.ValidateSave(this.BaseObject.GetMainGridSelectedId()))
+                if (priceListItem.Edit(this.BaseObject.GetMainGridSelectedId()))
                     this.RefreshRecord(priceListItem.Id);
             }
 
@@ -369,7 +369,7 @@ namespace valdatra
             base.OnUpdateRecord();
             using (PriceListItem priceListItem = new PriceListItem(((PriceListModule)BaseObject).BaseApplication))
             {
-                if (priceListItem.ValidateInsert(BaseObject.GetMainGridSelectedId()))
+                if (priceListItem.Create(BaseObject.GetMainGridSelectedId()))
                     RefreshRecord(priceListItem.Id);
             }
             this.Cursor = Cursors.Default;
@@ -411,7 +411,7 @@ namespace valdatra
             {
                 using (priceListItem = new PriceListItem(((PriceListModule)this.BaseObject).BaseApplication))
                 {
-                    if (!priceListItem.SaveRecordWithLines(Ceniky_ID, false))
+                    if (!priceListItem.Delete(Ceniky_ID, false))
                     {
                         bErrVali = true;
                         errVal = priceListItem.ErrorMessage;

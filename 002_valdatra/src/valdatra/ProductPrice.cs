@@ -44,7 +44,7 @@ namespace valdatra
             ModuleCaption = StringResources.GetString(-1775777419);
             HasAccessRights=false;
 
-            InitDefaults(false);
+            Initialize(false);
         }
 
         #endregion
@@ -264,37 +264,37 @@ namespace valdatra
 
         #region BasicOverrides
 
-        public override bool ValidateEdit()
+        public override bool Edit()
         {
             bool rt = false;
 
-            if (!base.ValidateEdit())
+            if (!base.Edit())
             {
                 return rt;
             }
 
-            rt = OpenRecord();
+            rt = ShowEditForm();
 
             return rt;
         }
 
-        public override bool ValidateEdit(System.Guid id_)
+        public override bool Edit(System.Guid id_)
         {
             bool rt = false;
 
-            if (!base.ValidateEdit(id_))
+            if (!base.Edit(id_))
             {
                 return rt;
             }
 
-            if (!OpenRecord(id_))
+            if (!LoadRecord(id_))
             {
                 BaseApplication.ShowErrorMessage(this.ErrorMessage);
 
                 return rt;
             }
 
-            rt = OpenRecord();
+            rt = ShowEditForm();
 
             return rt;
         }
@@ -303,16 +303,16 @@ namespace valdatra
         /// Loads the parent before defaults are applied with isNew true, and only then opens the
         /// dialog.
         /// </summary>
-        public override bool ValidateNew(System.Guid parent_)
+        public override bool Create(System.Guid parent_)
         {
             bool rt = false;
 
-            if (!base.ValidateNew(parent_))
+            if (!base.Create(parent_))
             {
                 return rt;
             }
 
-            if (!OpenRecord(parent_))
+            if (!LoadRecord(parent_))
             {
                 BaseApplication.ShowErrorMessage(this.ErrorMessage);
 
@@ -321,9 +321,9 @@ namespace valdatra
 
             IsNew = true;
 
-            InitDefaults(true);
+            Initialize(true);
 
-            rt = OpenRecord();
+            rt = ShowEditForm();
 
             return rt;
         }
@@ -332,11 +332,11 @@ namespace valdatra
         /// Loads the stored record; for a company that is not a VAT payer the price type is forced
         /// to the without-VAT basis whatever was stored.
         /// </summary>
-        public override bool OpenRecord(System.Guid parent_)
+        public override bool LoadRecord(System.Guid parent_)
         {
             bool rt = false;
 
-            if (!base.OpenRecord(parent_))
+            if (!base.LoadRecord(parent_))
             {
                 return rt;
             }
@@ -360,11 +360,11 @@ namespace valdatra
             return rt;
         }
 
-        public override bool ValidateNew()
+        public override bool Save()
         {
             bool rt = false;
 
-            if (!base.ValidateNew())
+            if (!base.Save())
             {
                 return rt;
             }
@@ -379,16 +379,16 @@ namespace valdatra
             return rt;
         }
 
-        public override bool ValidateEdit(System.Guid parent_, bool checkNotification_)
+        public override bool Delete(System.Guid parent_, bool checkNotification_)
         {
             bool rt = false;
 
-            if (!base.ValidateEdit(parent_, checkNotification_))
+            if (!base.Delete(parent_, checkNotification_))
             {
                 return rt;
             }
 
-            if (!OpenRecord(parent_))
+            if (!LoadRecord(parent_))
             {
                 BaseApplication.ShowErrorMessage(this.ErrorMessage);
 
@@ -404,11 +404,11 @@ namespace valdatra
         /// Shows the edit dialog and reports true only when it closes with OK; AfterEdit runs in
         /// both cases.
         /// </summary>
-        public override bool OpenRecord()
+        public override bool ShowEditForm()
         {
             bool rt = false;
 
-            if (!base.OpenRecord())
+            if (!base.ShowEditForm())
             {
                 return rt;
             }
@@ -654,9 +654,9 @@ namespace valdatra
         /// Only when isNew_ is false is the price type reset here, to the global default for a VAT
         /// payer and otherwise to the without-VAT basis.
         /// </summary>
-        protected override bool InitDefaults(bool isNew_)
+        protected override bool Initialize(bool isNew_)
         {
-            base.InitDefaults(isNew_);
+            base.Initialize(isNew_);
 
             //if is not PlatceDPH, force cena without DPH
             if (!isNew_)
@@ -667,10 +667,10 @@ namespace valdatra
             return true;
         }
 
-        protected override bool ConfirmInit()
+        protected override bool Validate()
         {
             bool rt = false;
-            if (!base.ConfirmInit())
+            if (!base.Validate())
             {
                 return rt;
             }
@@ -679,9 +679,9 @@ namespace valdatra
             return rt;
         }
 
-        protected override void ApplyState(bool isNew_)
+        protected override void ReleaseResources(bool isNew_)
         {
-            base.ApplyState(isNew_);
+            base.ReleaseResources(isNew_);
         }
     }
 }

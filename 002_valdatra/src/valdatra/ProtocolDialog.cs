@@ -22,7 +22,7 @@ namespace valdatra
 			ObjectName = "_SablonDokladu";
 			ModuleCaption = "Šablony dokladů";
 			HasAccessRights = false;
-		    ApplyNewState(false);
+		    Initialize(false);
 		}
 
         public string ProtocolText
@@ -51,60 +51,60 @@ namespace valdatra
             set { _otherCancelButtonCaption = value; }
         }
 
-        public override bool CanOpen()
+        public override bool Edit()
         {
             const bool retValue = false;
 
-            if (!base.CanOpen())
+            if (!base.Edit())
                 return (retValue);
 
-            return UserFormShow();
+            return ShowEditForm();
         }
 
-        public override bool OpenById(Guid fromObjectID)
+        public override bool Edit(Guid fromObjectID)
         {
             var retValue = false;
 
-            if (!base.OpenById(fromObjectID))
+            if (!base.Edit(fromObjectID))
                 return (retValue);
 
-            if (!SubInitializeNewObject(fromObjectID))
+            if (!LoadRecord(fromObjectID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (retValue);
             }
 
-            return UserFormShow();
+            return ShowEditForm();
         }
 
-        public override bool NewFromId(Guid objID)
+        public override bool Create(Guid objID)
         {
             var retValue = false;
-            if (!base.NewFromId(objID))
+            if (!base.Create(objID))
                 return (retValue);
 
-            if (!SubInitializeNewObject(objID))
+            if (!LoadRecord(objID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (retValue);
             }
 
-            // Marks the copy as new before ApplyNewState, so the form treats it as unsaved.
+            // Marks the copy as new before Initialize, so the form treats it as unsaved.
             IsNew = true;
-            ApplyNewState(true);
+            Initialize(true);
 
-            return UserFormShow();
+            return ShowEditForm();
         }
 
         /// <summary>
         /// Loading from the data row comes after base initialisation, so the base defaults are
         /// overwritten by the stored values.
         /// </summary>
-        public override bool SubInitializeNewObject(Guid obyID)
+        public override bool LoadRecord(Guid obyID)
         {
             const bool retValue = false;
 
-            if (!base.SubInitializeNewObject(obyID))
+            if (!base.LoadRecord(obyID))
                 return (retValue);
 
             if (!this.LoadObjectFromDataRow(obyID, this))
@@ -113,11 +113,11 @@ namespace valdatra
             return (true);
         }
 
-        public override bool CanCreate()
+        public override bool Save()
         {
             var retValue = false;
 
-            if (!base.CanCreate())
+            if (!base.Save())
                 return (retValue);
 
             if (!StoreObjectValues(this))
@@ -126,14 +126,14 @@ namespace valdatra
             return (true);
         }
 
-        public override bool OpenById(Guid objID, bool value)
+        public override bool Delete(Guid objID, bool value)
         {
             const bool retValue = false;
 
-            if (!base.OpenById(objID, value))
+            if (!base.Delete(objID, value))
                 return (retValue);
 
-            if (!SubInitializeNewObject(objID))
+            if (!LoadRecord(objID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (retValue);
@@ -142,11 +142,11 @@ namespace valdatra
             return (OpenObjectFromDataRow(objID, this));
         }
 
-        public override bool UserFormShow()
+        public override bool ShowEditForm()
         {
             var retValue = false;
 
-            if (!base.UserFormShow())
+            if (!base.ShowEditForm())
                 return (retValue);
 
             // The form is disposed when the using block ends, so it has to read and write
@@ -175,28 +175,28 @@ namespace valdatra
             // The snapshot has to be taken after ProtocolText is set, or the dialog would open
             // with the old text.
             InnerObjectDataRow = SaveInnerObject(new ProtocolDialog[] { this });
-            return (UserFormShow());
+            return (ShowEditForm());
         }
 
-        protected override bool ApplyNewState(bool value)
+        protected override bool Initialize(bool value)
         {
-            base.ApplyNewState(value);
+            base.Initialize(value);
             return (true);
         }
 
-        protected override bool IsValidForSave()
+        protected override bool Validate()
         {
             var retValue = false;
 
-            if (!base.IsValidForSave())
+            if (!base.Validate())
                 return (retValue);
 
             return (true);
         }
 
-        protected override void DisposeResources(bool disposing)
+        protected override void ReleaseResources(bool disposing)
         {
-            base.DisposeResources(disposing);
+            base.ReleaseResources(disposing);
         }
     }
 }

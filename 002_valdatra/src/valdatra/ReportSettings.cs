@@ -124,59 +124,59 @@ namespace valdatra
             // EntityType must be set before any settings are read, because it is part of
             // ObjectNameForUserSettings.
             EntityType = entityType;
-            ApplyNewState(false);
+            Initialize(false);
         }
 
-        public override bool CanOpen()
+        public override bool Edit()
         {
             const bool retValue = false;
 
-            if (!base.CanOpen())
+            if (!base.Edit())
                 return (retValue);
 
-            return (UserFormShow());
+            return (ShowEditForm());
         }
 
-        public override bool OpenById(Guid objID)
+        public override bool Edit(Guid objID)
         {
             const bool retValue = false;
 
-            if (!base.OpenById(objID))
+            if (!base.Edit(objID))
                 return (retValue);
 
-            if (!SubInitializeNewObject(objID))
+            if (!LoadRecord(objID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (retValue);
             }
 
-            return (UserFormShow());
+            return (ShowEditForm());
         }
 
-        public override bool NewFromId(Guid objID)
+        public override bool Create(Guid objID)
         {
             const bool retValue = false;
 
-            if (!base.NewFromId(objID))
+            if (!base.Create(objID))
                 return (retValue);
 
-            if (!SubInitializeNewObject(objID))
+            if (!LoadRecord(objID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (retValue);
             }
 
             IsNew = true;
-            ApplyNewState(true);
+            Initialize(true);
 
-            return (UserFormShow());
+            return (ShowEditForm());
         }
 
-        public override bool SubInitializeNewObject(Guid objID)
+        public override bool LoadRecord(Guid objID)
         {
             const bool retValue = false;
 
-            if (!base.SubInitializeNewObject(objID))
+            if (!base.LoadRecord(objID))
                 return retValue;
 
             if (!this.LoadObjectFromDataRow(objID, this))
@@ -203,11 +203,11 @@ namespace valdatra
             return (true);
         }
 
-        public override bool CanCreate()
+        public override bool Save()
         {
             const bool retValue = false;
 
-            if (!base.CanCreate())
+            if (!base.Save())
                 return (retValue);
 
             // User settings are written only after StoreObjectValues succeeds; if it fails,
@@ -215,7 +215,7 @@ namespace valdatra
             if (!StoreObjectValues(this))
                 return (retValue);
 
-            // Each value is written under the same key it is read with in SubInitializeNewObject;
+            // Each value is written under the same key it is read with in LoadRecord;
             // renaming a key here makes the stored value unreadable.
             BaseApplication.UserSettings.WriteUserInt(this.ObjectNameForUserSettings, "SestavaType",
                 (int)SestavaType, DBObjectLocationEnum.Agenda);
@@ -241,14 +241,14 @@ namespace valdatra
             return (true);
         }
 
-        public override bool OpenById(Guid objID, bool value)
+        public override bool Delete(Guid objID, bool value)
         {
             const bool retValue = false;
 
-            if (!base.OpenById(objID, value))
+            if (!base.Delete(objID, value))
                 return (retValue);
 
-            if (!SubInitializeNewObject(objID))
+            if (!LoadRecord(objID))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (retValue);
@@ -257,11 +257,11 @@ namespace valdatra
             return (OpenObjectFromDataRow(objID, this));
         }
 
-        public override bool UserFormShow()
+        public override bool ShowEditForm()
         {
             var retValue = false;
 
-            if (!base.UserFormShow())
+            if (!base.ShowEditForm())
                 return (retValue);
 
             using (ReportSettingsForm po = new ReportSettingsForm())
@@ -286,32 +286,32 @@ namespace valdatra
 
             // Because of this reload, values set on the object before the call are replaced by any
             // stored user settings.
-            if (!SubInitializeNewObject(this.Id))
+            if (!LoadRecord(this.Id))
             {
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return (false);
             }
 
-            return (UserFormShow());
+            return (ShowEditForm());
         }
-        protected override bool ApplyNewState(bool value)
+        protected override bool Initialize(bool value)
         {
-            base.ApplyNewState(value);
+            base.Initialize(value);
 
             return (true);
         }
-        protected override bool IsValidForSave()
+        protected override bool Validate()
         {
             const bool retValue = false;
 
-            if (!base.IsValidForSave())
+            if (!base.Validate())
                 return (retValue);
 
             return (true);
         }
-        protected override void DisposeResources(bool disposing)
+        protected override void ReleaseResources(bool disposing)
         {
-            base.DisposeResources(disposing);
+            base.ReleaseResources(disposing);
         }
     }
 }

@@ -24,9 +24,9 @@ namespace valdatra
             this.ObjectName = "Y";
             this.ModuleCaption = ObjectName + " čísla řady";
             this.HasAccessRights = false;
-            // Passing false makes SetDefaults set the default heading "Doklad {CC}". The code is
+            // Passing false makes Initialize set the default heading "Doklad {CC}". The code is
             // assigned for every call.
-            SetDefaults(false);
+            Initialize(false);
         }
 
 
@@ -127,18 +127,18 @@ namespace valdatra
         #endregion
 
         #region Other overriden methods
-        public override bool CanEdit()
+        public override bool Edit()
         {
-            if (!base.CanEdit())
+            if (!base.Edit())
             {
                 return false;
             }
             // A plain edit opens the dialog on the current state without loading a record first.
-            return DisplayRecordDialog();
+            return ShowEditForm();
         }
-        public override bool CanEdit(Guid recordOid)
+        public override bool Edit(Guid recordOid)
         {
-            if (!base.CanEdit(recordOid))
+            if (!base.Edit(recordOid))
             {
                 return false;
             }
@@ -147,11 +147,11 @@ namespace valdatra
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return false;
             }
-            return DisplayRecordDialog();
+            return ShowEditForm();
         }
-        public override bool CanCopy(Guid recordOid)
+        public override bool Create(Guid recordOid)
         {
-            if (!base.CanCopy(recordOid))
+            if (!base.Create(recordOid))
             {
                 return false;
             }
@@ -160,11 +160,11 @@ namespace valdatra
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return false;
             }
-            // The loaded record is turned into a new one, then SetDefaults(true) assigns a fresh
+            // The loaded record is turned into a new one, then Initialize(true) assigns a fresh
             // code, so the copy does not keep the source code and fail the uniqueness check.
             IsNew = true;
-            SetDefaults(true);
-            return DisplayRecordDialog();
+            Initialize(true);
+            return ShowEditForm();
         }
         public override bool LoadRecord(Guid recordOid)
         {
@@ -184,9 +184,9 @@ namespace valdatra
             }
             return true;
         }
-        public override bool CanInsert()
+        public override bool Save()
         {
-            if (!base.CanInsert())
+            if (!base.Save())
             {
                 return false;
             }
@@ -200,9 +200,9 @@ namespace valdatra
         /// Loads the record and then locks it. A load failure shows ErrorMessage and returns false
         /// before any lock is taken.
         /// </summary>
-        public override bool CanEditWithLock(Guid recordOid, bool lockRecord)
+        public override bool Delete(Guid recordOid, bool lockRecord)
         {
-            if (!base.CanEditWithLock(recordOid, lockRecord))
+            if (!base.Delete(recordOid, lockRecord))
             {
                 return false;
             }
@@ -218,9 +218,9 @@ namespace valdatra
         /// ve formu se zadava, kde se i opoustiDialog
         /// </summary>
         /// <returns></returns>
-        public override bool DisplayRecordDialog()
+        public override bool ShowEditForm()
         {
-            if (!base.DisplayRecordDialog())
+            if (!base.ShowEditForm())
             {
                 return false;
             }
@@ -242,9 +242,9 @@ namespace valdatra
         /// nastaveni defaultnich parametru pri zalozeni zaznamu
         /// </summary>
         /// <returns></returns>
-        protected override bool SetDefaults(bool isNewRecord)
+        protected override bool Initialize(bool isNewRecord)
         {
-            base.SetDefaults(isNewRecord);
+            base.Initialize(isNewRecord);
             if (!isNewRecord)
             {
                 Nadpis = "Doklad {CC}";
@@ -260,9 +260,9 @@ namespace valdatra
         /// provede se pri kontrole formu
         /// </summary>
         /// <returns></returns>
-        protected override bool ValidateData()
+        protected override bool Validate()
         {
-            if (!base.ValidateData())
+            if (!base.Validate())
             {
                 return false;
             }
@@ -287,9 +287,9 @@ namespace valdatra
         #endregion
 
         #region Record methods
-        protected override void AfterSave(bool applyProperties)
+        protected override void ReleaseResources(bool applyProperties)
         {
-            base.AfterSave(applyProperties);
+            base.ReleaseResources(applyProperties);
         }
 
         #endregion

@@ -99,7 +99,7 @@ namespace valdatra
             // Verify runs only after all four values are written back, so it checks the edited
             // state; on failure the values stay in BaseObject and the dialog reports the error and
             // returns false.
-            if (!((CustomFieldSettings)BaseObject).Verify())
+            if (!((CustomFieldSettings)BaseObject).Save())
             {
                 ((CustomFieldSettings)BaseObject).BaseApplication.ShowErrorMessage(String.Format(VSR.UzivatelskePole_SaveError, ((CustomFieldSettings)BaseObject).ErrorMessage));
                 return returnValue;

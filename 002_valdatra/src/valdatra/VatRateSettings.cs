@@ -38,7 +38,7 @@ namespace valdatra
 
             // Called with false so the initial state is not suppressed. CanInsert later calls it
             // with true, when the object is being reset for a new record.
-            this.InitializeState(false);
+            this.Initialize(false);
         }
 
         public bool DomaciMenaPreview
@@ -414,15 +414,15 @@ namespace valdatra
         /// Editing is the dialog itself. The result is true only if the user confirms with OK, so
         /// Cancel makes the edit fail.
         /// </summary>
-        public override bool CanEdit()
+        public override bool Edit()
         {
             bool bOK = false;
-            if (!base.CanEdit())
+            if (!base.Edit())
             {
                 return bOK;
             }
 
-            bOK = Save();
+            bOK = ShowEditForm();
 
             return bOK;
         }
@@ -431,10 +431,10 @@ namespace valdatra
         /// The order matters: the base check runs first, then the rights check, then the dialog. A
         /// failed rights check shows ErrorMessage and never opens the dialog.
         /// </summary>
-        public override bool CanEdit(System.Guid ObjectParentID)
+        public override bool Edit(System.Guid ObjectParentID)
         {
             bool bOK = false;
-            if (!base.CanEdit(ObjectParentID))
+            if (!base.Edit(ObjectParentID))
             {
                 return bOK;
             }
@@ -444,19 +444,19 @@ namespace valdatra
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
             }
-            bOK = Save();
+            bOK = ShowEditForm();
 
             return bOK;
         }
 
         /// <summary>
-        /// IsNew is set before InitializeState(true), so the reset state and the dialog both see a
+        /// IsNew is set before Initialize(true), so the reset state and the dialog both see a
         /// new record. If the user cancels, IsNew stays true on this instance.
         /// </summary>
-        public override bool CanInsert(System.Guid SourceObjectId)
+        public override bool Create(System.Guid SourceObjectId)
         {
             bool bOK = false;
-            if (!base.CanInsert(SourceObjectId))
+            if (!base.Create(SourceObjectId))
             {
                 return bOK;
             }
@@ -468,8 +468,8 @@ namespace valdatra
             }
 
             this.IsNew = true;
-            InitializeState(true);
-            bOK = Save();
+            Initialize(true);
+            bOK = ShowEditForm();
 
             return bOK;
         }
@@ -478,10 +478,10 @@ namespace valdatra
         /// The base refresh has to succeed before the object is reloaded from the database. When it
         /// fails, the fields keep their old values.
         /// </summary>
-        public override bool RefreshObject(System.Guid SourceObjectId)
+        public override bool LoadRecord(System.Guid SourceObjectId)
         {
             bool bOK = false;
-            if (!base.RefreshObject(SourceObjectId))
+            if (!base.LoadRecord(SourceObjectId))
             {
                 return bOK;
             }
@@ -498,10 +498,10 @@ namespace valdatra
         /// <summary>
         /// Only checks that insertion is allowed. It opens no dialog, unlike the Guid overload.
         /// </summary>
-        public override bool CanInsert()
+        public override bool Save()
         {
             bool bOK = false;
-            if (!base.CanInsert())
+            if (!base.Save())
             {
                 return bOK;
             }
@@ -520,10 +520,10 @@ namespace valdatra
         /// Despite its name, this overload opens no dialog. It loads the record for editing, after
         /// the rights check, and returns whether the load succeeded.
         /// </summary>
-        public override bool Save(System.Guid SourceObjectId, bool EditFlag)
+        public override bool Delete(System.Guid SourceObjectId, bool EditFlag)
         {
             bool bOK = false;
-            if (!base.Save(SourceObjectId, EditFlag))
+            if (!base.Delete(SourceObjectId, EditFlag))
             {
                 return bOK;
             }
@@ -543,10 +543,10 @@ namespace valdatra
         /// The dialog is modal and disposed by the using block. CloseForms runs whether the user
         /// pressed OK or Cancel, so forms opened from the dialog are closed on both paths.
         /// </summary>
-        public override bool Save()
+        public override bool ShowEditForm()
         {
             bool bOK = false;
-            if (!base.Save())
+            if (!base.ShowEditForm())
             {
                 return bOK;
             }
@@ -569,18 +569,18 @@ namespace valdatra
         /// Adds nothing to the base reset. The amounts are not cleared here, so a new record starts
         /// with the values the base class leaves.
         /// </summary>
-        protected override bool InitializeState(bool SuppressUpdate)
+        protected override bool Initialize(bool SuppressUpdate)
         {
-            base.InitializeState(SuppressUpdate);
+            base.Initialize(SuppressUpdate);
 
 
             return true;
         }
 
-        protected override bool IsValid()
+        protected override bool Validate()
         {
             bool bOK = false;
-            if (!base.IsValid())
+            if (!base.Validate())
             {
                 return bOK;
             }
@@ -590,9 +590,9 @@ namespace valdatra
             return bOK;
         }
 
-        protected override void Release(bool IsNew)
+        protected override void ReleaseResources(bool IsNew)
         {
-            base.Release(IsNew);
+            base.ReleaseResources(IsNew);
         }
     }
 }

@@ -62,7 +62,7 @@ namespace valdatra
                 recordCode = recordNode.SelectSingleNode(StringResources.GetString(-1775828931)).InnerText;
                 using (record = new AddressRecord(BaseApplication))
                 {
-                    if (!record.ImportXml(recordNode))
+                    if (!record.ImportFromXml(recordNode))
                     {
                         CurrentImportWorkerCard.AddStatusMessage(string.Format(StringResources.GetString(-1775828971), recordCode, record.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                     }

@@ -314,7 +314,7 @@ namespace valdatra
             // TargetAdresa_ID is set only after confirmation and before Create, so Create uses the
             // address currently in the picker. If Create fails the ID stays changed on the object,
             // but the dialog remains open.
-            if (!((AddressLinkObject)this.BaseObject).Create())
+            if (!((AddressLinkObject)this.BaseObject).Save())
             {
                 ((AddressLinkObject)this.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.Get(-1775824133), ((AddressLinkObject)this.BaseObject).ErrorMessage));
                 return result;
