@@ -28,9 +28,9 @@ internal sealed class AbbreviationEditForm : BaseEditForm
 		this.InitializeComponent();
 	}
 	
-    protected override void OnFormLoading()
+    protected override void LoadFromObject()
     {
-    	base.OnFormLoading();
+    	base.LoadFromObject();
     	
     	this.abbreviationTextBox.Text = (this.BaseObject as AbbreviationObject).Zkratka;
     	
@@ -41,10 +41,10 @@ internal sealed class AbbreviationEditForm : BaseEditForm
     	this.jgn(this.Controls);
     }
     
-    protected override bool ValidateInput()
+    protected override bool SaveToObject()
     {
     	bool result = false;
-    	if (!base.ValidateInput()) { return result; }
+    	if (!base.SaveToObject()) { return result; }
     	
     	if (string.IsNullOrEmpty(this.abbreviationTextBox.Text))        	
 		{

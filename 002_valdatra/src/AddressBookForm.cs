@@ -39,9 +39,9 @@ sealed class AddressBookForm : BaseDetailForm
 
     #region BaseForm
 
-    protected override bool InitializeControls()
+    protected override bool ConfigureGrid()
     {
-        if (!base.InitializeControls()) return false;
+        if (!base.ConfigureGrid()) return false;
 
         // toolbar
         FirstActionButton.Text = "Frm_Adresy";
@@ -226,7 +226,7 @@ sealed class AddressBookForm : BaseDetailForm
         }
 
         // The grid is refreshed only after the mass change object has been disposed.
-        RefreshData();
+        RefreshList();
 
         Cursor = Cursors.Default;
     }
@@ -369,7 +369,7 @@ sealed class AddressBookForm : BaseDetailForm
                 frm.EditProtocol(textVysledek.ToString());
         }
 
-        RefreshData();
+        RefreshList();
 
         Cursor = Cursors.Default;
     }
@@ -405,7 +405,7 @@ sealed class AddressBookForm : BaseDetailForm
     /// </summary>
     private void MenuPluginPurgatory_Click(object sender, EventArgs e)
     {
-        // The sender is always a plugin item created in InitializeControls, so its Tag holds the
+        // The sender is always a plugin item created in ConfigureGrid, so its Tag holds the
         // plugin line.
         ToolStripItem item = sender as ToolStripItem;
         RunPlugin(item.Tag.ToString());
@@ -414,10 +414,10 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Nová adresa
     /// </summary>
-    protected override void OnNewItem()
+    protected override void AddRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.OnNewItem();
+        base.AddRecord();
 
         using (AddressRecord adresa = new AddressRecord(((AddressListModule)BaseObject).BaseApplication))
         {
@@ -433,10 +433,10 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Úprava adresy
     /// </summary>
-    protected override void OnEditItem()
+    protected override void EditRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.OnEditItem();
+        base.EditRecord();
 
         using (AddressRecord adresa = new AddressRecord(((AddressListModule)BaseObject).BaseApplication))
         {
@@ -450,10 +450,10 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Kopie adresy
     /// </summary>
-    protected override void OnCopyItem()
+    protected override void CopyRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.OnCopyItem();
+        base.CopyRecord();
 
         using (AddressRecord adresa = new AddressRecord(((AddressListModule)BaseObject).BaseApplication))
         {
@@ -464,12 +464,12 @@ sealed class AddressBookForm : BaseDetailForm
         Cursor = Cursors.Default;
     }
 
-    protected override bool CanClose()
+    protected override bool PrepareDelete()
     {
         bool result = false;
         // The cursor is reset on both paths before returning.
         Cursor = Cursors.WaitCursor;
-        if (!base.CanClose())
+        if (!base.PrepareDelete())
         {
             Cursor = Cursors.Default;
             return result;
@@ -482,11 +482,11 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Zpracování vybraných adres
     /// </summary>
-    protected override bool ValidateSelection(List<Guid> guids, out bool zmeneno)
+    protected override bool DeleteSelected(List<Guid> guids, out bool zmeneno)
     {
         bool result = false;
         zmeneno = false;
-        if (!base.ValidateSelection(guids, out zmeneno)) return result;
+        if (!base.DeleteSelected(guids, out zmeneno)) return result;
 
         bool chyba = false;
         string chybovaZprava = string.Empty;
@@ -520,11 +520,11 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Tisk adresy
     /// </summary>
-    protected override bool PreparePrintData(ref List<Guid> guids, PrintSourceTypeEnum sourceType, PrintReportTypeEnum printReport, out DataSet dataSet, out string ustedniKlicPro2D3DReporty, PrintSheetTypeEnum paperFormat, ref List<Guid> selectedItems, out ReportMailSettings AdditionalParameters)
+    protected override bool BuildPrintData(ref List<Guid> guids, PrintSourceTypeEnum sourceType, PrintReportTypeEnum printReport, out DataSet dataSet, out string ustedniKlicPro2D3DReporty, PrintSheetTypeEnum paperFormat, ref List<Guid> selectedItems, out ReportMailSettings AdditionalParameters)
     {
         var isOK = false;
         ustedniKlicPro2D3DReporty = string.Empty;
-        if (!base.PreparePrintData(ref guids, sourceType, printReport, out dataSet, out ustedniKlicPro2D3DReporty, paperFormat, ref selectedItems, out AdditionalParameters)) return isOK;
+        if (!base.BuildPrintData(ref guids, sourceType, printReport, out dataSet, out ustedniKlicPro2D3DReporty, paperFormat, ref selectedItems, out AdditionalParameters)) return isOK;
 
         // The record count for the report is taken from the address table.
         AdditionalParameters.TableNameForRecordCount = "Table_Adresy";
@@ -551,7 +551,7 @@ sealed class AddressBookForm : BaseDetailForm
                 if (sourceType == PrintSourceTypeEnum.List)
                 {
                     foreach (DataRow selectItem in dataSet.Tables["Table_ListAdresy"].Rows)
-                        foreach (Guid id in GetItemIdsForPrint(selectItem, dataSet, "Table_Adresy", paperFormat))
+                        foreach (Guid id in GetGroupRecordIds(selectItem, dataSet, "Table_Adresy", paperFormat))
                             if (!ad.FillReportTables(itemDataTable, id, (Guid)selectItem["Table_DataPresObjektu_POPISPK"], ref ustedniKlicPro2D3DReporty)) return isOK;
                 }
                 else
@@ -590,9 +590,9 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Postará se o přidání záložek agendy a adres
     /// </summary>
-    protected override void CreateTabPages()
+    protected override void AddTabPages()
     {
-        base.CreateTabPages();
+        base.AddTabPages();
         agendaPage = new TabPage("4.AgendaPage");
         agendaPage.Name = "AgendaPage";
         mainTabControl.TabPages.Add(agendaPage);
@@ -605,9 +605,9 @@ sealed class AddressBookForm : BaseDetailForm
     /// <summary>
     /// Pri prekliknuti zalozky
     /// </summary>
-    protected override void LoadSelectedTab()
+    protected override void OnTabSelected()
     {
-        base.LoadSelectedTab();
+        base.OnTabSelected();
 
         // Only the active tab is loaded, so hidden tabs do not query data while the selection
         // changes.

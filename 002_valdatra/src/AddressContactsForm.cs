@@ -36,8 +36,8 @@ internal sealed class AddressContactsForm : ListForm2
         bool retValue = false;
         if (Grid.SelectById(id))
         {
-            OnEditSelectedRecord();
-            // isChosen holds the outcome of OnEditSelectedRecord. If the id is not in the grid,
+            SelectGrid();
+            // isChosen holds the outcome of SelectGrid. If the id is not in the grid,
             // nothing is edited and false is returned.
             retValue = isChosen;
         }
@@ -84,12 +84,12 @@ internal sealed class AddressContactsForm : ListForm2
     /// Overrides <see cref="ListForm2.OnCreateRecord" />.
     /// Creates a new contact person for the address and adds it to the inner data table
     /// </summary>
-    protected override void OnCreateRecord()
+    protected override void FocusGrid()
     {
         // Reset before anything else, so a failed or cancelled create never reports an earlier
         // success.
         isChosen = false;
-        base.OnCreateRecord();
+        base.FocusGrid();
 
         ContactPerson item = new ContactPerson(this.BaseObject.BaseApplication);
         item.IsInnerObject = true;
@@ -109,10 +109,10 @@ internal sealed class AddressContactsForm : ListForm2
     /// Overrides <see cref="ListForm2.OnEditSelectedRecord" />.
     /// Edits the selected contact person and writes it back into its data row
     /// </summary>
-    protected override void OnEditSelectedRecord()
+    protected override void SelectGrid()
     {
         isChosen = false;
-        base.OnEditSelectedRecord();
+        base.SelectGrid();
 
         DataRow Pol = Grid.GetSelectedDataRow();
 

@@ -30,9 +30,9 @@ internal sealed class AddressDetailForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void LoadForm()
+    protected override void LoadFromObject()
     {
-        base.LoadForm();
+        base.LoadFromObject();
         SaveButton.Visible = false;
 
         // ------------------------------------------
@@ -149,10 +149,10 @@ internal sealed class AddressDetailForm : BaseEditForm
         DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
-    protected override bool SaveLayoutsOnClose()
+    protected override bool SaveToObject()
     {
         bool ok = false;
-        if (base.SaveLayoutsOnClose() == true)
+        if (base.SaveToObject() == true)
         {
             SettingsContainer.DatabaseSettings.SaveRadio(AddressGrid, ((DocumentAddressReport)BaseObject).BaseApplication, ObjectNameForUserSettings, StringResources.GetString(-1775797294), ((DocumentAddressReport)BaseObject).ObjectLocation, new Guid());
             SettingsContainer.DatabaseSettings.SaveRadio(DocumentGrid, ((DocumentAddressReport)BaseObject).BaseApplication, ObjectNameForUserSettings, StringResources.GetString(-1775797305), ((DocumentAddressReport)BaseObject).ObjectLocation, new Guid());
@@ -288,7 +288,7 @@ internal sealed class AddressDetailForm : BaseEditForm
 
     private void AddressDetailForm_FormClosed(object sender, FormClosedEventArgs e)
     {
-        SaveLayoutsOnClose();
+        SaveToObject();
     }
 
     protected override void Dispose(bool disposing)

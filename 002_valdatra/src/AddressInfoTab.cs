@@ -20,10 +20,10 @@ internal sealed class AddressInfoTab : BaseDetailForm
         InitializeComponent();
     }
 
-    protected override bool InitializeView()
+    protected override bool ConfigureGrid()
     {
         bool result = false;
-        if (!base.InitializeView())
+        if (!base.ConfigureGrid())
         {
             return result;
         }
@@ -48,17 +48,17 @@ internal sealed class AddressInfoTab : BaseDetailForm
         return result;
     }
 
-    protected override void AddContentTab()
+    protected override void AddTabPages()
     {
-        base.AddContentTab();
+        base.AddTabPages();
         addressTab = new TabPage(StringResources.hic(-1775808376));
         addressTab.Name = StringResources.hic(-1775807642);
         mainTabControl.TabPages.Add(addressTab);
     }
 
-    protected override void RefreshSelectedTab()
+    protected override void OnTabSelected()
     {
-        base.RefreshSelectedTab();
+        base.OnTabSelected();
         if (mainTabControl.SelectedTab == addressTab)
         {
             ShowAddressPanel();

@@ -47,7 +47,7 @@ internal sealed class AddressListModule : ObjectListForm
     {
         // Opens the editor with no parent control, so it runs as a modal dialog rather than
         // embedded.
-        return this.ShowEditForm(null);
+        return this.Open(null);
     }
     #endregion
 
@@ -83,11 +83,11 @@ internal sealed class AddressListModule : ObjectListForm
     #endregion
 
     #region Verejne metody
-    public override bool ShowEditForm(Control ParentControl)
+    public override bool Open(Control ParentControl)
     {
         // The base check runs first and can refuse the edit (for example on access rights) before
         // any form is created.
-        if (!base.ShowEditForm(ParentControl))
+        if (!base.Open(ParentControl))
             return false;
         // A new form replaces the field on each call; DisposeResources only disposes the last one
         // held.
@@ -131,7 +131,7 @@ internal sealed class AddressListModule : ObjectListForm
             using (AddressRecord a = new AddressRecord(BaseApplication))
             {
                 Guid i = id;
-                b = a.Load(i);
+                b = a.LoadRecord(i);
                 if (!b)
                 {
                     ErrorMessage = string.Format("Adresa s ID = '{0}' nie je v databáze. Chyba: {1}", i.ToString(), a.ErrorMessage);
@@ -277,7 +277,7 @@ internal sealed class AddressListModule : ObjectListForm
 
             using (AddressRecord a = new AddressRecord(BaseApplication))
             {
-                if (!a.Load(RowIndex))
+                if (!a.LoadRecord(RowIndex))
                 {
                     s.AppendLine(string.Format("ID: '{0}' ; CHYBA: {1}", RowIndex.ToString(), a.ErrorMessage));
                     p2 += 1;
@@ -484,7 +484,7 @@ internal sealed class AddressListModule : ObjectListForm
 
             using (AddressRecord a = new AddressRecord(BaseApplication))
             {
-                if (!a.Load(id))
+                if (!a.LoadRecord(id))
                 {
                     s.AppendLine(string.Format("ID: '{0}' ; CHYBA: {1}", id.ToString(), a.ErrorMessage));
                     p2++;
@@ -806,9 +806,9 @@ internal sealed class AddressListModule : ObjectListForm
     #endregion Standardne verejne metody provider modulu
 
     #region Standardne neverejne metody
-    protected override void ResetFilters()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.ResetFilters();
+        base.SetupPredefinedPreFilters();
         // The real-time filter is cleared too, which the base reset does not cover here.
         RealTimeFilterExpressionList.Clear();
     }
@@ -818,7 +818,7 @@ internal sealed class AddressListModule : ObjectListForm
         base.LoadGlobalFindFields();
     }
 
-    protected override void DisposeResources(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         // Only the last editor form is kept, so only it is disposed here.
         if (disposing && parentForm != null)
@@ -826,7 +826,7 @@ internal sealed class AddressListModule : ObjectListForm
             parentForm.Dispose();
             parentForm = null;
         }
-        base.DisposeResources(disposing);
+        base.Dispose(disposing);
     }
     #endregion
 }

@@ -563,7 +563,7 @@ internal sealed class AddressRecord : BusinessObject
     {
         bool result       = false;
         if( !base.LoadRecord( pouzepro ) )        return result;
-        if( !this.LoadProperties( pouzepro, this ) )                          return result;
+        if( !this.LoadObject( pouzepro, this ) )                          return result;
         if( !this.LoadContacts( Kontakty, true, transaction ) )                                return result;
         if( !this.LoadAttachments( PripojeneDokumenty, true, transaction ) )           return result;
         if( !this.LoadAttachments( PripojeneObrazky, true, transaction ) )             return result;
@@ -734,7 +734,7 @@ internal sealed class AddressRecord : BusinessObject
         NumberSeries2 sbl = new NumberSeries2( BaseApplication );
         try
         {
-            if( !sbl.LoadById( sablona_id ) ) { ErrorMessage=String.Format( StringResources.Get(-1775819121), sbl.ErrorMessage ); return result; }
+            if( !sbl.LoadRecord( sablona_id ) ) { ErrorMessage=String.Format( StringResources.Get(-1775819121), sbl.ErrorMessage ); return result; }
             Sablona_ID = sablona_id;
 
             // The template's address code series is applied only when the record is not being
@@ -841,7 +841,7 @@ internal sealed class AddressRecord : BusinessObject
             XMLExportPropertyList.Add ( StringResources.Get(-1775818725) );
         }
 
-        if( !this.ExportProperties( this, xmldoc, out objnode ) )
+        if( !this.ExportObjectToXml( this, xmldoc, out objnode ) )
             return result;
         XmlNode objnode2, snode;
         String pkom  = StringResources.Get(-1775818512);
@@ -936,7 +936,7 @@ internal sealed class AddressRecord : BusinessObject
         }
         else if( !LoadRecord( Id ) ) return result;
 
-        if( !this.ImportProperties( this, objnode ) ) return result;
+        if( !this.ImportObjectFromXml( this, objnode ) ) return result;
 
         XmlNode snode2 = objnode.SelectSingleNode( StringResources.Get(-1775818512) );
         if( snode2 != null )
@@ -1050,7 +1050,7 @@ internal sealed class AddressRecord : BusinessObject
         NumberSeries series = new NumberSeries( BaseApplication );
         try
         {
-            if( !series.LoadById( idcr ) )
+            if( !series.LoadRecord( idcr ) )
             { ErrorMessage = String.Format( StringResources.Get(-1775818198), series.ErrorMessage ); return result; }
 
             if( !series.BuildFinalNumber() )
@@ -1262,7 +1262,7 @@ internal sealed class AddressRecord : BusinessObject
         {
             obj = new ContactPerson( BaseApplication );
             obj.SetTransaction( trans );
-            if( !obj.LoadById( ( Guid )row[ StringResources.Get(-1775816048) ] ) ) { ErrorMessage = String.Format( StringResources.Get(-1775817629), obj.ErrorMessage ); return result; }
+            if( !obj.LoadRecord( ( Guid )row[ StringResources.Get(-1775816048) ] ) ) { ErrorMessage = String.Format( StringResources.Get(-1775817629), obj.ErrorMessage ); return result; }
             // The unload argument decides whether each loaded contact is marked as an inner
             // object.
             obj.IsInnerObject = unload;

@@ -521,7 +521,7 @@ internal sealed class Agenda : BusinessObject
             // The visible name falls back to Nazev when ZobrazovanyNazev is null or empty.
             BaseApplication.CurrentAgenda.Name = string.IsNullOrEmpty(ZobrazovanyNazev) ? Nazev : ZobrazovanyNazev;
 
-            if (!BaseApplication.CurrentAgenda.__n0df796458dab43628d156517())
+            if (!BaseApplication.CurrentAgenda.Save())
             {
                 ErrorMessage = string.Format(@"Chyba při aktualizaci aktivní agendy. {0}", BaseApplication.CurrentAgenda.ErrorMessage);
                 return result;
@@ -532,13 +532,13 @@ internal sealed class Agenda : BusinessObject
         if (BaseApplication.CurrentGlobalniNastaveni != null)
         {
             //Kontrola
-            if (!BaseApplication.CurrentGlobalniNastaveni.__nbf0c4cccedbce3dfceb51572(BaseApplication.CurrentGlobalniNastaveni.hoa()))
+            if (!BaseApplication.CurrentGlobalniNastaveni.LoadRecord(BaseApplication.CurrentGlobalniNastaveni.hoa()))
             {
                 ErrorMessage = string.Format(@"Při ukládání globálního nastavení kanceláře došlo k chybě. {0}", BaseApplication.CurrentGlobalniNastaveni.ErrorMessage);
                 return result;
             }
 
-            if (!BaseApplication.CurrentGlobalniNastaveni.__n0df796458dab43628d156517())
+            if (!BaseApplication.CurrentGlobalniNastaveni.Save())
             {
                 ErrorMessage = string.Format(@"Nelze uložit informace o agendě do globálního nastavení. {0}", BaseApplication.CurrentGlobalniNastaveni.ErrorMessage);
                 return result;

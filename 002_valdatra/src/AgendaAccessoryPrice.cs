@@ -298,7 +298,7 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 		}
 
 		// Insert succeeds only if both the base step and InsertObject succeed.
-		if (!this.InsertObject(this))
+		if (!this.SaveObject(this))
 		{
 			return isInserted;
 		}
@@ -337,7 +337,7 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 			return isSaved;
 		}
 
-		isSaved = this.UpdateObject(primaryKeyID, this);
+		isSaved = this.DeleteObject(primaryKeyID, this);
 
 		return isSaved;
 	}
@@ -369,8 +369,8 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 			}
 		}
 
-		// The object name is rebuilt whatever the dialog result.
-		this.InvisibleBuildObjectName();
+		// The lock is released whatever the dialog result.
+		this.ReleaseLock();
 		return isSaved;
 	}
 

@@ -36,13 +36,13 @@ internal sealed class AgendaBrowser : ObjectListForm
   #region Metody
   public bool OpenDialog()
   {
-    return DialogFormShow(null);
+    return Open(null);
   }
   #endregion
   #region Handlers a metody vázané na formulář
-  public override bool DialogFormShow(Control iOwner)
+  public override bool Open(Control iOwner)
   {
-    if (!base.DialogFormShow(iOwner))
+    if (!base.Open(iOwner))
     {
       return false;
     }
@@ -51,9 +51,9 @@ internal sealed class AgendaBrowser : ObjectListForm
     parentForm = new EntityListForm();
     return ShowObjectForm(parentForm as EntityListForm, iOwner, this) == System.Windows.Forms.DialogResult.OK;
   }
-  protected override void InicializeFormAfterBaseSetup()
+  protected override void SetupPredefinedPreFilters()
   {
-    base.InicializeFormAfterBaseSetup();
+    base.SetupPredefinedPreFilters();
     // Real-time filters are cleared after base setup so only the fixed pre-filter applies.
     RealTimeFilterExpressionList.Clear();
   }

@@ -188,7 +188,7 @@ internal sealed class AgendaConfig : BusinessObject
         }
 
         // The data is refreshed even when the dialog was cancelled.
-        this.RefreshData();
+        this.ReleaseLock();
         return lcResult;
     }
 
@@ -208,7 +208,7 @@ internal sealed class AgendaConfig : BusinessObject
         }
 
         // With the record loaded, it is written back straight away without showing the name form.
-        lcResult = this.WriteObjectData(prID, this);
+        lcResult = this.DeleteObject(prID, this);
         return lcResult;
     }
 
@@ -288,7 +288,7 @@ internal sealed class AgendaConfig : BusinessObject
         }
 
         // Validation fails if the write fails, so a true result means the record was stored.
-        if (this.WriteObject(this) == false)
+        if (this.SaveObject(this) == false)
         {
             return lcResult;
         }
@@ -306,7 +306,7 @@ internal sealed class AgendaConfig : BusinessObject
             return lcResult;
         }
 
-        if (this.ReadObjectData(prID, this) == false)
+        if (this.LoadObject(prID, this) == false)
         {
             return lcResult;
         }

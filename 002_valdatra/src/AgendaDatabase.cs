@@ -159,7 +159,7 @@ internal sealed class AgendaDatabase : BusinessObject
         if (!base.LoadRecord(instanceGuid))
             return res;
 
-        if (!base.LoadProperties(instanceGuid, this))
+        if (!base.LoadObject(instanceGuid, this))
             return res;
         
 
@@ -188,7 +188,7 @@ internal sealed class AgendaDatabase : BusinessObject
                 return res;
         }
 
-        if (!base.CheckProperties(this))
+        if (!base.SaveObject(this))
             return res;
 
         res = true;
@@ -218,7 +218,7 @@ internal sealed class AgendaDatabase : BusinessObject
         if (!this.CreateDatabase())
             return res;
 
-        res = UpdateProperties(instanceGuid, this);
+        res = DeleteObject(instanceGuid, this);
         return res;
     }
 
@@ -239,7 +239,7 @@ internal sealed class AgendaDatabase : BusinessObject
                 res = true;
         }
         // Runs whether the dialog ended with OK or not.
-        this.AfterEditDialog();
+        this.ReleaseLock();
 
         return res;
     }

@@ -130,7 +130,7 @@ internal sealed class AgendaGroup : BusinessObject
 
         if (!base.LoadRecord(ID)) return Result;
 
-        if (!this._CheckDataForClass(ID, this)) return Result;
+        if (!this.LoadObject(ID, this)) return Result;
 
         Result = true;
 
@@ -148,19 +148,19 @@ internal sealed class AgendaGroup : BusinessObject
 
         // Both the order lookup and the default sheet group use this same transaction, so the
         // agenda and its group are committed or rolled back together.
-        SqlTransaction SqlTransaction = this.GetActiveSqlTransaction();
+        SqlTransaction SqlTransaction = this.BeginTransaction();
 
         // A new agenda always goes after the current highest Poradi; an existing one keeps its
         // order.
         if (this.IsNew) this.Poradi = GetMaxPoradi(SqlTransaction);
 
-        this.LoadFriendlyDynamicSecurityHandleNames(SqlTransaction);
+        this.SetTransaction(SqlTransaction);
 
-        if (!this._SaveDataForClass(this))
+        if (!this.SaveObject(this))
         {
             // The transaction is rolled back or released only when this call opened it
             // (transaction was null on entry); otherwise the caller that owns it decides.
-            if (IsConnectionNotLocked) this.RollbackActiveSqlTransaction(true);
+            if (IsConnectionNotLocked) this.RollbackTransaction(true);
             return Result;
         }
 
@@ -170,7 +170,7 @@ internal sealed class AgendaGroup : BusinessObject
             // agenda's ID and written to GroupTableName, so GroupTableName must be set before
             // inserting.
             AgendaSheet AgendaSheet = new AgendaSheet(this.BaseApplication);
-            AgendaSheet.LoadFriendlyDynamicSecurityHandleNames(SqlTransaction);
+            AgendaSheet.SetTransaction(SqlTransaction);
 
             AgendaSheet.LoadById(this.IDForNewDefaultGroup);
 
@@ -185,7 +185,7 @@ internal sealed class AgendaGroup : BusinessObject
 
             if (!AgendaSheet.Save())
             {
-                if (IsConnectionNotLocked) this.RollbackActiveSqlTransaction(true);
+                if (IsConnectionNotLocked) this.RollbackTransaction(true);
                 // A failure here undoes the agenda insert as well when this call owns the
                 // transaction, so no agenda is left without its default group.
                 this.ErrorMessage = string.Format("Při pokusu o vytvoření defaultní skupiny došlo k dodatečné chybě\n\n{0}", AgendaSheet.ErrorMessage);
@@ -193,7 +193,7 @@ internal sealed class AgendaGroup : BusinessObject
             }
         }
 
-        if (IsConnectionNotLocked) this.ReleaseActiveSqlTransaction(true);
+        if (IsConnectionNotLocked) this.CommitTransaction(true);
 
         Result = true;
 
@@ -212,7 +212,7 @@ internal sealed class AgendaGroup : BusinessObject
             return Result;
         }
 
-        Result = this._LoadDataForClass(ID, this);
+        Result = this.DeleteObject(ID, this);
 
         return (Result);
     }
@@ -233,7 +233,7 @@ internal sealed class AgendaGroup : BusinessObject
         }
 
         // The object is released whether the dialog ended with OK or not.
-        this.ReleaseObject();
+        this.ReleaseLock();
 
         return (Result);
     }
@@ -248,7 +248,7 @@ internal sealed class AgendaGroup : BusinessObject
         // when an imported record is inserted.
         this.XMLExportExcludePropertyList.Add("Poradi");
 
-        if (!this.ExportToXmlNode(this, XmlDocument, out OutputXmlNode)) return Result;
+        if (!this.ExportObjectToXml(this, XmlDocument, out OutputXmlNode)) return Result;
 
         Result = true;
 
@@ -264,13 +264,13 @@ internal sealed class AgendaGroup : BusinessObject
         this.XMLImportExcludePropertyList.Add("Poradi");
 
         bool IsNew;
-        if (!this.GetIsNewRecordFromXmlNode(XmlNode, out IsNew)) return Result;
+        if (!this.ReadUseXmlIds(XmlNode, out IsNew)) return Result;
 
         // Only an existing record is checked first; a new record from XML goes straight to import
         // and Insert.
         if ((!IsNew) && (!this.LoadRecord(this.ID))) return Result; 
         
-        if (!this.ImportFromXmlNode(this, XmlNode)) return Result;
+        if (!this.ImportObjectFromXml(this, XmlNode)) return Result;
         if (!this.Save()) return Result;
 
         Result = true;
@@ -327,7 +327,7 @@ internal sealed class AgendaGroup : BusinessObject
             return Result;
         }
 
-        if (!this.CheckEAN("Kod", "Kód", this.Kod, "Kód agendy", valdatra.RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != valdatra.CardActionWithFormEnum.None))
+        if (!this.CheckDuplicateValue("Kod", "Kód", this.Kod, "Kód agendy", valdatra.RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != valdatra.CardActionWithFormEnum.None))
         {
             return Result;
         }

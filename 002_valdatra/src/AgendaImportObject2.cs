@@ -86,7 +86,7 @@ internal sealed class AgendaImportObject2 : BusinessObject
     if (!base.LoadRecord(id))
       return result;
 
-    if (!CanWriteLock(id, this))
+    if (!LoadObject(id, this))
       return result;
 
     result = true;
@@ -145,7 +145,7 @@ internal sealed class AgendaImportObject2 : BusinessObject
       return result;
     }
 
-    result = ProcessObject(guid, this);
+    result = DeleteObject(guid, this);
     return result;
   }
 
@@ -165,7 +165,7 @@ internal sealed class AgendaImportObject2 : BusinessObject
     }
 
     // Runs whether the dialog was confirmed or cancelled.
-    RefreshAfterChange();
+    ReleaseLock();
     return result;
   }
 

@@ -9,7 +9,7 @@ internal sealed class AgendaItemListModule : ObjectListForm {
 
     public AgendaItemListModule(MainApplication inputBase) {
         BaseApplication = inputBase;
-        ListObjectName = kq.hic(-1775863049);
+        ListObjectName = StringResources.hic(-1775863049);
         ListObjectLocation = DBObjectLocationEnum.Agenda;
         PersistentObjectType = typeof(NumberingSeries);
         SupportGroupsAndSheets = false;
@@ -17,7 +17,7 @@ internal sealed class AgendaItemListModule : ObjectListForm {
         AllowFilter = false; 
         AllowGlobalFind = true;
         AllowMultiselect = true;
-        ModuleCaption = kq.hic(-1775868873);
+        ModuleCaption = StringResources.hic(-1775868873);
         HasAccessRights = true;
     }
 
@@ -26,7 +26,7 @@ internal sealed class AgendaItemListModule : ObjectListForm {
     /// </summary>
     public bool RunStandalone() {
         bool result;
-        result = __n0cd03b3cdaf061e7b1f5ba2a((Control)null);
+        result = Open((Control)null);
         return result;
     }
     
@@ -37,15 +37,15 @@ internal sealed class AgendaItemListModule : ObjectListForm {
     /// parentForm is created only after the base accepts the call. It is disposed in the bool
     /// override.
     /// </summary>
-    public override bool __n0cd03b3cdaf061e7b1f5ba2a(Control inputParentControl) {
-        if (!base.__n0cd03b3cdaf061e7b1f5ba2a(inputParentControl))
+    public override bool Open(Control inputParentControl) {
+        if (!base.Open(inputParentControl))
             return false;
         parentForm = new AgendaListForm();
         return (base.ShowObjectForm((BaseDetailForm)(parentForm as AgendaListForm), inputParentControl, this) == DialogResult.OK);
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a() {
-        base.__n0cd03b3cdaf061e7b1f5ba2a();
+    protected override void SetupPredefinedPreFilters() {
+        base.SetupPredefinedPreFilters();
         // The real-time filter list is cleared after the base has run, so no filter expressions
         // are applied to this list.
         RealTimeFilterExpressionList.Clear();
@@ -54,17 +54,17 @@ internal sealed class AgendaItemListModule : ObjectListForm {
     protected override void LoadGlobalFindFields() {
         base.LoadGlobalFindFields();
         // One field name is removed from the global-find fields after the base has loaded them.
-        GlobalFindFieldsNames.Remove(kq.hic(-1775791131));
+        GlobalFindFieldsNames.Remove(StringResources.hic(-1775791131));
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a(bool input) {
+    protected override void Dispose(bool input) {
 
         if (input && parentForm != null) {
             parentForm.Dispose();
             parentForm = null;
         }
 
-        base.__n0cd03b3cdaf061e7b1f5ba2a(input);
+        base.Dispose(input);
     }
 
     #endregion

@@ -33,7 +33,7 @@ internal sealed class AgendaList: ObjectListForm
     /// </summary>
     public bool PickDefault()
     {
-        return this.doVyfiltruj( null );
+        return this.Open( null );
     }
 
     #endregion
@@ -43,9 +43,9 @@ internal sealed class AgendaList: ObjectListForm
     /// <summary>
     /// Stops with false when the base check fails, so no list form is created in that case.
     /// </summary>
-    public override bool doVyfiltruj( Control owner )
+    public override bool Open( Control owner )
     {
-        if ( ! base.doVyfiltruj( owner ) )
+        if ( ! base.Open( owner ) )
             return false;
 
         // The form is kept in parentForm so Dispose can release it.
@@ -56,9 +56,9 @@ internal sealed class AgendaList: ObjectListForm
     /// <summary>
     /// Vymazani globalniho filtru modulu
     /// </summary>
-    protected override void ResetFilter()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.ResetFilter();
+        base.SetupPredefinedPreFilters();
 
         // Vysypu realtime filtry u aktualniho objektu
         this.RealTimeFilterExpressionList.Clear();

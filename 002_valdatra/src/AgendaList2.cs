@@ -41,22 +41,22 @@ internal sealed class AgendaList2 : ObjectListForm
 
     public bool ShowFilter3()
     {
-        return ShowListForm(null);
+        return Open(null);
     }
 
     /// <summary>
     /// A new list form is created on every call. Returns true only when it closes with OK.
     /// </summary>
-    public override bool ShowListForm(System.Windows.Forms.Control parentControl)
+    public override bool Open(System.Windows.Forms.Control parentControl)
     {
-        if (!base.ShowListForm(parentControl)) return false;
+        if (!base.Open(parentControl)) return false;
         parentForm = new OfferListForm();
         return ShowObjectForm(parentForm as OfferListForm, parentControl, this) == DialogResult.OK;
     }
 
-    protected override void InitObjectProgramValues()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.InitObjectProgramValues();
+        base.SetupPredefinedPreFilters();
         // Cleared after the base initialisation so that no real-time filter carries over into a
         // new session.
         RealTimeFilterExpressionList.Clear();
@@ -67,7 +67,7 @@ internal sealed class AgendaList2 : ObjectListForm
         base.LoadGlobalFindFields();
     }
 
-    protected override void WriteUserConfValuesAfterProcessForm(bool isDisposeForm)
+    protected override void Dispose(bool isDisposeForm)
     {
         // The form is disposed only when disposal is requested. Setting it to null prevents a
         // second dispose, and this happens before the base writes the user configuration.
@@ -76,6 +76,6 @@ internal sealed class AgendaList2 : ObjectListForm
             parentForm.Dispose();
             parentForm = null;
         }
-        base.WriteUserConfValuesAfterProcessForm(isDisposeForm);
+        base.Dispose(isDisposeForm);
     }
 }

@@ -52,26 +52,13 @@ internal sealed class AgendaListForm : BaseDetailForm
 
     // The grid row is refreshed with the new Id only when CanSave returns true.
     using (NumberSeries body = new NumberSeries(((AgendaItemListModule)BaseObject).BaseApplication))
-      if (body.CanSave())
-        __n80da4ca9321f91696b10e76a(body.Id);
+      if (body.Edit())
+        RefreshAndSelect(body.Id);
 
     // The cursor is reset without try/finally, so an exception leaves the wait cursor showing.
     Cursor = Cursors.Default;
   }
 
-
-  protected override void CopyRecord()
-  {
-    Cursor = Cursors.WaitCursor;
-
-    base.CopyRecord();
-
-    using (NumberSeries body = new NumberSeries(((AgendaItemListModule)BaseObject).BaseApplication))
-      if (body.SaveRecord(BaseObject.GetMainGridSelectedId()))
-        __n80da4ca9321f91696b10e76a(body.Id);
-
-    Cursor = Cursors.Default;
-  }
 
   protected override void EditRecord()
   {
@@ -80,18 +67,31 @@ internal sealed class AgendaListForm : BaseDetailForm
     base.EditRecord();
 
     using (NumberSeries body = new NumberSeries(((AgendaItemListModule)BaseObject).BaseApplication))
-      if (body.CreateRecord(BaseObject.GetMainGridSelectedId()))
-        __n80da4ca9321f91696b10e76a(body.Id);
+      if (body.Edit(BaseObject.GetMainGridSelectedId()))
+        RefreshAndSelect(body.Id);
+
+    Cursor = Cursors.Default;
+  }
+
+  protected override void CopyRecord()
+  {
+    Cursor = Cursors.WaitCursor;
+
+    base.CopyRecord();
+
+    using (NumberSeries body = new NumberSeries(((AgendaItemListModule)BaseObject).BaseApplication))
+      if (body.Create(BaseObject.GetMainGridSelectedId()))
+        RefreshAndSelect(body.Id);
 
     Cursor = Cursors.Default;
   }
 
 
-  protected override bool CheckBeforeAction()
+  protected override bool PrepareDelete()
   {
     Cursor = Cursors.WaitCursor;
 
-    if (!base.CheckBeforeAction())
+    if (!base.PrepareDelete())
     {
       Cursor = Cursors.Default;
       return false;
@@ -115,7 +115,7 @@ internal sealed class AgendaListForm : BaseDetailForm
     {
       using (subObject = new NumberSeries(((AgendaItemListModule)BaseObject).BaseApplication))
       {
-        if (!subObject.SaveRecordWithResult(itId, false))
+        if (!subObject.Delete(itId, false))
         {
           error = true;
           errMess = subObject.ErrorMessage;

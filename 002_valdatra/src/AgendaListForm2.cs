@@ -37,13 +37,13 @@ internal sealed class AgendaListForm2 : ObjectListForm
     /// </summary>
     public Boolean RunFilterDialog()
     {
-        return this.ShowList(null);
+        return this.Open(null);
     }
 
-    public override Boolean ShowList(System.Windows.Forms.Control parentControl)
+    public override Boolean Open(System.Windows.Forms.Control parentControl)
     {
         // If the base fails to prepare the list, no form is created.
-        if (!base.ShowList(parentControl)) { return false; }
+        if (!base.Open(parentControl)) { return false; }
 
         // A new PrintableListForm replaces parentForm on every call; ReleaseResources disposes
         // only the last one.
@@ -52,9 +52,9 @@ internal sealed class AgendaListForm2 : ObjectListForm
         return dialogResult == System.Windows.Forms.DialogResult.OK;
     }
 
-    protected override void ResetFilters()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.ResetFilters();
+        base.SetupPredefinedPreFilters();
         // Clears the real-time filter expressions as well, since the base reset runs first and
         // does not cover them here.
         this.RealTimeFilterExpressionList.Clear();
@@ -65,7 +65,7 @@ internal sealed class AgendaListForm2 : ObjectListForm
         base.LoadGlobalFindFields();
     }
 
-    protected override void ReleaseResources(Boolean disposing)
+    protected override void Dispose(Boolean disposing)
     {
         if (disposing)
         {
@@ -77,7 +77,7 @@ internal sealed class AgendaListForm2 : ObjectListForm
                 this.parentForm = null;
             }
         }
-        base.ReleaseResources(disposing);
+        base.Dispose(disposing);
     }
 
     #endregion code-protected

@@ -39,12 +39,12 @@ internal sealed class AgendaListModule2 : ObjectListForm
     }
 
     public bool OpenFilterDialog() {
-        return this.OpenDialog(null);
+        return this.Open(null);
     }
 
     /// <inheritdoc />
-    public override bool OpenDialog(Control owner) {
-        if (!base.OpenDialog(owner)) {
+    public override bool Open(Control owner) {
+        if (!base.Open(owner)) {
             return false;
         }
         // A new edit form is created on every call; the previous one is not disposed here, only
@@ -54,8 +54,8 @@ internal sealed class AgendaListModule2 : ObjectListForm
     }
 
     /// <inheritdoc />
-    protected override void ResetFilter() {
-        base.ResetFilter();
+    protected override void SetupPredefinedPreFilters() {
+        base.SetupPredefinedPreFilters();
         this.RealTimeFilterExpressionList.Clear();
     }
 
@@ -65,13 +65,13 @@ internal sealed class AgendaListModule2 : ObjectListForm
     }
 
     /// <inheritdoc />
-    protected override void DisposeResources(bool disposing) {
+    protected override void Dispose(bool disposing) {
         // parentForm is set to null after disposal so that a second dispose pass does not dispose
         // it twice.
         if (disposing && this.parentForm != null) {
             this.parentForm.Dispose();
             this.parentForm = null;
         }
-        base.DisposeResources(disposing);
+        base.Dispose(disposing);
     }
 }

@@ -67,12 +67,12 @@ internal sealed class AgendaListModule3 : ObjectListForm
 	public bool ShowSelectionDialog()
 	{
 		// A null sender control is passed because this opens the dialog without a calling control.
-		return __OnRunEditDialog(null);
+		return Open(null);
 	}
 
-	public override bool __OnRunEditDialog(Control _SenderControl)
+	public override bool Open(Control _SenderControl)
 	{
-		if (!base.__OnRunEditDialog(_SenderControl))
+		if (!base.Open(_SenderControl))
 		{
 			return false;
 		}
@@ -82,9 +82,9 @@ internal sealed class AgendaListModule3 : ObjectListForm
 		return ShowObjectForm((BaseDetailForm)parentForm, _SenderControl, this) == DialogResult.OK;
 	}
 
-	protected override void __OnInitializeModule()
+	protected override void SetupPredefinedPreFilters()
 	{
-		base.__OnInitializeModule();
+		base.SetupPredefinedPreFilters();
 
 		// Clear first so repeated initialisation does not pile up duplicate filter expressions.
 		RealTimeFilterExpressionList.Clear();

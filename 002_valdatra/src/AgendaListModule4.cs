@@ -51,26 +51,26 @@ internal sealed class AgendaListModule4 : ObjectListForm
 
     public bool OpenSelectionDialog()
     {
-        return ShowModule(null);
+        return Open(null);
     }
 
     #endregion
     #region Override metody ===========================================================================
 
-    public override bool ShowModule(Control parent)
+    public override bool Open(Control parent)
     {
         // The base check runs first, so the dialog is never built when the base refuses to show
         // the module.
-        if (!base.ShowModule(parent))
+        if (!base.Open(parent))
             return false;
         parentForm = new ContactActionsForm();
         // Only an OK result counts as success. Cancel or close returns false.
         return ShowObjectForm((BaseDetailForm)parentForm, parent, this) == DialogResult.OK;
     }
 
-    protected override void ResetFilter()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.ResetFilter();
+        base.SetupPredefinedPreFilters();
         // Realtime filter expressions are cleared after the base reset so none of them outlive it.
         RealTimeFilterExpressionList.Clear();
     }
@@ -80,7 +80,7 @@ internal sealed class AgendaListModule4 : ObjectListForm
         base.LoadGlobalFindFields();
     }
 
-    protected override void ReleaseResources(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         // The dialog is disposed only on an explicit dispose, and before the base releases its own
         // resources.
@@ -89,7 +89,7 @@ internal sealed class AgendaListModule4 : ObjectListForm
             parentForm.Dispose();
             parentForm = null;
         }
-        base.ReleaseResources(disposing);
+        base.Dispose(disposing);
     }
     #endregion
 }

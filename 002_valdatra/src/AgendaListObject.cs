@@ -11,14 +11,14 @@ internal sealed class AgendaListObject : ObjectListForm
     /// </summary>
     public bool OpenFilterDialog()
     {
-        return Execute(null);
+        return Open(null);
     }
 
     public AgendaListObject(MainApplication nBaseApplication)
     {
         BaseApplication = nBaseApplication;
         ListObjectName = "Agenda";
-        ListObjectLocation = DataModel.DBObjectLocationEnum.Agenda;
+        ListObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
         PersistentObjectType = typeof(OfferTemplate);
 
         SupportGroupsAndSheets = false;
@@ -31,10 +31,10 @@ internal sealed class AgendaListObject : ObjectListForm
     }
 
 
-    public override bool Execute(Control nParentControl)
+    public override bool Open(Control nParentControl)
     {
         // A false result from the base ends the call before any form is created.
-        if (!base.Execute(nParentControl))
+        if (!base.Open(nParentControl))
             return false;
 
         // A new report form is created on every call and kept in parentForm so ReleaseResources
@@ -44,9 +44,9 @@ internal sealed class AgendaListObject : ObjectListForm
         return ShowObjectForm(parentForm, nParentControl, this) == DialogResult.OK;
     }
 
-    protected override void InitializeList()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.InitializeList();
+        base.SetupPredefinedPreFilters();
         // Real-time filters are cleared after the base has set up the list, so the list starts
         // unfiltered.
         RealTimeFilterExpressionList.Clear();
@@ -58,7 +58,7 @@ internal sealed class AgendaListObject : ObjectListForm
     }
 
 
-    protected override void ReleaseResources(bool nDisposing)
+    protected override void Dispose(bool nDisposing)
     {
         // The report form is disposed before the base releases its own resources.
         if (nDisposing && parentForm != null)
@@ -67,6 +67,6 @@ internal sealed class AgendaListObject : ObjectListForm
             parentForm = null;
         }
 
-        base.ReleaseResources(nDisposing);
+        base.Dispose(nDisposing);
     }
 }

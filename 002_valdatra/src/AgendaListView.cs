@@ -60,13 +60,13 @@ internal sealed class AgendaListView : ObjectListForm
     public bool OpenSelectionDialog()
     {
         // Opens the dialog with no parent control.
-        return __n0cd03b3cdaf061e7b1f5ba2a((Control)null);
+        return Open((Control)null);
     }
 
-    public override bool __n0cd03b3cdaf061e7b1f5ba2a(Control parent)
+    public override bool Open(Control parent)
     {
         // If the base setup fails, no form is created and false is returned.
-        if (!base.__n0cd03b3cdaf061e7b1f5ba2a(parent))
+        if (!base.Open(parent))
         {
             return false;
         }
@@ -75,9 +75,9 @@ internal sealed class AgendaListView : ObjectListForm
         return ShowObjectForm(parentForm as FilteredListForm, parent, this) == DialogResult.OK;
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.__n0cd03b3cdaf061e7b1f5ba2a();
+        base.SetupPredefinedPreFilters();
         // Real time filters are cleared after the base step, and the pre filter from the
         // constructor is not affected.
         RealTimeFilterExpressionList.Clear();
@@ -88,7 +88,7 @@ internal sealed class AgendaListView : ObjectListForm
         base.LoadGlobalFindFields();
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         if (disposing)
         {
@@ -105,6 +105,6 @@ internal sealed class AgendaListView : ObjectListForm
                 CurrentSelectedIDs = null;
             }
         }
-        base.__n0cd03b3cdaf061e7b1f5ba2a(disposing);
+        base.Dispose(disposing);
     }
 }

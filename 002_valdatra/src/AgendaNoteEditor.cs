@@ -180,7 +180,7 @@ internal sealed class AgendaNoteEditor : BusinessObject
       return ret;
     }
 
-    if (!RecordLockBase(ID, this))
+    if (!LoadObject(ID, this))
     {
       return ret;
     }
@@ -199,7 +199,7 @@ internal sealed class AgendaNoteEditor : BusinessObject
     }
 
     // Adding starts by releasing every lock this object holds; if that fails, adding is refused.
-    if (!RecordUnLockAll(this))
+    if (!SaveObject(this))
     {
       return ret;
     }
@@ -225,7 +225,7 @@ internal sealed class AgendaNoteEditor : BusinessObject
 
     // The record is locked and then released at once, so the result reports only whether the
     // unlock succeeded.
-    ret = RecordUnLockBase(ID, this);
+    ret = DeleteObject(ID, this);
     return ret;
   }
 
@@ -253,7 +253,7 @@ internal sealed class AgendaNoteEditor : BusinessObject
 
     // Pending changes are cleared whatever the dialog result, so a cancelled edit leaves nothing
     // to save later.
-    PersistentClearChanges();
+    ReleaseLock();
 
     return ret;
   }

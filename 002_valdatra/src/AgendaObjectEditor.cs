@@ -58,7 +58,7 @@ sealed class AgendaObjectEditor : BusinessObject
     {
         bool functionReturnValue = false;
         if (!base.LoadRecord(parent_oid)) return functionReturnValue;
-        if (!LoadModuleDataSourceLocal(parent_oid,this)) return functionReturnValue;
+        if (!LoadObject(parent_oid,this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
@@ -66,12 +66,12 @@ sealed class AgendaObjectEditor : BusinessObject
     {
         bool functionReturnValue = false;
         if (!base.Save()) return functionReturnValue;
-        if (!AddModuleDataFormLocal(this)) return functionReturnValue;
+        if (!SaveObject(this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
     /// <summary>
-    /// Unlike the other CanEdit overloads, this one loads the data without showing the dialog.
+    /// Loads the record and deletes it, without showing the dialog.
     /// </summary>
     public override bool Delete(Guid oid, bool p_flag)
     {
@@ -81,7 +81,7 @@ sealed class AgendaObjectEditor : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
         }
-        functionReturnValue = LoadModuleDataLocal(oid, this);
+        functionReturnValue = DeleteObject(oid, this);
         return functionReturnValue;
     }
     /// <summary>
@@ -101,7 +101,7 @@ sealed class AgendaObjectEditor : BusinessObject
         }
         // This runs after the dialog is disposed, so the refresh sees whatever the dialog changed.
         BaseApplication.RefreshMainFormVisualItems();
-        MyRefreshView();
+        ReleaseLock();
         return functionReturnValue;
     }
     public bool EditAsInnerObject()

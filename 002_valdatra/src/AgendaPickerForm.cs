@@ -44,12 +44,12 @@ sealed class AgendaPickerForm : ObjectListForm
     /// </summary>
     public bool ShowWithoutOwner()
     {
-        return __n0cd03b3cdaf061e7b1f5ba2a(null);
+        return Open(null);
     }
 
-    public override bool __n0cd03b3cdaf061e7b1f5ba2a(Control AMdiParent)
+    public override bool Open(Control AMdiParent)
     {
-        if (!base.__n0cd03b3cdaf061e7b1f5ba2a(AMdiParent)) return false;
+        if (!base.Open(AMdiParent)) return false;
         // A new host form is created on every show; the disposing override releases it.
         parentForm = new PriceListForm2();
 
@@ -57,9 +57,9 @@ sealed class AgendaPickerForm : ObjectListForm
         return ShowObjectForm((BaseDetailForm)(parentForm as PriceListForm2), AMdiParent, this) == DialogResult.OK;
 
     }
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.__n0cd03b3cdaf061e7b1f5ba2a();
+        base.SetupPredefinedPreFilters();
         RealTimeFilterExpressionList.Clear();
     }
 
@@ -68,7 +68,7 @@ sealed class AgendaPickerForm : ObjectListForm
         base.LoadGlobalFindFields();
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         // The host form is disposed before the base cleanup and nulled so a second dispose skips
         // it.
@@ -77,7 +77,7 @@ sealed class AgendaPickerForm : ObjectListForm
             parentForm.Dispose();
             parentForm = null;
         }
-        base.__n0cd03b3cdaf061e7b1f5ba2a(disposing);
+        base.Dispose(disposing);
     }
 
     #endregion

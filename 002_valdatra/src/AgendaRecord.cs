@@ -149,7 +149,7 @@ internal sealed class AgendaRecord : BusinessObject
         Result = base.LoadRecord(aID);
         if (!Result) { return Result; }
 
-        if (!LoadFromDatabase(aID, this)) { return Result; }
+        if (!LoadObject(aID, this)) { return Result; }
 
         Result = true;
 
@@ -169,7 +169,7 @@ internal sealed class AgendaRecord : BusinessObject
 
         // Copying is allowed only once the current state has been saved; a failed save blocks the
         // copy.
-        if (!SaveToDatabase(this)) { return Result; }
+        if (!SaveObject(this)) { return Result; }
         Result = true;
 
         return Result;
@@ -194,7 +194,7 @@ internal sealed class AgendaRecord : BusinessObject
 
         // The parent flag given to this method is passed only to the base call; EditFromParent
         // receives just the ID and the object.
-        Result = EditFromParent(aID, this);
+        Result = DeleteObject(aID, this);
 
         return Result;
     }
@@ -221,7 +221,7 @@ internal sealed class AgendaRecord : BusinessObject
         }
 
         // The grid is refreshed whatever the dialog result, including after Cancel.
-        GridRefresh();
+        ReleaseLock();
         return Result;
     }
 

@@ -9,7 +9,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
 
     public AgendaRecordListModule(MainApplication inputBase) {
         BaseApplication = inputBase;
-        ListObjectName = kq.hic(-1775881239);
+        ListObjectName = StringResources.hic(-1775881239);
         ListObjectLocation = DBObjectLocationEnum.Agenda;
         PersistentObjectType = typeof(PriceGroup2);
         SupportGroupsAndSheets = false;
@@ -17,7 +17,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
         AllowFilter = false;
         AllowGlobalFind = true;
         AllowMultiselect = true;
-        ModuleCaption = kq.hic(-1775863360);
+        ModuleCaption = StringResources.hic(-1775863360);
         HasAccessRights = true;
     }
 
@@ -26,7 +26,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
     /// </summary>
     public bool RunStandalone() {
         bool result;
-        result = __n0cd03b3cdaf061e7b1f5ba2a((Control)null);
+        result = Open((Control)null);
         return result;
     }
 
@@ -36,16 +36,16 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
     /// parentForm is created only after the base accepts the call, and it is disposed in the bool
     /// override.
     /// </summary>
-    public override bool __n0cd03b3cdaf061e7b1f5ba2a(Control inputParentControl) {
-        if (!base.__n0cd03b3cdaf061e7b1f5ba2a(inputParentControl))
+    public override bool Open(Control inputParentControl) {
+        if (!base.Open(inputParentControl))
             return false;
             
         parentForm = new ListForm();
         return (base.ShowObjectForm((BaseDetailForm)(parentForm as ListForm), inputParentControl, this) == DialogResult.OK);
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a() {
-        base.__n0cd03b3cdaf061e7b1f5ba2a();
+    protected override void SetupPredefinedPreFilters() {
+        base.SetupPredefinedPreFilters();
         // The real-time filter list is cleared after the base has run, so no filter expressions
         // are applied.
         RealTimeFilterExpressionList.Clear();
@@ -55,7 +55,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
         base.LoadGlobalFindFields();
     }
 
-    protected override void __n0cd03b3cdaf061e7b1f5ba2a(bool input) {
+    protected override void Dispose(bool input) {
 
         // The window this module created is disposed here, before the base cleanup.
         if (input && parentForm != null) {
@@ -63,7 +63,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
             parentForm = null;
         }
 
-        base.__n0cd03b3cdaf061e7b1f5ba2a(input);
+        base.Dispose(input);
     }
 
     #endregion

@@ -126,7 +126,7 @@ internal sealed class AgendaSheet : BusinessObject
         bool __result = false;
         if (!base.LoadRecord(RecID)) return __result;
 
-        if (!this.ReadRecord(RecID, this)) return __result;
+        if (!this.LoadObject(RecID, this)) return __result;
 
         __result = true;
 
@@ -139,7 +139,7 @@ internal sealed class AgendaSheet : BusinessObject
         if (!base.Save()) return __result;
         // Creation here means persisting the current field values. ImportFromXml relies on this to
         // store imported data.
-        if (!SaveRecord(this)) return __result;
+        if (!SaveObject(this)) return __result;
 
         __result = true;
         return __result;
@@ -158,7 +158,7 @@ internal sealed class AgendaSheet : BusinessObject
             return __result;
         }
 
-        __result = MoveRecord(ParentID, this);
+        __result = DeleteObject(ParentID, this);
 
         return __result;
     }
@@ -183,7 +183,7 @@ internal sealed class AgendaSheet : BusinessObject
 
         // Runs whether the dialog was confirmed or cancelled, so the list always reflects the
         // database afterwards.
-        RefreshList();
+        ReleaseLock();
 
         return __result;
     }
@@ -198,7 +198,7 @@ internal sealed class AgendaSheet : BusinessObject
         // parent.
         XMLExportExcludePropertyList.Add("ParentID");
 
-        if (!this.WriteToXml(this, Soubor, out Uzel)) return __result;
+        if (!this.ExportObjectToXml(this, Soubor, out Uzel)) return __result;
 
         __result = true;
         return __result;
@@ -213,7 +213,7 @@ internal sealed class AgendaSheet : BusinessObject
         bool bPrirazovaniIDModuluNadrazeneho;
         // With parent assignment, the owning sheet comes from the XML. Otherwise the stored record
         // with this Id is loaded and the XML values are layered over it.
-        if (!this.ReadParentAssignment(Uzel, out bPrirazovaniIDModuluNadrazeneho)) return __result;
+        if (!this.ReadUseXmlIds(Uzel, out bPrirazovaniIDModuluNadrazeneho)) return __result;
         if (bPrirazovaniIDModuluNadrazeneho)
         {
             Guid ParentID = new Guid();
@@ -233,7 +233,7 @@ internal sealed class AgendaSheet : BusinessObject
 
         // Reading happens after loading so that imported values win. CanCreate then saves the
         // merged result, and any save failure fails the import.
-        if (!this.ReadFromXml(this, Uzel)) return __result;
+        if (!this.ImportObjectFromXml(this, Uzel)) return __result;
         if (!Save()) return __result;
 
         __result = true;
@@ -268,7 +268,7 @@ internal sealed class AgendaSheet : BusinessObject
             return __result;
         }
         // The last argument is true only when a card action with a form is in progress.
-        if (!this.CheckUnique("I_Vlastnosti", "Nazev", Kod, "Agenda", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return __result;
+        if (!this.CheckDuplicateValue("I_Vlastnosti", "Nazev", Kod, "Agenda", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return __result;
 
         __result = true;
         return __result;

@@ -126,7 +126,7 @@ internal sealed class AgendaXmlObject : BusinessObject
 
         if(!base.LoadRecord(id)) return result;
 
-        if (!this.LoadFromDatabase(id, this))
+        if (!this.LoadObject(id, this))
         {
             return result;
         }
@@ -142,7 +142,7 @@ internal sealed class AgendaXmlObject : BusinessObject
 
         if(!base.Save()) return result;
 
-        if (!InitializeNewObject(this)) return result;
+        if (!SaveObject(this)) return result;
 
         result = true;
 
@@ -164,7 +164,7 @@ internal sealed class AgendaXmlObject : BusinessObject
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
-        result = SaveToDatabase(id, this);
+        result = DeleteObject(id, this);
 
         return result;
     }
@@ -186,7 +186,7 @@ internal sealed class AgendaXmlObject : BusinessObject
         }
 
         // FinishEdit runs whether the dialog was accepted or cancelled.
-        FinishEdit();
+        ReleaseLock();
 
         return result;
     }

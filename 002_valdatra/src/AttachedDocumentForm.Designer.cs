@@ -25,9 +25,9 @@ internal sealed class AttachedDocumentForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void FillControlsFromObject()
+    protected override void LoadFromObject()
     {
-        base.FillControlsFromObject();
+        base.LoadFromObject();
 
         AdvancedFooter1.SetText((BaseObject as DocumentAttachment).PripojenyDokumentBaseType == PripojenyDokumentBaseTypeEnum.Image ? ResStrings.srsPripojenyObrazek : ResStrings.srsPripojenyDokument);
         PopisLabel.Text = (BaseObject as DocumentAttachment).PripojenyDokumentBaseType == PripojenyDokumentBaseTypeEnum.Image ? ResStrings.srsObrazek : ResStrings.srsSoubor;
@@ -92,11 +92,11 @@ internal sealed class AttachedDocumentForm : BaseEditForm
         }
     }
 
-    protected override bool SaveChanges()
+    protected override bool SaveToObject()
     {
         bool __result = false;
 
-        if (!base.SaveChanges())
+        if (!base.SaveToObject())
         {
             return __result;
         }
@@ -291,11 +291,11 @@ internal sealed class AttachedDocumentForm : BaseEditForm
         return true;
     }
 
-    override protected void ProcessKeyDown(object sender, KeyEventArgs e)
+    override protected void HandleKeyDown(object sender, KeyEventArgs e)
     {
         if (!(PoznamkaTextBox.Focused && !e.Control && e.KeyCode == Keys.Return))
         {
-            base.ProcessKeyDown(sender, e);
+            base.HandleKeyDown(sender, e);
         }
     }
 

@@ -54,9 +54,9 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 		get { return BaseObject as AutomaticActionRecord; }
 	}
 
-	protected override void LoadFromBaseObject()
+	protected override void LoadFromObject()
 	{
-		base.LoadFromBaseObject();
+		base.LoadFromObject();
 		TitleItem.Text = StringResources.GetString(-1775806383);
 		HelpItem.Visible = true;
 		HelpItem.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
@@ -103,9 +103,9 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 		ApplyStyles(Controls);
 	}
 
-	protected override bool ValidateAndSaveEntries()
+	protected override bool SaveToObject()
 	{
-		if (!base.ValidateAndSaveEntries())
+		if (!base.SaveToObject())
 		{
 			return false;
 		}
@@ -208,7 +208,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 	/// Label text, visibility and enabled state all follow from the action type and the check
 	/// boxes, so every change handler ends by calling this.
 	/// </summary>
-	protected override void RefreshControlStates()
+	protected override void UpdateControlStates()
 	{
 		bool visible;
 		AutomaticActionTypeEnum actionType = (AutomaticActionTypeEnum)actionTypeComboBox.SelectedIndex;
@@ -259,7 +259,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 		diffExportLastRunEdit.Visible = visible;
 		changeLastRunButton.Visible = visible;
 		// The last-run label and button are enabled only while the differential export is on; the
-		// date field's own Enabled state is left to LoadFromBaseObject and
+		// date field's own Enabled state is left to LoadFromObject and
 		// changeLastRunButton_Click.
 		if (visible)
 		{
@@ -276,7 +276,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 		filterButton.Enabled = useFilterCheckBox.Checked;
 	}
 
-	protected override void OnKeyDown(object sender, KeyEventArgs e)
+	protected override void HandleKeyDown(object sender, KeyEventArgs e)
 	{
 		// Plain Enter in the multiline note is kept for the text box so it inserts a line break;
 		// Ctrl+Enter still goes to the base form's key handling.
@@ -285,12 +285,12 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 			return;
 		}
 
-		base.OnKeyDown(sender, e);
+		base.HandleKeyDown(sender, e);
 	}
 
-	protected override void ShowHelpTopic()
+	protected override void ShowHelp()
 	{
-		base.ShowHelpTopic();
+		base.ShowHelp();
 		Help.ShowHelp(this, Record.BaseApplication.ProgramHelpFile, StringResources.GetString(-1775805209));
 	}
 
@@ -322,7 +322,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 		{
 			actionComboBox.DataSource = Record.LoadListItems((AutomaticActionTypeEnum)actionTypeComboBox.SelectedIndex, objectTypeComboBox.SelectedValue.ToString());
 			actionComboBox.SelectedIndex = -1;
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 
@@ -344,7 +344,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 			groupFilterNegateCheckBox.Checked = false;
 			useFilterCheckBox.Checked = false;
 			filterButton.Tag = string.Empty;
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 
@@ -365,7 +365,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 				break;
 			}
 
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 
@@ -390,7 +390,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 	{
 		if (!IsLoading)
 		{
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 
@@ -398,7 +398,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 	{
 		if (!IsLoading)
 		{
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 
@@ -406,7 +406,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 	{
 		if (!IsLoading)
 		{
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 
@@ -571,7 +571,7 @@ internal sealed class AutomaticActionEditForm : BaseEditForm
 	{
 		if (!IsLoading)
 		{
-			RefreshControlStates();
+			UpdateControlStates();
 		}
 	}
 

@@ -50,20 +50,20 @@ internal sealed class AutomaticActionList : ObjectListForm
 
   public bool ShowSelector()
   {
-    return this.ShowList((Control) null);
+    return this.Open((Control) null);
   }
 
-  public override bool ShowList(Control ObjectsControl)
+  public override bool Open(Control ObjectsControl)
   {
-    if (!base.ShowList(ObjectsControl))
+    if (!base.Open(ObjectsControl))
       return false;
     this.parentForm = new AddressInfoTab();
     return this.ShowObjectForm((BaseDetailForm) (this.parentForm as AddressInfoTab), ObjectsControl, (ObjectListForm) this) == DialogResult.OK;
   }
 
-  protected override void ShowList()
+  protected override void SetupPredefinedPreFilters()
   {
-    base.ShowList();
+    base.SetupPredefinedPreFilters();
     this.RealTimeFilterExpressionList.Clear();
   }
 
@@ -72,13 +72,13 @@ internal sealed class AutomaticActionList : ObjectListForm
     base.LoadGlobalFindFields();
   }
 
-  protected override void ShowList(bool DisposeData)
+  protected override void Dispose(bool DisposeData)
   {
     if (DisposeData && this.parentForm != null)
     {
       this.parentForm.Dispose();
       this.parentForm = null;
     }
-    base.ShowList(DisposeData);
+    base.Dispose(DisposeData);
   }
 }

@@ -314,7 +314,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     if (!base.LoadRecord(SkladID))
       return false;
-    if (!this.LoadProperties(SkladID, (object) this))
+    if (!this.LoadObject(SkladID, this))
       return false;
     this.ReadAutomaticData();
     return true;
@@ -322,7 +322,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
 
   public override bool Save()
   {
-    if (!this.WriteAutomaticData() || !base.Save() || !this.SaveProperties((object) this))
+    if (!this.WriteAutomaticData() || !base.Save() || !this.SaveObject(this))
       return false;
     return true;
   }
@@ -337,7 +337,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
       return false;
     }
     else
-      return this.LoadObjectInfo(NewID, (object) this);
+      return this.DeleteObject(NewID, this);
   }
 
   public override bool ShowEditForm()
@@ -351,7 +351,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
       if (editForm.ShowDialog() == DialogResult.OK)
         result = true;
     }
-    this.UnlockRecord();
+    this.ReleaseLock();
     return result;
   }
 
@@ -433,7 +433,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
   protected override bool Initialize(bool IsCopyFrom)
   {
     base.Initialize(IsCopyFrom);
-    this.Code = this.GenerateCode(this.ObjectName, StringResources.GetString(-1775806987));
+    this.Code = this.GetNextCode(this.ObjectName, StringResources.GetString(-1775806987));
     this.ReadAutomaticData();
     return true;
   }
@@ -453,9 +453,9 @@ internal sealed class AutomaticActionRecord : BusinessObject
       this.ErrorMessage = StringResources.GetString(-1775806782);
       return false;
     }
-    else if (!this.CheckUniqueValue(StringResources.GetString(-1775806091), this.Code, RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
+    else if (!this.CheckEmptyValue(StringResources.GetString(-1775806091), this.Code, RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
       return false;
-    else if (!this.CheckUniqueValueInTable(StringResources.GetString(-1775806987), StringResources.GetString(-1775806091), this.Code, StringResources.GetString(-1775815170), RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
+    else if (!this.CheckDuplicateValue(StringResources.GetString(-1775806987), StringResources.GetString(-1775806091), this.Code, StringResources.GetString(-1775815170), RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
       return false;
     else
       return true;

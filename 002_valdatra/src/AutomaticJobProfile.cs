@@ -287,7 +287,7 @@ internal sealed class AutomaticJobProfile {
         this.AutomaticJob = new AutomaticActionRecord(this.AppContext);
         // The cast assumes the ID column is a uniqueidentifier; any other type throws
         // InvalidCastException.
-        if (!this.AutomaticJob.LoadById((Guid)id)) {
+        if (!this.AutomaticJob.LoadRecord((Guid)id)) {
             this.AppContext.Automatic.Logger.WriteLog(
                 String.Format(StringResources.GetString(-1775781736), this.ActionCode, id.ToString(), this.AutomaticJob.ErrorMessage));
             return vysl;

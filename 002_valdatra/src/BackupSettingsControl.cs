@@ -70,9 +70,9 @@ internal sealed class BackupSettingsControl : BaseEditForm
   /// <summary>
   /// Načtení konfigurace do komponent
   /// </summary>
-  protected override void LoadFromSettings()
+  protected override void LoadFromObject()
   {
-    base.LoadFromSettings();
+    base.LoadFromObject();
 
     titleLabel.Text = "Nastavení Zálohování";
 
@@ -126,12 +126,12 @@ internal sealed class BackupSettingsControl : BaseEditForm
   /// Úprava Dekódování konfigurace z obrazovky a přidání vlastní logiky komponent
   /// </summary>
   /// <returns>true pokud je vše v pořádku</returns>
-  protected override bool TrySaveSettings()
+  protected override bool SaveToObject()
   {
     bool result = false;
 
     // Base validation runs first. If it fails, nothing on this screen is checked or written.
-    if (!base.TrySaveSettings()) return result;
+    if (!base.SaveToObject()) return result;
 
     bool isLocalServerIsDbDirection = BackupConfig.BaseApplication.SQLServer.ConnectType == ConnectTypeEnum.LocalDB;
 
@@ -222,12 +222,12 @@ internal sealed class BackupSettingsControl : BaseEditForm
   /// <summary>
   /// Na začátku, je manuální zálohování
   /// </summary>
-  protected override void ResetBackupOnSaveFlag()
+  protected override void ResetState()
   {
     // The flag is restored to true before the base reset, so the next save takes the backup branch
     // again.
     manualConfirm = true;
-    base.ResetBackupOnSaveFlag();
+    base.ResetState();
   }
 
   /// <summary>
@@ -243,11 +243,11 @@ internal sealed class BackupSettingsControl : BaseEditForm
   /// </summary>
   private void SpustitBackup()
   {
-    // This must be set before TrySaveSettings. The error text and the PerformBackups branch both
+    // This must be set before SaveToObject. The error text and the PerformBackups branch both
     // depend on it.
     manualConfirm = false;
 
-    if (TrySaveSettings())
+    if (SaveToObject())
     {
       BackupConfig.BaseApplication.MessageBoxInformation("Záloha kódu došla !");
     }

@@ -202,7 +202,7 @@ internal sealed class BankAccount : BusinessObject
         }
 
         // Runs only when the base load succeeds. False from either step leaves the result false.
-        if (!this.LoadFromDatabase(objID, this))
+        if (!this.LoadObject(objID, this))
         {
             return functionReturnValue;
         }
@@ -219,7 +219,7 @@ internal sealed class BankAccount : BusinessObject
             return functionReturnValue;
 
         // A failed save makes the copy fail; the caller gets false and nothing else happens here.
-        if (!this.SaveToDatabase(this))
+        if (!this.SaveObject(this))
             return functionReturnValue;
 
         functionReturnValue = true;
@@ -240,7 +240,7 @@ internal sealed class BankAccount : BusinessObject
             return functionReturnValue;
         }
 
-        functionReturnValue = this.DeleteFromDatabase(objID, this);
+        functionReturnValue = this.DeleteObject(objID, this);
         return functionReturnValue;
     }
 
@@ -261,7 +261,7 @@ internal sealed class BankAccount : BusinessObject
 
         // Runs whether the dialog was confirmed or cancelled; only the return value tells the two
         // apart.
-        this.AfterEdit();
+        this.ReleaseLock();
         return functionReturnValue;
     }
 
@@ -274,7 +274,7 @@ internal sealed class BankAccount : BusinessObject
         // Leaves the key out of the exported XML, so the package carries field values without the
         // record's ID.
         this.XMLExportExcludePropertyList.Add("ID");
-        if (!this.LoadFromDatabase(this, datovyBalicek, out nodeTemp))
+        if (!this.ExportObjectToXml(this, datovyBalicek, out nodeTemp))
             return functionReturnValue;
 
         functionReturnValue = true;

@@ -147,7 +147,7 @@ sealed class PriceGroup : BusinessObject
         if (!base.LoadRecord(pUserID))
             return Result;
 
-        if (!DBCheckDuplicityObjectRecord(pUserID, this))
+        if (!LoadObject(pUserID, this))
             return Result;
 
         // Cenove hladiny
@@ -174,14 +174,14 @@ sealed class PriceGroup : BusinessObject
         // -----------------------------
         if (!SaveObject(this))
         {
-            if (Traz) DestroyTransaction(true);
+            if (Traz) RollbackTransaction(true);
             return Result;
         }
 
         //check fixnich cenovych hladin
         if (!CheckOnlyFixNumOfCenoveHladinRecord(_tr))
         {
-            if (Traz) DestroyTransaction(true);
+            if (Traz) RollbackTransaction(true);
             return Result;
         }
 
@@ -210,18 +210,18 @@ sealed class PriceGroup : BusinessObject
         SqlTransaction _tr = BeginTransaction();
 
         // -----------------------------
-        if (!SaveRecords((System.Array)CenoveHladiny.ToArray(), _tr, "CenikSkupina.SaveRecords()"))
+        if (!DeleteChildren((System.Array)CenoveHladiny.ToArray(), _tr, "CenikSkupina.SaveRecords()"))
         {
-            if (Traz) DestroyTransaction(true);
+            if (Traz) RollbackTransaction(true);
             return Result;
         }
 
         SetTransaction(_tr);
 
         // -----------------------------
-        if (!WriteObject(pUserID, this))
+        if (!DeleteObject(pUserID, this))
         {
-            if (Traz) DestroyTransaction(true);
+            if (Traz) RollbackTransaction(true);
             return Result;
         }
 
@@ -250,7 +250,7 @@ sealed class PriceGroup : BusinessObject
 
         // Data is released whatever the dialog result, so a cancelled edit also frees what the
         // editor loaded.
-        ReleaseData();
+        ReleaseLock();
 
         return Result;
     }
@@ -263,7 +263,7 @@ sealed class PriceGroup : BusinessObject
         if (!base.ExportToXml(XMLDoc, out RetXmlNode))
             return Result;
 
-        if (!BeforExportToXml(this, XMLDoc, out RetXmlNode))
+        if (!ExportObjectToXml(this, XMLDoc, out RetXmlNode))
             return Result;
 
         // Polozky
@@ -303,7 +303,7 @@ sealed class PriceGroup : BusinessObject
         if (!base.ImportFromXml(XmlNodeRecord))
             return Result;
 
-        if (!FindRecord(XmlNodeRecord, out bool _insertRecord))
+        if (!ReadUseXmlIds(XmlNodeRecord, out bool _insertRecord))
             return Result;
 
         // For an existing record, the stored state is loaded first so the XML values are applied
@@ -312,7 +312,7 @@ sealed class PriceGroup : BusinessObject
             if (!LoadRecord(Id))
                 return Result;
 
-        if (!BeforImportXml(this, XmlNodeRecord))
+        if (!ImportObjectFromXml(this, XmlNodeRecord))
             return Result;
 
         //Polozky
@@ -370,7 +370,7 @@ sealed class PriceGroup : BusinessObject
         // as the same code.
         Code = Code.ToUpper();
 
-        if (!DBCheckAgendaCardFormValue("Cenik", "Cenik", Code, "Zkratka", RecordCheckTypeEnum.DoNotAllow, (CardActionWithForm != CardActionWithFormEnum.None)))
+        if (!CheckDuplicateValue("Cenik", "Cenik", Code, "Zkratka", RecordCheckTypeEnum.DoNotAllow, (CardActionWithForm != CardActionWithFormEnum.None)))
             return Result;
 
         if (String.IsNullOrEmpty(Nazev))
@@ -447,7 +447,7 @@ sealed class PriceGroup : BusinessObject
             if (!LoadCenoveHladiny(_dbCenoveHladiny, false, pTrans))
                 return Result;
 
-        if (!DBCheckArrayRecord((System.Array)CenoveHladiny.ToArray(), (System.Array)_dbCenoveHladiny.ToArray(), pTrans, "CenikSkupina~CenovaHladina"))
+        if (!SaveChildren((System.Array)CenoveHladiny.ToArray(), (System.Array)_dbCenoveHladiny.ToArray(), pTrans, "CenikSkupina~CenovaHladina"))
             return Result;
 
         Result = true;

@@ -108,7 +108,7 @@ internal sealed class CodedEntity: BusinessObject{
 		bool result = false;					//nastavíme defaultní návratovou hodnotu
 		if (!base.LoadRecord(id)) return result;	//zavoláme virtuální metodu funkce předka
 		
-		if (!ReadItem(id, this)) return result;
+		if (!LoadObject(id, this)) return result;
 		
 		result = true;							//vrátíme úspěšné načtení dat
 		return result;				
@@ -121,7 +121,7 @@ internal sealed class CodedEntity: BusinessObject{
 		bool result = false;
 		if (!base.Save()) return result;
 		
-		if (!Save(this)) return result;
+		if (!SaveObject(this)) return result;
 
 		result = true;
 		return result;
@@ -141,7 +141,7 @@ internal sealed class CodedEntity: BusinessObject{
 		
 		// The lock is taken only after the data loaded successfully, and the method's result is
 		// the lock outcome.
-		result = LockItem(id, this);
+		result = DeleteObject(id, this);
 		return result;
 	}
 	
@@ -160,7 +160,7 @@ internal sealed class CodedEntity: BusinessObject{
 			}
 		}
 		// The view is refreshed whether or not the dialog was confirmed.
-		RefreshView();
+		ReleaseLock();
 		return result;
 	}
 	

@@ -28,17 +28,17 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
 
         // Single name column, 300 wide, also used as the default ascending sort.
         groupGridController.AddColumn(StringResources.GetString(-1775815170), StringResources.GetString(-1776135722), true, 300);
-        InitGridDefaultSort(StringResources.GetString(-1775815170), ColumnSortOrder.Ascending);
+        SetSortColumn(StringResources.GetString(-1775815170), ColumnSortOrder.Ascending);
 
         result = true;
 
         return result;
     }
 
-    protected override void MultipleBrowseClick()
+    protected override void AddRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.MultipleBrowseClick();
+        base.AddRecord();
 
         // BaseObject must be a DocumentListView; any other type makes the cast null and throws
         // here.
@@ -47,49 +47,49 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
             if (card.Edit())
             {
                 // The grid moves to the record only after the card reports success.
-                SelectRecord(card.Id);
+                RefreshAndSelect(card.Id);
             }
         }
         Cursor = Cursors.Default;
     }
 
-    protected override void MultipleEditClick()
+    protected override void EditRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.MultipleEditClick();
+        base.EditRecord();
 
         using (PaymentTypeCard card = new PaymentTypeCard((BaseObject as DocumentListView).BaseApplication))
         {
             if (card.Edit(BaseObject.GetMainGridSelectedId()))
             {
-                SelectRecord(card.Id);
+                RefreshAndSelect(card.Id);
             }
         }
         Cursor = Cursors.Default;
     }
 
-    protected override void MultipleNewClick()
+    protected override void CopyRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.MultipleNewClick();
+        base.CopyRecord();
 
         using (PaymentTypeCard card = new PaymentTypeCard((BaseObject as DocumentListView).BaseApplication))
         {
             if (card.Create(BaseObject.GetMainGridSelectedId()))
             {
-                SelectRecord(card.Id);
+                RefreshAndSelect(card.Id);
             }
         }
         Cursor = Cursors.Default;
     }
 
-    protected override bool MultipleDeleteClick()
+    protected override bool PrepareDelete()
     {
         bool result = false;
         Cursor = Cursors.WaitCursor;
         // The wait cursor is reset only when the base call fails; on success it stays as the base
         // call left it. The result is false on both paths.
-        if (!base.MultipleDeleteClick())
+        if (!base.PrepareDelete())
         {
             Cursor = Cursors.Default;
             return result;
@@ -97,13 +97,13 @@ internal sealed class ColumnSortedListForm : BaseDetailForm
         return result;
     }
 
-    protected override bool CanDeleteSelected(List<Guid> ids, out bool hasDeletable)
+    protected override bool DeleteSelected(List<Guid> ids, out bool hasDeletable)
     {
         bool result = false;
 
         hasDeletable = false;
 
-        if (!base.CanDeleteSelected(ids, out hasDeletable))
+        if (!base.DeleteSelected(ids, out hasDeletable))
             return result;
 
         // Stops at the first id that cannot be removed and shows its error; hasDeletable is set

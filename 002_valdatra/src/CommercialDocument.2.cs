@@ -188,7 +188,7 @@ partial class CommercialDocument : BusinessObject
 			// the base call.
 			if( !sm.TryResolveTemplate( out seriesID ) )
 			{
-				UnlockRecord();
+				ReleaseLock();
 				return result;
 			}
 		}
@@ -196,7 +196,7 @@ partial class CommercialDocument : BusinessObject
 		// An empty series ID means no template was chosen; the method goes straight to the editor.
 		if( seriesID != Guid.Empty && !ApplyTemplate( seriesID ) )
 		{
-			UnlockRecord();
+			ReleaseLock();
 			BaseApplication.MessageBoxError( ErrorMessage );
 			return result;
 		}
@@ -254,13 +254,13 @@ partial class CommercialDocument : BusinessObject
 
 		if( !base.LoadRecord( id ) ) { return result; }
 
-		if( !InicializeFromDataRow( id, this ) ) { return result; }
+		if( !LoadObject( id, this ) ) { return result; }
 
 		if( !LoadChildRecords( Polozky, true, transaction ) ) { return result; }
 
 		if( !LoadChildRecords( InformacniVazby, true, transaction ) ) { return result; }
 
-		if( !LoadAttachedDocuments( PripojeneDokumenty, true, transaction ) ) { return result; }
+		if( !LoadAttachments( PripojeneDokumenty, true, transaction ) ) { return result; }
 
 		RecalculateTotals();
 
@@ -284,13 +284,13 @@ partial class CommercialDocument : BusinessObject
 		// caller.
 		bool transactionIsNull = transaction == null;
 
-		SqlTransaction tr = _CreateTransaction();
+		SqlTransaction tr = BeginTransaction();
 
 		// The document number is generated inside the transaction, so a rollback after a later
 		// failure also discards the number taken from the series.
 		if( !GenerateNumberSeries( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
@@ -300,9 +300,9 @@ partial class CommercialDocument : BusinessObject
 		// steps.
 		Save( tr );
 
-		if( !_WriteAction( this ) )
+		if( !SaveObject( this ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
@@ -310,7 +310,7 @@ partial class CommercialDocument : BusinessObject
 		// Save items
 		if( !SaveItems( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
@@ -318,7 +318,7 @@ partial class CommercialDocument : BusinessObject
 		// Save informacni vazby
 		if( !SaveInfoLinks( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
@@ -326,28 +326,28 @@ partial class CommercialDocument : BusinessObject
 		// Save dalsi pripojene doklady // prilohy
 		if( !_WriteDalsiePripojeneDokumenty( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
 
 		if( !CloseSourceDocuments( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
 
 		if( !CompleteWrite( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
 
 		if( BaseApplication.CurrentGlobalniNastaveni.AdresaUseAutomatGDPR && !ApplyGdprRetention( tr ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 
 			return result;
 		}
@@ -356,7 +356,7 @@ partial class CommercialDocument : BusinessObject
 		// optional GDPR step have succeeded, so a failure at any step leaves nothing half written
 		// when this call owns the transaction.
 		if( transactionIsNull )
-			CommitRamTransaction( true );
+			CommitTransaction( true );
 
 		// Runs after the commit and is not checked, so its outcome never changes the result of a
 		// save that has already been committed.
@@ -383,42 +383,42 @@ partial class CommercialDocument : BusinessObject
 		// Same ownership rule as in Insert: only a call that started without a transaction may
 		// commit or roll back.
 		bool transactionIsNull = transaction == null;
-		SqlTransaction oTransaction = _CreateTransaction();
+		SqlTransaction oTransaction = BeginTransaction();
 
-		if( !DeleteChildRecords( Polozky.ToArray(), oTransaction, "Záznamy položek k internímu dokladu nebyly odstraněny! " ) )
+		if( !DeleteChildren( Polozky.ToArray(), oTransaction, "Záznamy položek k internímu dokladu nebyly odstraněny! " ) )
 		{
 			if( transactionIsNull )
-				RollbackRamTransaction( true );
+				RollbackTransaction( true );
 			return nResult;
 		}
 
-		if( !DeleteChildRecords( InformacniVazby.ToArray(), oTransaction, "Informační záznamy k internímu dokladu nebyly odstraněny! " ) )
+		if( !DeleteChildren( InformacniVazby.ToArray(), oTransaction, "Informační záznamy k internímu dokladu nebyly odstraněny! " ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 			return nResult;
 		}
 
-		if( !DeleteChildRecords( PripojeneDokumenty.ToArray(), oTransaction, "Položky pro připojené doklady nebyly odstraněny!" ) )
+		if( !DeleteChildren( PripojeneDokumenty.ToArray(), oTransaction, "Položky pro připojené doklady nebyly odstraněny!" ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 			return nResult;
 		}
 
 		if( !DobraNySmazOsirelyZaznamyAkci( oTransaction ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 			return nResult;
 		}
 		// The header is written only after all child records have been removed, and before the
 		// action delete that follows.
 		Save( oTransaction );
-		if( !_DeleteAction( guid, this ) )
+		if( !DeleteObject( guid, this ) )
 		{
-			if( transactionIsNull ) RollbackRamTransaction( true );
+			if( transactionIsNull ) RollbackTransaction( true );
 			return nResult;
 		}
 		if( transactionIsNull )
-			CommitRamTransaction( true );
+			CommitTransaction( true );
 		RefreshOrderLinks( oTransaction );
 		nResult = true;
 		return nResult;
@@ -442,7 +442,7 @@ partial class CommercialDocument : BusinessObject
 		}
 
 		// The record lock is released however the dialog is closed, OK or cancel.
-		UnlockRecord();
+		ReleaseLock();
 
 		return result;
 	}
@@ -458,7 +458,7 @@ partial class CommercialDocument : BusinessObject
 			case ObjRalsalioPopDokladTypeEnum.Poptavka:
 				using( var sablona = new DocumentNumberSeriesCard( BaseApplication ) )
 				{
-					if( !sablona.Load( sablonaID ) )
+					if( !sablona.LoadRecord( sablonaID ) )
 					{
 						ErrorMessage = String.Format( StringResources.GetString( -1775819121 ), sablona.ErrorMessage );
 
@@ -483,7 +483,7 @@ partial class CommercialDocument : BusinessObject
 			case ObjRalsalioPopDokladTypeEnum.Nabidka:
 				using( var sablona = new RoundingCard( BaseApplication ) )
 				{
-					if( !sablona.Load( sablonaID ) )
+					if( !sablona.LoadRecord( sablonaID ) )
 					{
 						ErrorMessage = String.Format( StringResources.GetString( -1775819121 ), sablona.ErrorMessage );
 
@@ -506,7 +506,7 @@ partial class CommercialDocument : BusinessObject
 			case ObjRalsalioPopDokladTypeEnum.Objednavka:
 				using( var sablona = new PaymentTypeCard( BaseApplication ) )
 				{
-					if( !sablona.Load( sablonaID ) )
+					if( !sablona.LoadRecord( sablonaID ) )
 					{
 						ErrorMessage = String.Format( StringResources.GetString( -1775819121 ), sablona.ErrorMessage );
 
@@ -649,7 +649,7 @@ partial class CommercialDocument : BusinessObject
 		{
 			PriceListItem cenikPoplatek = new PriceListItem( BaseApplication );
 
-			if( !cenikPoplatek.Load( poplatek.Poplatek_ID ) )
+			if( !cenikPoplatek.LoadRecord( poplatek.Poplatek_ID ) )
 			{
 				ErrorMessage = cenikPoplatek.ErrorMessage;
 

@@ -393,7 +393,7 @@ internal partial class CommercialDocument : BusinessObject
             // street, postal code, place, country, ICO and DIC then overwrite the loaded values.
             // The export therefore shows the address as recorded on the document, not its current
             // master data.
-            if (Odberatel_ID != Guid.Empty && !odberatel.Load(Odberatel_ID))
+            if (Odberatel_ID != Guid.Empty && !odberatel.LoadRecord(Odberatel_ID))
             {
                 ErrorMessage = odberatel.ErrorMessage;
                 return bReturn;
@@ -431,7 +431,7 @@ internal partial class CommercialDocument : BusinessObject
             konecnyPrijemce.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
             // The final recipient follows the same rules as the customer: optional load, overwrite
             // with document values, and restricted mode when there is no id or no rights.
-            if (KonPrij_ID != Guid.Empty && !konecnyPrijemce.Load(KonPrij_ID))
+            if (KonPrij_ID != Guid.Empty && !konecnyPrijemce.LoadRecord(KonPrij_ID))
             {
                 ErrorMessage = konecnyPrijemce.ErrorMessage;
                 return bReturn;
@@ -466,7 +466,7 @@ internal partial class CommercialDocument : BusinessObject
             using (InquiryRecord zakazka = new InquiryRecord(this.BaseApplication))
             {
                 zakazka.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
-                if (!zakazka.Load(JobId))
+                if (!zakazka.LoadRecord(JobId))
                 {
                     ErrorMessage = zakazka.ErrorMessage;
                     return bReturn;
@@ -499,7 +499,7 @@ internal partial class CommercialDocument : BusinessObject
             using (BankAccount bankovniUcet = new BankAccount(this.BaseApplication))
             {
                 bankovniUcet.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
-                if (!bankovniUcet.Load(BankovniUcet_ID))
+                if (!bankovniUcet.LoadRecord(BankovniUcet_ID))
                 {
                     ErrorMessage = bankovniUcet.ErrorMessage;
                     return bReturn;
@@ -543,7 +543,7 @@ internal partial class CommercialDocument : BusinessObject
                     using (PriceListItem cenarozpocet = new PriceListItem(this.BaseApplication))
                     {
                         cenarozpocet.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
-                        if (!cenarozpocet.Load(tmpRoP.Cenik_ID))
+                        if (!cenarozpocet.LoadRecord(tmpRoP.Cenik_ID))
                         {
                             ErrorMessage = cenarozpocet.ErrorMessage;
                             return bReturn;

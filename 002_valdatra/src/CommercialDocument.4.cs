@@ -21,7 +21,7 @@ internal partial class CommercialDocument : BusinessObject
 
         using (NumberSeries numberSeries = new NumberSeries(BaseApplication))
         {
-            if (!numberSeries.NajdiDleID(seriesId))
+            if (!numberSeries.LoadRecord(seriesId))
             {
                 ErrorMessage = string.Format("Při zjišťování identifikátorů dokladu došlo k chybě:\r\n{0}", numberSeries.ErrorMessage);
                 return result;
@@ -412,8 +412,8 @@ internal partial class CommercialDocument : BusinessObject
                 {
                     // The address is loaded and saved inside the caller's transaction so the
                     // retention change commits or rolls back with the document.
-                    address.KonkretniTransakce(sqlTransaction);
-                    if (!address.NajdiDleID(companyId))
+                    address.SetTransaction(sqlTransaction);
+                    if (!address.LoadRecord(companyId))
                     {
                         this.ErrorMessage = address.ErrorMessage;
                         return result;
@@ -494,8 +494,8 @@ internal partial class CommercialDocument : BusinessObject
             {
                 using (InquiryRecord job = new InquiryRecord(this.BaseApplication))
                 {
-                    job.KonkretniTransakce(sqlTransaction);
-                    if (job.NajdiDleID(jobId))
+                    job.SetTransaction(sqlTransaction);
+                    if (job.LoadRecord(jobId))
                     {
                         job.Save();
                     }

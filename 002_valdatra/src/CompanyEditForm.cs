@@ -95,11 +95,11 @@ internal sealed class CompanyEditForm : BaseEditForm
 	/// for workflow steps and creates the detail tabs. The base call runs first so that BaseObject
 	/// and the toolbar items exist before they are read here.
 	/// </summary>
-	protected override void PopulateFields()
+	protected override void LoadFromObject()
 	{
-		base.PopulateFields();
+		base.LoadFromObject();
 
-		// The branch tab starts hidden and is shown only through UpdateBranchTab. That method is
+		// The branch tab starts hidden and is shown only through UpdateControlStates. That method is
 		// not called here, so a record that already has a separate branch opens with the tab
 		// hidden until the check box changes.
 		TabControl2.TabPages.Remove(ProvozovnaPage);
@@ -146,7 +146,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		TextBoxPoznamka.Text = (BaseObject as AddressRecord).Poznamka;
 
 		// The address code can only be chosen from a number series, never cleared. The series
-		// number is kept in Tag, and SaveValues casts Tag back to int, so Tag must always hold an
+		// number is kept in Tag, and SaveToObject casts Tag back to int, so Tag must always hold an
 		// int.
 		VyberAdresnihoKoduUC.ClearButton.Visible = false;
 		VyberAdresnihoKoduUC.SetValue((BaseObject as AddressRecord).KodAdresyRada_ID, (BaseObject as AddressRecord).KodAdresy);
@@ -198,7 +198,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		ClassNamesOfDetails.Add(StringResources.GetString(-1775824860), 0);
 
 		// The change-history tab shows KomentarText in a plain text box with loading and appending
-		// hidden. SaveValues writes this text back, so any edits made here are stored.
+		// hidden. SaveToObject writes this text back, so any edits made here are stored.
 		HistorieZmenPage = new System.Windows.Forms.TabPage(StringResources.GetString(-1775824890));
 		TabControl1.TabPages.Add(HistorieZmenPage);
 		SeznamZaznamuHistorieUC = new TextLoaderControl();
@@ -240,10 +240,10 @@ internal sealed class CompanyEditForm : BaseEditForm
 	/// Copies the controls back into the record and saves it in one transaction. It returns false
 	/// at the first failed step, and fields already copied stay changed on the in-memory record.
 	/// </summary>
-	protected override bool SaveValues()
+	protected override bool SaveToObject()
 	{
 		bool isSavedAll = false;
-		if (!base.SaveValues())
+		if (!base.SaveToObject())
 			return isSavedAll;
 
 		((AddressRecord)BaseObject).Nazev = TextBoxNazev.Text;
@@ -328,9 +328,9 @@ internal sealed class CompanyEditForm : BaseEditForm
 		return isSavedAll;
 	}
 	
-	protected override void OpenHelp()
+	protected override void ShowHelp()
 	{
-		base.OpenHelp();
+		base.ShowHelp();
 		System.Windows.Forms.Help.ShowHelp(this, (BaseObject as AddressRecord).BaseApplication.ProgramHelpFile, StringResources.GetString(-1775824204));
 	}
 
@@ -396,7 +396,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 	/// Adds or removes the branch tab to match the check box. The Contains checks make repeated
 	/// calls harmless.
 	/// </summary>
-	protected override void UpdateBranchTab()
+	protected override void UpdateControlStates()
 	{
 		if (CheckBoxOdlisnaProvozovna.Checked)
 		{
@@ -665,7 +665,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 	private void CheckBoxOdlisnaProvozovna_CheckedChanged(object sender, EventArgs e)
 	{
 		if (!IsLoadingData)
-			UpdateBranchTab();
+			UpdateControlStates();
 	}
 
 	/// <summary>

@@ -63,7 +63,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
         // conditions must hold.
         if ((BaseObject as Agenda).DEMOAgenda)
         {
-            if ((BaseObject as Agenda).BaseApplication.LicenceInfo.LicenceStatus != DataModel.LicenceStatusType.Registered)
+            if ((BaseObject as Agenda).BaseApplication.LicenceInfo.LicenceStatus != valdatra.LicenceStatusType.Registered)
             {
                 jgd.Visible = false;
                 jge.Text = StringResources.hic(-1775875266);
@@ -242,14 +242,14 @@ internal sealed class CompanyEditForm2 : BaseEditForm
         // Runs only when jfy is false.
         if (!jfy)
         {
-            ApplyLogoSizeMode();
+            UpdateControlStates();
         };
     }
     /// <summary>
     /// Applies both the logo size mode and the display-name visibility. Both checkboxes route here,
     /// so each change refreshes the two.
     /// </summary>
-    protected override void ApplyLogoSizeMode()
+    protected override void UpdateControlStates()
     {
         if (checkBoxStretchLogo.Checked)
         {
@@ -267,7 +267,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
         // Runs only when jfy is false, the same guard as the stretch checkbox.
         if (!jfy)
         {
-            ApplyLogoSizeMode();
+            UpdateControlStates();
         };
     }
     protected override void Dispose(bool disposing)

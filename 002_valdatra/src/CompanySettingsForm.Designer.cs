@@ -31,7 +31,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         RoundingCard card = new RoundingCard(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication);
         try
         {
-            if (card.CanEdit(OfferTemplateList.SelectedId()))
+            if (card.Edit(OfferTemplateList.SelectedId()))
             {
                 OfferTemplateList.LoadFromDatabase(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775901862), StringResources.hic(-1775815170), card.Id);
             }
@@ -46,7 +46,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -55,7 +55,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -64,7 +64,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -157,7 +157,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -166,7 +166,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -175,7 +175,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -184,7 +184,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -193,7 +193,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -202,7 +202,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -211,7 +211,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -220,7 +220,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -229,7 +229,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -238,7 +238,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -247,7 +247,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -256,7 +256,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -380,7 +380,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -389,7 +389,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             this.WasChangeInComponent = true;
         }
     }
@@ -445,7 +445,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
             this.PluginCombo.Visible = false;
             this.PluginLabel.Visible = false;
-            RefreshEnabledStates();
+            UpdateControlStates();
         }
     }
 
@@ -465,7 +465,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         source.RemoveCurrent();
         ((SalesDefaultsSettings)(this.BaseObject)).PluginListTable.AcceptChanges();
         this.WasChangeInComponent = true;
-        RefreshEnabledStates();
+        UpdateControlStates();
     }
 
     private void OnAddShortcutClick(object sender, System.EventArgs e)
@@ -497,7 +497,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
             item.IsInnerObject = true;
             item.InnerObjectDataRow = item.djy(new object[] { item });
             item.Zkratka = abbreviation;
-            if (item.Open(item.Id))
+            if (item.Edit(item.Id))
             {
                 abbreviation = item.Zkratka;
             }

@@ -218,16 +218,16 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     /// Copies every stored setting from the SalesDefaultsSettings object into the controls. It also
     /// builds the user fields tab and hides the VAT controls for companies that are not VAT payers.
     /// </summary>
-    protected override void LoadSettings()
+    protected override void LoadFromObject()
     {
-        base.LoadSettings();
+        base.LoadFromObject();
 
         SetAdvancedMode(false);
         VatBasicRate.SetValue(((SalesDefaultsSettings)BaseObject).SazbaDPHZakladni);
         VatReducedRate.SetValue(((SalesDefaultsSettings)BaseObject).SazbaDPHSnizena);
         VatThirdRate.SetValue(((SalesDefaultsSettings)BaseObject).SazbaDPHDalsi1);
         // The third rate counts as enabled whenever its stored value is nonzero, which matches how
-        // SaveSettings stores a disabled rate as 0.
+        // SaveToObject stores a disabled rate as 0.
         VatThirdRateEnabled.Checked = VatThirdRate.GetValue() != 0;
         DefaultVatTypeCombo.SelectedIndex = (int)(((SalesDefaultsSettings)BaseObject).VychoziSazbaDPHTyp);
         DefaultPriceTypeCombo.SelectedIndex = (int)(((SalesDefaultsSettings)BaseObject).VychoziCenaTyp);
@@ -370,11 +370,11 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     /// Validates and writes the form back into the settings object, then persists it. Returns false
     /// on any failure after showing a message through glb.
     /// </summary>
-    protected override bool SaveSettings()
+    protected override bool SaveToObject()
     {
         bool xret = false;
         // If the base validation fails, nothing in this form is applied.
-        if (!(base.SaveSettings()))
+        if (!(base.SaveToObject()))
         {
             return xret;
         }
@@ -519,7 +519,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     /// Syncs enabled and visible states with the current checkbox, radio and combo values. Called
     /// from the change handlers whenever jfy is not set.
     /// </summary>
-    protected override void RefreshEnabledStates()
+    protected override void UpdateControlStates()
     {
         // Each text box for custom delivery term, payment or transport lines is editable only
         // while its "own" checkbox is checked. The text is saved regardless of that.
@@ -619,7 +619,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
     }
@@ -628,7 +628,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
     }
@@ -688,7 +688,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
     }
@@ -697,7 +697,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
     }
@@ -731,7 +731,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshEnabledStates();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
     }

@@ -24,18 +24,18 @@ internal sealed class ContactActionsForm : BaseDetailForm
         InitializeComponents();
     }
     /// <summary>
-    /// Overrides <see cref="BaseDetailForm.SetupControls" />.
+    /// Overrides <see cref="BaseDetailForm.ConfigureGrid" />.
     /// Sets up the grid columns and adds the exchange rate update toolstrip button
     /// </summary>
     /// <returns>
     /// true if the controls have been set up
     /// </returns>
-    protected override bool SetupControls()
+    protected override bool ConfigureGrid()
     {
         bool retValue = false;
         // If base setup fails, the method returns before the button is added and its Click handler
         // is hooked.
-        if (!base.SetupControls()) return retValue;
+        if (!base.ConfigureGrid()) return retValue;
         // Add the exchange rate update button
         tsbAdresaKontakt.Text = StringResources.GetString("tsbAdresaKontakt");
         tsbAdresaKontakt.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
@@ -56,19 +56,19 @@ internal sealed class ContactActionsForm : BaseDetailForm
         groupGridController.AddFormattedColumn("Mobil", StringResources.GetString("Mobil"), true, 140);
 
         // Records are listed by ID ascending until the user picks another sort.
-        SetDefaultSortColumn("ID", ColumnSortOrder.Ascending);
+        SetSortColumn("ID", ColumnSortOrder.Ascending);
 
         retValue = true;
         return retValue;
     }
     /// <summary>
-    /// Overrides <see cref="BaseDetailForm.OnEditing" />.
+    /// Overrides <see cref="BaseDetailForm.AddRecord" />.
     /// Runs the create operation of a new record and refreshes the grid on success
     /// </summary>
-    protected override void OnEditing()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnEditing();
+        base.AddRecord();
         // The record object exists only for this one operation and is disposed in finally. Its Id
         // is passed to RefreshData so the grid can show the record that was just created.
         CurrencyRecord m = new CurrencyRecord((this.BaseObject as AgendaListModule4).BaseApplication);
@@ -76,7 +76,7 @@ internal sealed class ContactActionsForm : BaseDetailForm
         {
             if (m.CanCreate())
             {
-                RefreshData(m.Id);
+                RefreshAndSelect(m.Id);
             }
         }
         finally
@@ -86,20 +86,20 @@ internal sealed class ContactActionsForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
     /// <summary>
-    /// Overrides <see cref="BaseDetailForm.OnCreating" />.
+    /// Overrides <see cref="BaseDetailForm.EditRecord" />.
     /// Runs the edit operation for the selected record and refreshes the grid on success
     /// </summary>
-    protected override void OnCreating()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnCreating();
+        base.EditRecord();
         CurrencyRecord m = new CurrencyRecord((this.BaseObject as AgendaListModule4).BaseApplication);
         try
         {
             // Acts on the record whose ID is currently selected in the main grid.
             if (m.CanEdit(this.BaseObject.GetMainGridSelectedId()))
             {
-                RefreshData(m.Id);
+                RefreshAndSelect(m.Id);
             }
         }
         finally
@@ -109,13 +109,13 @@ internal sealed class ContactActionsForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
     /// <summary>
-    /// Overrides <see cref="BaseDetailForm.OnDeleting" />.
+    /// Overrides <see cref="BaseDetailForm.CopyRecord" />.
     /// Runs the duplicate operation for the selected record and refreshes the grid on success
     /// </summary>
-    protected override void OnDeleting()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnDeleting();
+        base.CopyRecord();
         CurrencyRecord m = new CurrencyRecord((this.BaseObject as AgendaListModule4).BaseApplication);
         try
         {
@@ -123,7 +123,7 @@ internal sealed class ContactActionsForm : BaseDetailForm
             // source record's.
             if (m.CanDuplicate(this.BaseObject.GetMainGridSelectedId()))
             {
-                RefreshData(m.Id);
+                RefreshAndSelect(m.Id);
             }
         }
         finally
@@ -133,14 +133,14 @@ internal sealed class ContactActionsForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
     /// <summary>
-    /// Overrides <see cref="BaseDetailForm.CanClose" />.
+    /// Overrides <see cref="BaseDetailForm.PrepareDelete" />.
     /// </summary>
     /// <returns>always false</returns>
-    protected override bool CanClose()
+    protected override bool PrepareDelete()
     {
         bool retValue = false;
         this.Cursor = Cursors.WaitCursor;
-        if (!base.CanClose())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return retValue;
@@ -149,19 +149,19 @@ internal sealed class ContactActionsForm : BaseDetailForm
         return retValue;
     }
     /// <summary>
-    /// Overrides <see cref="BaseDetailForm.ValidateSelectedIds" />.
+    /// Overrides <see cref="BaseDetailForm.DeleteSelected" />.
     /// Checks the records with the given IDs one after another
     /// </summary>
     /// <param name="list">A list of choosen record (item) IDs</param>
     /// <param name="selectall">A value indicating that at least one record has passed the check</param>
     /// <returns>true if the operation has completed successfully</returns>
-    protected override bool ValidateSelectedIds(List<Guid> list, out bool selectall)
+    protected override bool DeleteSelected(List<Guid> list, out bool selectall)
     {
         bool retValue = false;
         selectall = false;
         // selectall is passed to the base call first, so if the base check fails the method
         // returns false with whatever value the base assigned.
-        if (!base.ValidateSelectedIds(list, out selectall)) return retValue;
+        if (!base.DeleteSelected(list, out selectall)) return retValue;
 
         CurrencyRecord m;
 
@@ -230,7 +230,7 @@ internal sealed class ContactActionsForm : BaseDetailForm
             }
             else
             {
-                RefreshData();
+                RefreshList();
             }
 
         }
@@ -251,7 +251,7 @@ internal sealed class ContactActionsForm : BaseDetailForm
     {
         if (disposing && (tsbAdresaKontakt != null))
         {
-            // Unhooks the handler that SetupControls attached, so the button no longer references
+            // Unhooks the handler that ConfigureGrid attached, so the button no longer references
             // this form after disposal.
             tsbAdresaKontakt.Click -= new EventHandler(tsbAdresaKontakt_Click);
         }

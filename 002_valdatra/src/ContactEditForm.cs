@@ -20,9 +20,9 @@ internal sealed class ContactEditForm : BaseEditForm
 	/// The order matters. The text is loaded, a line break is ensured, and only then is the stamp
 	/// appended, so the stamp always starts on a fresh line.
 	/// </summary>
-	protected override void LoadFormData()
+	protected override void LoadFromObject()
 	{
-		base.LoadFormData();
+		base.LoadFromObject();
 		if ((BaseObject as CommentObject).UseFormLocation)
 		{
 			this.Left = (BaseObject as CommentObject).FormLocation_X;
@@ -63,15 +63,15 @@ internal sealed class ContactEditForm : BaseEditForm
 		this.jgn(this.Controls);
 	}
 
-	protected override bool SaveData()
+	protected override bool SaveToObject()
 	{
 		bool result = false;
-		if (!base.SaveData())
+		if (!base.SaveToObject())
 		{
 			return result;
 		}
 		(BaseObject as CommentObject).KomentarText = this.xafOkno.outputBox.Text;
-		if (!(BaseObject as CommentObject).Open())
+		if (!(BaseObject as CommentObject).Save())
 		{
 			(BaseObject as CommentObject).BaseApplication.ShowErrorMessage(String.Format("Chyba uložení processu. \r\n{0}", (BaseObject as CommentObject).ErrorMessage));
 			return result;
@@ -80,7 +80,7 @@ internal sealed class ContactEditForm : BaseEditForm
 		return result;
 	}
 
-	protected override void OnNoteKeyDown(object sender, KeyEventArgs e)
+	protected override void HandleKeyDown(object sender, KeyEventArgs e)
 	{
 		// A plain Enter in the text box is kept from the base handler, so it inserts a new line.
 		// Ctrl+Enter and keys in other controls still reach the base.
@@ -88,7 +88,7 @@ internal sealed class ContactEditForm : BaseEditForm
 		{
 			return;
 		}
-		base.OnNoteKeyDown(sender, e);
+		base.HandleKeyDown(sender, e);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -29,11 +29,11 @@ internal sealed class ContactListForm : BaseDetailForm
 	/// <summary>
 	/// If the base setup fails, this returns false before any button or column is added.
 	/// </summary>
-	protected override bool ConfigureView()
+	protected override bool ConfigureGrid()
 	{
 		bool flag = false;
 
-		if (!base.ConfigureView())
+		if (!base.ConfigureGrid())
 		{
 			return flag;
 		}
@@ -64,13 +64,13 @@ internal sealed class ContactListForm : BaseDetailForm
 		this.groupGridController.kqq(StringResources.hic(-1775819266), StringResources.hic(-1775819266), true, 120);
 		this.groupGridController.kqq(StringResources.hic(-1775802321), StringResources.hic(-1775802321), true, 120);
 		// Sorts the grid by name once all the columns exist.
-		this.SortGridWithFirstColumn("jRe_Jmeno", ColumnSortOrder.Ascending);
+		this.SetSortColumn("jRe_Jmeno", ColumnSortOrder.Ascending);
 		return true;
 	}
 
-	protected override void UpdateButtonState()
+	protected override void UpdateMenuState()
 	{
-		base.UpdateButtonState();
+		base.UpdateMenuState();
 		// The history button follows the Save button's enabled state, so both work on the same
 		// selection.
 		this.toolStripOpenHistoryDocument.Enabled = this.SaveButton.Enabled;
@@ -85,7 +85,7 @@ internal sealed class ContactListForm : BaseDetailForm
 	/// Same path as the toolbar button, but with openKontakt true, so AddressRecord is told which
 	/// contact to open.
 	/// </summary>
-	protected override void OpenSelectedContact()
+	protected override void EditRecord()
 	{
 		this.mnuAdresArKontakty_Click(true);
 	}
@@ -93,7 +93,7 @@ internal sealed class ContactListForm : BaseDetailForm
 	private void mnuAdresArKontakty_Click(bool openKontakt)
 	{
 		this.Cursor = Cursors.WaitCursor;
-		base.OpenSelectedContact();
+		base.EditRecord();
 		// The selected contact ID is mapped to its lookup ID, which is the value AddressRecord
 		// works on.
 		Guid iDOtevriKontakt = BaseObject.GetMainGridSelectedId();
@@ -109,7 +109,7 @@ internal sealed class ContactListForm : BaseDetailForm
 			// the same contact ID.
 			if (addressRecord.Edit(iDUzivatel))
 			{
-				this.ReloadActualRecordDataAndForm(iDOtevriKontakt);
+				this.RefreshAndSelect(iDOtevriKontakt);
 			}
 		}
 		this.Cursor = Cursors.Default;
@@ -138,11 +138,11 @@ internal sealed class ContactListForm : BaseDetailForm
 	/// updateDataNeeded is set only after a success, so true means at least one contact was
 	/// removed, even if a later one failed and the method returns false.
 	/// </summary>
-	protected override bool ValidateRecords(List<Guid> iDSmazat, out bool updateDataNeeded)
+	protected override bool DeleteSelected(List<Guid> iDSmazat, out bool updateDataNeeded)
 	{
 		bool flag = false;
 		updateDataNeeded = false;
-		if (!base.ValidateRecords(iDSmazat, out updateDataNeeded))
+		if (!base.DeleteSelected(iDSmazat, out updateDataNeeded))
 		{
 			return flag;
 		}
@@ -174,7 +174,7 @@ internal sealed class ContactListForm : BaseDetailForm
 	}
 
 	/// <summary>
-	/// Detaches the handlers attached in ConfigureView before the base form is disposed.
+	/// Detaches the handlers attached in ConfigureGrid before the base form is disposed.
 	/// </summary>
 	protected override void Dispose(bool disposing)
 	{

@@ -41,16 +41,16 @@ sealed class ContactListObject : ObjectListForm
     public bool ShowFilter2()
     {
         // A null sender means the list form is shown without an owning control.
-        return this.ShowList(null);
+        return this.Open(null);
     }
     /// <summary>
     /// Metoda, která zajišuje zobrazení seznamu v podobì formuláøe.
     /// </summary>
     /// <param name="sender">Výstupní formuláš.</param>
     /// <returns>Návratová hodnota funkce. <b>True</b> úspìch, jinak <b>false</b>.</returns>
-    public override bool ShowList(Control sender)
+    public override bool Open(Control sender)
     {
-        if (!base.ShowList(sender))
+        if (!base.Open(sender))
         {
             return false;
         }
@@ -64,9 +64,9 @@ sealed class ContactListObject : ObjectListForm
     /// <summary>
     /// Metoda, která zajišuje inicializaci filtru položek seznamu.
     /// </summary>
-    protected override void InitializeFilter()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.InitializeFilter();
+        base.SetupPredefinedPreFilters();
         // Clearing after the base call drops any real-time filter expressions the base added,
         // which matches AllowFilter being false.
         this.RealTimeFilterExpressionList.Clear();
@@ -84,7 +84,7 @@ sealed class ContactListObject : ObjectListForm
     /// Metoda, která zajišuje uvolování všech pòužívaných prostøedkù.
     /// </summary>
     /// <param name="disposing">Příznak, zda má být objekt <b>Disposed</b>.</param>
-    protected override void ReleaseResources(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         // The form is disposed and the field is cleared, so a second release does not dispose it
         // again.
@@ -93,7 +93,7 @@ sealed class ContactListObject : ObjectListForm
             parentForm.Dispose();
             parentForm = null;
         }
-        base.ReleaseResources(disposing);
+        base.Dispose(disposing);
     }
     #endregion
 }

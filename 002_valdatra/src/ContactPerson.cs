@@ -232,7 +232,7 @@ internal sealed class ContactPerson : BusinessObject
         if (base.LoadRecord(id) == false)
             return retVal;
 
-        if (LoadProperties(id, this) == false)
+        if (LoadObject(id, this) == false)
             return retVal;
 
         retVal = true;
@@ -244,7 +244,7 @@ internal sealed class ContactPerson : BusinessObject
         if (base.Save() == false)
             return retVal;
 
-        if (ValidateObjectBase(this) == false)
+        if (SaveObject(this) == false)
             return retVal;
 
         retVal = true;
@@ -264,7 +264,7 @@ internal sealed class ContactPerson : BusinessObject
 
         // After a successful load, Delete returns the result of SaveObjectBase for the same id,
         // not just the result of the load.
-        retVal = SaveObjectBase(id, (object)this);
+        retVal = DeleteObject(id, this);
         return retVal;
     }
 
@@ -284,7 +284,7 @@ internal sealed class ContactPerson : BusinessObject
                 retVal = true;
             }
         }
-        ReleaseMemory();
+        ReleaseLock();
         return retVal;
     }
 
@@ -329,7 +329,7 @@ internal sealed class ContactPerson : BusinessObject
         XMLExportExcludePropertyList.Add(StringResources.GetString("GlobalObjectPropertyExportExcluded_CreatedBy"));
         XMLExportExcludePropertyList.Add(StringResources.GetString("GlobalObjectPropertyExportExcluded_StateFlag"));
 
-        if (ExportPropertiesXML(this, XMLDoc, out BaseNode) == false)
+        if (ExportObjectToXml(this, XMLDoc, out BaseNode) == false)
             return retVal;
 
         // The element is written only when there are consent reasons, unless
@@ -356,7 +356,7 @@ internal sealed class ContactPerson : BusinessObject
         XMLImportExcludePropertyList.Add(StringResources.GetString("GlobalObjectPropertyExportExcluded_IntelObj"));
         XMLImportExcludePropertyList.Add(StringResources.GetString("GlobalObjectPropertyExportExcluded_StateFlag"));
 
-        if (LoadPropertiesXML(this, BaseNode) == false)
+        if (ImportObjectFromXml(this, BaseNode) == false)
             return retVal;
 
         // If the consent element is absent, DuvodGDPRSet keeps whatever LoadPropertiesXML or

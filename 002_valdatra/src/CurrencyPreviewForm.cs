@@ -22,9 +22,9 @@ internal sealed class CurrencyPreviewForm : BaseEditForm
         this.InitializeComponent();
     }
 
-    protected override void InitializeLayout()
+    protected override void LoadFromObject()
     {
-        base.InitializeLayout();
+        base.LoadFromObject();
         this.ToolStripButtonSave.Text = StringResources.GetString(-1776126503);
         // The toggle button is added only when the document has a currency code; without one, the
         // grid always shows the columns for the current preview flag.
@@ -94,10 +94,10 @@ internal sealed class CurrencyPreviewForm : BaseEditForm
     }
 
     /// <summary>
-    /// Saving is possible only when the grid has at least one row, because SaveSelectedCodes falls
+    /// Saving is possible only when the grid has at least one row, because SaveToObject falls
     /// back to the current row.
     /// </summary>
-    protected override void UpdateButtons()
+    protected override void UpdateControlStates()
     {
         Boolean enabled = this.dataGrid.BaseView.RowCount > 0 ? true : false;
         this.ToolStripButtonSave.Enabled = enabled;
@@ -181,10 +181,10 @@ internal sealed class CurrencyPreviewForm : BaseEditForm
     /// Rebuilds the selected codes from scratch. With no multi-selection, the current row is used,
     /// so the grid must not be empty.
     /// </summary>
-    protected override Boolean SaveSelectedCodes()
+    protected override Boolean SaveToObject()
     {
         Boolean retval = false;
-        if (!base.SaveSelectedCodes())
+        if (!base.SaveToObject())
         {
             return retval;
         }

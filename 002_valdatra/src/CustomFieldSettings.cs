@@ -145,7 +145,7 @@ sealed class CustomFieldSettings : BusinessObject
             return result;
         }
 
-        result = InsertObjektDB(ID, this);
+        result = DeleteObject(ID, this);
         return result;
     }
 
@@ -178,7 +178,7 @@ sealed class CustomFieldSettings : BusinessObject
         {
             return result;
         }
-        if (!LoadObjektDB(ID, this))
+        if (!LoadObject(ID, this))
         {
             return result;
         }
@@ -198,7 +198,7 @@ sealed class CustomFieldSettings : BusinessObject
 
         // Verify only reloads data from this object into the base class; name rules are checked in
         // Validate.
-        if (!LoadObjektData(this))
+        if (!SaveObject(this))
         {
             return result;
         }
@@ -226,7 +226,7 @@ sealed class CustomFieldSettings : BusinessObject
         }
         // ReleaseObject runs after the dialog closes whether it was confirmed or cancelled; the
         // result only reports OK.
-        ReleaseObject();
+        ReleaseLock();
 
         return result;
     }
@@ -252,7 +252,7 @@ sealed class CustomFieldSettings : BusinessObject
         XMLExportPropertyList.Add(nameof(FieldIndex));
         XMLExportPropertyList.Add(nameof(EntityType));
 
-        if (!SerializeObjectData(this, xmlDocument, out xmlParent))
+        if (!ExportObjectToXml(this, xmlDocument, out xmlParent))
         {
             return result;
         }
@@ -270,7 +270,7 @@ sealed class CustomFieldSettings : BusinessObject
         }
         XMLImportExcludePropertyList.Remove(nameof(IsInnerObject));
 
-        if (!DeserializeObjectData(this, xmlParent))
+        if (!ImportObjectFromXml(this, xmlParent))
         {
             return result;
         }

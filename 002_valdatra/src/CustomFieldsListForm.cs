@@ -158,12 +158,12 @@ internal sealed class CustomFieldsListForm : ListForm2
     }
 
     /// <summary>
-    /// BeginNewRow runs before the free-slot check, so it still runs when the type is full and the
+    /// FocusGrid runs before the free-slot check, so it still runs when the type is full and the
     /// method returns early.
     /// </summary>
     private void AddNewField(UzivatelskePoleEntityTypeEnum entityType)
     {
-        base.BeginNewRow();
+        base.FocusGrid();
 
         int fieldIndex = 0;
         int order = 0;
@@ -233,9 +233,9 @@ internal sealed class CustomFieldsListForm : ListForm2
     /// Opens the focused row for editing and writes the changes back into that same row only when
     /// Open succeeds.
     /// </summary>
-    protected override void ModifySelectedRow()
+    protected override void SelectGrid()
     {
-        base.ModifySelectedRow();
+        base.SelectGrid();
 
         DataRow dataRow = Grid.GetFocusedDataRow();
 

@@ -668,9 +668,9 @@ internal sealed class ImageItemEditForm : BaseEditForm
     /// BaseObject must be an AgendaGroup. One combo item is added per image, so SelectedIndex lines
     /// up with the image index. An ImageIndex outside 0 to count-1 throws.
     /// </summary>
-    protected override void FillFromBaseObject()
+    protected override void LoadFromObject()
     {
-        base.FillFromBaseObject();
+        base.LoadFromObject();
         txtNazev.Text = (BaseObject as AgendaGroup).Nazev;
         txtKod.Text = (BaseObject as AgendaGroup).Code;
         cmbIcon1Index.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -688,11 +688,11 @@ internal sealed class ImageItemEditForm : BaseEditForm
     /// it passes. If Insert fails, the error is shown and false is returned, so the form stays
     /// open.
     /// </summary>
-    protected override Boolean SaveToBaseObject()
+    protected override Boolean SaveToObject()
     {
         Boolean result = false;
 
-        if (!base.SaveToBaseObject())
+        if (!base.SaveToObject())
         {
             return result;
         }

@@ -49,9 +49,9 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     	return result;
     }
     
-    protected override void __n5cecc5e0db9ee991648d0e1e()
+    protected override void FocusGrid()
     {
-    	base.__n5cecc5e0db9ee991648d0e1e();
+    	base.FocusGrid();
     	    	
     	// The check is made before any object is built, so at the cap, for example 20 rows against
     	// a cap of 20, the user gets a message and no new row is made.
@@ -73,9 +73,9 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     	}
     }
     
-    protected override void __n97221e76daf3b63f8464affa()
+    protected override void SelectGrid()
     {
-    	base.__n97221e76daf3b63f8464affa();
+    	base.SelectGrid();
 		   
 		// The edited object wraps the currently selected row, and FillRowFromObject writes the
 		// changes back into that same row.

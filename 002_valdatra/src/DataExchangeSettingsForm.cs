@@ -36,9 +36,9 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     	this.InitializeComponent();
     }
         
-    protected override void OnFormLoading()
+    protected override void LoadFromObject()
     {
-    	base.OnFormLoading();
+    	base.LoadFromObject();
     	
     	this.jgd.Enabled = false;
     	this.jgc.Visible = false;
@@ -57,10 +57,10 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     	this.DoNotUseSaveQuestionDialogBeforeClose = true;	
     }
     
-    protected override bool ValidateInput()
+    protected override bool SaveToObject()
     {
     	bool result = false;
-    	if (!base.ValidateInput()) { return result; }
+    	if (!base.SaveToObject()) { return result; }
 		
 		// Validation fails and the form stays open when creating the exchange object fails; its
 		// error message is passed into the formatted message text.
@@ -80,7 +80,7 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     }
     private void Confirm()
     {
-    	// An unchecked button leaves the type loaded in OnFormLoading unchanged, so that value is
+    	// An unchecked button leaves the type loaded in LoadFromObject unchanged, so that value is
     	// what gets written back.
     	if (clientRadioButton.Checked) { (this.BaseObject as AgendaExchangeObject).DataExchangeType = DataExchangeTypeEnum.Client; }
     	   	                    	             

@@ -40,11 +40,11 @@ internal sealed class DataTransferForm : BaseDetailForm
 
   #region === Protected methods ===
 
-  protected override bool BuildMenus()
+  protected override bool ConfigureGrid()
   {
     bool ret = false;
 
-    if (!base.BuildMenus())
+    if (!base.ConfigureGrid())
     {
       return ret;
     }
@@ -94,18 +94,18 @@ internal sealed class DataTransferForm : BaseDetailForm
     return ret;
   }
 
-  protected override void EditUser()
+  protected override void AddRecord()
   {
     this.Cursor = Cursors.WaitCursor;
 
-    base.EditUser();
+    base.AddRecord();
 
     AutomaticActionRecord record = new AutomaticActionRecord(this.OwnerApplication);
     try
     {
       if (record.Edit())
       {
-        LoadList(record.Id);
+        RefreshAndSelect(record.Id);
       }
     }
     finally
@@ -116,18 +116,18 @@ internal sealed class DataTransferForm : BaseDetailForm
     this.Cursor = Cursors.Default;
   }
 
-  protected override void CopyUser()
+  protected override void EditRecord()
   {
     this.Cursor = Cursors.WaitCursor;
 
-    base.CopyUser();
+    base.EditRecord();
 
     AutomaticActionRecord record = new AutomaticActionRecord(this.OwnerApplication);
     try
     {
       if (record.Edit(this.BaseObject.GetMainGridSelectedId()))
       {
-        LoadList(record.Id);
+        RefreshAndSelect(record.Id);
       }
     }
     finally
@@ -138,18 +138,18 @@ internal sealed class DataTransferForm : BaseDetailForm
     this.Cursor = Cursors.Default;
   }
 
-  protected override void CreateUser()
+  protected override void CopyRecord()
   {
     this.Cursor = Cursors.WaitCursor;
 
-    base.CreateUser();
+    base.CopyRecord();
 
     AutomaticActionRecord record = new AutomaticActionRecord(this.OwnerApplication);
     try
     {
       if (record.Create(this.BaseObject.GetMainGridSelectedId()))
       {
-        LoadList(record.Id);
+        RefreshAndSelect(record.Id);
       }
     }
     finally
@@ -178,13 +178,13 @@ internal sealed class DataTransferForm : BaseDetailForm
     return ret;
   }
 
-  protected override bool SetColumnSort(List<Guid> IDs, out bool Dialog)
+  protected override bool DeleteSelected(List<Guid> IDs, out bool Dialog)
   {
     bool ret = false;
 
     Dialog = false;
 
-    if (!base.SetColumnSort(IDs, out Dialog))
+    if (!base.DeleteSelected(IDs, out Dialog))
     {
       return ret;
     }
@@ -225,9 +225,9 @@ internal sealed class DataTransferForm : BaseDetailForm
     return ret;
   }
 
-  protected override void RefreshButtons()
+  protected override void UpdateMenuState()
   {
-    base.RefreshButtons();
+    base.UpdateMenuState();
 
     // Batch creation and the job item follow the Save button, so they are available only when
     // saving is.

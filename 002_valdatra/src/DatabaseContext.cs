@@ -78,13 +78,13 @@ internal sealed partial class DatabaseContext : IDisposable
         }
         catch (Exception ex)
         {
-            BaseApplication.ShowErrorMessage(string.Format("{0}: {1}", CurrentDatabaseName, ex.Message));
+            ShowError(string.Format("{0}: {1}", CurrentDatabaseName, ex.Message));
             return false;
         }
 
         if (!IsValidVersion(version))
         {
-            BaseApplication.ShowErrorMessage(string.Format("{0}: {1}", CurrentDatabaseName, version));
+            ShowError(string.Format("{0}: {1}", CurrentDatabaseName, version));
             return false;
         }
 
@@ -93,7 +93,7 @@ internal sealed partial class DatabaseContext : IDisposable
             return true;
         if (status == CompareVersionStatus.Version1IsHigher)
         {
-            BaseApplication.ShowErrorMessage(string.Format("{0}: {1} > {2}", CurrentDatabaseName, version, BaseApplication.ProgramVersion));
+            ShowError(string.Format("{0}: {1} > {2}", CurrentDatabaseName, version, BaseApplication.ProgramVersion));
             return false;
         }
 
@@ -104,12 +104,23 @@ internal sealed partial class DatabaseContext : IDisposable
             {
                 transaction.Rollback();
                 BaseApplication.HideProgressWindow();
-                BaseApplication.ShowErrorMessage(updater.ErrorMessage);
+                ShowError(updater.ErrorMessage);
                 return false;
             }
         }
         transaction.Commit();
         return true;
+    }
+
+    /// <summary>
+    /// An unattended run writes the error to its log instead of showing it.
+    /// </summary>
+    private void ShowError(string message)
+    {
+        if (BaseApplication.Automatic != null)
+            BaseApplication.Automatic.Logger.WriteLog(message);
+        else
+            BaseApplication.ShowErrorMessage(message);
     }
 
     /// <summary>

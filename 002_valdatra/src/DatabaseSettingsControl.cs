@@ -500,10 +500,10 @@ internal sealed class DatabaseSettingsControl : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void LoadSettings()
+    protected override void LoadFromObject()
     {
         // The base must load first; the values below overwrite whatever it puts into the controls.
-        base.LoadSettings();
+        base.LoadFromObject();
         TitleLabel.Text = "Databáze";
         databasePathTextBox.Text = (BaseObject as MdbDataImporter).MDBProgramPath;
         userPasswordTextBox.Text = (BaseObject as MdbDataImporter).MDBUserPwd;
@@ -515,7 +515,7 @@ internal sealed class DatabaseSettingsControl : BaseEditForm
         // value is shown as it is.
         identifierReplaceCharTextBox.Text = (BaseObject as MdbDataImporter).IdentifikatorReplaceChar;
         usePriceListCheckBox.Checked = (BaseObject as MdbDataImporter).UseCenik;
-        // Only dataFolderRadioButton carries this flag, both here and in SaveSettings, so the
+        // Only dataFolderRadioButton carries this flag, both here and in SaveToObject, so the
         // value makes a round trip through that one button.
         dataFolderRadioButton.Checked = (BaseObject as MdbDataImporter).UseImageSharedFolder;
         imageFolderTextBox.Text = (BaseObject as MdbDataImporter).ImageFolder;
@@ -536,11 +536,11 @@ internal sealed class DatabaseSettingsControl : BaseEditForm
         DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
-    protected override bool SaveSettings()
+    protected override bool SaveToObject()
     {
         bool result = false;
         // A failed base save stops here and leaves the importer untouched.
-        if (!base.SaveSettings())
+        if (!base.SaveToObject())
             return result;
         (BaseObject as MdbDataImporter).MDBProgramPath = databasePathTextBox.Text;
         (BaseObject as MdbDataImporter).MDBUserPwd = userPasswordTextBox.Text;
@@ -583,7 +583,7 @@ internal sealed class DatabaseSettingsControl : BaseEditForm
     }
 
     /// <summary>
-    /// Setting Checked in LoadSettings raises this event. The IsLoading guard skips
+    /// Setting Checked in LoadFromObject raises this event. The IsLoading guard skips
     /// UpdateControlStates while the page is still being filled.
     /// </summary>
     private void UseStepwiseConversionCheckBox_CheckedChanged(object sender, System.EventArgs e)

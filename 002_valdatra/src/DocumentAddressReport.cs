@@ -24,7 +24,7 @@ internal sealed class DocumentAddressReport : BusinessObject
     #region Constructor
 
     /// <summary>
-    /// The data set is built before Initialize so the tables exist before any base-class save logic
+    /// The data set is built before Initialize so the tables exist before any base-class initialisation
     /// runs.
     /// </summary>
     public DocumentAddressReport(MainApplication pBaseApplication, List<Guid> pAdresaIDs, Guid pCurrentDoklad_ID, Guid pCurrentAdresa_ID)
@@ -556,7 +556,7 @@ internal sealed class DocumentAddressReport : BusinessObject
 
     #region Initializing and Finalizing
     /// <summary>
-    /// The result is always true, whatever the base save does.
+    /// The result is always true, whatever the base initialisation does.
     /// </summary>
     protected override bool Initialize(Boolean pCheck)
     {

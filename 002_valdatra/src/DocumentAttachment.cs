@@ -137,7 +137,7 @@ internal class DocumentAttachment : BusinessObject
 		// save.
 		FileActionCompleted = true;
 		if (!base.LoadRecord(id)) return false;
-		if (!Load(id, (object)this)) return false;
+		if (!LoadObject(id, this)) return false;
 		return true;
 	}
 
@@ -172,7 +172,7 @@ internal class DocumentAttachment : BusinessObject
 		}
 
 		if (!base.Save()) return false;
-		if (!Save((object)this)) return false;
+		if (!SaveObject(this)) return false;
 		return true;
 	}
 
@@ -184,7 +184,7 @@ internal class DocumentAttachment : BusinessObject
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}			
-		return Delete(id, (object)this);
+		return DeleteObject(id, this);
 	}
 
 	public override bool ShowEditForm()
@@ -196,7 +196,7 @@ internal class DocumentAttachment : BusinessObject
 			editForm.BaseObject = this;
 			if (editForm.ShowDialog() == DialogResult.OK) result = true;
 		}
-		ClearAccessRights();
+		ReleaseLock();
 		return result;
 	}
 
@@ -281,7 +281,7 @@ internal class DocumentAttachment : BusinessObject
 		XMLExportExcludePropertyList.Add("FileActionCompleted");
 		XMLExportExcludePropertyList.Add("PripojenyDokumentBaseType");
 		XMLExportExcludePropertyList.Add("SaveAction");
-		if (!Export((object)this, xmlDocument, out parentNode)) return false;
+		if (!ExportObjectToXml(this, xmlDocument, out parentNode)) return false;
 		return true;
 	}
 
@@ -289,7 +289,7 @@ internal class DocumentAttachment : BusinessObject
 	{
 		if (!base.ImportFromXml(parentNode)) return false;
 		XMLImportExcludePropertyList.Add("FileActionCompleted");
-		if (!Import((object)this, parentNode)) return false;
+		if (!ImportObjectFromXml(this, parentNode)) return false;
 		return true;
 	}
 

@@ -145,9 +145,9 @@ internal sealed class DocumentAttachmentsForm : ListForm2
 
 
 
-    protected override void _AddRowFromButtonClick()
+    protected override void FocusGrid()
     {
-        base._AddRowFromButtonClick();
+        base.FocusGrid();
 
         DocumentAttachment doc = new DocumentAttachment(BaseObject.BaseApplication);
         doc.IsInnerObject = true;
@@ -161,9 +161,9 @@ internal sealed class DocumentAttachmentsForm : ListForm2
     }
 
 
-    protected override void _EditFromButtonClick()
+    protected override void SelectGrid()
     {
-        base._EditFromButtonClick();
+        base.SelectGrid();
 
         DataRow curRow = Grid.GetFocusedDataRow();
         DocumentAttachment od = new DocumentAttachment(BaseObject.BaseApplication);

@@ -123,14 +123,14 @@ internal sealed class DocumentEditor2 : BusinessObject
 	public override bool LoadRecord(Guid id)
 	{
 		if (!base.LoadRecord(id)) return false;
-		if (!Load(id, (object)this)) return false;
+		if (!LoadObject(id, this)) return false;
 		return true;
 	}
 
 	public override bool Save()
 	{
 		if (!base.Save()) return false;
-		if (!Save((object)this)) return false;
+		if (!SaveObject(this)) return false;
 		return true;
 	}
 
@@ -145,7 +145,7 @@ internal sealed class DocumentEditor2 : BusinessObject
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}			
-		return Delete(id, (object)this);
+		return DeleteObject(id, this);
 	}
 
 	public override bool ShowEditForm()
@@ -158,7 +158,7 @@ internal sealed class DocumentEditor2 : BusinessObject
 			if (editForm.ShowDialog() == DialogResult.OK) result = true;
 		}
 		// Access rights are cleared whether the dialog was confirmed or cancelled.
-		ClearAccessRights();
+		ReleaseLock();
 		return result;
 	}
 

@@ -116,7 +116,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 	private void OnComponentChanged(object sender, EventArgs e)
 	{
 		WasChangeInComponent = true;
-		RefreshFieldStates();
+		UpdateControlStates();
 	}
 
 	private void UpdateCostVisibility()
@@ -363,7 +363,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 				(BaseObject as CommercialDocument).MenaMnozstvi = currencyRate.Mnozstvi;
 				(BaseObject as CommercialDocument).MenaKurz = currencyRate.Kurz;
 				RecalculateForeignAmounts(previousQuantity, previousRate);
-				RefreshFieldStates();
+				UpdateControlStates();
 			}
 		}
 		finally
@@ -422,7 +422,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 	/// checkbox and selector values. It also records the selected partners and active tab on the
 	/// document.
 	/// </summary>
-	protected override void RefreshFieldStates()
+	protected override void UpdateControlStates()
 	{
 		if (checkBoxRoundTotal.Checked)
 		{

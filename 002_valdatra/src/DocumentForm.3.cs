@@ -100,11 +100,11 @@ internal sealed partial class DocumentForm : BaseEditForm
 	/// <summary>
 	/// Provede kontrolu hodnot zadanych uzivatelem pred ulozenim dokladu.
 	/// </summary>
-	protected override bool ValidateBeforeSave() 
+	protected override bool SaveToObject() 
 	{
 		// The base checks run first; if they fail, nothing below prompts the user or touches the
 		// document.
-		if (!base.ValidateBeforeSave()) 
+		if (!base.SaveToObject()) 
 		{
 			return false;
 		}
@@ -317,9 +317,9 @@ internal sealed partial class DocumentForm : BaseEditForm
 		((CommercialDocument)BaseObject).UzivPole10 = itemsPanel.UzivPoleValue[9];
 	}
 	
-	protected override void OnHelpRequested() 
+	protected override void ShowHelp() 
 	{
-		base.OnHelpRequested();
+		base.ShowHelp();
 		
 		Help.ShowHelp(this,((CommercialDocument)BaseObject).BaseApplication.ProgramHelpFile,StringResources.GetString(-1776084506));
 	}
@@ -469,7 +469,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			{
 				using (NumberSeries formCisladokl = new NumberSeries(((CommercialDocument)BaseObject).BaseApplication))
 				{
-					if (formCisladokl.LoadById(formType.SelectedID))
+					if (formCisladokl.LoadRecord(formType.SelectedID))
 					{
 						if (!formCisladokl.BuildFinalNumber())
 						{
@@ -508,7 +508,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			return;
 		}
 
-		RefreshFieldStates();
+		UpdateControlStates();
 	}
 	
 	private void OnSelectBuyerAddressClicked(object sender, EventArgs e) 
@@ -592,7 +592,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		// a wait cursor.
 		Cursor = Cursors.Default;
 
-		RefreshFieldStates();
+		UpdateControlStates();
 
 		if (!string.IsNullOrEmpty(obj.Zprava))
 		{
@@ -811,7 +811,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		}
 
 		ShowBranchAddress(dodavatel,null);
-		RefreshFieldStates();
+		UpdateControlStates();
 	}
 	
 	private void OnClearBuyerAddressClicked(object sender, EventArgs e)
@@ -873,7 +873,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 	{
 		using (ContactPerson formKont = new ContactPerson(((CommercialDocument)BaseObject).BaseApplication))
 		{
-			if (!formKont.LoadById(kontaktID))
+			if (!formKont.LoadRecord(kontaktID))
 			{
 				Cursor = Cursors.Default;
 				((CommercialDocument)BaseObject).BaseApplication.ShowError(formKont.ErrorMessage);

@@ -155,7 +155,7 @@ internal sealed partial class DocumentForm : BaseEditForm
             }
         }
         this.Cursor = Cursors.Default;
-        RefreshFieldStates();
+        UpdateControlStates();
     }
 
     private void OnOpenInquiryClicked(object sender, EventArgs e)
@@ -244,7 +244,7 @@ internal sealed partial class DocumentForm : BaseEditForm
                     {
                         document.BaseApplication.ShowError(string.Format(StringResources.GetString(-1776084110), address.ErrorMessage));
                         // The early return skips both the price application and
-                        // RefreshFieldStates.
+                        // UpdateControlStates.
                         return;
                     }
                     priceLevelPicker.LoadFromDatabase(document.BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775816736), StringResources.GetString(-1775816740), address.CenHladina_ID);
@@ -252,7 +252,7 @@ internal sealed partial class DocumentForm : BaseEditForm
             }
             ApplyPriceLevelIfItems(false);
         }
-        RefreshFieldStates();
+        UpdateControlStates();
     }
 
     /// <summary>
@@ -849,7 +849,7 @@ internal sealed partial class DocumentForm : BaseEditForm
             }
             isLoading = false;
             RefreshTotals(true);
-            RefreshFieldStates();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
         this.Cursor = Cursors.Default;

@@ -237,9 +237,9 @@ internal sealed partial class DocumentForm : BaseEditForm
 	/// and the document type drive later visibility, and the tabs must exist before the final
 	/// layout pass.
 	/// </summary>
-	protected override void InitializeDocumentEditor()
+	protected override void LoadFromObject()
 	{
-		base.InitializeDocumentEditor();
+		base.LoadFromObject();
 
 		// The caption of the formatted-output command depends on the document type. An unlisted
 		// type keeps the caption set by the base editor.

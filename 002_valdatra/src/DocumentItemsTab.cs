@@ -641,10 +641,10 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 	/// <summary>
 	/// Vloží novou volnou položku.
 	/// </summary>
-	protected override void AddRow() {
+	protected override void FocusGrid() {
 		this.Cursor = Cursors.WaitCursor;
 		// Base handling runs first. A free item with quantity 1 is then added.
-		base.AddRow();
+		base.FocusGrid();
 		// Vložení volné položky
 		decimal vzorecme = 1;
 		bool bolniecojakosaposralo;
@@ -719,7 +719,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 		this.Cursor = Cursors.WaitCursor;
 
 		// Base row handling runs first, and then a heading item with quantity 1 is added.
-		base.AddRow();
+		base.FocusGrid();
 
 		bool boolAllRight;
 		OfferItem indoklad;
@@ -745,7 +745,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 		this.Cursor = Cursors.WaitCursor;
 
 		// The same sequence as InsertHeading, adding a text item.
-		base.AddRow();
+		base.FocusGrid();
 
 		bool boolAllRight;
 		OfferItem indoklad;
@@ -866,11 +866,11 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 	/// <summary>
 	/// Úprava aktivní položky.
 	/// </summary>
-	protected override void ModifyRow() {
+	protected override void SelectGrid() {
 		this.Cursor = Cursors.WaitCursor;
 
 		// Base handling runs before the focused row is read.
-		base.ModifyRow();
+		base.SelectGrid();
 
 		DataRow rowFokus = this.Grid.GetFocusedDataRow();
 
@@ -940,7 +940,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 
 				try {
 					// Cenový rozpad
-					if (!objCenik.LoadById(objPolozka.Cenik_ID)) {
+					if (!objCenik.LoadRecord(objPolozka.Cenik_ID)) {
 						((DocumentItemsEditor)this.BaseObject).BaseApplication.ShowError(objCenik.ErrorMessage);
 						// This return skips the recalculation, although the copy already exists.
 						this.Cursor = Cursors.Default;

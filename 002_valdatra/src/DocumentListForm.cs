@@ -25,21 +25,21 @@ internal sealed class DocumentListForm : ObjectListForm
 
 	public bool SelectDocument()
 	{
-		return InitializeObjectList((Control)null);
+		return Open((Control)null);
 	}
 
-	public override bool InitializeObjectList(Control contextControl)
+	public override bool Open(Control contextControl)
 	{
-		if (!base.InitializeObjectList(contextControl)) return false;
+		if (!base.Open(contextControl)) return false;
 		// A new form is built on every call; SetPropertiesFilterCollectionItems disposes it in
 		// design mode.
 		parentForm = new ItemValidationForm();
 		return ShowObjectForm(parentForm as ItemValidationForm, contextControl, this) == DialogResult.OK;
 	}
 
-	protected override void InitializePropertiesControl()
+	protected override void SetupPredefinedPreFilters()
 	{
-		base.InitializePropertiesControl();
+		base.SetupPredefinedPreFilters();
 		// Real-time filter expressions are dropped after the base setup, matching AllowFilter
 		// being false.
 		RealTimeFilterExpressionList.Clear();
@@ -50,7 +50,7 @@ internal sealed class DocumentListForm : ObjectListForm
 		base.LoadGlobalFindFields();
 	}
 
-	protected override void SetPropertiesFilterCollectionItems(bool viewDesignMode)
+	protected override void Dispose(bool viewDesignMode)
 	{
 		// In design mode the previous form is disposed before the base rebuilds the filter items.
 		if (viewDesignMode && parentForm != null)
@@ -58,6 +58,6 @@ internal sealed class DocumentListForm : ObjectListForm
 			parentForm.Dispose();
 			parentForm = null;
 		}
-		base.SetPropertiesFilterCollectionItems(viewDesignMode);            
+		base.Dispose(viewDesignMode);            
 	}
 }

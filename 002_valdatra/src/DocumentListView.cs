@@ -21,12 +21,12 @@ internal sealed class DocumentListView : ObjectListForm
 
     public bool EditWithoutOwner()
     {
-        return ShowDialog(null);
+        return Open(null);
     }
 
-    public override bool ShowDialog(Control owner)
+    public override bool Open(Control owner)
     {
-        if (!base.ShowDialog(owner))
+        if (!base.Open(owner))
         {
             return false;
         }
@@ -37,9 +37,9 @@ internal sealed class DocumentListView : ObjectListForm
         return ShowObjectForm(parentForm as ColumnSortedListForm, owner, this) == DialogResult.OK;
     }
 
-    protected override void OnShowDialog()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.OnShowDialog();
+        base.SetupPredefinedPreFilters();
         // The real-time filter list is emptied every time the dialog is shown, so filter
         // expressions left from a previous showing never carry over into this one.
         RealTimeFilterExpressionList.Clear();

@@ -200,7 +200,7 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
             }
         }
 
-        this.UnlockRecord();
+        this.ReleaseLock();
 
         return functionReturnValue;
     }
@@ -243,9 +243,9 @@ internal sealed class DocumentNumberSeriesCard : BusinessObject
 
         // The code is checked for uniqueness twice: first within this object, then against a
         // second table through the overload with extra names.
-        if (!this.CheckUniqueValue(StringResources.Get(-1775833561), this.Code, RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None)) return functionReturnValue;
+        if (!this.CheckEmptyValue(StringResources.Get(-1775833561), this.Code, RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None)) return functionReturnValue;
 
-        if (!this.CheckUniqueValue(StringResources.Get(-1775806987), StringResources.Get(-1775833561), this.Code, StringResources.Get(-1775815170), RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None)) return functionReturnValue;
+        if (!this.CheckDuplicateValue(StringResources.Get(-1775806987), StringResources.Get(-1775833561), this.Code, StringResources.Get(-1775815170), RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None)) return functionReturnValue;
 
         functionReturnValue = true;
         return functionReturnValue;

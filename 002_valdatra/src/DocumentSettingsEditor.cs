@@ -130,7 +130,7 @@ internal sealed class DocumentSettingsEditor : BaseEditForm
 	/// Plain Enter inside either rich-text tab must insert a line break, so it is not passed to the
 	/// base handler; Ctrl+Enter still goes through.
 	/// </summary>
-	protected override void OnEditorKeyDown(object sender, KeyEventArgs e)
+	protected override void HandleKeyDown(object sender, KeyEventArgs e)
 	{
 		if (textTabControl.GetSelectedTab() == textBeforeTabPage && !e.Control && e.KeyCode == Keys.Return)
 		{
@@ -140,7 +140,7 @@ internal sealed class DocumentSettingsEditor : BaseEditForm
 		{
 			return;
 		}
-		base.OnEditorKeyDown(sender, e);
+		base.HandleKeyDown(sender, e);
 	}
 
 	private void SelectNumberSeries(object sender, EventArgs e)

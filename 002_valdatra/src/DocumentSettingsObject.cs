@@ -94,7 +94,7 @@ internal sealed class DocumentSettingsObject : BusinessObject
         if (!base.LoadRecord(id))
             return result;
 
-        if (!LoadRecord(id, this))
+        if (!LoadObject(id, this))
             return result;
         IniFile settingsFile = new IniFile(BaseApplication.UserSettingsFileName, true);
         // The folder path comes from the user's settings file, not from the database record; a
@@ -128,7 +128,7 @@ internal sealed class DocumentSettingsObject : BusinessObject
 
         // The record is saved before the settings file is written, so a failed save leaves the
         // file unchanged.
-        if (!SaveRecord(this))
+        if (!SaveObject(this))
             return result;
 
         if (!String.IsNullOrEmpty(DocumentSharedFolderPath))
@@ -163,7 +163,7 @@ internal sealed class DocumentSettingsObject : BusinessObject
 
         // Despite the name, this override deletes the record after loading it; with confirm passed
         // as false it serves as the per-item check for bulk delete.
-        result = DeleteRecord(id, this);
+        result = DeleteObject(id, this);
 
         return result;
     }
@@ -184,7 +184,7 @@ internal sealed class DocumentSettingsObject : BusinessObject
         }
 
         // Change listeners are notified even when the dialog was cancelled.
-        NotifyChanged();
+        ReleaseLock();
 
         return result;
     }

@@ -107,7 +107,7 @@ sealed class DocumentStateManager : IDisposable
         }
         foreach (Guid VPersistentOID in AGridSelection)
         {
-            if (!VDoklad.__nbf0c4cccedbce3dfceb51572(VPersistentOID))
+            if (!VDoklad.LoadRecord(VPersistentOID))
             {
                 ErrorLog.AppendLine(string.Format(StringResources.hic(-1776058395), VDoklad.ErrorMessage));
                 bError = true;

@@ -33,9 +33,9 @@ internal sealed class DocumentTypeEditor : BaseEditForm
 			InitializeComponent();
 		}
 
-		protected override void LoadData()
+		protected override void LoadFromObject()
 		{
-			base.LoadData();
+			base.LoadFromObject();
 
 			//formulář
 			this.TextBox_Cis_Nazev.Text = ((DocumentNumberSeriesCard)this.BaseObject).Nazev;
@@ -48,7 +48,7 @@ internal sealed class DocumentTypeEditor : BaseEditForm
 			this.ReleaseRoundingBox.SelectedIndex = (int)((DocumentNumberSeriesCard)this.BaseObject).RoundingDistributionType;
 			this.Label_Cis_ZaokrouhliCislo.Text = ((DocumentNumberSeriesCard)this.BaseObject).BaseApplication.CurrentFirma.PlatceDPH ? "Nadpis dokladu:" : "Nadpis:";
 			// The rounding distribution box and its label are shown only when the current company
-			// is a VAT payer (PlatceDPH). SaveData still writes the box's index when it is hidden.
+			// is a VAT payer (PlatceDPH). SaveToObject still writes the box's index when it is hidden.
 			this.ReleaseRoundingBox.Visible = ((DocumentNumberSeriesCard)this.BaseObject).BaseApplication.CurrentFirma.PlatceDPH;
 			this.Label_Cis_RozpZaokrouhleniCislo.Visible = ((DocumentNumberSeriesCard)this.BaseObject).BaseApplication.CurrentFirma.PlatceDPH;
 			//přednastavené texty
@@ -73,12 +73,12 @@ internal sealed class DocumentTypeEditor : BaseEditForm
 			this.InitToolTip(this.Controls);
 		}
 
-		protected override bool SaveData()
+		protected override bool SaveToObject()
 		{
 			bool isOk = false;
 
 			// If the base validation fails, nothing is copied to the card and false is returned.
-			if (!base.SaveData()) { return isOk; }
+			if (!base.SaveToObject()) { return isOk; }
 
 			//formulář
 			((DocumentNumberSeriesCard)this.BaseObject).Nazev = this.TextBox_Cis_Nazev.Text;
@@ -138,7 +138,7 @@ internal sealed class DocumentTypeEditor : BaseEditForm
 			{
 				// The create form receives the currently selected ID. The picker is reloaded with
 				// the new record's ID only if saving succeeds.
-				if (objectCreateForm.SaveRecord(this.RepozitarTable_Cis_Cislo_ID_CisloRady.SelectedId()))
+				if (objectCreateForm.Edit(this.RepozitarTable_Cis_Cislo_ID_CisloRady.SelectedId()))
 				{
 					this.RepozitarTable_Cis_Cislo_ID_CisloRady.LoadFromDatabase(((DocumentNumberSeriesCard)this.BaseObject).BaseApplication.SQLServer.AgendaConnection, "tab_CislaRady", "CisloRady_ID", objectCreateForm.ID);
 				}

@@ -161,7 +161,7 @@ internal sealed class DocumentVatRates : BusinessObject
     bool flag = false;
     if (!base.Save())
       return flag;
-    if (!this.CreateObject(this))
+    if (!this.SaveObject(this))
       return flag;
     flag = true;
     return flag;
@@ -177,7 +177,7 @@ internal sealed class DocumentVatRates : BusinessObject
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
     }
-    flag = this.OpenObject(pID, this);
+    flag = this.DeleteObject(pID, this);
     return flag;
   }
 
@@ -192,7 +192,7 @@ internal sealed class DocumentVatRates : BusinessObject
       if (form.ShowDialog() == DialogResult.OK)
         flag = true;
     }
-    this.FinishEdit();
+    this.ReleaseLock();
     return flag;
   }
 

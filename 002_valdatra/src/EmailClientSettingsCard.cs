@@ -194,7 +194,7 @@ internal sealed class EmailClientSettingsCard : BusinessObject
         }
 
         // UnlockRecord runs whether the dialog was confirmed or cancelled.
-        this.UnlockRecord();
+        this.ReleaseLock();
 
         return functionReturnValue;
     }

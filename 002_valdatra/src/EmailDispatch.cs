@@ -172,12 +172,12 @@ sealed class EmailDispatch : BusinessObject
         {
             return result;
         }
-        if (!GUIDIsExists(id, this))
+        if (!LoadObject(id, this))
         {
             return result;
         }
         // Inicializace emailového klienta
-        if (!EmailClient.Load(EmailClient.FetchAgendaId()))
+        if (!EmailClient.LoadRecord(EmailClient.FetchAgendaId()))
         {
             ErrorMessage = EmailClient.ErrorMessage;
         }
@@ -197,7 +197,7 @@ sealed class EmailDispatch : BusinessObject
         {
             return result;
         }
-        if (!InsertObject(this))
+        if (!SaveObject(this))
         {
             return result;
         }
@@ -206,7 +206,7 @@ sealed class EmailDispatch : BusinessObject
     }
 
     /// <summary>
-    /// Metoda provede uložení objektu do databáze.
+    /// Metoda načte objekt a smaže ho z databáze.
     /// </summary>
     /// <param name="id">Identifikátor objektu.</param>
     /// <param name="replace">Priznak, zda je dany objekt možné pøepsat.</param>
@@ -225,7 +225,7 @@ sealed class EmailDispatch : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return result;
         }
-        result = UpdateObject(id, this);
+        result = DeleteObject(id, this);
         return result;
     }
 
@@ -249,7 +249,7 @@ sealed class EmailDispatch : BusinessObject
             }
         }
         // This refreshes after the dialog whether it was confirmed or cancelled.
-        RefreshObject();
+        ReleaseLock();
 
         return result;
     }
@@ -270,7 +270,7 @@ sealed class EmailDispatch : BusinessObject
         {
             // A failed load records ErrorMessage but does not stop the method. The address fields
             // are then read as they are, and the result is still true.
-            if (!address.Load(id))
+            if (!address.LoadRecord(id))
             {
                 ErrorMessage = string.Format(StringResources.GetString(-1776139153), address.ErrorMessage);
             }

@@ -30,9 +30,9 @@ internal sealed class EmailRecipientsForm : BaseEditForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k nastevelení zobrazovaných dat formuláře
     /// <span class="code-SummaryComment"></summary></span>
-    protected override void FillFromBaseObject()
+    protected override void LoadFromObject()
     {
-        base.FillFromBaseObject();
+        base.LoadFromObject();
 
         // The browse button is shown only when there are stored address sources to offer in the
         // menu.
@@ -53,11 +53,11 @@ internal sealed class EmailRecipientsForm : BaseEditForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k akci před uložením data komponenty
     /// <span class="code-SummaryComment"></summary></span>
-    protected override bool SaveToBaseObject()
+    protected override bool SaveToObject()
     {
         bool Result = false;
 
-        if (!base.SaveToBaseObject()) return Result;
+        if (!base.SaveToObject()) return Result;
 
         (this.BaseObject as EmailDispatch).EmailAdress = this.ctrlInputBoxTypeEmailWithHelpSelect1.GetPath();
         (this.BaseObject as EmailDispatch).SendExternDocuments = ChbSendExternDocuments.Checked;

@@ -8,9 +8,9 @@ using DevExpress.Data.Filtering;
 
 internal sealed partial class EntityListForm : BaseDetailForm
 {
-    protected override Boolean InitializeView()
+    protected override Boolean ConfigureGrid()
     {
-        if (base.InitializeView() == false) return false;
+        if (base.ConfigureGrid() == false) return false;
         
         // Column keys and captions come from string resources. The first column added is also the
         // ascending sort column.
@@ -22,62 +22,62 @@ internal sealed partial class EntityListForm : BaseDetailForm
         return true;
     }
     
-    protected override void ApplyDefault()
+    protected override void AddRecord()
     {
         // The cursor is reset only on a normal return, so an exception leaves the wait cursor
         // showing.
         this.Cursor = Cursors.WaitCursor;
         
-        base.ApplyDefault();
+        base.AddRecord();
         
         // The card is built from the browser's application, entity name and embedded-definition
         // mode, and is disposed even if editing throws. The grid row is refreshed only when the
         // card reports a change, using the card's id.
         using(ImportDefinitionCard card = new ImportDefinitionCard(((AgendaBrowser)BaseObject).BaseApplication, ((AgendaBrowser)BaseObject).EntityName,((AgendaBrowser)BaseObject).OnlyEmbeddedXMLDefMode))
         {
-            if(card.Edit() == true) this.RefreshRecord(card.ID);
+            if(card.Edit() == true) this.RefreshAndSelect(card.ID);
         }
 
         this.Cursor = Cursors.Default;
     }
     
-    protected override void ApplyWithTarget()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
         
-        base.ApplyWithTarget();
+        base.EditRecord();
 
         using(ImportDefinitionCard card = new ImportDefinitionCard(((AgendaBrowser)BaseObject).BaseApplication, ((AgendaBrowser)BaseObject).EntityName,((AgendaBrowser)BaseObject).OnlyEmbeddedXMLDefMode))
         {
             // Edits the row selected in the main grid and refreshes it by the card's id, which may
             // differ from the selected id.
-            if(card.Edit(BaseObject.GetMainGridSelectedId()) == true) this.RefreshRecord(card.ID);
+            if(card.Edit(BaseObject.GetMainGridSelectedId()) == true) this.RefreshAndSelect(card.ID);
         }
 
         this.Cursor = Cursors.Default;
     }
     
-    protected override void ApplyAlternate()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
         
-        base.ApplyAlternate();
+        base.CopyRecord();
 
         using(ImportDefinitionCard card = new ImportDefinitionCard(((AgendaBrowser)BaseObject).BaseApplication, ((AgendaBrowser)BaseObject).EntityName,((AgendaBrowser)BaseObject).OnlyEmbeddedXMLDefMode))
         {
             // Copies the selected row, so the refreshed id is the new copy's id taken from the
             // card.
-            if(card.Create(BaseObject.GetMainGridSelectedId()) == true) this.RefreshRecord(card.ID);
+            if(card.Create(BaseObject.GetMainGridSelectedId()) == true) this.RefreshAndSelect(card.ID);
         }
 
         this.Cursor = Cursors.Default;
     }
     
-    protected override bool CheckBeforeApply()
+    protected override bool PrepareDelete()
     {
         bool result = false;
         this.Cursor = Cursors.WaitCursor;
-        if(base.CheckBeforeApply() == false) 
+        if(base.PrepareDelete() == false) 
         {
             this.Cursor = Cursors.Default;
             return result;
@@ -90,13 +90,13 @@ internal sealed partial class EntityListForm : BaseDetailForm
     /// Checks every id with a fresh card and stops at the first one that cannot be saved, so only
     /// that record's error message is shown. An empty list leaves processed false and returns true.
     /// </summary>
-    protected override Boolean ValidateItems(List<Guid> ids, out Boolean processed)
+    protected override Boolean DeleteSelected(List<Guid> ids, out Boolean processed)
     {
         Boolean result = false;
         processed = false;
         // If the base check fails, processed keeps whatever the base call set and no card is
         // created.
-        if (base.ValidateItems(ids, out processed) == false) return result;
+        if (base.DeleteSelected(ids, out processed) == false) return result;
         
         Boolean failed = false;
         string errorMessage = string.Empty;

@@ -253,6 +253,8 @@ internal sealed class EntityPicker : UserControl {
         return this.DisplayBox.Text;
     }
 
+    public string GetText() { return DisplayText(); }
+
     private void SetDisplayText(string value) {
         this.DisplayBox.Text = value;
     }
@@ -260,6 +262,8 @@ internal sealed class EntityPicker : UserControl {
     public Guid SelectedId() {
         return selectedId;
     }
+
+    public Guid GetSelectedId() { return SelectedId(); }
 
     private void SetSelectedId(Guid id)
     {

@@ -85,7 +85,7 @@ sealed internal class ExportDefinitionCard : BusinessObject
     {
         bool functionReturnValue = false;
         if (!base.LoadRecord(objGuid)) { return functionReturnValue; }
-        if (!BeforeFillObjectProperties(objGuid, this)) return functionReturnValue;
+        if (!LoadObject(objGuid, this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
@@ -93,7 +93,7 @@ sealed internal class ExportDefinitionCard : BusinessObject
     {
         bool functionReturnValue = false;
         if (!base.Save()) { return functionReturnValue; }
-        if (!AfterUpdateObjectProperties(this)) return functionReturnValue;
+        if (!SaveObject(this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
@@ -108,7 +108,7 @@ sealed internal class ExportDefinitionCard : BusinessObject
         }
         // The record is loaded before deletion so that a load failure is shown and the delete is
         // skipped.
-        functionReturnValue = DeleteFillObject(objGuid, this);
+        functionReturnValue = DeleteObject(objGuid, this);
         return functionReturnValue;
     }
     public override bool ShowEditForm()
@@ -123,7 +123,7 @@ sealed internal class ExportDefinitionCard : BusinessObject
                 functionReturnValue = true;
             }
         }
-        AfterShowEditForm();
+        ReleaseLock();
         return functionReturnValue;
     }
     /// <summary>

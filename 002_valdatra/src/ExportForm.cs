@@ -52,9 +52,9 @@ internal sealed class ExportForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void OnEntityBound()
+    protected override void LoadFromObject()
     {
-        base.OnEntityBound();
+        base.LoadFromObject();
 
         // The wizard drives its own navigation, so the inherited buttons are disabled and the
         // status strip is hidden.
@@ -113,10 +113,10 @@ internal sealed class ExportForm : BaseEditForm
     /// Validation fails if the base check fails or the exporter refuses CanInsert. In the second
     /// case the exporter's ErrorMessage is shown.
     /// </summary>
-    protected override bool ValidateEntity()
+    protected override bool SaveToObject()
     {
         bool result = false;
-        if (!(base.ValidateEntity()))
+        if (!(base.SaveToObject()))
         {
             return result;
         }
@@ -147,9 +147,9 @@ internal sealed class ExportForm : BaseEditForm
         this.Close();
     }
 
-    protected override void RefreshNavigation()
+    protected override void UpdateControlStates()
     {
-        base.RefreshNavigation();
+        base.UpdateControlStates();
 
         // Back is enabled only past the first page, which keeps GoBack from going below index 0.
         this.backButton.Enabled = this.wizardTabs.GetSelectedIndex() > 0;
@@ -184,7 +184,7 @@ internal sealed class ExportForm : BaseEditForm
         else
         {
             this.wizardTabs.SetSelectedIndex((this.wizardTabs.GetSelectedIndex() + 1));
-            RefreshNavigation();
+            UpdateControlStates();
         }
 
         this.Cursor = Cursors.Default;
@@ -198,7 +198,7 @@ internal sealed class ExportForm : BaseEditForm
     private void GoBack()
     {
         this.wizardTabs.SetSelectedIndex((this.wizardTabs.GetSelectedIndex() - 1));
-        this.RefreshNavigation();
+        this.UpdateControlStates();
     }
 
     /// <summary>
@@ -318,7 +318,7 @@ internal sealed class ExportForm : BaseEditForm
     {
 
         wizardTabs.SetSelectedTab(executionPage);
-        RefreshNavigation();
+        UpdateControlStates();
 
         SetRunningState(true);//zobrazi progrs bary a tlacitko ne zpet
 

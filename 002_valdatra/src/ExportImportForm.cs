@@ -676,7 +676,7 @@ internal sealed class ExportImportForm : BusinessObject
                 sheet.ObjectName = "Pohled";
                 sheet.GroupTableName = "PohledSkupina";
 
-                if (!sheet.LoadFromServer(sheet_ID))
+                if (!sheet.LoadRecord(sheet_ID))
                 {
                     AppendProtocol(string.Format("... Export adresáře: Nelze načíst plátku '{0}' ({1})", sheet_ID.ToString(), sheet.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -732,7 +732,7 @@ internal sealed class ExportImportForm : BusinessObject
                 group.ObjectName = "PohledSkupina";
                 group.SheetTableName = "Pohled";
 
-                if (!group.LoadFromServer(group_ID))
+                if (!group.LoadRecord(group_ID))
                 {
                     AppendProtocol(string.Format("... Export adresáře: Nelze načíst skupinu '{0}' ({1})", group_ID.ToString(), group.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -797,7 +797,7 @@ internal sealed class ExportImportForm : BusinessObject
             {
                 record.AllwaysExportXMLEmptyValues = true;
 
-                if (!record.LoadFromServer(record_ID))
+                if (!record.LoadRecord(record_ID))
                 {
                     AppendProtocol(string.Format("... Export adresáře: Nelze načíst záznam '{0}' ({1})", record_ID.ToString(), record.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -888,7 +888,7 @@ internal sealed class ExportImportForm : BusinessObject
             try
             {
                 priceLevel.AllwaysExportXMLEmptyValues = true;
-                if (!priceLevel.LoadFromServer(priceLevel_ID))
+                if (!priceLevel.LoadRecord(priceLevel_ID))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze načíst podmínky přepravy '{0}' ({1})", priceLevel_ID.ToString(), priceLevel.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -923,7 +923,7 @@ internal sealed class ExportImportForm : BusinessObject
             {
                 priceGroup.AllwaysExportXMLEmptyValues = true;
 
-                if (!priceGroup.LoadFromServer(priceGroup_ID))
+                if (!priceGroup.LoadRecord(priceGroup_ID))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze načíst režim dopravy '{0}' ({1})", priceGroup_ID.ToString(), priceGroup.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -967,7 +967,7 @@ internal sealed class ExportImportForm : BusinessObject
                 sheet.ObjectName = "Ceník";
                 sheet.GroupTableName = "CeníkSkupina";
 
-                if (!sheet.LoadFromServer(sheet_ID))
+                if (!sheet.LoadRecord(sheet_ID))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze načíst plátku '{0}' ({1})", sheet_ID.ToString(), sheet.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1019,7 +1019,7 @@ internal sealed class ExportImportForm : BusinessObject
                 group.ObjectName = "CeníkSkupina";
                 group.SheetTableName = "Ceník";
 
-                if (!group.LoadFromServer(group_ID))
+                if (!group.LoadRecord(group_ID))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze načíst skupinu '{0}' ({1})", group_ID.ToString(), group.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;
@@ -1086,7 +1086,7 @@ internal sealed class ExportImportForm : BusinessObject
             {
                 record.AllwaysExportXMLEmptyValues = true;
 
-                if (!record.LoadFromServer(record_ID))
+                if (!record.LoadRecord(record_ID))
                 {
                     AppendProtocol(string.Format("... Export ceníku: Nelze načíst záznam '{0}' ({1})", record_ID.ToString(), record.ErrorMessage), ExportImportStatusTypeEnum.Error);
                     return _Status;

@@ -21,9 +21,9 @@ internal sealed class ExportableEntityEditor : BaseEditForm
         InitializeComponent();
     }
 
-    override protected void PopulateFields()
+    override protected void LoadFromObject()
     {
-        base.PopulateFields();
+        base.LoadFromObject();
 
         this.laFormTitle.Text = Program.ciselnikEditorTitle;
 
@@ -86,12 +86,12 @@ internal sealed class ExportableEntityEditor : BaseEditForm
         this.InternalInitializeComponent(this.Controls);
     }
 
-    override protected Boolean CommitChanges()
+    override protected Boolean SaveToObject()
     {
         Boolean Result = false;
 
         // Base validation runs first; if it fails nothing is copied back into the definition.
-        if (!base.CommitChanges()) { return Result; }
+        if (!base.SaveToObject()) { return Result; }
 
         switch (((ExportDefinition)this.BaseObject).EntityType)
         {
@@ -145,7 +145,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
     /// Forces the format combo to index 3, the fourth item added in InitializeComponent, and
     /// disables it so the user cannot change it back.
     /// </summary>
-    protected override void LockExportType()
+    protected override void UpdateControlStates()
     {
         // Setting SelectedIndex raises SelectedIndexChanged again, which calls this method once
         // more; the second call sets the same value, so there is no further change.
@@ -163,7 +163,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
     /// In the multiline note, a plain Enter must stay in the text box as a new line instead of
     /// reaching the base key handling; Ctrl+Enter still passes through.
     /// </summary>
-    protected override void ProcessKeyDown(Object sender, KeyEventArgs e)
+    protected override void HandleKeyDown(Object sender, KeyEventArgs e)
     {
         // nenechame prochazet ENTERy, pokud jsme v poznamce
         if (this.txtNote.Focused && !e.Control && (e.KeyCode == Keys.Enter))
@@ -171,7 +171,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
             return;
         }
 
-        base.ProcessKeyDown(sender, e);
+        base.HandleKeyDown(sender, e);
     }
 
     #endregion code-protected
@@ -271,7 +271,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
         // format does not lock the combo.
         if (!this.IsInitializing)
         {
-            this.LockExportType();
+            this.UpdateControlStates();
         }
     }
 
@@ -352,7 +352,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
     #region **** dispose ****    
 
     /// <summary>
-    /// Detaches the handlers attached in PopulateFields and InitializeComponent before the base
+    /// Detaches the handlers attached in LoadFromObject and InitializeComponent before the base
     /// dispose runs.
     /// </summary>
     protected override void Dispose(Boolean disposing)
@@ -405,7 +405,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
     private Label laTitle;
     private PictureBox pictureBox1;
     /// <summary>
-    /// Created at field initialization, not in InitializeComponent, because PopulateFields
+    /// Created at field initialization, not in InitializeComponent, because LoadFromObject
     /// configures it and adds it to the toolbar later.
     /// </summary>
     private ToolStripButton btEdit = new ToolStripButton();

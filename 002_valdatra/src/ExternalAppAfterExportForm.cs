@@ -33,9 +33,9 @@ internal sealed class ExternalAppAfterExportForm : BaseEditForm
 
 
 
-    protected override void LoadView()
+    protected override void LoadFromObject()
     {
-        base.LoadView();
+        base.LoadFromObject();
 
         TitleLabel.Text = StringResources.GetString(-1775802482);
         HelpToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
@@ -53,10 +53,10 @@ internal sealed class ExternalAppAfterExportForm : BaseEditForm
 
 
 
-    protected override bool SaveFormData()
+    protected override bool SaveToObject()
     {
         var result = false;
-        if(!base.SaveFormData())
+        if(!base.SaveToObject())
         {
             return result;
         }

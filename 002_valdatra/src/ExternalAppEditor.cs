@@ -35,16 +35,16 @@ internal sealed class ExternalAppEditor : BaseEditForm
     /// <summary>
     /// Přenos do dialogu
     /// </summary>
-    protected override void LoadControls()
+    protected override void LoadFromObject()
     {
-        base.LoadControls();
+        base.LoadFromObject();
 
         this.GroupCaption.Text = "Export Definition";
 
         this.RefreshTool.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
         this.RefreshTool.Visible = true;
 
-        // Every access here and in ApplyChanges casts BaseObject with "as", so a BaseObject that
+        // Every access here and in SaveToObject casts BaseObject with "as", so a BaseObject that
         // is not an AgendaImportObject causes a NullReferenceException.
         this._ExternalPath.SetPath((this.BaseObject as AgendaImportObject).CurrentDefiniceImportu.ExternalAppPath);
         this._ExternalParams.Text = (this.BaseObject as AgendaImportObject).CurrentDefiniceImportu.ExternalAppParams;
@@ -54,7 +54,7 @@ internal sealed class ExternalAppEditor : BaseEditForm
         // Runs after the fields are filled, so the controls are set up from the loaded values.
         this.InitializeControls(this.Controls);
 
-        // Closing skips the save prompt. Changes reach the definition only through ApplyChanges.
+        // Closing skips the save prompt. Changes reach the definition only through SaveToObject.
         this.DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
@@ -62,12 +62,12 @@ internal sealed class ExternalAppEditor : BaseEditForm
     /// Přenos z dialogu
     /// </summary>
     /// <returns>True/False</returns>
-    protected override Boolean ApplyChanges()
+    protected override Boolean SaveToObject()
     {
         Boolean lcResult = false;
 
         // Base validation runs first; if it fails, the definition is left untouched.
-        if (base.ApplyChanges() == false)
+        if (base.SaveToObject() == false)
         {
             return lcResult;
         }

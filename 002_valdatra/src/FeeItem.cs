@@ -161,7 +161,7 @@ internal sealed class FeeItem : BusinessObject
         if (!base.LoadRecord(instanceGuid))
             return res;
 
-        if (!base.LoadProperties(instanceGuid, this))
+        if (!base.LoadObject(instanceGuid, this))
             return res;
 
         // The description is looked up by Poplatek_ID on every load. If no row matches, the scalar
@@ -184,7 +184,7 @@ internal sealed class FeeItem : BusinessObject
         if (!base.Save())
             return res;
 
-        if (!base.CheckProperties(this))
+        if (!base.SaveObject(this))
             return res;
 
         res = true;
@@ -209,7 +209,7 @@ internal sealed class FeeItem : BusinessObject
             return res;
         }
 
-        res = UpdateProperties(instanceGuid, this);
+        res = DeleteObject(instanceGuid, this);
         return res;
     }
 
@@ -229,7 +229,7 @@ internal sealed class FeeItem : BusinessObject
             if (dlgEditor.ShowDialog() == DialogResult.OK)
                 res = true;
         }
-        this.AfterEditDialog();
+        this.ReleaseLock();
 
         return res;
     }
@@ -251,7 +251,7 @@ internal sealed class FeeItem : BusinessObject
         XMLExportExcludePropertyList.Add("Poplatek_ID");
         XMLExportExcludePropertyList.Add("Popis");
 
-        if (!this.ExportProperties(this, xmlInputDoc, out xmlOutputParentNode))
+        if (!this.ExportObjectToXml(this, xmlInputDoc, out xmlOutputParentNode))
             return res;
 
 

@@ -45,7 +45,7 @@ internal sealed class FeeRecordEditor : DataObjectList {
     }
     l = new PriceListItem(BaseApplication);
     try {
-      if (!l.Load(ll.Poplatek_ID)) {
+      if (!l.LoadRecord(ll.Poplatek_ID)) {
         ErrorMessage = l.ErrorMessage;
         return @return;
       }

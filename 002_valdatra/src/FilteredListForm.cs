@@ -28,9 +28,9 @@ internal sealed class FilteredListForm : BaseDetailForm
 
     #region Protected Methods
 
-    protected override bool PrepareForm()
+    protected override bool ConfigureGrid()
     {
-        if (!base.PrepareForm()) return false;
+        if (!base.ConfigureGrid()) return false;
         this.groupGridController.AddColumn(StringResources.GetString(-1775815170), StringResources.GetString(-1775773459), true, 300);
         this.groupGridController.AddColumn(StringResources.GetString(-1775806987), StringResources.GetString(-1775773634), true, 150);
         this.SetSortColumn(StringResources.GetString(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
@@ -67,7 +67,7 @@ internal sealed class FilteredListForm : BaseDetailForm
         this.DialogResult = DialogResult.OK;
     }
 
-    protected override void CheckSelectionLimit()
+    protected override void UpdateMenuState()
     {
 
         // Above the limit a message is shown and the base check is skipped, so the selection is
@@ -79,13 +79,13 @@ internal sealed class FilteredListForm : BaseDetailForm
                     (this.BaseObject as AgendaListView).MaxFilterSelectedCount.ToString()));
             return;
         }
-        base.CheckSelectionLimit();
+        base.UpdateMenuState();
     }
 
-    protected override void AddItem()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.AddItem();
+        base.AddRecord();
         using (var entity = new CodedEntity((this.BaseObject as AgendaListView).BaseApplication, (this.BaseObject as AgendaListView).EntityName))
         {
             if (entity.Edit())
@@ -97,10 +97,10 @@ internal sealed class FilteredListForm : BaseDetailForm
 
     }
 
-    protected override void EditItem()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.EditItem();
+        base.EditRecord();
         using (var entity = new CodedEntity((this.BaseObject as AgendaListView).BaseApplication, (this.BaseObject as AgendaListView).EntityName))
         {
             if (entity.Edit(this.BaseObject.GetMainGridSelectedId()))
@@ -110,10 +110,10 @@ internal sealed class FilteredListForm : BaseDetailForm
         }
         this.Cursor = Cursors.Default;
     }
-    protected override void DeleteItem()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.DeleteItem();
+        base.CopyRecord();
         using (CodedEntity entity = new CodedEntity((this.BaseObject as AgendaListView).BaseApplication, (this.BaseObject as AgendaListView).EntityName))
         {
             // After a delete, CreateRecord is called with the selected id and the list is
@@ -128,10 +128,10 @@ internal sealed class FilteredListForm : BaseDetailForm
     /// <summary>
     /// Always returns false; the wait cursor is reset only when the base call fails.
     /// </summary>
-    protected override bool BeginSelection()
+    protected override bool PrepareDelete()
     {
         this.Cursor = Cursors.WaitCursor;
-        if (!base.BeginSelection())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return false;
@@ -144,10 +144,10 @@ internal sealed class FilteredListForm : BaseDetailForm
     /// Each selected record must load with a lock check. The first failure stops the loop and shows
     /// its error; anyValid is set once per record that passes.
     /// </summary>
-    protected override bool ValidateSelectedItems(List<System.Guid> ids,
+    protected override bool DeleteSelected(List<System.Guid> ids,
         out bool anyValid)
     {
-        if (!base.ValidateSelectedItems(ids, out anyValid)) return false;
+        if (!base.DeleteSelected(ids, out anyValid)) return false;
         bool failed = false;
         string errorMessage = string.Empty;
         foreach (System.Guid id in ids)

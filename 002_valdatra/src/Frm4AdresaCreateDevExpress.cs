@@ -125,60 +125,60 @@ internal sealed class ReportEmailForm : BaseDetailForm
         InitializeComponent();
     }
 
-    protected override bool InitializeGrid()
+    protected override bool ConfigureGrid()
     {
         bool frmInitiateSucces = false;
 
-        if (!base.InitializeGrid()) return frmInitiateSucces;
+        if (!base.ConfigureGrid()) return frmInitiateSucces;
 
         groupGridController.SetColumn("Nazev", "Načítají se data", true, 300);
 
         // Default sort is ascending by Nazev, the one column set up above.
-        PersistentDefaultGridSet("Nazev", DevExpress.Data.ColumnSortOrder.Ascending);
+        SetSortColumn("Nazev", DevExpress.Data.ColumnSortOrder.Ascending);
 
         frmInitiateSucces = true;
 
         return frmInitiateSucces;
     }
 
-    protected override void ProcessCurrentItem()
+    protected override void AddRecord()
     {
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-        base.ProcessCurrentItem();
+        base.AddRecord();
 
         // The cast with as gives null when BaseObject is not an AgendaListObject, so reading
         // BaseApplication would throw before the try.
         RoundingCard card = new RoundingCard((BaseObject as AgendaListObject).BaseApplication);
         try
         {
-            if (card.CanEdit())
+            if (card.Edit())
             {
-                PersistentCatalogSelect(card.ID);
+                RefreshAndSelect(card.ID);
             }
         }
         finally
         {
             // The card is disposed in finally, but an exception from CanEdit or
-            // PersistentCatalogSelect skips the cursor reset below, leaving the wait cursor set.
+            // RefreshAndSelect skips the cursor reset below, leaving the wait cursor set.
             card.Dispose();
         }
 
         this.Cursor = System.Windows.Forms.Cursors.Default;
     }
 
-    protected override void ProcessCurrentItemWithDetails()
+    protected override void EditRecord()
     {
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-        base.ProcessCurrentItemWithDetails();
+        base.EditRecord();
 
         RoundingCard card = new RoundingCard((BaseObject as AgendaListObject).BaseApplication);
         try
         {
             // Works on the row selected in the main grid; CanCopy below uses the same id for the
             // copy path.
-            if (card.CanEdit(BaseObject.GetMainGridSelectedId()))
+            if (card.Edit(BaseObject.GetMainGridSelectedId()))
             {
-                PersistentCatalogSelect(card.ID);
+                RefreshAndSelect(card.ID);
             }
         }
         finally
@@ -189,17 +189,17 @@ internal sealed class ReportEmailForm : BaseDetailForm
         this.Cursor = System.Windows.Forms.Cursors.Default;
     }
 
-    protected override void ProcessCurrentItemChecked()
+    protected override void CopyRecord()
     {
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-        base.ProcessCurrentItemChecked();
+        base.CopyRecord();
 
         RoundingCard card = new RoundingCard((BaseObject as AgendaListObject).BaseApplication);
         try
         {
-            if (card.CanCopy(BaseObject.GetMainGridSelectedId()))
+            if (card.Create(BaseObject.GetMainGridSelectedId()))
             {
-                PersistentCatalogSelect(card.ID);
+                RefreshAndSelect(card.ID);
             }
         }
         finally
@@ -210,11 +210,11 @@ internal sealed class ReportEmailForm : BaseDetailForm
         this.Cursor = System.Windows.Forms.Cursors.Default;
     }
 
-    protected override bool CanProcessItem()
+    protected override bool PrepareDelete()
     {
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-        if (!base.CanProcessItem())
+        if (!base.PrepareDelete())
         {
             this.Cursor = System.Windows.Forms.Cursors.Default;
             return false;
@@ -224,14 +224,14 @@ internal sealed class ReportEmailForm : BaseDetailForm
         return false;
     }
 
-    protected override bool ValidateSelection(System.Collections.Generic.List<Guid> SelectedRows, out bool ProcessCancelled)
+    protected override bool DeleteSelected(System.Collections.Generic.List<Guid> SelectedRows, out bool ProcessCancelled)
     {
         bool frmInitiateSucces = false;
         ProcessCancelled = false;
 
         // The base check runs first; when it rejects, ProcessCancelled keeps the value the base
         // call wrote and no card is created.
-        if (!base.ValidateSelection(SelectedRows, out ProcessCancelled)) return frmInitiateSucces;
+        if (!base.DeleteSelected(SelectedRows, out ProcessCancelled)) return frmInitiateSucces;
 
         RoundingCard card;
         bool Chyba = false;
@@ -243,7 +243,7 @@ internal sealed class ReportEmailForm : BaseDetailForm
             {
                 // The first row that cannot be locked stops the loop, so ErrMess always holds that
                 // card's message and later rows are not checked.
-                if (!card.CanEditWithLock(item, false))
+                if (!card.Delete(item, false))
                 {
                     Chyba = true;
                     ErrMess = card.ErrorMessage;

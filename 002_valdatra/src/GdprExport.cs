@@ -648,8 +648,7 @@ internal sealed partial class GdprExport : BusinessObject
     }
 
     /// <summary>
-    /// Passing the base check opens the search form. The method's result is the dialog outcome, not
-    /// a yes/no answer about deleting.
+    /// Passing the base check opens the search form. The method's result is the dialog outcome.
     /// </summary>
     public override bool Edit()
     {
@@ -663,7 +662,7 @@ internal sealed partial class GdprExport : BusinessObject
     }
 
     /// <summary>
-    /// Delete, Insert and Delete all load the record first and show ErrorMessage if
+    /// Edit, Create and Delete all load the record first and show ErrorMessage if
     /// loading fails.
     /// </summary>
     public override bool Edit(Guid guid)
@@ -707,7 +706,7 @@ internal sealed partial class GdprExport : BusinessObject
         {
             return flag;
         }
-        if (!this.LoadFromDatabase(guid, this))
+        if (!this.LoadObject(guid, this))
         {
             return flag;
         }
@@ -722,7 +721,7 @@ internal sealed partial class GdprExport : BusinessObject
         {
             return flag;
         }
-        if (!this.SaveToDatabase(this))
+        if (!this.SaveObject(this))
         {
             return flag;
         }
@@ -742,7 +741,7 @@ internal sealed partial class GdprExport : BusinessObject
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return flag;
         }
-        flag = this.DeleteFromDatabase(guid, this);
+        flag = this.DeleteObject(guid, this);
         return flag;
     }
 
@@ -761,7 +760,7 @@ internal sealed partial class GdprExport : BusinessObject
                 flag = true;
             }
         }
-        this.AfterShowForm();
+        this.ReleaseLock();
         return flag;
     }
 
@@ -1713,7 +1712,7 @@ internal sealed partial class GdprExport : BusinessObject
                 AddressRecord adresa = new AddressRecord(this.BaseApplication);
                 try
                 {
-                    if (!adresa.LoadData(guid))
+                    if (!adresa.LoadRecord(guid))
                     {
                         this.AddProtocolMessage(string.Format(StringResources.GetString(-1775922898), guid.ToString(), adresa.ErrorMessage), valdatra.ExportImportStatusTypeEnum.Error);
                         // The counter is advanced before each continue, so the progress bar stays

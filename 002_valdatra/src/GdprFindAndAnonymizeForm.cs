@@ -1576,9 +1576,9 @@ internal sealed class GdprFindAndAnonymizeForm : BaseEditForm
 	/// <summary>
 	/// Naplnění ovládacích prvků z objektu
 	/// </summary>
-	protected override void BindDataToControls()
+	protected override void LoadFromObject()
 	{
-		base.BindDataToControls();
+		base.LoadFromObject();
 
 		// Saving is turned off; all the work is driven by the Next button, not by Save.
 		SaveButton.Enabled = false;
@@ -1706,9 +1706,9 @@ internal sealed class GdprFindAndAnonymizeForm : BaseEditForm
 	/// <summary>
 	/// Kontrola před uložením
 	/// </summary>
-	protected override bool ValidateFormData()
+	protected override bool SaveToObject()
 	{
-		if (!base.ValidateFormData())
+		if (!base.SaveToObject())
 		{
 			return false;
 		}

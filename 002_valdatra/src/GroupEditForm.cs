@@ -25,8 +25,8 @@ internal sealed class GroupEditForm : BaseEditForm
     }
 
     /// <inheritdoc />
-    protected override void LoadGroupFields() {
-        base.LoadGroupFields();
+    protected override void LoadFromObject() {
+        base.LoadFromObject();
         this.nameTextBox.Text = ((AgendaSheet)BaseObject).Nazev;
         this.codeTextBox.Text = ((AgendaSheet)BaseObject).Kod;
         // The default group keeps its name: the name box is locked and the user is told why, but
@@ -41,9 +41,9 @@ internal sealed class GroupEditForm : BaseEditForm
     }
 
     /// <inheritdoc />
-    protected override bool SaveGroupFields() {
+    protected override bool SaveToObject() {
         bool result = false;
-        if (!base.SaveGroupFields()) {
+        if (!base.SaveToObject()) {
             return result;
         }
         ((AgendaSheet)BaseObject).Nazev = this.nameTextBox.Text;
@@ -58,8 +58,8 @@ internal sealed class GroupEditForm : BaseEditForm
         return result;
     }
 
-    protected override void OnFieldKeyDown(object sender, KeyEventArgs e) {
-        base.OnFieldKeyDown(sender, e);
+    protected override void HandleKeyDown(object sender, KeyEventArgs e) {
+        base.HandleKeyDown(sender, e);
     }
 
     /// <inheritdoc />

@@ -20,14 +20,14 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k nastavení daného gridu.
     /// <span class="code-SummaryComment"></summary></span>
-    protected override bool InitListGridSeetings()
+    protected override bool ConfigureGrid()
     {
         bool Result = false;
-        if (!base.InitListGridSeetings()) return Result;
+        if (!base.ConfigureGrid()) return Result;
 
         // The grid layout and column settings are stored under the "EmailAddressBook" key.
         this.groupGridController.LoadLayout("EmailAddressBook", "EmailAddressBookLayout", true, 300);
-        this.SetWidthAndIsVisibleForAllColumns("EmailAddressBook", DevExpress.Data.ColumnSortOrder.Ascending);
+        this.SetSortColumn("EmailAddressBook", DevExpress.Data.ColumnSortOrder.Ascending);
 
         Result = true;
         return Result;
@@ -36,11 +36,11 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k provedení příkazu Insert
     /// <span class="code-SummaryComment"></summary></span>
-    protected override void InsertCommand()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.InsertCommand();
+        base.AddRecord();
 
         DocumentNumberSeriesCard Card = new DocumentNumberSeriesCard(((ContactListObject)BaseObject).BaseApplication);
         try
@@ -49,7 +49,7 @@ internal sealed class GroupListForm : BaseDetailForm
             // is always disposed afterwards.
             if (Card.Edit())
             {
-                OpenCard(Card.ID);
+                RefreshAndSelect(Card.ID);
             }
         }
         finally
@@ -63,11 +63,11 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k provedení příkazu Edit
     /// <span class="code-SummaryComment"></summary></span>
-    protected override void EditCommand()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.EditCommand();
+        base.EditRecord();
 
         DocumentNumberSeriesCard Card = new DocumentNumberSeriesCard(((ContactListObject)BaseObject).BaseApplication);
         try
@@ -75,7 +75,7 @@ internal sealed class GroupListForm : BaseDetailForm
             // The card opened for editing is the row currently selected in the main grid.
             if (Card.Edit(BaseObject.GetMainGridSelectedId()))
             {
-                OpenCard(Card.ID);
+                RefreshAndSelect(Card.ID);
             }
         }
         finally
@@ -89,11 +89,11 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k provedení příkazu Duplicate
     /// <span class="code-SummaryComment"></summary></span>
-    protected override void DuplicateCommand()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.DuplicateCommand();
+        base.CopyRecord();
 
         DocumentNumberSeriesCard Card = new DocumentNumberSeriesCard(((ContactListObject)BaseObject).BaseApplication);
         try
@@ -102,7 +102,7 @@ internal sealed class GroupListForm : BaseDetailForm
             // succeeded.
             if (Card.Create(BaseObject.GetMainGridSelectedId()))
             {
-                OpenCard(Card.ID);
+                RefreshAndSelect(Card.ID);
             }
         }
         finally
@@ -116,11 +116,11 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Kontrola zda jsou data připravena pro akci Edit a Delete v seznamu
     /// <span class="code-SummaryComment"></summary></span>
-    protected override bool CheckSelectedData()
+    protected override bool PrepareDelete()
     {
         // Once the base check passes, this always returns false and leaves the wait cursor set.
         this.Cursor = Cursors.WaitCursor;
-        if (!base.CheckSelectedData())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return false;
@@ -132,12 +132,12 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"><summary></span>
     /// Slouží k provedení příkazu Delete
     /// <span class="code-SummaryComment"></summary></span>
-    protected override bool _DeleteCommand(List<Guid> ListCodeForDelete, out bool Value)
+    protected override bool DeleteSelected(List<Guid> ListCodeForDelete, out bool Value)
     {
         bool Result = false;
         Value = false;
 
-        if (!base._DeleteCommand(ListCodeForDelete, out Value))
+        if (!base.DeleteSelected(ListCodeForDelete, out Value))
         {
             return Result;
         }

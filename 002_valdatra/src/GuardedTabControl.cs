@@ -42,6 +42,9 @@ public sealed class GuardedTabControl : System.Windows.Forms.TabControl
 		return base.SelectedTab;
 	}
 
+	public System.Windows.Forms.TabPage GetSelectedPage() { return GetSelectedTab(); }
+	public System.Windows.Forms.TabPage mde() { return GetSelectedTab(); }
+
 	public void SetSelectedTab(System.Windows.Forms.TabPage tabPage)
 	{
 		this.changingByCode = true;

@@ -426,7 +426,7 @@ internal sealed class ImportController : BusinessObject
             return tmpResult;
 
         // access práva pro uživatele
-        tmpResult = this.__DBCommonCanReadData(argIDEntity, this);
+        tmpResult = this.LoadObject(argIDEntity, this);
 
         return tmpResult;
     }
@@ -443,7 +443,7 @@ internal sealed class ImportController : BusinessObject
         if (base.Save() == false)
             return tmpResult;
 
-        tmpResult = this.__CanDeletePart(this);
+        tmpResult = this.SaveObject(this);
 
         return tmpResult;
     }
@@ -469,7 +469,7 @@ internal sealed class ImportController : BusinessObject
             return tmpResult;
         }
         // access práva pro uživatele
-        tmpResult = this.__DBCommonCanUpdateData(argIDEntity, this);
+        tmpResult = this.DeleteObject(argIDEntity, this);
 
         return tmpResult;
     }
@@ -498,7 +498,7 @@ internal sealed class ImportController : BusinessObject
             }
         }
         // Post-verification runs whether the dialog was confirmed or cancelled.
-        this.__PostVerifyPart();
+        this.ReleaseLock();
 
         return tmpResult;
     }

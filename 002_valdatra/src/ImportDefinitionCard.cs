@@ -707,7 +707,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         if (!base.LoadRecord(PrimaryKey))
             return nResult;
 
-        if (!this.ReadRecord(PrimaryKey, this))
+        if (!this.LoadObject(PrimaryKey, this))
             return nResult;
 
         if (!LoadDefinition())
@@ -734,7 +734,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         if (!base.Save())
             return nResult;
 
-        if (!CheckRecord(this))
+        if (!SaveObject(this))
             return nResult;
 
         nResult = true;
@@ -744,7 +744,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
 
 
     /// <summary>
-    /// Uložení dat objektu do databáze jako nového záznamu.
+    /// Načtení záznamu a jeho smazání z databáze.
     /// </summary>
     public override bool Delete(Guid PrimaryKey, bool bCheck)
     {
@@ -777,7 +777,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
             }
         }
 
-        nResult = this.WriteRecord(PrimaryKey, this);
+        nResult = this.DeleteObject(PrimaryKey, this);
 
         return nResult;
     }
@@ -806,7 +806,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         }
 
         // The record is refreshed whether the dialog was confirmed or cancelled.
-        RefreshRecord();
+        ReleaseLock();
 
         return nResult;
     }
@@ -1086,7 +1086,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
 
         // A new code is generated on every call, including after a copy, so a copied template
         // never keeps the source code.
-        Kod = this.GetNewCode(ObjectName, "Kod");
+        Kod = this.GetNextCode(ObjectName, "Kod");
 
         return true;
     }
@@ -1111,12 +1111,12 @@ internal sealed class ImportDefinitionCard : BusinessObject
 
         // Duplicate codes are refused. The last argument is true whenever the card runs with a
         // form action.
-        if (!this.CheckDuplicity("Kod", Kod, RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == CardActionWithFormEnum.None)))
+        if (!this.CheckEmptyValue("Kod", Kod, RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == CardActionWithFormEnum.None)))
             return nResult;
 
         // A second duplicity check against CImport, pairing Kod with Nazev. It is also refused
         // when a duplicate is found.
-        if (!this.CheckDuplicity("CImport", "Kod", Kod, "Nazev", RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == CardActionWithFormEnum.None)))
+        if (!this.CheckDuplicateValue("CImport", "Kod", Kod, "Nazev", RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == CardActionWithFormEnum.None)))
             return nResult;
 
         nResult = true;

@@ -22,9 +22,9 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
   /// <summary>
   /// Připraví obsah formuláře
   /// </summary>
-  protected override void InitializeContent()
+  protected override void LoadFromObject()
   {
-    base.InitializeContent();
+    base.LoadFromObject();
 
     HeaderLabel.Text = StringResources.GetString(-1776020335);
 
@@ -180,11 +180,11 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
   /// <summary>
   /// Uloží data z formuláře do objektu a spustí import
   /// </summary>
-  protected override bool ValidateEditorData()
+  protected override bool SaveToObject()
   {
     bool bRet = false;
 
-    if (!base.ValidateEditorData()) return bRet;
+    if (!base.SaveToObject()) return bRet;
 
     // Source type index 1 reads from the clipboard. An empty clipboard is refused before anything
     // is written to the object.
@@ -230,7 +230,7 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
     {
       ValueEditorControl ciPrimary = null;
       // The combo index is cast straight to the key enum, so the order of the items added in
-      // InitializeContent must match the enum order. Index 0 never reaches this switch because of
+      // LoadFromObject must match the enum order. Index 0 never reaches this switch because of
       // the check above.
       switch ((valdatra.ImportCenikPrimaryKeyTypeEnum)comboBox_PrimaryKey.SelectedIndex)
       {
@@ -264,7 +264,7 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
           (BaseObject as PriceListImport).BaseApplication.PermissionWarningMessage(string.Format(StringResources.GetString(-1776019126), ciPrimary.enableCheckBox.Text));
           return bRet;
         }
-        // Index 12 is the last of the 13 key entries added in InitializeContent, and the switch
+        // Index 12 is the last of the 13 key entries added in LoadFromObject, and the switch
         // above maps it to the ID editor. With any other key chosen, a visible and enabled ID
         // field is rejected, so ID is only filled when it is itself the matching key.
         if (comboBox_PrimaryKey.SelectedIndex != 12 && fieldEditor_ID.Visible && fieldEditor_ID.GetFieldEnabled())

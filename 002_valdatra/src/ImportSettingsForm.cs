@@ -131,7 +131,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     private ToolStripButton showDefinitionButton = new ToolStripButton();
 
     /// <summary>
-    /// All controls are built in InitializeComponent. The values are filled in later by LoadData,
+    /// All controls are built in InitializeComponent. The values are filled in later by LoadFromObject,
     /// which needs BaseObject to be set.
     /// </summary>
     public ImportSettingsForm()
@@ -140,17 +140,17 @@ internal sealed class ImportSettingsForm : BaseEditForm
     }
 
     /// <summary>Nastaví vzhled a obsah całého formuláře. </summary>
-    protected override void LoadData()
+    protected override void LoadFromObject()
     {
         // The base call runs first so that the base form's controls and BaseObject are ready
         // before this class writes into them.
-        base.LoadData();
+        base.LoadFromObject();
 
         jgd.Text = StringResources.hic(-1775860516);
         headerTextField.SetText(String.Format(StringResources.hic(-1775831491), GetModuleName()));
 
         // The button is created in the field initialiser but only added to the toolbar here, so it
-        // is added once per LoadData call. Dispose unhooks its Click handler.
+        // is added once per LoadFromObject call. Dispose unhooks its Click handler.
         showDefinitionButton.Text = StringResources.hic(-1775860602);
         showDefinitionButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
         showDefinitionButton.AutoToolTip = false;
@@ -207,7 +207,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         sourceTypeComboBox.SelectedIndex = (int)(BaseObject as ImportDefinitionCard).ImportSourceType;
         headerRowCheckBox.Checked = (BaseObject as ImportDefinitionCard).FirstRowIsColHeader;
         columnFindComboBox.SelectedIndex = (int)(BaseObject as ImportDefinitionCard).ImportColFindType;
-        // The path is loaded before RefreshFieldStates runs, so the file-related controls start
+        // The path is loaded before UpdateControlStates runs, so the file-related controls start
         // from the stored value.
         sourceFileBox.SetPath((BaseObject as ImportDefinitionCard).SourceFileName);
 
@@ -257,15 +257,15 @@ internal sealed class ImportSettingsForm : BaseEditForm
     /// type and the field mappings. Those are written inside the Validate* methods, which can still
     /// fail part-way through.
     /// </summary>
-    protected override bool SaveFormData()
+    protected override bool SaveToObject()
     {
         // If the base form refuses, this method writes nothing.
-        if (!base.SaveFormData())
+        if (!base.SaveToObject())
             return false;
 
         bool zadanoNeco = false;
         // The sheet must be given only when the target panel is shown. The panel is hidden for
-        // source type 3 and for data mode 2 (see RefreshFieldStates).
+        // source type 3 and for data mode 2 (see UpdateControlStates).
         if (targetPanel.Visible)
         {
             if (sheetField.hit())
@@ -396,7 +396,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     }
 
     /// <summary>Nastaví stav vlastností ćlánkŻ formuláře podle aktuálních hodnot datového objektu, naplnění seznamŻ apod. </summary>
-    protected override void RefreshFieldStates()
+    protected override void UpdateControlStates()
     {
         // Document imports and embedded XML definitions always use source type 3. The combo is
         // locked so the user cannot pick a source whose options make no sense for them.
@@ -1209,7 +1209,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     #endregion
 
     /// <summary>
-    /// Returns an empty string for an EntityType not listed. LoadData formats that into the header.
+    /// Returns an empty string for an EntityType not listed. LoadFromObject formats that into the header.
     /// </summary>
     string GetModuleName()
     {
@@ -1932,7 +1932,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     void onCheckButtonsStateEvent(object sender, EventArgs ev)
     {
         if (!jfy)
-            RefreshFieldStates();
+            UpdateControlStates();
     }
 
     void ShowFieldHelp()
@@ -2297,7 +2297,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     void onCheckButtonsState(object sender, EventArgs ev)
     {
         if (!jfy)
-            RefreshFieldStates();
+            UpdateControlStates();
     }
 
     void onSelectSubDef1Event(object sender, EventArgs ev)
@@ -2398,9 +2398,9 @@ internal sealed class ImportSettingsForm : BaseEditForm
     /// The address book and the price list get an empty topic. The document modules get a dedicated
     /// topic.
     /// </summary>
-    protected override void ShowHelpTopic()
+    protected override void ShowHelp()
     {
-        base.ShowHelpTopic();
+        base.ShowHelp();
         string topic = string.Empty;
         switch ((BaseObject as ImportDefinitionCard).EntityType)
         {
@@ -2422,7 +2422,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
     #region dispose
     /// <summary>
-    /// Every handler attached in the designer, in LoadData or in the Init* methods is detached
+    /// Every handler attached in the designer, in LoadFromObject or in the Init* methods is detached
     /// here. A handler added elsewhere needs a matching removal in this list.
     /// </summary>
     protected override void Dispose(bool disposing)

@@ -64,13 +64,13 @@ internal sealed class InformationLinkGridForm : ListForm2
         return isOk;
     }
 
-    protected override void EditFocusedObject()
+    protected override void SelectGrid()
     {
 
         // The cursor is set back only at the end, so an exception between the two lines leaves the
         // wait cursor shown.
         this.Cursor = Cursors.WaitCursor;
-        base.EditFocusedObject();
+        base.SelectGrid();
         DataRow dr = Grid.GetFocusedDataRow();
 
         InformationLink bo = (InformationLink)dr[StringResources.GetString(-1775817779)];

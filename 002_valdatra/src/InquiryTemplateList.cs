@@ -5,7 +5,7 @@ internal sealed class InquiryTemplateList : ObjectListForm {
    public InquiryTemplateList(MainApplication baseApplication) {
       BaseApplication = baseApplication;
       this.ListObjectName = StringResources.GetString(-1776120757);
-      this.ListObjectLocation = DataModel.DBObjectLocationEnum.System;
+      this.ListObjectLocation = valdatra.DBObjectLocationEnum.System;
       PersistentObjectType = typeof(UserAccount);
       SupportGroupsAndSheets = false;
 
@@ -22,23 +22,23 @@ internal sealed class InquiryTemplateList : ObjectListForm {
    }
 
    public bool RunSelection() {
-      return ShowModal(null);
+      return Open(null);
    }
 
    /// <summary>
    /// Returns false without showing anything when the base refuses; otherwise shows a UserListForm
    /// and returns true only on OK. parentForm is disposed in Dispose.
    /// </summary>
-   public override bool ShowModal(System.Windows.Forms.Control activeControl) {
-      if (!base.ShowModal(activeControl))
+   public override bool Open(System.Windows.Forms.Control activeControl) {
+      if (!base.Open(activeControl))
          return false;
       parentForm = new UserListForm();
       return ShowObjectForm(parentForm as UserListForm, activeControl, this) == System.Windows.Forms.DialogResult.OK;
    }
 
 
-   protected override void ResetData() {
-      base.ResetData();
+   protected override void SetupPredefinedPreFilters() {
+      base.SetupPredefinedPreFilters();
       // Real-time filters are dropped after the base reset so none survive it.
       RealTimeFilterExpressionList.Clear();
    }

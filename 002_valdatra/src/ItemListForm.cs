@@ -61,9 +61,9 @@ internal sealed class ItemListForm : ListForm2
 	/// <summary>
 	/// Metoda pro přidání vybraného příslušenství do vnitřního seznamu.
 	/// </summary>
-	protected override void AddActHandle()
+	protected override void FocusGrid()
 	{
-		base.AddActHandle();
+		base.FocusGrid();
 
 		PriceListModule selectedForm = new PriceListModule(this.BaseObject.BaseApplication);
 
@@ -107,9 +107,9 @@ internal sealed class ItemListForm : ListForm2
 	/// <summary>
 	/// Metoda pro úpravu vybrané položky seznamu.
 	/// </summary>
-	protected override void AddBackgroundHandle()
+	protected override void SelectGrid()
 	{
-		base.AddBackgroundHandle();
+		base.SelectGrid();
 
 		// Načtení položky
 		DataRow parentDataRow = this.Grid.GetFocusedDataRow();

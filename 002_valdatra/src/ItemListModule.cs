@@ -23,12 +23,12 @@ internal sealed class ItemListModule : ObjectListForm
     }
 
     public bool OpenFilterDialog() {
-        return this.OpenDialog(null);
+        return this.Open(null);
     }
 
     /// <inheritdoc />
-    public override bool OpenDialog(Control owner) {
-        if (!base.OpenDialog(owner)) {
+    public override bool Open(Control owner) {
+        if (!base.Open(owner)) {
             return false;
         }
         // A new dialog is created on every call; DisposeResources releases only the one stored
@@ -38,8 +38,8 @@ internal sealed class ItemListModule : ObjectListForm
     }
 
     /// <inheritdoc />
-    protected override void ResetFilter() {
-        base.ResetFilter();
+    protected override void SetupPredefinedPreFilters() {
+        base.SetupPredefinedPreFilters();
         // After the base reset, the real-time filters are cleared as well, so nothing typed in
         // live stays applied.
         this.RealTimeFilterExpressionList.Clear();
@@ -51,11 +51,11 @@ internal sealed class ItemListModule : ObjectListForm
     }
 
     /// <inheritdoc />
-    protected override void DisposeResources(bool disposing) {
+    protected override void Dispose(bool disposing) {
         if (disposing && this.parentForm != null) {
             this.parentForm.Dispose();
             this.parentForm = null;
         }
-        base.DisposeResources(disposing);
+        base.Dispose(disposing);
     }
 }

@@ -16,10 +16,10 @@ internal sealed class ItemValidationForm : BaseDetailForm
     /// <summary>
     /// Returns false without adding the column if base sorting setup fails.
     /// </summary>
-    protected override bool InitializeSorting()
+    protected override bool ConfigureGrid()
     {
         bool @as = false;
-        if (!base.InitializeSorting())
+        if (!base.ConfigureGrid())
         {
             return @as;
         }
@@ -31,10 +31,10 @@ internal sealed class ItemValidationForm : BaseDetailForm
         return @as;
     }
 
-    protected override void OnCreating()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnCreating();
+        base.AddRecord();
         // The new record is opened only when Save succeeds. Otherwise the form just restores the
         // cursor.
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
@@ -47,10 +47,10 @@ internal sealed class ItemValidationForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void OnCopying()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnCopying();
+        base.EditRecord();
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
         {
             // A copy is saved from the row currently selected in the main grid.
@@ -62,10 +62,10 @@ internal sealed class ItemValidationForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void OnDeleting()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnDeleting();
+        base.CopyRecord();
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
         {
             if (obj.Create(base.BaseObject.GetMainGridSelectedId()))
@@ -76,11 +76,11 @@ internal sealed class ItemValidationForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override bool CanSave()
+    protected override bool PrepareDelete()
     {
         bool @as = false;
         this.Cursor = Cursors.WaitCursor;
-        if (!base.CanSave())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return @as;
@@ -92,11 +92,11 @@ internal sealed class ItemValidationForm : BaseDetailForm
     /// Returns false when the base check fails or any record fails its update check. by becomes
     /// true once at least one record has passed.
     /// </summary>
-    protected override bool ValidateSelectedRecords(List<System.Guid> @as, out bool by)
+    protected override bool DeleteSelected(List<System.Guid> @as, out bool by)
     {
         bool @do = false;
         by = false;
-        if (!base.ValidateSelectedRecords(@as, out by))
+        if (!base.DeleteSelected(@as, out by))
         {
             return @do;
         }

@@ -26,9 +26,9 @@ internal sealed partial class LicenceDialog : BaseEditForm
 	/// Labels are filled before InitControls runs, so that any later control setup sees the final
 	/// texts.
 	/// </summary>
-	protected override void OnFormLoaded()
+	protected override void LoadFromObject()
 	{
-		base.OnFormLoaded();
+		base.LoadFromObject();
 		
 		tabControl.Visible = false;
 		tsbClose.Text = valdatra.FrmMenu.ZavritOkno;
@@ -161,9 +161,9 @@ internal sealed partial class LicenceDialog : BaseEditForm
 		return true;
 	}
 
-	protected override void ShowProgramHelp()
+	protected override void ShowHelp()
 	{
-		base.ShowProgramHelp();
+		base.ShowHelp();
 
 		Help.ShowHelp(this, (BaseObject as AgendaObjectEditor).BaseApplication.ProgramHelpFile, (valdatra.FrmMenu.Muj_profil));
 	}

@@ -373,6 +373,15 @@ internal sealed class LicenceManager : IDisposable
     }
     #endregion
 
+    // The code calls the checks above under these names too.
+    public bool CheckLicence(string moduleName, out string message, SqlTransaction sqlTransaction) { return CheckLicenceStatus(moduleName, out message, sqlTransaction); }
+    public bool lcr(string moduleName, out string message, SqlTransaction sqlTransaction) { return CheckLicenceStatus(moduleName, out message, sqlTransaction); }
+    public bool IsFeatureAllowed(string moduleName, out string message, SqlTransaction sqlTransaction) { return CheckLicenceStatus(moduleName, out message, sqlTransaction); }
+    public bool CheckValidityLocking(string moduleName, out string message, SqlTransaction sqlTransaction) { return CheckLicenceStatus(moduleName, out message, sqlTransaction); }
+    public bool GetVedlejsiParametr(string moduleName, out string message, SqlTransaction sqlTransaction) { return CheckLicenceStatus(moduleName, out message, sqlTransaction); }
+    public bool InModulList(string moduleName) { string message; return CheckLicenceStatus(moduleName, out message, null); }
+    public bool ProcessLicenceAction(valdatra.LicenceActionTypeEnum actionType) { return ActivateLicence(actionType); }
+
     #region Privátní metody ==================================================================
     private bool ClearStoredSettings()
     {

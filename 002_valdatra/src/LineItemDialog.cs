@@ -42,10 +42,10 @@ internal sealed partial class LineItemDialog : BaseEditForm
     this.InitializeControls(this.Controls);
     DoNotUseSaveQuestionDialogBeforeClose = true;
   }
-  protected override bool ValidateAndSave()
+  protected override bool SaveToObject()
   {
     bool result = false;
-    if (!base.ValidateAndSave())
+    if (!base.SaveToObject())
     {
       return result;
     }

@@ -34,25 +34,25 @@ internal sealed class ListForm: BaseDetailForm
         groupGridController.kqq(StringResources.hic(-1775816740), StringResources.hic(-1775816740), true, 150);
         groupGridController.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775863543), true, 300);
 
-        __n5d807bab51c4b8bec619de1d(StringResources.hic(-1775816740), ColumnSortOrder.Ascending);
+        SetSortColumn(StringResources.hic(-1775816740), ColumnSortOrder.Ascending);
 
         result = true;
 
         return result;
     }
 
-    protected override void OpenRecord()
+    protected override void AddRecord()
     {
         // The wait cursor is reset only on the normal path; an exception from the base call or
         // PriceGroup leaves it showing.
         Cursor = Cursors.WaitCursor;
-        base.OpenRecord();
+        base.AddRecord();
         // Each action creates and disposes its own PriceGroup, so no record state carries over
         // between actions.
         using (PriceGroup f = new PriceGroup(((AgendaRecordListModule)this.BaseObject).BaseApplication))
         {
             if (f.Edit())
-                __n80da4ca9321f91696b10e76a(f.Id);
+                RefreshAndSelect(f.Id);
         }
         Cursor = Cursors.Default;
     }
@@ -64,30 +64,30 @@ internal sealed class ListForm: BaseDetailForm
         {
             // Acts on the row selected in the main grid when the action runs.
             if (f.Edit(this.BaseObject.GetMainGridSelectedId()))
-                __n80da4ca9321f91696b10e76a(f.Id);
+                RefreshAndSelect(f.Id);
         }
         Cursor = Cursors.Default;
     }
-    protected override void DeleteRecord()
+    protected override void CopyRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.DeleteRecord();
+        base.CopyRecord();
         using (PriceGroup f = new PriceGroup(((AgendaRecordListModule)this.BaseObject).BaseApplication))
         {
             if (f.Create(this.BaseObject.GetMainGridSelectedId()))
-                __n80da4ca9321f91696b10e76a(f.Id);
+                RefreshAndSelect(f.Id);
         }
         Cursor = Cursors.Default;
     }
 
-    protected override bool BeginLoading()
+    protected override bool PrepareDelete()
     {
         bool result = false;
         Cursor = Cursors.WaitCursor;
         
         // Resets the cursor only when base loading fails; on success the wait cursor stays set
         // here and the method still returns false.
-        if (!base.BeginLoading())
+        if (!base.PrepareDelete())
         {
             Cursor = Cursors.Default;
             return result;
@@ -96,12 +96,12 @@ internal sealed class ListForm: BaseDetailForm
         return result;
     }
 
-    protected override bool ValidateRecords(List<Guid> ids, out bool primitiveEditor)
+    protected override bool DeleteSelected(List<Guid> ids, out bool primitiveEditor)
     {
         bool result = false;
         primitiveEditor = false;
 
-        if (!base.ValidateRecords(ids, out primitiveEditor))
+        if (!base.DeleteSelected(ids, out primitiveEditor))
             return result;
 
         PriceGroup f;

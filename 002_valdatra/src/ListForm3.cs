@@ -11,25 +11,25 @@ internal sealed class ListForm3 : BaseDetailForm
         InitializeComponent();
     }
 
-    protected override bool ConfigureView()
+    protected override bool ConfigureGrid()
     {
         bool retVal = false;
         // Without base configuration nothing else is set up and the override reports failure.
-        if (!base.ConfigureView()) return retVal;
+        if (!base.ConfigureGrid()) return retVal;
         this.FirstActionButton.Text = StringResources.GetString(-1775894223);
         this.SaveButton.Text = StringResources.GetString(-1775894272);
         this.groupGridController.AddColumn(StringResources.GetString(-1775816740), StringResources.GetString(-1775816740), true, 150);
         this.groupGridController.AddColumn(StringResources.GetString(-1775815170), StringResources.GetString(-1775886715), true, 300);
         // Sorts the grid ascending by the first column added above.
-        this.ConfigureView(StringResources.GetString(-1775816740), DevExpress.Data.ColumnSortOrder.Ascending);
+        this.SetSortColumn(StringResources.GetString(-1775816740), DevExpress.Data.ColumnSortOrder.Ascending);
         retVal = true;
         return retVal;
     }
 
-    protected override void OnActivated()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnActivated();
+        base.AddRecord();
         // A throwaway PriceLevel is created per action and always disposed in the finally block.
         PriceLevel myTemp = new PriceLevel((this.BaseObject as CardSelectionObject).BaseApplication);
         try
@@ -37,7 +37,7 @@ internal sealed class ListForm3 : BaseDetailForm
             // The grid is refreshed to the edited record only when the edit reports success.
             if (myTemp.Edit())
             {
-                RestoreData(myTemp.Id);
+                RefreshAndSelect(myTemp.Id);
             }
         }
         finally
@@ -48,17 +48,17 @@ internal sealed class ListForm3 : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void OnPrepared()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnPrepared();
+        base.EditRecord();
         PriceLevel myTemp = new PriceLevel((this.BaseObject as CardSelectionObject).BaseApplication);
         try
         {
             // Edits the record currently selected in the main grid.
             if (myTemp.Edit(this.BaseObject.GetMainGridSelectedId()))
             {
-                RestoreData(myTemp.Id);
+                RefreshAndSelect(myTemp.Id);
             }
         }
         finally
@@ -68,10 +68,10 @@ internal sealed class ListForm3 : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void OnValidated()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnValidated();
+        base.CopyRecord();
         PriceLevel myTemp = new PriceLevel((this.BaseObject as CardSelectionObject).BaseApplication);
         try
         {
@@ -79,7 +79,7 @@ internal sealed class ListForm3 : BaseDetailForm
             // action.
             if (myTemp.Create(this.BaseObject.GetMainGridSelectedId()))
             {
-                RestoreData(myTemp.Id);
+                RefreshAndSelect(myTemp.Id);
             }
         }
         finally
@@ -89,12 +89,12 @@ internal sealed class ListForm3 : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override bool CanStart()
+    protected override bool PrepareDelete()
     {
         bool retVal = false;
         this.Cursor = Cursors.WaitCursor;
         // When the base check fails the cursor is restored before returning false.
-        if (!base.CanStart())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return retVal;
@@ -103,12 +103,12 @@ internal sealed class ListForm3 : BaseDetailForm
         return retVal;
     }
 
-    protected override bool ConfigureView(List<Guid> IDs, out bool Reload)
+    protected override bool DeleteSelected(List<Guid> IDs, out bool Reload)
     {
         bool retVal = false;
         Reload = false;
         // Reload stays false if the base check refuses the delete.
-        if (!base.ConfigureView(IDs, out Reload)) return retVal;
+        if (!base.DeleteSelected(IDs, out Reload)) return retVal;
         PriceLevel myTemp;
         bool Error = false;
         string ErrorMsg = string.Empty;

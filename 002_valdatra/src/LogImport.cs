@@ -158,7 +158,7 @@ internal sealed class LogImport : BusinessObject
             return result;
         }
 
-        if (!this.LoadRecord(id, this))
+        if (!this.LoadObject(id, this))
         {
             return result;
         }
@@ -177,7 +177,7 @@ internal sealed class LogImport : BusinessObject
             return result;
         }
 
-        if (!this.SaveRecord(this))
+        if (!this.SaveObject(this))
         {
             return result;
         }
@@ -205,7 +205,7 @@ internal sealed class LogImport : BusinessObject
             return result;
         }
 
-        result = this.DeleteRecord(id, this);
+        result = this.DeleteObject(id, this);
 
         return result;
     }
@@ -229,7 +229,7 @@ internal sealed class LogImport : BusinessObject
         }
 
         // Editing is finished whether the dialog returned OK or not.
-        this.FinishEditing();
+        this.ReleaseLock();
 
         return result;
     }

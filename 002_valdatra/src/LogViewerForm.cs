@@ -87,9 +87,9 @@ internal sealed class LogViewerForm : BaseEditForm
 
     #region Overrides
 
-    protected override void LoadLogData()
+    protected override void LoadFromObject()
     {
-        base.LoadLogData();
+        base.LoadFromObject();
         // 
         // z kontroleru
         // 
@@ -115,10 +115,10 @@ internal sealed class LogViewerForm : BaseEditForm
         this.jgn(this.Controls);
         this.DoNotUseSaveQuestionDialogBeforeClose = true;
     }
-    protected override bool CanCloseForm()
+    protected override bool SaveToObject()
     {
         Boolean result = false;
-        if (!base.CanCloseForm()) return result;
+        if (!base.SaveToObject()) return result;
         // vse Ok
         result = true;
         return result;

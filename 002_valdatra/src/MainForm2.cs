@@ -156,12 +156,12 @@ internal sealed class MainForm2 : Form {
   /// Metoda pro zobrazení správy souborů
   /// </summary>
   private void OpenFileManagement() {
-    // The finally block guarantees Dispose, but the cursor reset after it runs only when Procedura
+    // The finally block guarantees Dispose, but the cursor reset after it runs only when Edit
     // does not throw.
     Cursor = Cursors.WaitCursor;
     DocumentSettingsObject InnerBaseObject = new DocumentSettingsObject(BaseObject.BaseApplication);
     try {
-      InnerBaseObject.Procedura(InnerBaseObject.GetNewId());
+      InnerBaseObject.Edit(InnerBaseObject.GetNewId());
     } finally {
       InnerBaseObject.Dispose();
     }
@@ -336,13 +336,13 @@ internal sealed class MainForm2 : Form {
     AgendaExchangeObject InnerBaseObject = new AgendaExchangeObject(BaseObject.BaseApplication);
     try {
       // IsInnerObject must be set before the data row is built and Open is called. The object is
-      // wrapped in a one-element array so that GetDataRow receives it as its only row.
+      // wrapped in a one-element array so that CreateDataRow receives it as its only row.
       InnerBaseObject.IsInnerObject = true;
       AgendaExchangeObject[] LocalRows = new AgendaExchangeObject[]{
         InnerBaseObject
       };
       Rows = LocalRows;
-      InnerBaseObject.InnerObjectDataRow = InnerBaseObject.GetDataRow(Rows);
+      InnerBaseObject.InnerObjectDataRow = InnerBaseObject.CreateDataRow(Rows);
       InnerBaseObject.Edit(InnerBaseObject.Id);
     } finally {
       InnerBaseObject.Dispose();
@@ -366,14 +366,14 @@ internal sealed class MainForm2 : Form {
     GdprExport InnerBaseObject = new GdprExport(BaseObject.BaseApplication);
     try {
       // Same inner-object sequence as the agenda exchange: flag first, then a single-row array,
-      // then the data row, then Procedura with the object's own Id.
+      // then the data row, then Edit with the object's own Id.
       InnerBaseObject.IsInnerObject = true;
       GdprExport[] LocalRows = new GdprExport[]{
         InnerBaseObject
       };
       Rows = LocalRows;
-      InnerBaseObject.InnerObjectDataRow = InnerBaseObject.GetDataRow(Rows);
-      InnerBaseObject.Procedura(InnerBaseObject.Id);
+      InnerBaseObject.InnerObjectDataRow = InnerBaseObject.CreateDataRow(Rows);
+      InnerBaseObject.Edit(InnerBaseObject.Id);
     } finally {
       InnerBaseObject.Dispose();
     }

@@ -24,4 +24,25 @@ internal sealed partial class MainPanel : UserControl
     {
         InitializeComponent();
     }
+
+    public void Initialize(MainApplication application)
+    {
+        BaseApplication = application;
+    }
+
+    /// <summary>
+    /// Shows the state of the running print or export; it is painted at once, because the work
+    /// that follows runs on this thread.
+    /// </summary>
+    public void SetStatusText(string text, PrintReportStatusTextTypeEnum type)
+    {
+        lblReportStatus.ForeColor = type == PrintReportStatusTextTypeEnum.Error ? System.Drawing.Color.Red : System.Drawing.SystemColors.ControlText;
+        lblReportStatus.Text = text;
+        lblReportStatus.Refresh();
+    }
+
+    public void ClearStatusText()
+    {
+        SetStatusText(string.Empty, PrintReportStatusTextTypeEnum.Default);
+    }
 }

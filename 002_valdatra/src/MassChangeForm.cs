@@ -30,9 +30,9 @@ internal sealed partial class MassChangeForm : BaseEditForm
     /// <summary>
     /// Inicializace okna
     /// </summary>
-    protected override void OnDataLoaded()
+    protected override void LoadFromObject()
     {
-        base.OnDataLoaded();
+        base.LoadFromObject();
 
         SaveButton.Text = StringResources.GetString(-1775906726);
 
@@ -159,7 +159,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
 
         // registrace do správy nastavení
         this.RegisterControls(this.Controls);
-        // Changes are applied by TrySave itself, so closing never asks whether to save.
+        // Changes are applied by SaveToObject itself, so closing never asks whether to save.
         this.DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
@@ -167,11 +167,11 @@ internal sealed partial class MassChangeForm : BaseEditForm
     /// Kontrola hodnot a jejich převzetí do objektu
     /// </summary>
     /// <returns>Příznak, zda je OK</returns>
-    protected override bool TrySave()
+    protected override bool SaveToObject()
     {
         // ret stays false on every early return. Only the path that reaches the end gives true.
         bool ret = false;
-        if (!base.TrySave())
+        if (!base.SaveToObject())
         {
             return ret;
         }
@@ -505,9 +505,9 @@ internal sealed partial class MassChangeForm : BaseEditForm
     /// <summary>
     /// Aktualizace stavu ovládacích prvků
     /// </summary>
-    protected override void RefreshControlStates()
+    protected override void UpdateControlStates()
     {
-        base.RefreshControlStates();
+        base.UpdateControlStates();
 
         // Each tab enables only its own controls. The input box is disabled for Reset because that
         // option needs no value.
@@ -542,7 +542,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
     /// <summary>
     /// Enter v poznámce nezavírá okno
     /// </summary>
-    protected override void OnKeyDown(object sender, KeyEventArgs e)
+    protected override void HandleKeyDown(object sender, KeyEventArgs e)
     {
         // A plain Enter inside the note adds a new line and does not reach the base handler.
         // Ctrl+Enter still goes to the base handler.
@@ -551,7 +551,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
             return;
         }
 
-        base.OnKeyDown(sender, e);
+        base.HandleKeyDown(sender, e);
     }
 
     #endregion
@@ -600,7 +600,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
         // for the newly checked one.
         if (this.RadioButtonOptionsSet.Checked)
         {
-            RefreshControlStates();
+            UpdateControlStates();
         }
     }
 
@@ -616,7 +616,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
 
         if (this.RadioButtonOptionsAdd.Checked)
         {
-            RefreshControlStates();
+            UpdateControlStates();
         }
     }
 
@@ -632,7 +632,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
 
         if (this.RadioButtonOptionsReset.Checked)
         {
-            RefreshControlStates();
+            UpdateControlStates();
         }
     }
 
@@ -656,7 +656,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
             return;
         }
 
-        RefreshControlStates();
+        UpdateControlStates();
     }
 
     /// <summary>
@@ -678,9 +678,9 @@ internal sealed partial class MassChangeForm : BaseEditForm
     /// </summary>
     private void TrackBarQuestionMouseUp(object sender, MouseEventArgs e)
     {
-        // Every mouse release on the slider applies the change straight away through TrySave.
+        // Every mouse release on the slider applies the change straight away through SaveToObject.
         // There is no Save button in this mode, because ShowTrackBarPanel hides it.
-        this.TrySave();
+        this.SaveToObject();
     }
 
     /// <summary>
@@ -690,7 +690,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
     {
         // Every key release applies the change as well, so each arrow key step runs a full
         // recalculation.
-        this.TrySave();
+        this.SaveToObject();
     }
 
     /// <summary>

@@ -39,7 +39,7 @@ internal sealed class MultiSelectForm : RecordListDialog {
             // The selected IDs are handed on as a list, and the buttons are refreshed, only when
             // AddNewAgenda returns true.
             if (form.AddNewAgenda()) {
-                BaseObject.fyw(System.Linq.Enumerable.ToList(form.SelectedIDs));
+                BaseObject.FillBindList(System.Linq.Enumerable.ToList(form.SelectedIDs));
                 UpdateButtons();
             }
         }

@@ -13,9 +13,9 @@ sealed partial class NameEditForm : BaseEditForm
     /// <summary>
     /// Copies the agenda name into the edit box and focuses it.
     /// </summary>
-    protected override void LoadControls()
+    protected override void LoadFromObject()
     {
-        base.LoadControls();
+        base.LoadFromObject();
         tb_Name.Text = (BaseObject as AgendaDatabase).Name;
         try
         {
@@ -31,10 +31,10 @@ sealed partial class NameEditForm : BaseEditForm
     /// The name is written to the object before validation, so on a failed check the object keeps
     /// the rejected name.
     /// </summary>
-    protected override bool SaveFormData()
+    protected override bool SaveToObject()
     {
         bool Result = false;
-        if (!base.SaveFormData()) return Result;
+        if (!base.SaveToObject()) return Result;
         (BaseObject as AgendaDatabase).Name = tb_Name.Text;
 
         if (!(BaseObject as AgendaDatabase).Save())

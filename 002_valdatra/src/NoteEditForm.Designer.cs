@@ -24,9 +24,9 @@ internal sealed class NoteEditForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void FillControls()
+    protected override void LoadFromObject()
     {
-        base.FillControls();
+        base.LoadFromObject();
         headerLabel.Text = StringResources.GetString(-1776051200);
         toolButton.ToolTipText = StringResources.GetString(-1776050963);
         titleTextBox.Text = (BaseObject as NoteRecord).Nadpis;
@@ -53,10 +53,10 @@ internal sealed class NoteEditForm : BaseEditForm
         RegisterControls(Controls);
     }
 
-    protected override bool SaveToNote()
+    protected override bool SaveToObject()
     {
         var result = false;
-        if (!base.SaveToNote())
+        if (!base.SaveToObject())
         {
             return result;
         }
@@ -88,9 +88,9 @@ internal sealed class NoteEditForm : BaseEditForm
         base.HandleKeyDown(sender, e);
     }
 
-    protected override void UpdatePriorityColors()
+    protected override void UpdateControlStates()
     {
-        base.UpdatePriorityColors();
+        base.UpdateControlStates();
         var fromName = System.Drawing.Color.FromName(StringResources.GetString(-1775771141));
         var fromName2 = System.Drawing.Color.FromName(StringResources.GetString(-1775769507));
         switch ((valdatra.PrioritaPoznamkyTypeEnum)priorityComboBox.SelectedIndex)
@@ -117,7 +117,7 @@ internal sealed class NoteEditForm : BaseEditForm
     {
         if (IsLoaded)
         {
-            UpdatePriorityColors();
+            UpdateControlStates();
         }
     }
 

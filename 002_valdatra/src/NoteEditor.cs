@@ -164,7 +164,7 @@ internal sealed class NoteEditor: UserControl
 
 			using(AgendaNoteEditor jobRtf = new AgendaNoteEditor(m_f))
 			{
-				if(jobRtf.__nbf0c4cccedbce3dfceb51572(ofd.SelectedID) == false)
+				if(jobRtf.LoadRecord(ofd.SelectedID) == false)
 				{
 					this.Cursor = Cursors.Default;
 					m_f.ShowErrorMessage(jobRtf.ErrorMessage);

@@ -76,7 +76,7 @@ internal sealed class NoteRecord : BusinessObject
     }
 
     /// <summary>
-    /// Opens the edit dialog only after the base save succeeds. Returns true only when the user
+    /// Opens the edit dialog only after the base check succeeds. Returns true only when the user
     /// confirms the dialog with OK.
     /// </summary>
     public override bool Edit()
@@ -142,7 +142,7 @@ internal sealed class NoteRecord : BusinessObject
         // Either failure returns false.
         if (!base.LoadRecord(loadingID)) return false;
 
-        if (!GetDataFromXml(loadingID, this))  return false;
+        if (!LoadObject(loadingID, this))  return false;
 
         return true;
     }
@@ -152,15 +152,14 @@ internal sealed class NoteRecord : BusinessObject
         bool returnValue = false;
         if (!base.Save()) return returnValue;
 
-        if (!InsertIntoDatabase(this)) return returnValue;
+        if (!SaveObject(this)) return returnValue;
 
         returnValue = true;
         return returnValue;
     }
 
     /// <summary>
-    /// Fields are reloaded from storage under recordId before writing, so any unsaved in-memory
-    /// values are replaced by the stored ones.
+    /// Loads the stored record under recordId and deletes it.
     /// </summary>
     public override bool Delete(System.Guid recordId, bool checkRights)
     {
@@ -172,7 +171,7 @@ internal sealed class NoteRecord : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
         }
-        returnValue = UpdateInDatabase(recordId, this);
+        returnValue = DeleteObject(recordId, this);
         return returnValue;
     }
 
@@ -189,7 +188,7 @@ internal sealed class NoteRecord : BusinessObject
         }
 
         // Runs after every dialog, whatever its result.
-        RefreshMasksAndValidators();
+        ReleaseLock();
         return returnValue;
     }
 

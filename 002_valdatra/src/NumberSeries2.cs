@@ -88,7 +88,7 @@ internal sealed class NumberSeries2 : BusinessObject
     {
         if (!base.LoadRecord(loadingID)) return false;
 
-        if (!GetDataFromXml(loadingID, this)) return false;
+        if (!LoadObject(loadingID, this)) return false;
 
         return true;
     }
@@ -98,7 +98,7 @@ internal sealed class NumberSeries2 : BusinessObject
         bool returnValue = false;
         if (!base.Save()) return returnValue;
 
-        if (!InsertIntoDatabase(this)) return returnValue;
+        if (!SaveObject(this)) return returnValue;
 
         returnValue = true;
         return returnValue;
@@ -114,7 +114,7 @@ internal sealed class NumberSeries2 : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return returnValue;
         }
-        returnValue = UpdateInDatabase(recordId, this);
+        returnValue = DeleteObject(recordId, this);
         return returnValue;
     }
 
@@ -129,7 +129,7 @@ internal sealed class NumberSeries2 : BusinessObject
             if (frmKartaNadrizenyVyrobek.ShowDialog() == DialogResult.OK) returnValue = true;
         }
 
-        RefreshMasksAndValidators();
+        ReleaseLock();
         return returnValue;
     }
 
@@ -140,7 +140,7 @@ internal sealed class NumberSeries2 : BusinessObject
     protected override bool Initialize(bool isCopy)
     {
         base.Initialize(isCopy);
-        Kod = this.GetNextNumber(ObjectName, StringResources.hic(-1775806987));
+        Kod = this.GetNextCode(ObjectName, StringResources.hic(-1775806987));
         return true;
     }
 
@@ -162,11 +162,11 @@ internal sealed class NumberSeries2 : BusinessObject
 
         // The code must pass the field check with duplicates not allowed. The last argument is
         // true whenever the form action is anything other than None.
-        if (!this.CheckFieldValue("Kód", Kod, valdatra.RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == valdatra.CardActionWithFormEnum.None))) return returnValue;
+        if (!this.CheckEmptyValue("Kód", Kod, valdatra.RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == valdatra.CardActionWithFormEnum.None))) return returnValue;
 
         // The same code rule is applied again against the table. The first failing check stops
         // validation with false.
-        if (!this.CheckFieldValueInTable(StringResources.hic(-1775806987), "Kód", Kod, StringResources.hic(-1775815170), valdatra.RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == valdatra.CardActionWithFormEnum.None))) return returnValue;
+        if (!this.CheckDuplicateValue(StringResources.hic(-1775806987), "Kód", Kod, StringResources.hic(-1775815170), valdatra.RecordCheckTypeEnum.DoNotAllow, !(CardActionWithForm == valdatra.CardActionWithFormEnum.None))) return returnValue;
             
         returnValue = true;
         return returnValue;

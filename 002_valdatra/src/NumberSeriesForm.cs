@@ -90,7 +90,7 @@ void cb_RemoveDataRequest_KodAdresyRada()
 	try
 	{
 		// Reloads by the ID the series dialog reports after saving.
-		if (fd.SaveRecord(epKodAdresyRada.SelectedId()))
+		if (fd.Edit(epKodAdresyRada.SelectedId()))
 		{
 			epKodAdresyRada.LoadFromDatabase((base.BaseObject as NumberSeries2).BaseApplication.SQLServer.AgendaConnection
 			                , StringResources.hic(-1775863049), StringResources.hic(-1775815170)

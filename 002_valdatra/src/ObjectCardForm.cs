@@ -63,11 +63,11 @@ internal sealed class ObjectCardForm : BaseEditForm
     /// Returns false without touching the object when the base check fails; fields are written only
     /// after it passes.
     /// </summary>
-    protected override bool ApplyChanges()
+    protected override bool SaveToObject()
     {
         bool result = false;
 
-        if (!base.ApplyChanges())
+        if (!base.SaveToObject())
         {
             return result;
         }

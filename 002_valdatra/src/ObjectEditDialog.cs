@@ -33,10 +33,10 @@ internal sealed class ObjectEditDialog : BaseEditForm
 	/// <summary>
 	/// Metoda pro vlastní načtení parametrů dialogu.
 	/// </summary>
-	protected override void LoadFields()
+	protected override void LoadFromObject()
 	{
 		int maxValue;
-		base.LoadFields();
+		base.LoadFromObject();
 
 		// 1) Nastavení hodnot a převedení hodnot
 		this.itemTextEdit.SetText(((AgendaRecord)this.BaseObject).PopisPolozky);
@@ -67,11 +67,11 @@ internal sealed class ObjectEditDialog : BaseEditForm
 	/// <returns>
 	/// Návratová hodnota je true - pokud byl záznam uložen, jinak false.
 	/// </returns>
-	protected override bool ValidateAndSave()
+	protected override bool SaveToObject()
 	{
 		bool returnVal = false;
 
-		if (!base.ValidateAndSave())
+		if (!base.SaveToObject())
 		{
 			return returnVal;
 		}

@@ -23,23 +23,23 @@ sealed class ObjectListModule : ObjectListForm
     public bool TryEditDefault()
     {
         // Passing null opens the edit form without a parent control.
-        return this.ShowEditForm(null);
+        return this.Open(null);
     }
     /// <summary>
     /// A new detail form is created on every successful call; the result is true only for
     /// DialogResult.OK.
     /// </summary>
-    public override bool ShowEditForm(Control parentControl)
+    public override bool Open(Control parentControl)
     {
-        if (!base.ShowEditForm(parentControl)) return false;
+        if (!base.Open(parentControl)) return false;
 
         parentForm = new PaymentTypeListForm();
 
         return ShowObjectForm(parentForm as BaseDetailForm, parentControl, this) == DialogResult.OK;
     }
-    protected override void ResetFilters()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.ResetFilters();
+        base.SetupPredefinedPreFilters();
         // Real-time filter expressions are removed after the base reset so none carry over.
         RealTimeFilterExpressionList.Clear();
     }
@@ -47,11 +47,11 @@ sealed class ObjectListModule : ObjectListForm
     {
         base.LoadGlobalFindFields();
     }
-    protected override void DisposeModule(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         // The detail form is owned by this module and released with it.
         if (disposing && parentForm != null) { parentForm.Dispose(); parentForm = null; }
 
-        base.DisposeModule(disposing);
+        base.Dispose(disposing);
     }
 }

@@ -29,7 +29,7 @@ internal sealed class ObjectSelector2 : IdListSelector
         // BaseObject.
         this.LoadSelection();
 
-        using (RecordSelectionForm tmpForm = new RecordSelectionForm())
+        using (MultiSelectForm tmpForm = new MultiSelectForm())
         {
             tmpForm.BaseObject = this;
             // Only OK counts as a selection; cancelling returns false.

@@ -28,9 +28,9 @@ internal sealed class OfferFilterForm : BaseEditForm
 	/// <summary>
 	/// Copies the four flags from the settings into the checkboxes. The base fill runs first.
 	/// </summary>
-	protected override void FillControls()
+	protected override void LoadFromObject()
 	{
-		base.FillControls();
+		base.LoadFromObject();
 
         jgd.Text = StringResources.hic(-1775802482);
 
@@ -50,9 +50,9 @@ internal sealed class OfferFilterForm : BaseEditForm
 	/// Returns false, leaving the dialog open, when base validation fails, when no kind is checked,
 	/// or when the settings check fails.
 	/// </summary>
-	protected override bool SaveFormData()
+	protected override bool SaveToObject()
 	{
-		bool result = false;	if (!base.SaveFormData()) return result;
+		bool result = false;	if (!base.SaveToObject()) return result;
 
 		// At least one document kind must be selected. Otherwise the error is shown and nothing is
 		// written back.

@@ -224,7 +224,7 @@ internal sealed class OfferItem : BusinessObject
             return loadobject_result;
         }
 
-        if (!LoadItem(objectid, this))
+        if (!LoadObject(objectid, this))
         {
             return loadobject_result;
         }
@@ -255,7 +255,7 @@ internal sealed class OfferItem : BusinessObject
             return saveobject_result;
         }
 
-        saveobject_result = SaveItem(objectid, this);
+        saveobject_result = DeleteObject(objectid, this);
 
         return saveobject_result;
     }
@@ -269,7 +269,7 @@ internal sealed class OfferItem : BusinessObject
             return saveobject_result;
         }
 
-        if (!CheckItem(this))
+        if (!SaveObject(this))
         {
             return saveobject_result;
         }
@@ -329,7 +329,7 @@ internal sealed class OfferItem : BusinessObject
         }
 
         // Runs whether the dialog was confirmed or cancelled.
-        RefreshCurrentBaseDokladObjects();
+        ReleaseLock();
 
         return editobject_result;
     }
@@ -433,7 +433,7 @@ internal sealed class OfferItem : BusinessObject
             }
         }
 
-        if (!XmlExportItemToXml(this, xmldoc, out node))
+        if (!ExportObjectToXml(this, xmldoc, out node))
         {
             return exportxml_result;
         }
@@ -499,7 +499,7 @@ internal sealed class OfferItem : BusinessObject
             XMLImportExcludePropertyList.Add("PouzitDPHKoeficient");
         }
 
-        if (!XmlImportItemFromXml(this, node))
+        if (!ImportObjectFromXml(this, node))
         {
             return importxml_result;
         }

@@ -20,10 +20,10 @@ internal sealed class OfferListForm : BaseDetailForm
     /// Menu items, columns, the sort and cell drawing are added only after the base setup succeeds.
     /// On failure false is returned and the form is left bare.
     /// </summary>
-    protected override bool __n5d807bab51c4b8bec619de1d()
+    protected override bool ConfigureGrid()
     {
         bool flag = false;
-        if (!base.__n5d807bab51c4b8bec619de1d())
+        if (!base.ConfigureGrid())
         {
             return flag;
         }
@@ -253,10 +253,10 @@ internal sealed class OfferListForm : BaseDetailForm
             text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.hoa(UzivatelskePoleEntityTypeEnum.Poptavka, j);
             base.groupGridController.kqq(name, text, false, 200);
         }
-        base.groupGridController.kqk.CustomDrawCell += new RowCellCustomDrawEventHandler(this.__n5d807bab51c4b8bec619de1d);
+        base.groupGridController.kqk.CustomDrawCell += new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
         // The initial sort uses the same resource id as the first column added, so the list opens
         // ascending on that column.
-        this.__n5d807bab51c4b8bec619de1d(StringResources.hic(-1775799406), ColumnSortOrder.Ascending);
+        this.SetSortColumn(StringResources.hic(-1775799406), ColumnSortOrder.Ascending);
         return true;
     }
 
@@ -274,7 +274,7 @@ internal sealed class OfferListForm : BaseDetailForm
         {
             if (manager.SetStateForDocuments(state, base.groupGridController.kqq()))
             {
-                this.__n8e3fe06d853d7b996af9530b();
+                this.RefreshList();
             }
         }
     }
@@ -306,7 +306,7 @@ internal sealed class OfferListForm : BaseDetailForm
 
     private void RunAction()
     {
-        base.ivu();
+        base.ExportRecords();
     }
 
     private void RestrictedActionMenuItem_Click(object sender, EventArgs e)
@@ -316,7 +316,7 @@ internal sealed class OfferListForm : BaseDetailForm
 
     private void RunRestrictedAction()
     {
-        base.ivt();
+        base.ImportRecords();
     }
 
     private void SalesReportMenuItem_Click(object sender, EventArgs e)
@@ -346,9 +346,9 @@ internal sealed class OfferListForm : BaseDetailForm
         ((AgendaList2)base.BaseObject).OpenModule(ProgramModuleEnum.Zakazky);
     }
 
-    protected override void __n80da4ca9321f91696b10e76a()
+    protected override void UpdateMenuState()
     {
-        base.__n80da4ca9321f91696b10e76a();
+        base.UpdateMenuState();
         // State change is allowed exactly when saving is allowed, so it follows the same selection
         // and rights checks.
         this.changeStateMenuItem.Enabled = base.SaveButton.Enabled;
@@ -358,12 +358,12 @@ internal sealed class OfferListForm : BaseDetailForm
     {
         ToolStripItem item = sender as ToolStripItem;
         // Tag holds the full plugin setting line stored when the item was built.
-        base.ivh(item.Tag.ToString());
+        base.RunPlugin(item.Tag.ToString());
     }
 
-    protected override void __n5d807bab51c4b8bec619de1d(object sender, RowCellCustomDrawEventArgs e)
+    protected override void OnRowCellCustomDraw(object sender, RowCellCustomDrawEventArgs e)
     {
-        base.__n5d807bab51c4b8bec619de1d(sender, e);
+        base.OnRowCellCustomDraw(sender, e);
         // Each grid row must be an Inquiry. The cast yields null for any other row type, and
         // reading Stav then throws. Both GetRow calls in this method depend on this.
         ObjRalsalioPopStavTypeEnum stav = (ObjRalsalioPopStavTypeEnum)(base.groupGridController.kqk.GetRow(e.RowHandle) as Inquiry).Stav;
@@ -413,10 +413,10 @@ internal sealed class OfferListForm : BaseDetailForm
     /// The new document gets the current group and sheet before editing, so it is filed where the
     /// user is looking.
     /// </summary>
-    protected override void __n8a8dd86e76c275eac1f66225()
+    protected override void AddRecord()
     {
         base.Cursor = Cursors.WaitCursor;
-        base.__n8a8dd86e76c275eac1f66225();
+        base.AddRecord();
         using (DisposeForwardingObject document = new DisposeForwardingObject(((AgendaList2)base.BaseObject).BaseApplication))
         {
             document.Group_ID = base.BaseObject.GetCurrentGroupId(true);
@@ -426,61 +426,61 @@ internal sealed class OfferListForm : BaseDetailForm
             // in both cases, with the document's quick print action deciding what happens.
             if (document.__n5c78440e490f54d09cad0dbb())
             {
-                this.__n80da4ca9321f91696b10e76a(document.ID);
+                this.RefreshAndSelect(document.ID);
             }
-            base.ivh(document.ID, document.QuickPrintModeActionType, PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card);
+            base.RunQuickPrintAction(document.ID, document.QuickPrintModeActionType, PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card);
         }
         base.Cursor = Cursors.Default;
     }
 
-    protected override void __na973fb5e8f71466afa28c8aa()
+    protected override void EditRecord()
     {
-        base.__na973fb5e8f71466afa28c8aa();
+        base.EditRecord();
         // Only the first selected item is edited, even when several are selected.
         Guid firstSelectedListItemID = base.BaseObject.GetMainGridSelectedId();
-        this.__n78dbaf365da16a1cc473cc64(firstSelectedListItemID);
+        this.EditRecord(firstSelectedListItemID);
     }
 
-    protected override void __n78dbaf365da16a1cc473cc64(Guid id)
+    protected override void EditRecord(Guid id)
     {
         base.Cursor = Cursors.WaitCursor;
-        base.__n78dbaf365da16a1cc473cc64(id);
+        base.EditRecord(id);
         using (DisposeForwardingObject document = new DisposeForwardingObject(((AgendaList2)base.BaseObject).BaseApplication))
         {
             document.SupportQuickPrintMode = true;
             // Same flow as creating a new document, but it loads the given id.
             if (document.__n5c78440e490f54d09cad0dbb(id))
             {
-                this.__n80da4ca9321f91696b10e76a(document.ID);
+                this.RefreshAndSelect(document.ID);
             }
-            base.ivh(document.ID, document.QuickPrintModeActionType, PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card);
+            base.RunQuickPrintAction(document.ID, document.QuickPrintModeActionType, PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card);
         }
         base.Cursor = Cursors.Default;
     }
 
-    protected override void __n9f4474a9a30556d51d13dca5()
+    protected override void CopyRecord()
     {
         base.Cursor = Cursors.WaitCursor;
-        base.__n9f4474a9a30556d51d13dca5();
+        base.CopyRecord();
         using (DisposeForwardingObject document = new DisposeForwardingObject(((AgendaList2)base.BaseObject).BaseApplication))
         {
             document.SupportQuickPrintMode = true;
             // The new document is built from the selected item. Refresh and print follow the same
             // rules as for a new document.
-            if (document.__n0df796458dab43628d156517(base.BaseObject.GetMainGridSelectedId()))
+            if (document.Create(base.BaseObject.GetMainGridSelectedId()))
             {
-                this.__n80da4ca9321f91696b10e76a(document.ID);
+                this.RefreshAndSelect(document.ID);
             }
-            base.ivh(document.ID, document.QuickPrintModeActionType, PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card);
+            base.RunQuickPrintAction(document.ID, document.QuickPrintModeActionType, PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card);
         }
         base.Cursor = Cursors.Default;
     }
 
-    protected override bool __n56420084f88284527f025563()
+    protected override bool PrepareDelete()
     {
         bool flag = false;
         base.Cursor = Cursors.WaitCursor;
-        if (!base.__n56420084f88284527f025563())
+        if (!base.PrepareDelete())
         {
             base.Cursor = Cursors.Default;
             return flag;
@@ -489,13 +489,13 @@ internal sealed class OfferListForm : BaseDetailForm
         return flag;
     }
 
-    protected override bool __n5d807bab51c4b8bec619de1d(List<Guid> ids, out bool anyProcessed)
+    protected override bool DeleteSelected(List<Guid> ids, out bool anyProcessed)
     {
         bool flag = false;
         anyProcessed = false;
         // If the base step refuses, the method returns false and nothing here runs. anyProcessed
         // keeps whatever the base call set.
-        if (!base.__n5d807bab51c4b8bec619de1d(ids, out anyProcessed))
+        if (!base.DeleteSelected(ids, out anyProcessed))
         {
             return flag;
         }
@@ -533,21 +533,21 @@ internal sealed class OfferListForm : BaseDetailForm
     private void PrintCardMenuItem_Click(object sender, EventArgs e)
     {
         // Card prints use the card report with false. List prints at 476 pass true instead.
-        base.ivh(PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card, false);
+        base.PrintReport(PrintReportTypeEnum.KartaPoptavky, PrintSourceTypeEnum.Card, false);
     }
 
     private void PrintListMenuItem_Click(object sender, EventArgs e)
     {
-        base.ivh(PrintReportTypeEnum.SeznamPoptavek, PrintSourceTypeEnum.List, true);
+        base.PrintReport(PrintReportTypeEnum.SeznamPoptavek, PrintSourceTypeEnum.List, true);
     }
 
-    protected override bool __n5d807bab51c4b8bec619de1d(ref List<Guid> ids, PrintSourceTypeEnum sourceType, PrintReportTypeEnum reportType, out DataSet dataSet, out string errorMessage, PrintSheetTypeEnum sheetType, ref List<Guid> additionalIds, out ReportMailSettings mailSettings)
+    protected override bool BuildPrintData(ref List<Guid> ids, PrintSourceTypeEnum sourceType, PrintReportTypeEnum reportType, out DataSet dataSet, out string errorMessage, PrintSheetTypeEnum sheetType, ref List<Guid> additionalIds, out ReportMailSettings mailSettings)
     {
         bool flag = false;
         errorMessage = string.Empty;
         // The base call creates dataSet and mailSettings. Everything below assumes it succeeded,
         // which is why a failure returns before they are touched.
-        if (!base.__n5d807bab51c4b8bec619de1d(ref ids, sourceType, reportType, out dataSet, out errorMessage, sheetType, ref additionalIds, out mailSettings))
+        if (!base.BuildPrintData(ref ids, sourceType, reportType, out dataSet, out errorMessage, sheetType, ref additionalIds, out mailSettings))
         {
             return flag;
         }
@@ -575,7 +575,7 @@ internal sealed class OfferListForm : BaseDetailForm
                 {
                     foreach (DataRow row in dataSet.Tables[StringResources.hic(-1775797925)].Rows)
                     {
-                        foreach (Guid guid in base.ivh(row, dataSet, StringResources.hic(-1775803949), sheetType))
+                        foreach (Guid guid in base.GetGroupRecordIds(row, dataSet, StringResources.hic(-1775803949), sheetType))
                         {
                             // Any failure to append rows aborts the whole print and returns false,
                             // with errorMessage filled by the builder. Rows already appended stay
@@ -673,7 +673,7 @@ internal sealed class OfferListForm : BaseDetailForm
             if (base.groupGridController != null)
             {
                 // This detaches the cell drawing handler attached at the end of setup.
-                base.groupGridController.kqk.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.__n5d807bab51c4b8bec619de1d);
+                base.groupGridController.kqk.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
             }
             if (this.stateReceivedMenuItem != null)
             {

@@ -11,9 +11,9 @@ internal sealed class OrderDetailForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void OnLoad()
+    protected override void LoadFromObject()
     {
-        base.OnLoad();
+        base.LoadFromObject();
         InquiryRecord order = BaseObject as InquiryRecord;
         bool useCustomFormatStyle = order.BaseApplication.CurrentGlobalniNastaveni.ZakazkaUseCustomFormatStyle;
         jgd.Text = StringResources.hic(-1776105020);
@@ -149,9 +149,9 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.jgn(this.Controls);
     }
 
-    protected override bool ValidateEntry()
+    protected override bool SaveToObject()
     {
-        if (!base.ValidateEntry())
+        if (!base.SaveToObject())
         {
             return false;
         }
@@ -212,7 +212,7 @@ internal sealed class OrderDetailForm : BaseEditForm
             order.BaseApplication.glb(string.Format(StringResources.hic(-1775824714), attachmentsEditor.ErrorMessage));
             return false;
         }
-        if (!order.SaveWithTransaction())
+        if (!order.Save())
         {
             order.BaseApplication.glb(string.Format(StringResources.hic(-1775824133), order.ErrorMessage));
             return false;
@@ -220,9 +220,9 @@ internal sealed class OrderDetailForm : BaseEditForm
         return true;
     }
 
-    protected override void OnHelpRequested()
+    protected override void ShowHelp()
     {
-        base.OnHelpRequested();
+        base.ShowHelp();
         Help.ShowHelp(this, (BaseObject as InquiryRecord).BaseApplication.ProgramHelpFile, StringResources.hic(-1776104408));
     }
 
@@ -287,7 +287,7 @@ internal sealed class OrderDetailForm : BaseEditForm
             {
                 using (NumberSeries series = new NumberSeries(order.BaseApplication))
                 {
-                    if (series.__nbf0c4cccedbce3dfceb51572(module.SelectedID))
+                    if (series.LoadRecord(module.SelectedID))
                     {
                         if (!series.BuildFinalNumber())
                         {
@@ -348,7 +348,7 @@ internal sealed class OrderDetailForm : BaseEditForm
             }
             using (AddressRecord address = new AddressRecord(order.BaseApplication))
             {
-                if (!address.__nbf0c4cccedbce3dfceb51572(module.SelectedID))
+                if (!address.LoadRecord(module.SelectedID))
                 {
                     this.Cursor = Cursors.Default;
                     order.BaseApplication.glb(address.ErrorMessage);
@@ -401,7 +401,7 @@ internal sealed class OrderDetailForm : BaseEditForm
             emailBox.SetPath(contactEmail);
         }
         this.Cursor = Cursors.Default;
-        RefreshVisualState();
+        UpdateControlStates();
         if (!string.IsNullOrEmpty(address.Zprava))
         {
             (BaseObject as InquiryRecord).BaseApplication.gla(string.Format(StringResources.hic(-1775987911), address.Nazev, address.Zprava));
@@ -435,7 +435,7 @@ internal sealed class OrderDetailForm : BaseEditForm
             phoneBox.Text = string.Empty;
             emailBox.SetPath(string.Empty);
         }
-        RefreshVisualState();
+        UpdateControlStates();
     }
 
     private void OnCompanyDetailRequested(object sender, EventArgs e)
@@ -461,7 +461,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void RefreshVisualState()
+    protected override void UpdateControlStates()
     {
         InquiryRecord order = BaseObject as InquiryRecord;
         bool hasCompany = companyPicker.SelectedId() != Guid.Empty;
@@ -604,7 +604,7 @@ internal sealed class OrderDetailForm : BaseEditForm
                 ApplyContact(module.SelectedID);
             }
         }
-        RefreshVisualState();
+        UpdateControlStates();
         this.Cursor = Cursors.Default;
     }
 
@@ -613,7 +613,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         InquiryRecord order = BaseObject as InquiryRecord;
         using (ContactPerson contact = new ContactPerson(order.BaseApplication))
         {
-            if (!contact.__nbf0c4cccedbce3dfceb51572(contactId))
+            if (!contact.LoadRecord(contactId))
             {
                 this.Cursor = Cursors.Default;
                 order.BaseApplication.glb(contact.ErrorMessage);
@@ -642,7 +642,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         functionBox.Text = string.Empty;
         phoneBox.Text = string.Empty;
         emailBox.SetPath(string.Empty);
-        RefreshVisualState();
+        UpdateControlStates();
     }
 
     private void OnContactDetailRequested(object sender, EventArgs e)
@@ -690,7 +690,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -698,7 +698,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -706,7 +706,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -714,7 +714,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -722,7 +722,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -730,7 +730,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -738,7 +738,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -746,7 +746,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -754,7 +754,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -762,7 +762,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -770,7 +770,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -778,7 +778,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 
@@ -786,7 +786,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (!jfy)
         {
-            RefreshVisualState();
+            UpdateControlStates();
         }
     }
 

@@ -51,11 +51,11 @@ internal sealed class OrderListForm : BaseDetailForm
         InitializeComponent();
     }
 
-    protected override bool SetupMenusAndColumns()
+    protected override bool ConfigureGrid()
     {
         bool result = false;
 
-        if (!base.SetupMenusAndColumns()) return result;
+        if (!base.ConfigureGrid()) return result;
 
         FirstActionButton.Text = StringResources.GetString(-1776063623);
         SaveButton.Text = StringResources.GetString(-1776063694);
@@ -336,7 +336,7 @@ internal sealed class OrderListForm : BaseDetailForm
 
     private void ChangeSeller()
     {
-        EditSeller();
+        ExportRecords();
     }
 
     private void SalesmanMenuItem_Click(object sender, EventArgs e)
@@ -346,7 +346,7 @@ internal sealed class OrderListForm : BaseDetailForm
 
     private void ChangeSalesman()
     {
-        EditSalesman();
+        ImportRecords();
     }
 
     private void ExportMenuItem_Click(object sender, EventArgs e)
@@ -449,21 +449,21 @@ internal sealed class OrderListForm : BaseDetailForm
         }
     }
 
-    protected override void QuickPrintCurrent()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.QuickPrintCurrent();
+        base.AddRecord();
 
         using (StateRelay printModeForm = new StateRelay(((OrderSelector)this.BaseObject).BaseApplication))
         {
-            printModeForm.Group_ID = BaseObject.GetGroupId(true);
-            printModeForm.Sheet_ID = BaseObject.GetSheetId();
+            printModeForm.Group_ID = BaseObject.GetCurrentGroupId(true);
+            printModeForm.Sheet_ID = BaseObject.GetCurrentSheetId();
 
             printModeForm.SupportQuickPrintMode = true;
             if (printModeForm.Load())
             {
-                RefreshDocument(printModeForm.ID);
+                RefreshAndSelect(printModeForm.ID);
             }
 
             RunQuickPrintAction(printModeForm.ID, printModeForm.QuickPrintModeActionType, valdatra.PrintReportTypeEnum.KartaObjednavky, valdatra.PrintSourceTypeEnum.Card);
@@ -472,25 +472,25 @@ internal sealed class OrderListForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void QuickPrintFromObject()
+    protected override void EditRecord()
     {
-        base.QuickPrintFromObject();
+        base.EditRecord();
 
-        QuickPrintFromId(this.BaseObject.GetFocusedId());
+        EditRecord(this.BaseObject.GetMainGridSelectedId());
     }
 
-    protected override void QuickPrintFromId(Guid id)
+    protected override void EditRecord(Guid id)
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.QuickPrintFromId(id);
+        base.EditRecord(id);
 
         using (StateRelay printModeForm = new StateRelay(((OrderSelector)this.BaseObject).BaseApplication))
         {
             printModeForm.SupportQuickPrintMode = true;
             if (printModeForm.Load(id))
             {
-                RefreshDocument(printModeForm.ID);
+                RefreshAndSelect(printModeForm.ID);
             }
 
             RunQuickPrintAction(printModeForm.ID, printModeForm.QuickPrintModeActionType, valdatra.PrintReportTypeEnum.KartaObjednavky, valdatra.PrintSourceTypeEnum.Card);
@@ -499,18 +499,18 @@ internal sealed class OrderListForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void QuickPrintWithCheck()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.QuickPrintWithCheck();
+        base.CopyRecord();
 
         using (StateRelay printModeForm = new StateRelay(((OrderSelector)this.BaseObject).BaseApplication))
         {
             printModeForm.SupportQuickPrintMode = true;
-            if (printModeForm.Copy(this.BaseObject.GetFocusedId()))
+            if (printModeForm.Copy(this.BaseObject.GetMainGridSelectedId()))
             {
-                RefreshDocument(printModeForm.ID);
+                RefreshAndSelect(printModeForm.ID);
             }
 
             RunQuickPrintAction(printModeForm.ID, printModeForm.QuickPrintModeActionType, valdatra.PrintReportTypeEnum.KartaObjednavky, valdatra.PrintSourceTypeEnum.Card);
@@ -519,13 +519,13 @@ internal sealed class OrderListForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override bool ValidateBeforeAction()
+    protected override bool PrepareDelete()
     {
         var result = false;
 
         this.Cursor = Cursors.WaitCursor;
 
-        if (!base.ValidateBeforeAction())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return result;
@@ -536,12 +536,12 @@ internal sealed class OrderListForm : BaseDetailForm
         return result;
     }
 
-    protected override bool ValidateSelectedOrders(List<Guid> documentIDs, out bool documentsChecked)
+    protected override bool DeleteSelected(List<Guid> documentIDs, out bool documentsChecked)
     {
         bool result = false;
         documentsChecked = false;
 
-        if (!base.ValidateSelectedOrders(documentIDs, out documentsChecked)) return result;
+        if (!base.DeleteSelected(documentIDs, out documentsChecked)) return result;
 
         bool hasError = false;
         string errorMessage = string.Empty;
@@ -616,7 +616,7 @@ internal sealed class OrderListForm : BaseDetailForm
             {
                 foreach (DataRow groupRow in dataAll.Tables[StringResources.GetString(-1775797925)].Rows)
                 {
-                    foreach (Guid documentID in GetGroupDocumentIds(groupRow, dataAll, StringResources.GetString(-1775803949), sheetType))
+                    foreach (Guid documentID in GetGroupRecordIds(groupRow, dataAll, StringResources.GetString(-1775803949), sheetType))
                     {
                         if (!reportDataClass.AppendDocumentRows(orderTable, documentID, (Guid)groupRow[StringResources.GetString(-1775816048)], ref applicant))
                         {

@@ -24,7 +24,7 @@ using valdatra;
 /// <summary>
 /// Grid of job orders with deadline and order-state icons, rating-based text colours and a legend.
 /// Creation, copying, removal, printing, e-mail and add-in commands are added to the inherited
-/// toolbars in InitializeView.
+/// toolbars in ConfigureGrid.
 /// </summary>
 internal sealed class OrderListView : BaseDetailForm
 {
@@ -66,10 +66,10 @@ internal sealed class OrderListView : BaseDetailForm
     /// Builds toolbar items, legend icons, rating styles and grid columns. Returns false without
     /// adding anything when the base initialisation fails.
     /// </summary>
-    protected override bool InitializeView()
+    protected override bool ConfigureGrid()
     {
         bool result = false;
-        if (!base.InitializeView())
+        if (!base.ConfigureGrid())
         {
             return result;
         }
@@ -83,7 +83,7 @@ internal sealed class OrderListView : BaseDetailForm
 
         // ikony v gridu
         inProgressPictureBox.Image = stateImageList.Images[0];
-        // The legend icons take the same indexes DrawGridCell draws (0 in progress, 1 due today, 2
+        // The legend icons take the same indexes OnRowCellCustomDraw draws (0 in progress, 1 due today, 2
         // overdue, 3 handed over, 4 tasks). Reordering stateImageList changes grid and legend
         // together.
         dueTodayPictureBox.Image = stateImageList.Images[1];
@@ -99,7 +99,7 @@ internal sealed class OrderListView : BaseDetailForm
                 styleLegendPanel.InitializeLabels();
             }
             // Maps a rating value to its style. When ratings are not styled the map stays null,
-            // and DrawGridCell skips colouring for every row.
+            // and OnRowCellCustomDraw skips colouring for every row.
             formatStyles = new Dictionary<int, ColumnStyleObject>();
             foreach (ColumnStyleObject formatStyle in (BaseObject as FallbackActionObject).BaseApplication.CurrentGlobalniNastaveni.ZakazkaCustomFormatStyle)
             {
@@ -169,7 +169,7 @@ internal sealed class OrderListView : BaseDetailForm
             }
         }
 
-        // Two narrow icon columns pinned to the left. DrawGridCell paints them by field name, so
+        // Two narrow icon columns pinned to the left. OnRowCellCustomDraw paints them by field name, so
         // these field names must match the strings tested there.
         GridColumn colCilStavStatTransport = groupGridController.AddColumn("CilStavStatusTransportBitmap", "CilStavStatusTransportBitmap", true, 16);
         colCilStavStatTransport.Fixed = FixedStyle.Left;
@@ -224,8 +224,8 @@ internal sealed class OrderListView : BaseDetailForm
         }
         // Hooked after the columns exist, so the icon columns are already present when the grid
         // first paints.
-        groupGridController.MainView.CustomDrawCell += new RowCellCustomDrawEventHandler(this.DrawGridCell);
-        SetDefaultSort("Poradove_cislo_zakazy", ColumnSortOrder.Ascending);
+        groupGridController.MainView.CustomDrawCell += new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
+        SetSortColumn("Poradove_cislo_zakazy", ColumnSortOrder.Ascending);
         result = true;
         return result;
     }
@@ -241,9 +241,9 @@ internal sealed class OrderListView : BaseDetailForm
     /// Paints the state icons and applies rating styles. Setting e.Handled suppresses the grid's
     /// own drawing of that cell, so it is set only when an icon was actually drawn.
     /// </summary>
-    protected override void DrawGridCell(object sender, RowCellCustomDrawEventArgs e)
+    protected override void OnRowCellCustomDraw(object sender, RowCellCustomDrawEventArgs e)
     {
-        base.DrawGridCell(sender, e);
+        base.OnRowCellCustomDraw(sender, e);
 
         // ikony v gridu
 
@@ -361,19 +361,19 @@ internal sealed class OrderListView : BaseDetailForm
     /// Creates a new record in the current group and sheet, then reports its id so the view can
     /// select it. The record object is disposed even when validation throws.
     /// </summary>
-    protected override void CreateNewSheet()
+    protected override void AddRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.CreateNewSheet();
+        base.AddRecord();
         InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
         try
         {
-            objItem.Group_ID = BaseObject.GetGroupId(true);
-            objItem.Sheet_ID = BaseObject.GetSheetId();
+            objItem.Group_ID = BaseObject.GetCurrentGroupId(true);
+            objItem.Sheet_ID = BaseObject.GetCurrentSheetId();
 
             if (objItem.Edit())
             {
-                OnRecordSaved(objItem.Id);
+                RefreshAndSelect(objItem.Id);
             }
         }
         finally
@@ -386,17 +386,17 @@ internal sealed class OrderListView : BaseDetailForm
     /// <summary>
     /// Creates a record based on the focused row. Nothing is reported when ValidateRecord fails.
     /// </summary>
-    protected override void CreateSheetForRecord()
+    protected override void EditRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.CreateSheetForRecord();
+        base.EditRecord();
 
         InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
         try
         {
-            if (objItem.Edit(BaseObject.GetFocusedId()))
+            if (objItem.Edit(BaseObject.GetMainGridSelectedId()))
             {
-                OnRecordSaved(objItem.Id);
+                RefreshAndSelect(objItem.Id);
             }
         }
         finally
@@ -407,20 +407,20 @@ internal sealed class OrderListView : BaseDetailForm
     }
 
     /// <summary>
-    /// Copies the focused record into a new one. OnRecordSaved is called only when the copy
+    /// Copies the focused record into a new one. RefreshAndSelect is called only when the copy
     /// succeeds.
     /// </summary>
-    protected override void CreateSheetFromTemplate()
+    protected override void CopyRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.CreateSheetFromTemplate();
+        base.CopyRecord();
 
         InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
         try
         {
-            if (objItem.Create(BaseObject.GetFocusedId()))
+            if (objItem.Create(BaseObject.GetMainGridSelectedId()))
             {
-                OnRecordSaved(objItem.Id);
+                RefreshAndSelect(objItem.Id);
             }
         }
         finally
@@ -430,12 +430,12 @@ internal sealed class OrderListView : BaseDetailForm
         Cursor = Cursors.Default;
     }
 
-    protected override bool ValidateSave()
+    protected override bool PrepareDelete()
     {
         bool result = false;
 
         Cursor = Cursors.WaitCursor;
-        if (!base.ValidateSave())
+        if (!base.PrepareDelete())
         {
             Cursor = Cursors.Default;
             return result;
@@ -448,12 +448,12 @@ internal sealed class OrderListView : BaseDetailForm
     /// before that stay processed, and closeForm is already true for them, so a partial run can
     /// return false with closeForm set.
     /// </summary>
-    protected override bool CanProcessRecords(List<Guid> objItems, out bool closeForm)
+    protected override bool DeleteSelected(List<Guid> objItems, out bool closeForm)
     {
         bool result = false;
         closeForm = false;
 
-        if (!base.CanProcessRecords(objItems, out closeForm))
+        if (!base.DeleteSelected(objItems, out closeForm))
         {
             return result;
         }
@@ -492,13 +492,13 @@ internal sealed class OrderListView : BaseDetailForm
     // tisk objednavek
     private void OnPrintCardClick(object sender, System.EventArgs e)
     {
-        Print(PrintReportTypeEnum.KartaZakazky, PrintSourceTypeEnum.Card, false);
+        PrintReport(PrintReportTypeEnum.KartaZakazky, PrintSourceTypeEnum.Card, false);
     }
 
     // tisk seznamu
     private void OnPrintListClick(object sender, System.EventArgs e)
     {
-        Print(PrintReportTypeEnum.SeznamZakazek, PrintSourceTypeEnum.List, true);
+        PrintReport(PrintReportTypeEnum.SeznamZakazek, PrintSourceTypeEnum.List, true);
     }
 
     /// <summary>
@@ -632,7 +632,7 @@ internal sealed class OrderListView : BaseDetailForm
         InquiryRecord objItem = new InquiryRecord((BaseObject as FallbackActionObject).BaseApplication);
         try
         {
-            if (!objItem.LoadById(recordId))
+            if (!objItem.LoadRecord(recordId))
             {
                 errorMessage = objItem.ErrorMessage;
                 return result;
@@ -834,7 +834,7 @@ internal sealed class OrderListView : BaseDetailForm
         {
             if (FilterDropDownButton != null && FilterDropDownButton.DropDown.Items != null)
             {
-                // Matches the "Plugin" name prefix given to add-in menu items in InitializeView.
+                // Matches the "Plugin" name prefix given to add-in menu items in ConfigureGrid.
                 foreach (ToolStripItem item in FilterDropDownButton.DropDown.Items)
                 {
                     if (item.Name.StartsWith("Plugin"))

@@ -69,14 +69,14 @@ internal sealed partial class PageDetailForm : BaseEditForm {
         return vysl;
     }
 
-    protected override void OnMemoKeyDown(Object sender, KeyEventArgs e) {
+    protected override void HandleKeyDown(Object sender, KeyEventArgs e) {
         // Paměťový pad neodchytává klávesovou zkratku
         if (rtbx.editor.Focused && !e.Control &&
             e.KeyCode == Keys.Return) {
                 return;
         }
 
-        base.OnMemoKeyDown(sender, e);
+        base.HandleKeyDown(sender, e);
     }
 
     protected override void Dispose(Boolean disposing) {

@@ -320,7 +320,7 @@ internal sealed class PaymentTypeCard : BusinessObject
         {
             return retval;
         }
-        if (!this.InitializeNewObject(this))
+        if (!this.SaveObject(this))
         {
             return retval;
         }
@@ -366,7 +366,7 @@ internal sealed class PaymentTypeCard : BusinessObject
             }
         }
         // FinishEditing runs whether the dialog was confirmed or cancelled.
-        this.FinishEditing();
+        this.ReleaseLock();
         return retval;
     }
 
@@ -405,11 +405,11 @@ internal sealed class PaymentTypeCard : BusinessObject
         }
         // Two duplicate checks on Code run in order, and both must pass. The last argument asks
         // for interactive reporting only when a form action is active.
-        if (!this.CheckDuplicate(StringResources.GetString(-1775833561), this.Code, RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
+        if (!this.CheckEmptyValue(StringResources.GetString(-1775833561), this.Code, RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
         {
             return retval;
         }
-        if (!this.CheckDuplicate(StringResources.GetString(-1775806987), StringResources.GetString(-1775833561), this.Code, StringResources.GetString(-1775815170), RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
+        if (!this.CheckDuplicateValue(StringResources.GetString(-1775806987), StringResources.GetString(-1775833561), this.Code, StringResources.GetString(-1775815170), RecordCheckTypeEnum.DoNotAllow, this.CardActionWithForm != CardActionWithFormEnum.None))
         {
             return retval;
         }

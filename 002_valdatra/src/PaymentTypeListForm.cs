@@ -19,10 +19,10 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
         this.InitializeComponent();
     }
 
-    protected override Boolean SetupGrid()
+    protected override Boolean ConfigureGrid()
     {
         Boolean retval = false;
-        if (!base.SetupGrid())
+        if (!base.ConfigureGrid())
         {
             return retval;
         }
@@ -36,10 +36,10 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     /// Each action runs the card in its own PriceItem2 instance and refreshes the list to its Id
     /// only when the card reports success.
     /// </summary>
-    protected override void OnAdd()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnAdd();
+        base.AddRecord();
         using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
         {
             if (frm.CanEdit())
@@ -50,10 +50,10 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void OnEdit()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnEdit();
+        base.EditRecord();
         using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
         {
             if (frm.CanEdit(this.BaseObject.GetMainGridSelectedId()))
@@ -68,10 +68,10 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     /// Copy opens the card through CanInsert with the selected id, so the new record starts from
     /// the selected one's values.
     /// </summary>
-    protected override void OnCopy()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
-        base.OnCopy();
+        base.CopyRecord();
         using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
         {
             if (frm.CanInsert(this.BaseObject.GetMainGridSelectedId()))
@@ -85,11 +85,11 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     /// <summary>
     /// Always returns false. The wait cursor stays set when the base call succeeds.
     /// </summary>
-    protected override bool BeginOperation()
+    protected override bool PrepareDelete()
     {
         Boolean retval = false;
         this.Cursor = Cursors.WaitCursor;
-        if (!base.BeginOperation())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return retval;
@@ -101,11 +101,11 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     /// Deletes records one at a time through CanEdit(oid, false). The first failure stops the loop,
     /// and records already deleted stay deleted.
     /// </summary>
-    protected override Boolean CanDeleteSelection(List<Guid> oids, out Boolean isDeleted)
+    protected override Boolean DeleteSelected(List<Guid> oids, out Boolean isDeleted)
     {
         Boolean retval = false;
         isDeleted = false;
-        if (!base.CanDeleteSelection(oids, out isDeleted))
+        if (!base.DeleteSelected(oids, out isDeleted))
         {
             return retval;
         }

@@ -53,9 +53,9 @@ internal sealed class PersonDetailForm : BaseEditForm
         InitializeComponent();
     }
     /// <summary>Is called after default object loading -> set from object to user component</summary>
-    protected override void FillControls()
+    protected override void LoadFromObject()
     {
-        base.FillControls();
+        base.LoadFromObject();
         cbTitulPred.Text = ((ContactPerson)BaseObject).TitulPred;
         txtPrijmeni.Text = ((ContactPerson)BaseObject).Prijmeni;
         txtJmeno.Text = ((ContactPerson)BaseObject).Jmeno;
@@ -99,12 +99,12 @@ internal sealed class PersonDetailForm : BaseEditForm
     }
 
     /// <summary>Is called before save (object validation)</summary>
-    protected override bool SaveData()
+    protected override bool SaveToObject()
     {
 
         // Stays false on every early return; only the path past all checks reaches true.
         bool ret = false;
-        if(!base.SaveData())
+        if(!base.SaveToObject())
         {
             return ret;
         }
@@ -134,7 +134,7 @@ internal sealed class PersonDetailForm : BaseEditForm
             // the other new field values while the form stays open.
             if(!_ucGDPR.TryExportXml(out duvod))
             {
-                ((ContactPerson)BaseObject).BaseApplication.ShowInfo(string.Format(RM.GetString("DT_DuvodError"), _ucGDPR.ErrorMessage));
+                ((ContactPerson)BaseObject).BaseApplication.ShowInfo(string.Format(StringResources.GetString("DT_DuvodError"), _ucGDPR.ErrorMessage));
                 return ret;
             }
             ((ContactPerson)BaseObject).DuvodGDPRSet = duvod;
@@ -145,7 +145,7 @@ internal sealed class PersonDetailForm : BaseEditForm
         // in, so it checks the complete edited state.
         if(!((ContactPerson)BaseObject).Save())
         {
-            ((ContactPerson)BaseObject).BaseApplication.ShowInfo(string.Format(RM.GetString("AD_NELZE_ULOZIT_S_PRICINOU"), ((ContactPerson)BaseObject).ErrorMessage));
+            ((ContactPerson)BaseObject).BaseApplication.ShowInfo(string.Format(StringResources.GetString("AD_NELZE_ULOZIT_S_PRICINOU"), ((ContactPerson)BaseObject).ErrorMessage));
             return ret;
         }
 
@@ -176,7 +176,7 @@ internal sealed class PersonDetailForm : BaseEditForm
         // instead of starting the mail client.
         if(string.IsNullOrEmpty(txtEmail.GetPath().Trim()))
         {
-            DialogResult dr = ((ContactPerson)BaseObject).BaseApplication.ShowForm(RM.GetString("AEM_PRAZDNY_EMAIL"));
+            DialogResult dr = ((ContactPerson)BaseObject).BaseApplication.ShowForm(StringResources.GetString("AEM_PRAZDNY_EMAIL"));
             txtEmail.Select();
             return;
         }

@@ -156,7 +156,7 @@ internal sealed class PriceDiscount:BusinessObject
 		// Z předka.
 		if (!base.LoadRecord(ATransID)) return res;
 
-		res = SaveLogOperation(ATransID, this);
+		res = LoadObject(ATransID, this);
 		return res;
 	}
 	public override Boolean Save()
@@ -165,7 +165,7 @@ internal sealed class PriceDiscount:BusinessObject
 		// Z předka.
 		if (!base.Save()) return res;
 
-		if (!CheckIsLockAllowForObject(this)) return res;
+		if (!SaveObject(this)) return res;
 
 		res = true;
 		return res;
@@ -180,7 +180,7 @@ internal sealed class PriceDiscount:BusinessObject
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return res;
 		}
-		res = DeleteLogOperation(ATransID, this);
+		res = DeleteObject(ATransID, this);
 		return res;
 	}
 	public override Boolean ShowEditForm()
@@ -197,7 +197,7 @@ internal sealed class PriceDiscount:BusinessObject
 			}
 		}
 		// Runs whether the dialog was accepted or cancelled.
-		FinishTransaction();
+		ReleaseLock();
 		return res;
 	}
 	public bool SetPriceAndEdit(string subject, decimal offer_price, int dg_numbers, string currency_code)

@@ -33,9 +33,9 @@ internal sealed class PriceEditForm : BaseEditForm
 		InitializeComponent();
 	}
 
-	protected override void BindData()
+	protected override void LoadFromObject()
 	{
-		base.BindData();
+		base.LoadFromObject();
 
 		label_OriginalPrice_Caption.Text = (BaseObject as PriceDiscount).OriginalPriceCaption;
 		textBoxDecimal_NewOriginalPrice.SetDecimalDigits((BaseObject as PriceDiscount).DecimalDigits);
@@ -86,10 +86,10 @@ internal sealed class PriceEditForm : BaseEditForm
 		(BaseObject as PriceDiscount).NewPrice = textBoxDecimal_NewPrice.GetValue();
 	}
 
-	protected override bool Validate()
+	protected override bool SaveToObject()
 	{
 		bool lResult = false;
-		if (!base.Validate())
+		if (!base.SaveToObject())
 		{
 			return lResult;
 		}

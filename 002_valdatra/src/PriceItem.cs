@@ -101,7 +101,7 @@ internal sealed class PriceItem : BusinessObject
             return result;
         }
         // Base loading must succeed before this object's own fields are read from the record.
-        if (!this.ReadRecord(id, this)) {
+        if (!this.LoadObject(id, this)) {
             return result;
         }
         result = true;
@@ -114,7 +114,7 @@ internal sealed class PriceItem : BusinessObject
         if (!base.Save()) {
             return result;
         }
-        if (!this.SaveRecord(this)) {
+        if (!this.SaveObject(this)) {
             return result;
         }
         result = true;
@@ -133,7 +133,7 @@ internal sealed class PriceItem : BusinessObject
         }
         // Update validation loads the record first, then runs the record check without showing the
         // editor.
-        result = this.CheckRecord(id, this);
+        result = this.DeleteObject(id, this);
         return result;
     }
 
@@ -149,8 +149,8 @@ internal sealed class PriceItem : BusinessObject
                 result = true;
             }
         }
-        // EndEdit runs whether the editor returned OK or Cancel.
-        this.EndEdit();
+        // ReleaseLock runs whether the editor returned OK or Cancel.
+        this.ReleaseLock();
         return result;
     }
 

@@ -302,7 +302,7 @@ sealed class PriceItem2 : BusinessObject
             return false;
         }
         
-        if (!CheckRightsLD(vZaber_ID, this))
+        if (!LoadObject(vZaber_ID, this))
         {
             return false;
         }
@@ -329,7 +329,7 @@ sealed class PriceItem2 : BusinessObject
         }
 
         // Validation of the stored data runs only after the base save has succeeded.
-        if (!SaveValidLD(this))
+        if (!SaveObject(this))
         {
             return false;
         }
@@ -354,7 +354,7 @@ sealed class PriceItem2 : BusinessObject
 
         // The new record is created through the list-browse path, with this object as the data
         // source.
-        return NewLDBrowse(vZaber_ID, this);
+        return DeleteObject(vZaber_ID, this);
     }
 
     public override bool ShowEditForm()
@@ -380,7 +380,7 @@ sealed class PriceItem2 : BusinessObject
 
         // The list is refreshed whether the dialog was confirmed or cancelled, so it always
         // reflects the current stored state.
-        RefreshListForm();
+        ReleaseLock();
 
         return result;
     }
@@ -402,7 +402,7 @@ sealed class PriceItem2 : BusinessObject
 
         // A fresh code is generated on every init, including the reset done for a copy, so a
         // copied item never keeps the source item's code.
-        Kod = GenerateCode(ObjectName, StringResources.GetString(-1775806987));
+        Kod = GetNextCode(ObjectName, StringResources.GetString(-1775806987));
 
         // This runs after the default rate from global settings is applied, so for a non-payer the
         // zero rate always wins over the default rate.
@@ -433,14 +433,14 @@ sealed class PriceItem2 : BusinessObject
 
         // The code must be unique; the last argument tells the check whether the card is being
         // edited through a form.
-        if (!CheckRecordData(StringResources.GetString(-1775833561), Kod, RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
+        if (!CheckEmptyValue(StringResources.GetString(-1775833561), Kod, RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
         {
             return false;
         }
 
         // A second uniqueness check for the code runs against the agenda-level records as well,
         // with the same form flag.
-        if (!CheckRecordDataAgenda(StringResources.GetString(-1775806987), StringResources.GetString(-1775833561), Kod, StringResources.GetString(-1775815170), RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
+        if (!CheckDuplicateValue(StringResources.GetString(-1775806987), StringResources.GetString(-1775833561), Kod, StringResources.GetString(-1775815170), RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
         {
             return false;
         }

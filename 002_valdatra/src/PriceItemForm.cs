@@ -130,9 +130,9 @@ internal sealed class PriceItemForm : BaseEditForm
 
     #region OVERIDES
 
-    protected override void OnLoad()
+    protected override void LoadFromObject()
     {
-        base.OnLoad();
+        base.LoadFromObject();
         OfferItem item = BaseObject as OfferItem;
 
         lblFormHeader.Text = StringResources.GetString(-1776044224);
@@ -369,9 +369,9 @@ internal sealed class PriceItemForm : BaseEditForm
         Cursor = Cursors.Default;
     }
 
-    protected override void OnHelpRequested()
+    protected override void ShowHelp()
     {
-        base.OnHelpRequested();
+        base.ShowHelp();
 
         Help.ShowHelp(this, (BaseObject as OfferItem).BaseApplication.ProgramHelpFile, StringResources.GetString(-1776043693));
     }
@@ -428,9 +428,9 @@ internal sealed class PriceItemForm : BaseEditForm
     /// lines store just the name and note. The item's own check then runs, and a failure shows its
     /// message and blocks saving.
     /// </summary>
-    protected override bool SaveItem()
+    protected override bool SaveToObject()
     {
-        if (!base.SaveItem())
+        if (!base.SaveToObject())
         {
             return false;
         }
@@ -474,7 +474,7 @@ internal sealed class PriceItemForm : BaseEditForm
         return true;
     }
 
-    protected override void OnKeyDown(object sender, KeyEventArgs e)
+    protected override void HandleKeyDown(object sender, KeyEventArgs e)
     {
         // Enter inside a multi-line note must insert a new line, so it is kept from the base
         // handler. Ctrl+Enter still reaches the base handler.
@@ -486,10 +486,10 @@ internal sealed class PriceItemForm : BaseEditForm
         {
             return;
         }
-        base.OnKeyDown(sender, e);
+        base.HandleKeyDown(sender, e);
     }
 
-    protected override void RefreshTabState()
+    protected override void UpdateControlStates()
     {
         // Colours and the lock icon belong only to the price item tab. Heading and text lines skip
         // this.
@@ -637,7 +637,7 @@ internal sealed class PriceItemForm : BaseEditForm
         lblProdejniCenaSDPHvMJ.Text = cenaSDPHvMJ.ToString(StringResources.GetString(-1775804256));
 
         // The total without VAT is written only for VAT payers, which keeps the label blanked in
-        // OnLoad empty.
+        // LoadFromObject empty.
         if (item.BaseApplication.CurrentFirma.PlatceDPH)
         {
             decimal cenaBezDPHCelkem = zobrazitDomaciMenu ? item.ProdejniCenaBDPHCelkem_DM : item.ProdejniCenaBDPHCelkem;
@@ -992,14 +992,14 @@ internal sealed class PriceItemForm : BaseEditForm
         if (!jADataEdit)
         {
             // Hidden and optional exclude each other. The flag is raised around the change so the
-            // other box's handler does not run RefreshTabState a second time or cascade.
+            // other box's handler does not run UpdateControlStates a second time or cascade.
             if (checkBoxSkryta.Checked && checkBoxVolitelna.Checked)
             {
                 jADataEdit = true;
                 checkBoxVolitelna.Checked = false;
                 jADataEdit = false;
             }
-            RefreshTabState();
+            UpdateControlStates();
         }
     }
 
@@ -1014,7 +1014,7 @@ internal sealed class PriceItemForm : BaseEditForm
                 checkBoxSkryta.Checked = false;
                 jADataEdit = false;
             }
-            RefreshTabState();
+            UpdateControlStates();
         }
     }
 
@@ -1022,7 +1022,7 @@ internal sealed class PriceItemForm : BaseEditForm
     {
         if (!jADataEdit)
         {
-            RefreshTabState();
+            UpdateControlStates();
         }
     }
 
@@ -1030,7 +1030,7 @@ internal sealed class PriceItemForm : BaseEditForm
     {
         if (!jADataEdit)
         {
-            RefreshTabState();
+            UpdateControlStates();
         }
     }
 
@@ -1073,7 +1073,7 @@ internal sealed class PriceItemForm : BaseEditForm
         PriceListItem cenik = new PriceListItem(item.BaseApplication);
         try
         {
-            if (!cenik.XReadProperties(item.Cenik_ID))
+            if (!cenik.LoadRecord(item.Cenik_ID))
             {
                 item.BaseApplication.ProcessErrorMessage(string.Format(StringResources.GetString(-1776042804), cenik.ErrorMessage));
                 return false;
@@ -1095,7 +1095,7 @@ internal sealed class PriceItemForm : BaseEditForm
             PriceGroup skupina = new PriceGroup(item.BaseApplication);
             try
             {
-                if (!skupina.XReadProperties(cenik.CenSkupina_ID))
+                if (!skupina.LoadRecord(cenik.CenSkupina_ID))
                 {
                     item.BaseApplication.ProcessErrorMessage(string.Format(StringResources.GetString(-1776042175), skupina.ErrorMessage));
                     return false;
@@ -1140,7 +1140,7 @@ internal sealed class PriceItemForm : BaseEditForm
         PriceListItem cenik = new PriceListItem(item.BaseApplication);
         try
         {
-            if (!cenik.XReadProperties(item.Cenik_ID))
+            if (!cenik.LoadRecord(item.Cenik_ID))
             {
                 item.BaseApplication.ProcessErrorMessage(string.Format(StringResources.GetString(-1776042804), cenik.ErrorMessage));
                 return;
@@ -1218,7 +1218,7 @@ internal sealed class PriceItemForm : BaseEditForm
             AgendaNoteEditor richTextPolozka = new AgendaNoteEditor((BaseObject as OfferItem).BaseApplication);
             try
             {
-                if (!richTextPolozka.XReadProperties(form.SelectedID))
+                if (!richTextPolozka.LoadRecord(form.SelectedID))
                 {
                     Cursor = Cursors.Default;
                     (BaseObject as OfferItem).BaseApplication.ProcessErrorMessage(richTextPolozka.ErrorMessage);
@@ -1281,7 +1281,7 @@ internal sealed class PriceItemForm : BaseEditForm
     #endregion
 
     /// <summary>
-    /// Removes the handlers attached in InitializeComponent and OnLoad. A new delegate for the same
+    /// Removes the handlers attached in InitializeComponent and LoadFromObject. A new delegate for the same
     /// method and target removes the earlier one. Toolbar items created only for price lines may be
     /// null, hence the checks.
     /// </summary>

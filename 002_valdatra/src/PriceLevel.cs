@@ -255,7 +255,7 @@ internal sealed class PriceLevel: BusinessObject
         if (!djy(this, data))
             return result;
 
-        // The imported values must pass Save before the import is reported as successful.
+        // The imported values must be saved before the import is reported as successful.
         if (!Save())
             return result;
 

@@ -138,14 +138,14 @@ sealed internal class PriceLevelCard : BusinessObject
         if (!base.LoadRecord(objGuid)) { return functionReturnValue; }
         // The persisted fields, including CenHladina_ID, must be filled here, because the base
         // price level is loaded by that id just below.
-        if (!BeforeFillObjectProperties(objGuid, this)) return functionReturnValue;
+        if (!LoadObject(objGuid, this)) return functionReturnValue;
         PriceLevel objCenovaHladina = new PriceLevel(BaseApplication);
         try
         {
-            objCenovaHladina.EditById(transaction);
+            objCenovaHladina.SetTransaction(transaction);
             // A failed load of the base level only sets ErrorMessage; the method still copies
             // fields from it and returns true, so callers cannot tell from the result alone.
-            if (!objCenovaHladina.LoadData(CenHladina_ID))
+            if (!objCenovaHladina.LoadRecord(CenHladina_ID))
                 ErrorMessage = StringResources.GetString(-1775894431) + objCenovaHladina.ErrorMessage;
             Abbreviation = objCenovaHladina.Zkratka;
             Nazev = objCenovaHladina.Nazev;
@@ -167,7 +167,7 @@ sealed internal class PriceLevelCard : BusinessObject
     {
         bool functionReturnValue = false;
         if (!base.Save()) { return functionReturnValue; }
-        if (!AfterUpdateObjectProperties(this)) return functionReturnValue;
+        if (!SaveObject(this)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
@@ -180,7 +180,7 @@ sealed internal class PriceLevelCard : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return functionReturnValue;
         }
-        functionReturnValue = DeleteFillObject(objGuid, this);
+        functionReturnValue = DeleteObject(objGuid, this);
         return functionReturnValue;
     }
     public override bool ShowEditForm()
@@ -195,7 +195,7 @@ sealed internal class PriceLevelCard : BusinessObject
                 functionReturnValue = true;
             }
         }
-        AfterShowEditForm();
+        ReleaseLock();
         return functionReturnValue;
     }
     #endregion
@@ -270,7 +270,7 @@ sealed internal class PriceLevelCard : BusinessObject
         XMLExportExcludePropertyList.Add(StringResources.GetString(-1775894290));
         XMLExportExcludePropertyList.Add(StringResources.GetString(-1775801966));
         XMLExportExcludePropertyList.Add(StringResources.GetString(-1775816048));
-        if (!BeforeSerialize(this, XMLDoc, out objRootNode)) return functionReturnValue;
+        if (!ExportObjectToXml(this, XMLDoc, out objRootNode)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }
@@ -280,7 +280,7 @@ sealed internal class PriceLevelCard : BusinessObject
         if (!base.ImportFromXml(objRootNode)) { return functionReturnValue; }
         // Only the first of the names excluded on export is also excluded on import.
         XMLImportExcludePropertyList.Add(StringResources.GetString(-1775894290));
-        if (!BeforeDeserialize(this, objRootNode)) return functionReturnValue;
+        if (!ImportObjectFromXml(this, objRootNode)) return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
     }

@@ -48,9 +48,9 @@ internal sealed class PriceLevelEditForm : BaseEditForm
 
   // body
 
-  protected override void FillFromObject()
+  protected override void LoadFromObject()
   {
-    base.FillFromObject();
+    base.LoadFromObject();
 
     // Main
 
@@ -97,10 +97,10 @@ internal sealed class PriceLevelEditForm : BaseEditForm
   }
 
 
-  protected override bool ApplyChanges()
+  protected override bool SaveToObject()
   {
     // The base checks run first; the price is written to the object only if they pass.
-    if (!base.ApplyChanges()) return false;
+    if (!base.SaveToObject()) return false;
 
     (BaseObject as PriceLevelItem).ProdejniCena = sellingPriceBox.GetValue();
     // Validation runs after the new price is assigned, so the object keeps the entered value even

@@ -16,8 +16,8 @@ internal sealed partial class PriceLevelEditor : BaseEditForm {
 	/// <summary>
 	/// Nahrání objektu do view
 	/// </summary>
-	protected override void LoadControls() {
-		base.LoadControls();
+	protected override void LoadFromObject() {
+		base.LoadFromObject();
 		
 		// Every cast assumes BaseObject is a PriceLevelCard. The combo SelectedIndex values map
 		// directly to enum numbers, so the designer item order must match the enum order.
@@ -39,9 +39,9 @@ internal sealed partial class PriceLevelEditor : BaseEditForm {
 	/// <summary>
 	/// Uložení objektu z view
 	/// </summary>
-	protected override bool SaveControls() {
+	protected override bool SaveToObject() {
 		bool result = false;
-		if (!base.SaveControls()) return result;
+		if (!base.SaveToObject()) return result;
 		
 		((PriceLevelCard)BaseObject).HodnotaZmeny = ChangeValueInput.GetValue();
 		((PriceLevelCard)BaseObject).ChangeType = (CenovaHladinaTypZmenyTypeEnum)ChangeTypeCombo.SelectedIndex;
@@ -62,7 +62,7 @@ internal sealed partial class PriceLevelEditor : BaseEditForm {
 	/// <summary>
 	/// Skryje pole změny ceny u fixní hladiny
 	/// </summary>
-	protected override void UpdateFieldVisibility() {
+	protected override void UpdateControlStates() {
 		// A fixed level hides every change field together with its label and the help link.
 		ChangeValueInput.Visible = !chkFixni.Checked;
 		lblHodnotaZmeny.Visible = !chkFixni.Checked;
@@ -76,10 +76,10 @@ internal sealed partial class PriceLevelEditor : BaseEditForm {
 	#region EVENTHANDLER
 	//fixní
 	void ChkFixniCheckedChanged(object sender, EventArgs e) {
-		// Checked is also set from LoadControls, so events raised while a load is in progress are
+		// Checked is also set from LoadFromObject, so events raised while a load is in progress are
 		// skipped.
 		if (loadObjectIsInProgress) return;
-		UpdateFieldVisibility();
+		UpdateControlStates();
 	}
 	
 	//odkaz do nápovědy

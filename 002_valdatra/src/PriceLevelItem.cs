@@ -152,7 +152,7 @@ internal sealed class PriceLevelItem : BusinessObject
     }
 
     /// <summary>
-    /// Creation is allowed only if the base check and lxg both pass.
+    /// Saves the record; true only if the base check and lxg both pass.
     /// </summary>
     public override bool Save()
     {
@@ -168,8 +168,7 @@ internal sealed class PriceLevelItem : BusinessObject
     }
 
     /// <summary>
-    /// This overload loads the record and returns the result of djz instead of opening the edit
-    /// dialog.
+    /// Loads the record and deletes it (djz); no edit dialog opens.
     /// </summary>
     public override bool Delete(Guid idInstance, bool deleteCascade)
     {

@@ -52,8 +52,8 @@ internal sealed class PriceLevelItemList : ListForm2 {
         return result;
     }
 
-    protected override void AddItem() {
-        base.AddItem();
+    protected override void FocusGrid() {
+        base.FocusGrid();
 
         // vytvor .. vyber polozku
         PriceListModule module = new PriceListModule(BaseObject.BaseApplication);
@@ -102,8 +102,8 @@ internal sealed class PriceLevelItemList : ListForm2 {
     /// <summary>
     /// The item is loaded by the focused id and works against the focused DataRow.
     /// </summary>
-    protected override void EditItem() {
-        base.EditItem();
+    protected override void SelectGrid() {
+        base.SelectGrid();
 
         // najdi polozky vzhledem k DataRow, nahraj do DataRow polozek ziskany zaznam
         System.Data.DataRow row = Grid.GetFocusedDataRow();

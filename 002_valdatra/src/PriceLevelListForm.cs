@@ -90,7 +90,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
         PriceLevelCard eval = new PriceLevelCard(BaseObject.BaseApplication);
         eval.IsInnerObject = true;
         eval.InnerObjectDataRow = row;
-        if (!eval.Load(Grid.GetFocusedId())) {
+        if (!eval.LoadRecord(Grid.GetFocusedId())) {
             BaseObject.BaseApplication.ShowErrorMessage(eval.ErrorMessage);
             return;
         }
@@ -113,7 +113,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
         // had.
         if (eval.TypHladiny == CenovaHladinaSkupinyTypeEnum.GlobalniHladina) {
             PriceLevel clicClient = new PriceLevel(BaseObject.BaseApplication);
-            if (!clicClient.Load((Guid)row[CeniHladZadanyKlient.ColumnNames.CenHladina_ID])) {
+            if (!clicClient.LoadRecord((Guid)row[CeniHladZadanyKlient.ColumnNames.CenHladina_ID])) {
                 BaseObject.BaseApplication.ShowErrorMessage(clicClient.ErrorMessage);
                 return;
             }
@@ -205,10 +205,10 @@ internal sealed class PriceLevelListForm : ListForm2 {
 
     #endregion
 
-    #region -= DoCommandInsert =-
+    #region -= FocusGrid =-
 
-    protected override void DoCommandInsert() {
-        base.DoCommandInsert();
+    protected override void FocusGrid() {
+        base.FocusGrid();
 
         using (CardSelectionObject klicForm = new CardSelectionObject(BaseObject.BaseApplication)) {
             // Cancelling the selection adds nothing.
@@ -261,10 +261,10 @@ internal sealed class PriceLevelListForm : ListForm2 {
     }
     #endregion
 
-    #region -= DoCommandEdit =-
+    #region -= SelectGrid =-
     
-    protected override void DoCommandEdit() {
-        base.DoCommandEdit();
+    protected override void SelectGrid() {
+        base.SelectGrid();
         DataRow row = Grid.GetFocusedDataRow();
 
         // A shared level is edited through the price level itself, so the change also reaches
@@ -283,7 +283,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
                 eval.IsInnerObject = true;
                 eval.InnerObjectDataRow = row;
 
-                if (!eval.Load(Grid.GetFocusedId())) {
+                if (!eval.LoadRecord(Grid.GetFocusedId())) {
                     BaseObject.BaseApplication.ShowErrorMessage(eval.ErrorMessage);
                     return;
                 }

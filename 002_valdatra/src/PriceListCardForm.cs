@@ -33,17 +33,17 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
 	#region Overrides to existing methods
 
-    protected override void OnFormLoad() {
-        base.OnFormLoad();
+    protected override void LoadFromObject() {
+        base.LoadFromObject();
 
         // jgd, jge and jgc are inherited members; only their use here is shown: jgd is hidden, jge
         // gets a caption and jgc receives the refresh button.
         jgd.Visible = false;
 
-        jge.Text = kq.hic(-1775814059);
+        jge.Text = StringResources.hic(-1775814059);
 
         refreshButton = new ToolStripButton();
-        refreshButton.Text = kq.hic(-1775804087);
+        refreshButton.Text = StringResources.hic(-1775804087);
         refreshButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
         refreshButton.AutoToolTip = false;
         refreshButton.Image = ImageResources.GetBitmapResource16();
@@ -55,90 +55,90 @@ internal sealed class PriceListCardForm : BaseEditForm {
         var priceList = BaseObject as PriceListReport;
         var allowPurchasePrice = priceList.BaseApplication.CurrentUser.AllowNakupniCena;
 
-        // The format string from kq.hic must have a {0} placeholder for CenikovaKartaPopis, or
+        // The format string from StringResources.hic must have a {0} placeholder for CenikovaKartaPopis, or
         // string.Format throws a FormatException.
-        titleLabel.Text = string.Format(kq.hic(-1775883428), priceList.CenikovaKartaPopis);
+        titleLabel.Text = string.Format(StringResources.hic(-1775883428), priceList.CenikovaKartaPopis);
 
         // Columns show in the order added, so the conditional calls below change column positions
         // for users without purchase-price rights or for non-tax-payer companies.
-        itemsGrid.kqq(kq.hic(-1775815155)); 
-        itemsGrid.kqq(kq.hic(-1775815170), kq.hic(-1775799049), true, 300);
-        itemsGrid.kqq(kq.hic(-1775819471), kq.hic(-1775819471), true, 150);
-        itemsGrid.kqq(kq.hic(-1775819483), kq.hic(-1775822402), true, 80);
-        itemsGrid.kqq(kq.hic(-1775819477), kq.hic(-1775822561), true, 150);
+        itemsGrid.kqq(StringResources.hic(-1775815155)); 
+        itemsGrid.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775799049), true, 300);
+        itemsGrid.kqq(StringResources.hic(-1775819471), StringResources.hic(-1775819471), true, 150);
+        itemsGrid.kqq(StringResources.hic(-1775819483), StringResources.hic(-1775822402), true, 80);
+        itemsGrid.kqq(StringResources.hic(-1775819477), StringResources.hic(-1775822561), true, 150);
         itemsGrid.AllowSearch = true;
         itemsGrid.kqu(new EventHandler(ItemsGrid_Open));
         // The column key passed here is the default sort column, ascending. The table name must
-        // match the one used in SaveGridLayouts so the saved layout round-trips.
-        SettingsContainer.DatabaseSettings.lrm(itemsGrid, priceList.BaseApplication, ObjectNameForUserSettings, kq.hic(-1775797294), kq.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending, priceList.ObjectLocation, false);
+        // match the one used in SaveToObject so the saved layout round-trips.
+        SettingsContainer.DatabaseSettings.lrm(itemsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797294), StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending, priceList.ObjectLocation, false);
         itemsBindingSource = new BindingSource();
-        itemsBindingSource.DataSource = priceList.ReportDataSet.Tables[kq.hic(-1775797294)];
+        itemsBindingSource.DataSource = priceList.ReportDataSet.Tables[StringResources.hic(-1775797294)];
         itemsGrid.kqj.DataSource = itemsBindingSource;
 
-        rowsGrid.kqq(kq.hic(-1775815155));
-        rowsGrid.kqr(kq.hic(-1775799341), kq.hic(-1775804149), true, 105);
-        rowsGrid.kqq(kq.hic(-1775797241), kq.hic(-1775803931), true, 100);
-        rowsGrid.kqq(kq.hic(-1775799406), kq.hic(-1775803949), true, 85);
-        rowsGrid.kqq(kq.hic(-1775796994), kq.hic(-1775803964), true, 200);
-        rowsGrid.kqq(kq.hic(-1775797022), kq.hic(-1775803984), true, 200);
+        rowsGrid.kqq(StringResources.hic(-1775815155));
+        rowsGrid.kqr(StringResources.hic(-1775799341), StringResources.hic(-1775804149), true, 105);
+        rowsGrid.kqq(StringResources.hic(-1775797241), StringResources.hic(-1775803931), true, 100);
+        rowsGrid.kqq(StringResources.hic(-1775799406), StringResources.hic(-1775803949), true, 85);
+        rowsGrid.kqq(StringResources.hic(-1775796994), StringResources.hic(-1775803964), true, 200);
+        rowsGrid.kqq(StringResources.hic(-1775797022), StringResources.hic(-1775803984), true, 200);
         // Purchase-price column: added only when the user may see purchase prices. Its caption
         // depends on whether the company pays tax.
         if (allowPurchasePrice)
-            rowsGrid.kqq(kq.hic(-1775797090), priceList.BaseApplication.CurrentFirma.PlatceDPH ? kq.hic(-1775804028) : kq.hic(-1775803991), false, 130, kq.hic(-1775804292));
+            rowsGrid.kqq(StringResources.hic(-1775797090), priceList.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804028) : StringResources.hic(-1775803991), false, 130, StringResources.hic(-1775804292));
         // Tax column: added only for tax-paying companies.
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            rowsGrid.kqq(kq.hic(-1775796366), kq.hic(-1775804315), true, 100, kq.hic(-1775804292));
-        rowsGrid.kqq(kq.hic(-1775796381), priceList.BaseApplication.CurrentFirma.PlatceDPH ? kq.hic(-1775804349) : kq.hic(-1775804322), true, 100, kq.hic(-1775804292));
+            rowsGrid.kqq(StringResources.hic(-1775796366), StringResources.hic(-1775804315), true, 100, StringResources.hic(-1775804292));
+        rowsGrid.kqq(StringResources.hic(-1775796381), priceList.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804349) : StringResources.hic(-1775804322), true, 100, StringResources.hic(-1775804292));
         if (allowPurchasePrice)
-        rowsGrid.kqq(kq.hic(-1775797087), kq.hic(-1775804354), true, 100, kq.hic(-1775804292));
-        rowsGrid.kqq(kq.hic(-1775797048), kq.hic(-1775804371), true, 80);
-        rowsGrid.kqq(kq.hic(-1775797028), kq.hic(-1775804388), false, 200);
-        rowsGrid.kqq(kq.hic(-1775796400), kq.hic(-1775804185), true, 80);
+        rowsGrid.kqq(StringResources.hic(-1775797087), StringResources.hic(-1775804354), true, 100, StringResources.hic(-1775804292));
+        rowsGrid.kqq(StringResources.hic(-1775797048), StringResources.hic(-1775804371), true, 80);
+        rowsGrid.kqq(StringResources.hic(-1775797028), StringResources.hic(-1775804388), false, 200);
+        rowsGrid.kqq(StringResources.hic(-1775796400), StringResources.hic(-1775804185), true, 80);
         rowsGrid.AllowSearch = true;
         rowsGrid.kqu(new EventHandler(RowsGrid_Open));
         // The cell colour handler reads the field cast to decimal. Every row of that table must
         // therefore hold a non-null decimal there, or drawing throws.
         rowsGrid.kqk.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(RowsGrid_CustomDrawCell);
-        SettingsContainer.DatabaseSettings.lrm(rowsGrid, priceList.BaseApplication, ObjectNameForUserSettings, kq.hic(-1775797305), kq.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
+        SettingsContainer.DatabaseSettings.lrm(rowsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797305), StringResources.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
         rowsBindingSource = new BindingSource();
-        rowsBindingSource.DataSource = priceList.ReportDataSet.Tables[kq.hic(-1775797305)];
+        rowsBindingSource.DataSource = priceList.ReportDataSet.Tables[StringResources.hic(-1775797305)];
         rowsGrid.kqj.DataSource = rowsBindingSource;
 
-        totalsGrid.kqq(kq.hic(-1775815155));
-        totalsGrid.kqr(kq.hic(-1775799341), kq.hic(-1775804149), true, 105);
-        totalsGrid.kqq(kq.hic(-1775797241), kq.hic(-1775803931), true, 100);
-        totalsGrid.kqq(kq.hic(-1775797022), kq.hic(-1775803984), true, 200);
-        totalsGrid.kqq(kq.hic(-1775796994), kq.hic(-1775804206), true, 300);
-        totalsGrid.kqq(kq.hic(-1775796694), kq.hic(-1775796694), true, 160);
-        totalsGrid.kqq(kq.hic(-1775796735), kq.hic(-1775804237), true, 90, kq.hic(-1775804256));
-        totalsGrid.kqq(kq.hic(-1775796708), kq.hic(-1775804247), true, 50);
+        totalsGrid.kqq(StringResources.hic(-1775815155));
+        totalsGrid.kqr(StringResources.hic(-1775799341), StringResources.hic(-1775804149), true, 105);
+        totalsGrid.kqq(StringResources.hic(-1775797241), StringResources.hic(-1775803931), true, 100);
+        totalsGrid.kqq(StringResources.hic(-1775797022), StringResources.hic(-1775803984), true, 200);
+        totalsGrid.kqq(StringResources.hic(-1775796994), StringResources.hic(-1775804206), true, 300);
+        totalsGrid.kqq(StringResources.hic(-1775796694), StringResources.hic(-1775796694), true, 160);
+        totalsGrid.kqq(StringResources.hic(-1775796735), StringResources.hic(-1775804237), true, 90, StringResources.hic(-1775804256));
+        totalsGrid.kqq(StringResources.hic(-1775796708), StringResources.hic(-1775804247), true, 50);
         // These three purchase-price columns appear together or not at all.
         if (allowPurchasePrice) {
-        totalsGrid.kqq(kq.hic(-1775796493), kq.hic(-1775804260), true, 100, kq.hic(-1775804292));
-        totalsGrid.kqq(kq.hic(-1775796549), kq.hic(-1775803532), true, 95, kq.hic(-1775804292));
-        totalsGrid.kqq(kq.hic(-1775796586), kq.hic(-1775803553), false, 55, kq.hic(-1775804292));
+        totalsGrid.kqq(StringResources.hic(-1775796493), StringResources.hic(-1775804260), true, 100, StringResources.hic(-1775804292));
+        totalsGrid.kqq(StringResources.hic(-1775796549), StringResources.hic(-1775803532), true, 95, StringResources.hic(-1775804292));
+        totalsGrid.kqq(StringResources.hic(-1775796586), StringResources.hic(-1775803553), false, 55, StringResources.hic(-1775804292));
         }
-        totalsGrid.kqq(kq.hic(-1775796600), kq.hic(-1775803576), true, 55, kq.hic(-1775804292));
+        totalsGrid.kqq(StringResources.hic(-1775796600), StringResources.hic(-1775803576), true, 55, StringResources.hic(-1775804292));
         // Three separate checks of the same PlatceDPH flag, one for each column. Keep them
         // together when reordering so that tax columns stay adjacent.
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            totalsGrid.kqq(kq.hic(-1775796499), kq.hic(-1775803590), true, 100, kq.hic(-1775804292));
+            totalsGrid.kqq(StringResources.hic(-1775796499), StringResources.hic(-1775803590), true, 100, StringResources.hic(-1775804292));
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            totalsGrid.kqq(kq.hic(-1775803628), kq.hic(-1775804315), false, 100, kq.hic(-1775804292));
+            totalsGrid.kqq(StringResources.hic(-1775803628), StringResources.hic(-1775804315), false, 100, StringResources.hic(-1775804292));
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            totalsGrid.kqq(kq.hic(-1775796583), kq.hic(-1775803639), false, 55, kq.hic(-1775804292));
-        totalsGrid.kqq(kq.hic(-1775797048), kq.hic(-1775804371), true, 80);
+            totalsGrid.kqq(StringResources.hic(-1775796583), StringResources.hic(-1775803639), false, 55, StringResources.hic(-1775804292));
+        totalsGrid.kqq(StringResources.hic(-1775797048), StringResources.hic(-1775804371), true, 80);
         if (allowPurchasePrice)
-        totalsGrid.kqq(kq.hic(-1775797087), kq.hic(-1775803395), true, 100, kq.hic(-1775804292));
-        totalsGrid.kqq(kq.hic(-1775799406), kq.hic(-1775803949), true, 85);
-        totalsGrid.kqq(kq.hic(-1775797028), kq.hic(-1775804388), false, 200);
-        totalsGrid.kqq(kq.hic(-1775796400), kq.hic(-1775804185), true, 80);
+        totalsGrid.kqq(StringResources.hic(-1775797087), StringResources.hic(-1775803395), true, 100, StringResources.hic(-1775804292));
+        totalsGrid.kqq(StringResources.hic(-1775799406), StringResources.hic(-1775803949), true, 85);
+        totalsGrid.kqq(StringResources.hic(-1775797028), StringResources.hic(-1775804388), false, 200);
+        totalsGrid.kqq(StringResources.hic(-1775796400), StringResources.hic(-1775804185), true, 80);
         totalsGrid.AllowSearch = true;
         totalsGrid.kqu(new EventHandler(TotalsGrid_Open));
         totalsGrid.kqk.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(TotalsGrid_CustomDrawCell);
-        SettingsContainer.DatabaseSettings.lrm(totalsGrid, priceList.BaseApplication, ObjectNameForUserSettings, kq.hic(-1775797303), kq.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
+        SettingsContainer.DatabaseSettings.lrm(totalsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797303), StringResources.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
         totalsBindingSource = new BindingSource();
-        totalsBindingSource.DataSource = priceList.ReportDataSet.Tables[kq.hic(-1775797303)];
+        totalsBindingSource.DataSource = priceList.ReportDataSet.Tables[StringResources.hic(-1775797303)];
         totalsGrid.kqj.DataSource = totalsBindingSource;
 
         // Focus can fail before the form has a handle, and a failure here must not abort loading,
@@ -157,16 +157,16 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
 
     /// <summary>
-    /// Each grid layout is saved under the same table name used to load it in OnFormLoad. If the
+    /// Each grid layout is saved under the same table name used to load it in LoadFromObject. If the
     /// base save fails, the grids are not saved and false is returned.
     /// </summary>
-    protected override bool SaveGridLayouts() {
-        if (!base.SaveGridLayouts())
+    protected override bool SaveToObject() {
+        if (!base.SaveToObject())
             return false;
 
-        SettingsContainer.DatabaseSettings.lrm(itemsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, kq.hic(-1775797294), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
-        SettingsContainer.DatabaseSettings.lrm(rowsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, kq.hic(-1775797305), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
-        SettingsContainer.DatabaseSettings.lrm(totalsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, kq.hic(-1775797303), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
+        SettingsContainer.DatabaseSettings.lrm(itemsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797294), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
+        SettingsContainer.DatabaseSettings.lrm(rowsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797305), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
+        SettingsContainer.DatabaseSettings.lrm(totalsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797303), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
         return true;
     }
 
@@ -175,10 +175,10 @@ internal sealed class PriceListCardForm : BaseEditForm {
     /// reaches AddressRecord.
     /// </summary>
     private void ItemsGrid_Open(object output, EventArgs e) {
-        var inputSSQLFaktury = (Guid)itemsGrid.mgj()[kq.hic(-1775797655)];
+        var inputSSQLFaktury = (Guid)itemsGrid.mgj()[StringResources.hic(-1775797655)];
 
         if (inputSSQLFaktury == Guid.Empty) {
-            (BaseObject as PriceListReport).BaseApplication.ShowInfoMessage(kq.hic(-1775803413));
+            (BaseObject as PriceListReport).BaseApplication.ShowInfoMessage(StringResources.hic(-1775803413));
             return;
         }
 
@@ -197,27 +197,27 @@ internal sealed class PriceListCardForm : BaseEditForm {
     /// colour.
     /// </summary>
     private void RowsGrid_CustomDrawCell(object e, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs input) {
-        if (input.Column.FieldName == kq.hic(-1775797087))
-            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)rowsGrid.kqk).GetDataRow(input.RowHandle)[kq.hic(-1775797087)] > 0)
+        if (input.Column.FieldName == StringResources.hic(-1775797087))
+            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)rowsGrid.kqk).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
                 input.Appearance.ForeColor = Color.Green;
             else
                 input.Appearance.ForeColor = Color.Red;
     }
 
     private void TotalsGrid_CustomDrawCell(object output, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs input) {
-        if (input.Column.FieldName == kq.hic(-1775797087))
-            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)totalsGrid.kqk).GetDataRow(input.RowHandle)[kq.hic(-1775797087)] > 0)
+        if (input.Column.FieldName == StringResources.hic(-1775797087))
+            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)totalsGrid.kqk).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
                 input.Appearance.ForeColor = Color.Green;
             else
                 input.Appearance.ForeColor = Color.Red;
     }
 
     private void RowsGrid_Open(object output, EventArgs e) {
-        OpenDocument((Guid)rowsGrid.mgj()[kq.hic(-1775797188)], (ProgramModuleEnum)rowsGrid.mgj()[kq.hic(-1775797204)]);
+        OpenDocument((Guid)rowsGrid.mgj()[StringResources.hic(-1775797188)], (ProgramModuleEnum)rowsGrid.mgj()[StringResources.hic(-1775797204)]);
     }
     
     private void TotalsGrid_Open(object output, EventArgs e) {
-        OpenDocument((Guid)totalsGrid.mgj()[kq.hic(-1775797188)], (ProgramModuleEnum)totalsGrid.mgj()[kq.hic(-1775797204)]);
+        OpenDocument((Guid)totalsGrid.mgj()[StringResources.hic(-1775797188)], (ProgramModuleEnum)totalsGrid.mgj()[StringResources.hic(-1775797204)]);
     }
 
     /// <summary>
@@ -228,7 +228,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         var thisTa = BaseObject as PriceListReport;
 
         if (inputSSQLVazby == thisTa.CurrentDoklad_ID) {
-            thisTa.BaseApplication.ShowInfoMessage(kq.hic(-1775803747));
+            thisTa.BaseApplication.ShowInfoMessage(StringResources.hic(-1775803747));
             return;
         }
 
@@ -294,7 +294,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
     }
 
     private void Form_FormClosed(object e, FormClosedEventArgs output) {
-        SaveGridLayouts();
+        SaveToObject();
     }
 
     /// <summary>
@@ -375,7 +375,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         layoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         layoutPanel.Location = new System.Drawing.Point(0, 25);
         layoutPanel.Margin = new System.Windows.Forms.Padding(0);
-        layoutPanel.Name = kq.hic(-1775816406);
+        layoutPanel.Name = StringResources.hic(-1775816406);
         layoutPanel.Padding = new System.Windows.Forms.Padding(12, 6, 12, 12);
         layoutPanel.RowCount = 11;
         layoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
@@ -395,7 +395,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         // footnoteLabel
         // 
         this.footnoteLabel.AllowHtmlString = true;
-        this.footnoteLabel.Appearance.Font = new System.Drawing.Font(kq.hic(-1775816343), 9F);
+        this.footnoteLabel.Appearance.Font = new System.Drawing.Font(StringResources.hic(-1775816343), 9F);
         this.footnoteLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
         this.footnoteLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
         this.footnoteLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
@@ -403,25 +403,25 @@ internal sealed class PriceListCardForm : BaseEditForm {
         this.footnoteLabel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.footnoteLabel.Location = new System.Drawing.Point(12, 609);
         this.footnoteLabel.Margin = new System.Windows.Forms.Padding(0);
-        this.footnoteLabel.Name = kq.hic(-1775803060);
+        this.footnoteLabel.Name = StringResources.hic(-1775803060);
         this.footnoteLabel.Padding = new System.Windows.Forms.Padding(0, 12, 0, 0);
         this.footnoteLabel.Size = new System.Drawing.Size(1222, 27);
         this.footnoteLabel.TabIndex = 199;
-        this.footnoteLabel.Text = kq.hic(-1775803099);
+        this.footnoteLabel.Text = StringResources.hic(-1775803099);
         // 
         // itemsHeaderLabel
         // 
         this.itemsHeaderLabel.AutoSize = true;
         this.itemsHeaderLabel.BackColor = System.Drawing.Color.FromArgb(52, 165, 111);
         this.itemsHeaderLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.itemsHeaderLabel.Font = new System.Drawing.Font(kq.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
+        this.itemsHeaderLabel.Font = new System.Drawing.Font(StringResources.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
         this.itemsHeaderLabel.ForeColor = System.Drawing.Color.White;
         this.itemsHeaderLabel.Location = new System.Drawing.Point(12, 36);
         this.itemsHeaderLabel.Margin = new System.Windows.Forms.Padding(0);
-        this.itemsHeaderLabel.Name = kq.hic(-1775803392);
+        this.itemsHeaderLabel.Name = StringResources.hic(-1775803392);
         this.itemsHeaderLabel.Size = new System.Drawing.Size(1222, 24);
         this.itemsHeaderLabel.TabIndex = 0;
-        this.itemsHeaderLabel.Text = kq.hic(-1775883511);
+        this.itemsHeaderLabel.Text = StringResources.hic(-1775883511);
         this.itemsHeaderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // itemsGrid
@@ -432,7 +432,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         itemsGrid.FullSearch = true;
         itemsGrid.Location = new System.Drawing.Point(12, 60);
         itemsGrid.Margin = new System.Windows.Forms.Padding(0);
-        itemsGrid.Name = kq.hic(-1775803141);
+        itemsGrid.Name = StringResources.hic(-1775803141);
         itemsGrid.SearchColumnTextWidth = 502;
         itemsGrid.SelectionBackColor = System.Drawing.Color.LightGray;
         itemsGrid.SelectionFocusedBackColor = System.Drawing.Color.Silver;
@@ -447,14 +447,14 @@ internal sealed class PriceListCardForm : BaseEditForm {
         this.titleLabel.AutoSize = true;
         this.titleLabel.BackColor = System.Drawing.Color.SteelBlue;
         this.titleLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.titleLabel.Font = new System.Drawing.Font(kq.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
+        this.titleLabel.Font = new System.Drawing.Font(StringResources.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
         this.titleLabel.ForeColor = System.Drawing.Color.White;
         this.titleLabel.Location = new System.Drawing.Point(12, 6);
         this.titleLabel.Margin = new System.Windows.Forms.Padding(0);
-        this.titleLabel.Name = kq.hic(-1775883318);
+        this.titleLabel.Name = StringResources.hic(-1775883318);
         this.titleLabel.Size = new System.Drawing.Size(1222, 24);
         this.titleLabel.TabIndex = 3;
-        this.titleLabel.Text = kq.hic(-1775815831);
+        this.titleLabel.Text = StringResources.hic(-1775815831);
         this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // rowsHeaderLabel
@@ -462,14 +462,14 @@ internal sealed class PriceListCardForm : BaseEditForm {
         this.rowsHeaderLabel.AutoSize = true;
         this.rowsHeaderLabel.BackColor = System.Drawing.Color.Goldenrod;
         this.rowsHeaderLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.rowsHeaderLabel.Font = new System.Drawing.Font(kq.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
+        this.rowsHeaderLabel.Font = new System.Drawing.Font(StringResources.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
         this.rowsHeaderLabel.ForeColor = System.Drawing.Color.White;
         this.rowsHeaderLabel.Location = new System.Drawing.Point(12, 229);
         this.rowsHeaderLabel.Margin = new System.Windows.Forms.Padding(0);
-        this.rowsHeaderLabel.Name = kq.hic(-1775803158);
+        this.rowsHeaderLabel.Name = StringResources.hic(-1775803158);
         this.rowsHeaderLabel.Size = new System.Drawing.Size(1222, 24);
         this.rowsHeaderLabel.TabIndex = 4;
-        this.rowsHeaderLabel.Text = kq.hic(-1775803198);
+        this.rowsHeaderLabel.Text = StringResources.hic(-1775803198);
         this.rowsHeaderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // rowsGrid
@@ -480,7 +480,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         rowsGrid.FullSearch = true;
         rowsGrid.Location = new System.Drawing.Point(12, 253);
         rowsGrid.Margin = new System.Windows.Forms.Padding(0);
-        rowsGrid.Name = kq.hic(-1775803203);
+        rowsGrid.Name = StringResources.hic(-1775803203);
         rowsGrid.SearchColumnTextWidth = 502;
         rowsGrid.SelectionBackColor = System.Drawing.Color.LightGray;
         rowsGrid.SelectionFocusedBackColor = System.Drawing.Color.Silver;
@@ -495,14 +495,14 @@ internal sealed class PriceListCardForm : BaseEditForm {
         this.totalsHeaderLabel.AutoSize = true;
         this.totalsHeaderLabel.BackColor = System.Drawing.Color.Purple;
         this.totalsHeaderLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.totalsHeaderLabel.Font = new System.Drawing.Font(kq.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
+        this.totalsHeaderLabel.Font = new System.Drawing.Font(StringResources.hic(-1775816343), 9F, System.Drawing.FontStyle.Bold);
         this.totalsHeaderLabel.ForeColor = System.Drawing.Color.White;
         this.totalsHeaderLabel.Location = new System.Drawing.Point(12, 422);
         this.totalsHeaderLabel.Margin = new System.Windows.Forms.Padding(0);
-        this.totalsHeaderLabel.Name = kq.hic(-1775803219);
+        this.totalsHeaderLabel.Name = StringResources.hic(-1775803219);
         this.totalsHeaderLabel.Size = new System.Drawing.Size(1222, 24);
         this.totalsHeaderLabel.TabIndex = 6;
-        this.totalsHeaderLabel.Text = kq.hic(-1775803259);
+        this.totalsHeaderLabel.Text = StringResources.hic(-1775803259);
         this.totalsHeaderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // totalsGrid
@@ -513,7 +513,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         totalsGrid.FullSearch = true;
         totalsGrid.Location = new System.Drawing.Point(12, 446);
         totalsGrid.Margin = new System.Windows.Forms.Padding(0);
-        totalsGrid.Name = kq.hic(-1775802532);
+        totalsGrid.Name = StringResources.hic(-1775802532);
         totalsGrid.SearchColumnTextWidth = 502;
         totalsGrid.SelectionBackColor = System.Drawing.Color.LightGray;
         totalsGrid.SelectionFocusedBackColor = System.Drawing.Color.Silver;
@@ -529,8 +529,8 @@ internal sealed class PriceListCardForm : BaseEditForm {
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1246, 672);
         this.Controls.Add(layoutPanel);
-        this.Name = kq.hic(-1775883348);
-        this.Text = kq.hic(-1775883348);
+        this.Name = StringResources.hic(-1775883348);
+        this.Text = StringResources.hic(-1775883348);
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_FormClosed);
         this.Controls.SetChildIndex(layoutPanel, 0);
         layoutPanel.ResumeLayout(false);

@@ -223,9 +223,9 @@ internal sealed class PriceListControl : UserControl
     /// <summary>
     /// Falls back to BezDPH when there are no tabs.
     /// </summary>
-    public DataModel.CenaTypeEnum GetFirstPriceType()
+    public valdatra.CenaTypeEnum GetFirstPriceType()
     {
-        DataModel.CenaTypeEnum priceType = DataModel.CenaTypeEnum.BezDPH;
+        valdatra.CenaTypeEnum priceType = valdatra.CenaTypeEnum.BezDPH;
         if (currencyTabs.TabCount > 0)
         {
             priceType = ((ProductPrice)currencyTabs.TabPages[0].Tag).ProdejniCenaTyp;
@@ -418,16 +418,16 @@ internal sealed class PriceListControl : UserControl
         // The combo item order must match CenaTypeEnum, because the index and the enum are cast
         // into each other.
         sellingPriceTypeBox.SelectedIndex = (int)price.ProdejniCenaTyp;
-        if (price.ProdejniCenaTyp == DataModel.CenaTypeEnum.BezDPH)
+        if (price.ProdejniCenaTyp == valdatra.CenaTypeEnum.BezDPH)
         {
-            sellingPriceBox.SetValue(price.GetPriceByType(DataModel.CenaTypeEnum.BezDPH, GetVatRate()));
-            otherPriceBox.SetValue(price.GetPriceByType(DataModel.CenaTypeEnum.SDPH, GetVatRate()));
+            sellingPriceBox.SetValue(price.GetPriceByType(valdatra.CenaTypeEnum.BezDPH, GetVatRate()));
+            otherPriceBox.SetValue(price.GetPriceByType(valdatra.CenaTypeEnum.SDPH, GetVatRate()));
             otherPriceTypeLabel.Text = StringResources.GetString(-1775905712);
         }
         else
         {
-            sellingPriceBox.SetValue(price.GetPriceByType(DataModel.CenaTypeEnum.SDPH, GetVatRate()));
-            otherPriceBox.SetValue(price.GetPriceByType(DataModel.CenaTypeEnum.BezDPH, GetVatRate()));
+            sellingPriceBox.SetValue(price.GetPriceByType(valdatra.CenaTypeEnum.SDPH, GetVatRate()));
+            otherPriceBox.SetValue(price.GetPriceByType(valdatra.CenaTypeEnum.BezDPH, GetVatRate()));
             otherPriceTypeLabel.Text = StringResources.GetString(-1775905671);
         }
         sellingCurrencyLabel.Text = purchaseCurrencyLabel.Text;
@@ -488,7 +488,7 @@ internal sealed class PriceListControl : UserControl
         CurrentCenikCard.AutoPrepocet = autoRecalcCheck.Checked;
         // The combo index is cast to the enum, so the item order must follow
         // AutoPrepocetCenikovaCenaTypeEnum.
-        CurrentCenikCard.AutoPrepocetTyp = (DataModel.AutoPrepocetCenikovaCenaTypeEnum)recalcTypeBox.SelectedIndex;
+        CurrentCenikCard.AutoPrepocetTyp = (valdatra.AutoPrepocetCenikovaCenaTypeEnum)recalcTypeBox.SelectedIndex;
     }
 
     private void RecalculatePrice(ProductPrice price, bool refresh)
@@ -590,7 +590,7 @@ internal sealed class PriceListControl : UserControl
         if (!isLoading && currencyTabs.SelectedTab.Tag != null)
         {
             ProductPrice price = currencyTabs.SelectedTab.Tag as ProductPrice;
-            price.Zaokrouhleni = (DataModel.ZaokrouhleniTypeEnum)roundingBox.SelectedIndex;
+            price.Zaokrouhleni = (valdatra.ZaokrouhleniTypeEnum)roundingBox.SelectedIndex;
             RecalculatePrice(price, true);
             changedHandler.Invoke(this, null);
         }
@@ -618,7 +618,7 @@ internal sealed class PriceListControl : UserControl
         if (!isLoading && currencyTabs.SelectedTab.Tag != null)
         {
             ProductPrice price = currencyTabs.SelectedTab.Tag as ProductPrice;
-            price.ProdejniCenaTyp = (DataModel.CenaTypeEnum)sellingPriceTypeBox.SelectedIndex;
+            price.ProdejniCenaTyp = (valdatra.CenaTypeEnum)sellingPriceTypeBox.SelectedIndex;
             ShowSelectedPrice();
             changedHandler.Invoke(this, null);
         }
@@ -818,7 +818,7 @@ internal sealed class PriceListControl : UserControl
             row[StringResources.GetString(-1775892656)] = level.VychoziCena;
             // This holds the price in the selling price type: excluding VAT for BezDPH, including
             // VAT otherwise. EditPriceLevel passes it on together with that type.
-            row[StringResources.GetString(-1775881890)] = price.ProdejniCenaTyp == DataModel.CenaTypeEnum.BezDPH ? priceExclVat : priceInclVat;
+            row[StringResources.GetString(-1775881890)] = price.ProdejniCenaTyp == valdatra.CenaTypeEnum.BezDPH ? priceExclVat : priceInclVat;
             row[StringResources.GetString(-1775893350)] = level.HodnotaZmeny;
             table.Rows.Add(row);
         }
@@ -898,9 +898,9 @@ internal sealed class PriceListControl : UserControl
         level.Fixni = (bool)row[StringResources.GetString(-1775887722)];
         level.SymbolMeny = GetCurrencySymbol(price);
         level.ProdejniCena = (decimal)row[StringResources.GetString(-1775881890)];
-        level.ProdejniCenaTyp = (DataModel.CenaTypeEnum)row[StringResources.GetString(-1775881907)];
-        level.TypZmeny = (DataModel.CenovaHladinaTypZmenyTypeEnum)row[StringResources.GetString(-1775892613)];
-        level.VychoziCena = (DataModel.CenovaHladinaVychoziCenaTypeEnum)row[StringResources.GetString(-1775892656)];
+        level.ProdejniCenaTyp = (valdatra.CenaTypeEnum)row[StringResources.GetString(-1775881907)];
+        level.TypZmeny = (valdatra.CenovaHladinaTypZmenyTypeEnum)row[StringResources.GetString(-1775892613)];
+        level.VychoziCena = (valdatra.CenovaHladinaVychoziCenaTypeEnum)row[StringResources.GetString(-1775892656)];
         level.HodnotaZmeny = (decimal)row[StringResources.GetString(-1775893350)];
         if (level.Edit(level.ID))
         {

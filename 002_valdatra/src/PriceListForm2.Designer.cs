@@ -5,9 +5,9 @@ internal sealed class PriceListForm2 : BaseDetailForm {
   public PriceListForm2() {
     InitializeComponent();
   }
-  protected override bool PrepareView() {
+  protected override bool ConfigureGrid() {
     bool @return = false;
-    if (!base.PrepareView()) {
+    if (!base.ConfigureGrid()) {
       return @return;
     }
     RefreshButton.Text = StringResources.GetString(-1775808289/*valdatra.Properties.Resources.Printing*/);

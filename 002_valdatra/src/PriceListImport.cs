@@ -208,7 +208,7 @@ internal sealed class PriceListImport : BusinessObject
     {
         if (!base.LoadRecord(parentID)) { return false; }
 
-        if (!this.CanAddOrEditInner(parentID, this))
+        if (!this.LoadObject(parentID, this))
         {
             return false;
         }
@@ -224,7 +224,7 @@ internal sealed class PriceListImport : BusinessObject
     {
         if (!base.Save()) { return false; }
 
-        if (!this.BrowseInner(this))
+        if (!this.SaveObject(this))
         {
             return false;
         }
@@ -245,7 +245,7 @@ internal sealed class PriceListImport : BusinessObject
             return false;
         }
 
-        return this.CanDeleteCheck(id, this);
+        return this.DeleteObject(id, this);
     }
 
     public override bool ShowEditForm()
@@ -263,7 +263,7 @@ internal sealed class PriceListImport : BusinessObject
             }
         }
 
-        this.EndEdit();
+        this.ReleaseLock();
 
         return retval;
     }

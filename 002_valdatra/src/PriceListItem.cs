@@ -371,7 +371,7 @@ internal sealed class PriceListItem : BusinessObject
 
     #region Funkce
     /// <summary>
-    /// Before the delete dialog opens, a template resolved for this object type is applied when one
+    /// Before the card of a new item opens, a template resolved for this object type is applied when one
     /// exists. If none is resolved, the id is empty and that step is skipped. Cancelling the
     /// resolver or failing the template ends with false.
     /// </summary>
@@ -785,7 +785,7 @@ internal sealed class PriceListItem : BusinessObject
         try
         {
             Func<ProductPrice, bool> let = null;
-            if (!(copyFrom_CenikezboziCard.__nbf0c4cccedbce3dfceb51572(copyFrom_ID)))
+            if (!(copyFrom_CenikezboziCard.LoadRecord(copyFrom_ID)))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775819121), copyFrom_CenikezboziCard.ErrorMessage);
                 return __returnValue;
@@ -824,7 +824,7 @@ internal sealed class PriceListItem : BusinessObject
             {
                 using (PriceGroup __FoundCenovaSkupinaCard = new PriceGroup(BaseApplication))
                 {
-                    if (!__FoundCenovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(CenSkupina_ID))
+                    if (!__FoundCenovaSkupinaCard.LoadRecord(CenSkupina_ID))
                     {
                         ErrorMessage = __FoundCenovaSkupinaCard.ErrorMessage;
                         return __returnValue;
@@ -1071,7 +1071,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             using (cenovaSkupinaCard = new PriceGroup(BaseApplication))
             {
-                if (!(cenovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(CenSkupina_ID)))
+                if (!(cenovaSkupinaCard.LoadRecord(CenSkupina_ID)))
                 {
                     ErrorMessage = cenovaSkupinaCard.ErrorMessage;
                     return __returnValue;
@@ -1127,7 +1127,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             using (PriceGroup __FoundCenovaSkupinaCard = new PriceGroup(BaseApplication))
             {
-                if (!__FoundCenovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(cenovaSkupinaID))
+                if (!__FoundCenovaSkupinaCard.LoadRecord(cenovaSkupinaID))
                 {
                     ErrorMessage = string.Format(StringResources.hic(-1775771774), cenovaSkupinaID.ToString(), __FoundCenovaSkupinaCard.ErrorMessage);
                 }
@@ -1230,7 +1230,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             using (PriceGroup __FoundCenikovaSkupinaCard = new PriceGroup(BaseApplication))
             {
-                if (__FoundCenikovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(cenovaSkupinaID))
+                if (__FoundCenikovaSkupinaCard.LoadRecord(cenovaSkupinaID))
                 {
                     this.CollectFixedPrices(ref cenovaSkupinaCards, __FoundCenikovaSkupinaCard, objectItemCollection);
                 }
@@ -1276,7 +1276,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             using (PriceGroup __FoundCenikovaSkupinaCard = new PriceGroup(BaseApplication))
             {
-                if (__FoundCenikovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(cenovaSkupinaID))
+                if (__FoundCenikovaSkupinaCard.LoadRecord(cenovaSkupinaID))
                 {
                     this.RestoreFixedPrices(cenovaSkupinaCards, __FoundCenikovaSkupinaCard, objectItemCollection);
                 }
@@ -1320,7 +1320,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             using (PriceGroup __FoundCenikovaSkupinaCard = new PriceGroup(BaseApplication))
             {
-                if (!(__FoundCenikovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(cenovaSkupinaID)))
+                if (!(__FoundCenikovaSkupinaCard.LoadRecord(cenovaSkupinaID)))
                 {
                     ErrorMessage = __FoundCenikovaSkupinaCard.ErrorMessage;
                     return __returnValue;
@@ -1639,7 +1639,7 @@ internal sealed class PriceListItem : BusinessObject
             if (CenSkupina_ID != Guid.Empty)
             {
                 __CenovaSkupinaCard = new PriceGroup(BaseApplication);
-                if (!(__CenovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(CenSkupina_ID)))
+                if (!(__CenovaSkupinaCard.LoadRecord(CenSkupina_ID)))
                 {
                     ErrorMessage = __CenovaSkupinaCard.ErrorMessage;
                     return __returnValue;
@@ -1919,7 +1919,7 @@ internal sealed class PriceListItem : BusinessObject
 
         using (NumberSeries __taFinalPLURada = new NumberSeries(BaseApplication))
         {
-            if (!__taFinalPLURada.__nbf0c4cccedbce3dfceb51572(ptSheetID))
+            if (!__taFinalPLURada.LoadRecord(ptSheetID))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775818198), __taFinalPLURada.ErrorMessage);
                 return __returnValue;
@@ -2246,7 +2246,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             var objectItem = new ProductPrice(BaseApplication);
             objectItem.__n5c78440e490f54d09cad0dbb(userTransaction);
-            if (!(objectItem.__nbf0c4cccedbce3dfceb51572((Guid)dataRow[StringResources.hic(-1775816048)])))
+            if (!(objectItem.LoadRecord((Guid)dataRow[StringResources.hic(-1775816048)])))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775778090), objectItem.ErrorMessage);
                 return __returnValue;
@@ -2329,7 +2329,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             var objectItem = new FeeItem(BaseApplication);
             objectItem.__n5c78440e490f54d09cad0dbb(userTransaction);
-            if (!(objectItem.__nbf0c4cccedbce3dfceb51572((Guid)dataRow[StringResources.hic(-1775816048)])))
+            if (!(objectItem.LoadRecord((Guid)dataRow[StringResources.hic(-1775816048)])))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775777518), objectItem.ErrorMessage);
                 return __returnValue;
@@ -2378,7 +2378,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             var objectItem = new AgendaAccessory(BaseApplication);
             objectItem.__n5c78440e490f54d09cad0dbb(userTransaction);
-            if (!(objectItem.__nbf0c4cccedbce3dfceb51572((Guid)dataRow[StringResources.hic(-1775816048)])))
+            if (!(objectItem.LoadRecord((Guid)dataRow[StringResources.hic(-1775816048)])))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775777715), objectItem.ErrorMessage);
                 return __returnValue;
@@ -2731,7 +2731,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             using (PriceGroup __FoundCenikovaSkupinaCard = new PriceGroup(BaseApplication))
             {
-                if (!(__FoundCenikovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(CenSkupina_ID)))
+                if (!(__FoundCenikovaSkupinaCard.LoadRecord(CenSkupina_ID)))
                 {
                     ErrorMessage = __FoundCenikovaSkupinaCard.ErrorMessage;
                     return __returnValue;
@@ -2879,7 +2879,7 @@ internal sealed class PriceListItem : BusinessObject
             {
                 using (PriceGroup __FoundCenikovaSkupinaCard = new PriceGroup(BaseApplication))
                 {
-                    if (!(__FoundCenikovaSkupinaCard.__nbf0c4cccedbce3dfceb51572(CenSkupina_ID)))
+                    if (!(__FoundCenikovaSkupinaCard.LoadRecord(CenSkupina_ID)))
                     {
                         ErrorMessage = __FoundCenikovaSkupinaCard.ErrorMessage;
                         return __returnValue;

@@ -159,7 +159,7 @@ internal sealed class PriceListMassChange : BusinessObject
 	}
 
 	/// <summary>
-	/// This overload never runs LoadRecord. Only the base check guards the dialog.
+	/// Edit() never runs LoadRecord. Only the base check guards the dialog.
 	/// </summary>
 	public override Boolean Edit()
 	{
@@ -216,7 +216,7 @@ internal sealed class PriceListMassChange : BusinessObject
 	{
 		Boolean result = false;
 		if (!base.LoadRecord(pCheckKeyID)) { return result; }
-		if (!dbCheckBusinessRules(pCheckKeyID, this)) { return result; }
+		if (!LoadObject(pCheckKeyID, this)) { return result; }
 		result = true;
 		return result;
 	}
@@ -229,7 +229,7 @@ internal sealed class PriceListMassChange : BusinessObject
 	{
 		Boolean result = false;
 		if (!base.Save()) { return result; }
-		if (!CheckBusinessRulesCenikyHromadnyZasahStep(this)) { return result; }
+		if (!SaveObject(this)) { return result; }
 		result = true;
 		return result;
 	}
@@ -248,7 +248,7 @@ internal sealed class PriceListMassChange : BusinessObject
 			return result;
 		}
 		// The business rules have already passed, so the step check alone decides the result.
-		result = CheckBusinessRulesCenikyHromadnyZasahStepWithDeleting(pCheckKeyID, this);
+		result = DeleteObject(pCheckKeyID, this);
 		return result;
 	}
 
@@ -272,7 +272,7 @@ internal sealed class PriceListMassChange : BusinessObject
 			}
 		}
 		// Runs after every dialog, whether it closed with OK or not.
-		AfterShowDialog();
+		ReleaseLock();
 		return result;
 	}
 

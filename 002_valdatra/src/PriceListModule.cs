@@ -36,12 +36,12 @@ internal sealed class PriceListModule : ObjectListForm
 
     public bool ShowDefaultEditDialog()
     {
-        return this.ShowEditDialog(null);
+        return this.Open(null);
     }
 
-    public override bool ShowEditDialog(Control owner)
+    public override bool Open(Control owner)
     {
-        if (!base.ShowEditDialog(owner)) return false;
+        if (!base.Open(owner)) return false;
         this.parentForm = new PriceListForm();
         return this.ShowObjectForm((BaseDetailForm)this.parentForm, owner, (ObjectListForm)this) == DialogResult.OK;
     }
@@ -112,7 +112,7 @@ internal sealed class PriceListModule : ObjectListForm
             var item = new PriceListItem(this.BaseApplication);
             try
             {
-                if (!item.Load(id))
+                if (!item.LoadRecord(id))
                 {
                     report.AppendLine(string.Format(StringResources.GetString(-1775824946), id.ToString(), item.ErrorMessage)); 
                     errorCount++;
@@ -167,7 +167,7 @@ internal sealed class PriceListModule : ObjectListForm
                             var priceGroup = new PriceGroup(this.BaseApplication);
                             try
                             {
-                                if (!priceGroup.Load(item.CenSkupina_ID))
+                                if (!priceGroup.LoadRecord(item.CenSkupina_ID))
                                 {
                                     report.AppendLine(string.Format(StringResources.GetString(-1775885512), item.CenSkupina_ID.ToString(), priceGroup.ErrorMessage)); 
                                     errorCount++;
@@ -411,9 +411,9 @@ internal sealed class PriceListModule : ObjectListForm
     /// Real-time filter expressions are cleared as well, so a reset does not leave the quick filter
     /// active.
     /// </summary>
-    protected override void ResetFilters()
+    protected override void SetupPredefinedPreFilters()
     {
-        base.ResetFilters();
+        base.SetupPredefinedPreFilters();
         this.RealTimeFilterExpressionList.Clear();
     }
 
@@ -426,13 +426,13 @@ internal sealed class PriceListModule : ObjectListForm
     /// The detail form kept from the last edit dialog is released here, since ShowEditDialog
     /// creates a new one on each call.
     /// </summary>
-    protected override void DisposeResources(bool disposing)
+    protected override void Dispose(bool disposing)
     {
         if (disposing && parentForm != null)
         {
             parentForm.Dispose();
             parentForm = null;
         }
-        base.DisposeResources(disposing);
+        base.Dispose(disposing);
     }
 }

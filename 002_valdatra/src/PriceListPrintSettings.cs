@@ -156,7 +156,7 @@ internal sealed class PriceListPrintSettings : BusinessObject
             return success;
         }
 
-        success = CopyObject(id, this);
+        success = DeleteObject(id, this);
         return success;
     }
 
@@ -170,7 +170,7 @@ internal sealed class PriceListPrintSettings : BusinessObject
             if(form.ShowDialog() == System.Windows.Forms.DialogResult.OK) success = true;
         }
         // Runs whether the dialog ended with OK or not.
-        FinishEdit();
+        ReleaseLock();
         return success;
     }
 

@@ -216,7 +216,7 @@ internal sealed class PriceListReport : BusinessObject {
         }
 
         // load data
-        if (!this.LoadData(id, this)) {
+        if (!this.LoadObject(id, this)) {
             // return failed
             return retVal;
         }
@@ -244,7 +244,7 @@ internal sealed class PriceListReport : BusinessObject {
         }
 
         // save data
-        if (!SaveData(this)) {
+        if (!SaveObject(this)) {
             // return failed
             return retVal;
         }
@@ -280,7 +280,7 @@ internal sealed class PriceListReport : BusinessObject {
         }
 
         // delete data
-        retVal = DeleteData(id, this);
+        retVal = DeleteObject(id, this);
 
         return retVal;
     }
@@ -318,7 +318,7 @@ internal sealed class PriceListReport : BusinessObject {
         }
 
         // release object
-        ReleaseObject();
+        ReleaseLock();
 
         return retVal;
     }

@@ -77,7 +77,7 @@ internal sealed class PriceListReportBuilder : System.IDisposable {
     bool result = false;
     k = new PriceListItem(BaseApplication);
     try {
-      if (!k.Load(kartaZbozi_ID)) {
+      if (!k.LoadRecord(kartaZbozi_ID)) {
         @output = k.ErrorMessage;
         return @return;
       }

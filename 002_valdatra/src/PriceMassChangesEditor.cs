@@ -131,7 +131,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         }
 
         // When the caller passed preselected records, sheet and filter selection make no sense, so
-        // the sheets panel is hidden. ValidateAndApply skips the empty-sheet check in that case.
+        // the sheets panel is hidden. SaveToObject skips the empty-sheet check in that case.
         selectedRecordsLabel.Visible = (BaseObject as PriceListMassChange).SelectedRecordCount > 0;
         sheetsPanel.Visible = !selectedRecordsLabel.Visible;
 
@@ -179,7 +179,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
         recalcOnlyCheckBox.Checked = (BaseObject as PriceListMassChange).UseOnlyPrepocetCen;
         // The stored enum value is used directly as the combo index. Index 2, the third item,
-        // needs a currency code; see UpdateControlStates and ValidateAndApply.
+        // needs a currency code; see UpdateControlStates and SaveToObject.
         FillRecalcOnlyCurrencyTypeComboBox((BaseObject as PriceListMassChange).OnlyPrepocetCenTypMeny);
         recalcOnlyCurrencyBox.SetPath((BaseObject as PriceListMassChange).OnlyPrepocetCenMenaKod);
 
@@ -261,11 +261,11 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     /// writes leaves the PriceListMassChange unchanged. The CanCopy check comes after the writes,
     /// so if it fails the object keeps the new values. Returns true only when every check passes.
     /// </summary>
-    protected override bool ValidateAndApply()
+    protected override bool SaveToObject()
     {
         bool result = false;
 
-        if (!base.ValidateAndApply())
+        if (!base.SaveToObject())
         {
             return result;
         }
@@ -333,7 +333,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                         // it on every return path.
                         using (PriceLevel priceLevel = new PriceLevel((BaseObject as PriceListMassChange).BaseApplication))
                         {
-                            if (!priceLevel.__nbf0c4cccedbce3dfceb51572(repricingLevelSelector.SelectedId()))
+                            if (!priceLevel.LoadRecord(repricingLevelSelector.SelectedId()))
                             {
                                 (BaseObject as PriceListMassChange).BaseApplication.glb(string.Format(StringResources.hic(-1775989480), priceLevel.ErrorMessage));
                                 return result;
@@ -520,7 +520,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     /// <summary>
     /// Item order must match PrepocetTypZmenyTypeEnum. UpdateControlStates casts the index to that
-    /// enum and tests indexes 0, 3 and 4, and ValidateAndApply tests 3 and 4.
+    /// enum and tests indexes 0, 3 and 4, and SaveToObject tests 3 and 4.
     /// </summary>
     private void FillChangeTypeComboBox(PrepocetTypZmenyTypeEnum value)
     {
@@ -577,7 +577,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     }
 
     /// <summary>
-    /// Index 0 means false and index 1 means true. ValidateAndApply reads it back the same way.
+    /// Index 0 means false and index 1 means true. SaveToObject reads it back the same way.
     /// </summary>
     private void FillAutoRecalcComboBox(bool value)
     {

@@ -54,9 +54,9 @@ internal sealed class PriceTableForm : BaseEditForm
 		this.InitializeComponent();
 	}
 
-	protected override void OnInitializeData()
+	protected override void LoadFromObject()
 	{
-		base.OnInitializeData();
+		base.LoadFromObject();
 		this.jgd.Text = StringResources.hic(-1775883004);
 		this.priceColumn1Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882757), (BaseObject as PriceListPrintSettings).KurzovniListek);
 		this.priceColumn2Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882776), (BaseObject as PriceListPrintSettings).KurzovniListek);
@@ -73,10 +73,10 @@ internal sealed class PriceTableForm : BaseEditForm
 		DoNotUseSaveQuestionDialogBeforeClose = true;
 	}
 
-	protected override bool OnValidating()
+	protected override bool SaveToObject()
 	{
 		bool result = false;
-		if (!base.OnValidating())
+		if (!base.SaveToObject())
 		{
 			return result;
 		}

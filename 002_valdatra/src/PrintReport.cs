@@ -188,7 +188,7 @@ internal sealed class PrintReport : BusinessObject
     bool flag = false;
     if (!base.Save())
       return flag;
-    if (!this.CreateObject(this))
+    if (!this.SaveObject(this))
       return flag;
     flag = true;
     return flag;
@@ -204,7 +204,7 @@ internal sealed class PrintReport : BusinessObject
       this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
       return flag;
     }
-    flag = this.OpenObject(pID, this);
+    flag = this.DeleteObject(pID, this);
     return flag;
   }
 
@@ -223,7 +223,7 @@ internal sealed class PrintReport : BusinessObject
       if (form.ShowDialog() == DialogResult.OK)
         flag = true;
     }
-    this.FinishEdit();
+    this.ReleaseLock();
     return flag;
   }
 

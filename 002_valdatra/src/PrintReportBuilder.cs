@@ -158,7 +158,7 @@ internal sealed class PrintReportBuilder : IDisposable
 
         using (AddressRecord Adresa = new AddressRecord(this.BaseApplication))
         {
-            if (!Adresa.Load(aAgenda_ID))
+            if (!Adresa.LoadRecord(aAgenda_ID))
             {
                 aErrorMessage = Adresa.ErrorMessage;
                 return Result;

@@ -20,9 +20,9 @@ internal sealed class PrintableListForm : BaseDetailForm
 	}
 
 	/// <inheritdoc />
-	protected override bool SetupColumns() {
+	protected override bool ConfigureGrid() {
 		bool result = false;
-		if (!base.SetupColumns()) {
+		if (!base.ConfigureGrid()) {
 			return result;
 		}
 		this.FirstActionButton.Text = StringResources.GetString(-1776010427);
@@ -44,14 +44,14 @@ internal sealed class PrintableListForm : BaseDetailForm
 	}
 
 	/// <inheritdoc />
-	protected override void SetCurrentUser() {
+	protected override void AddRecord() {
 		Cursor = Cursors.WaitCursor;
-		base.SetCurrentUser();
+		base.AddRecord();
 		// BaseObject is cast with "as"; if it is not an AgendaListForm2 the cast yields null and
 		// this line throws.
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
 			if (series.Edit()) {
-				base.SelectObject(series.Id);
+				base.RefreshAndSelect(series.Id);
 			}
 		}
 		// The cursor is reset after the using block, so an exception from Load leaves the wait
@@ -60,38 +60,38 @@ internal sealed class PrintableListForm : BaseDetailForm
 	}
 
 	/// <inheritdoc />
-	protected override void SetSelectedUser() {
+	protected override void EditRecord() {
 		Cursor = Cursors.WaitCursor;
-		base.SetSelectedUser();
+		base.EditRecord();
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
 			if (series.Edit(BaseObject.GetMainGridSelectedId())) {
-				base.SelectObject(series.Id);
+				base.RefreshAndSelect(series.Id);
 			}
 		}
 		Cursor = Cursors.Default;
 	}
 
 	/// <inheritdoc />
-	protected override void CreateAndSelectUser() {
+	protected override void CopyRecord() {
 		Cursor = Cursors.WaitCursor;
-		base.CreateAndSelectUser();
+		base.CopyRecord();
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
 			// Copy creates a new series from the selected record, and the copy's Id is selected
 			// instead of the original's.
 			if (series.Create(BaseObject.GetMainGridSelectedId())) {
-				base.SelectObject(series.Id);
+				base.RefreshAndSelect(series.Id);
 			}
 		}
 		Cursor = Cursors.Default;
 	}
 
 	/// <inheritdoc />
-	protected override bool CanProceed() {
+	protected override bool PrepareDelete() {
 		// This method never returns true; when the base check passes, the wait cursor is also left
 		// on.
 		bool result = false;
 		Cursor = Cursors.WaitCursor;
-		if (!base.CanProceed()) {
+		if (!base.PrepareDelete()) {
 			Cursor = Cursors.Default;
 			return result;
 		}
@@ -99,10 +99,10 @@ internal sealed class PrintableListForm : BaseDetailForm
 	}
 
 	/// <inheritdoc />
-	protected override bool ValidateSelection(List<Guid> ids, out bool loaded) {
+	protected override bool DeleteSelected(List<Guid> ids, out bool loaded) {
 		bool result = false;
 		loaded = false;
-		if (!base.ValidateSelection(ids, out loaded)) {
+		if (!base.DeleteSelected(ids, out loaded)) {
 			return result;
 		}
 		bool failed = false;
@@ -162,7 +162,7 @@ internal sealed class PrintableListForm : BaseDetailForm
 		// otherwise every id gets Guid.Empty as its group.
 		if (BaseObject.SupportGroupsAndSheets && sourceType == PrintSourceTypeEnum.List) {
 			foreach (DataRow groupRow in dataSet.Tables[StringResources.GetString(-1775797925)].Rows) {
-				foreach (Guid id in this.GetGroupObjectIds(groupRow, dataSet, StringResources.GetString(-1775881189), sheetType)) {
+				foreach (Guid id in this.GetGroupRecordIds(groupRow, dataSet, StringResources.GetString(-1775881189), sheetType)) {
 					// reportName receives the error message of a failed read, and the whole build
 					// fails at the first unreadable record.
 					if (!this.AddReportRow(tableReport, id, (Guid)groupRow[StringResources.GetString(-1775816048)], ref reportName)) {
@@ -187,7 +187,7 @@ internal sealed class PrintableListForm : BaseDetailForm
 	/// </summary>
 	private bool AddReportRow(DataTable table, Guid id, Guid groupId, ref string errorMessage) {
 		using (SeriesObject series = new SeriesObject((BaseObject as AgendaListForm2).BaseApplication)) {
-			if (!series.ReadData(id)) {
+			if (!series.LoadRecord(id)) {
 				errorMessage = series.ErrorMessage;
 				return false;
 			}

@@ -196,11 +196,11 @@ internal sealed class ProfitLossItemsForm : ListForm2
 
 
 
-    protected override void UpdateListOld()
+    protected override void FocusGrid()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.UpdateListOld();
+        base.FocusGrid();
 
         // The new item is added as a cost item with an empty name and a zero price; the outputs of
         // AddItem are not used.
@@ -226,7 +226,7 @@ internal sealed class ProfitLossItemsForm : ListForm2
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.UpdateListOld();
+        base.FocusGrid();
 
         ReportItem novaPolozka;
         bool pridano;
@@ -278,11 +278,11 @@ internal sealed class ProfitLossItemsForm : ListForm2
 
 
 
-    protected override void OnFormNew()
+    protected override void SelectGrid()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.OnFormNew();
+        base.SelectGrid();
 
         // The row selected before the form opens is the one the new item is written into when the
         // form is confirmed.

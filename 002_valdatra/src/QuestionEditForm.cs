@@ -34,9 +34,9 @@ internal sealed class QuestionEditForm : BaseEditForm
 
 	#region - CheckIntegrity/Fill
 
-	protected override void FillControls()
+	protected override void LoadFromObject()
 	{
-		base.FillControls();
+		base.LoadFromObject();
 
 		descriptionTextBox.Text = ((AgendaAccessory)this.BaseObject).Popis;
 		// The count box allows four decimal places. Its limits come from the designer's min and
@@ -54,15 +54,15 @@ internal sealed class QuestionEditForm : BaseEditForm
 	/// Values are written before the CanDelete check, so they stay on the object even when saving
 	/// is refused.
 	/// </summary>
-	protected override bool SaveFormData()
+	protected override bool SaveToObject()
 	{
-		bool result = false;	if (!base.SaveFormData()) return result;
+		bool result = false;	if (!base.SaveToObject()) return result;
 
 		((AgendaAccessory)this.BaseObject).PocetMJ = CountInput.GetValue();
 		((AgendaAccessory)this.BaseObject).Dotaz = questionCheckBox.Checked;
 		((AgendaAccessory)this.BaseObject).Volitelna = optionalCheckBox.Checked;
 
-		if (!((AgendaAccessory)BaseObject).CanDelete())
+		if (!((AgendaAccessory)BaseObject).Save())
 		{
             ((AgendaAccessory)this.BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((AgendaAccessory)this.BaseObject).ErrorMessage));
             return result;

@@ -47,12 +47,12 @@ internal sealed class ReadOnlyListForm : ListForm2
     }
 
 
-    protected override void _EditFromButtonClick()
+    protected override void SelectGrid()
     {
         // The cursor is reset only if OpenDocument returns normally; an exception leaves the wait
         // cursor on.
         this.Cursor = Cursors.WaitCursor;
-        base._EditFromButtonClick();
+        base.SelectGrid();
 
         DataRow curRow = Grid.GetFocusedDataRow();
         DocumentEditor2 doc = (DocumentEditor2)curRow[StringResources.GetString(-1775817779)];

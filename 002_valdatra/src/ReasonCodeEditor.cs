@@ -97,7 +97,7 @@ internal sealed class ReasonCodeEditor : BaseEditForm
         return ret;
     }
 
-    protected override void UpdateExpiryCountVisibility()
+    protected override void UpdateControlStates()
     {
         this.intValidityDays.Visible = !(cbIsValidUnlimited.SelectedIndex == 0);
     }
@@ -109,7 +109,7 @@ internal sealed class ReasonCodeEditor : BaseEditForm
     private void cbIsValidUnlimited_SelectedIndexChanged(object sender, EventArgs e)
     {
         if (!this.LockFormControlEvents)
-            UpdateExpiryCountVisibility();
+            UpdateControlStates();
     }
 
     protected override void Dispose(bool disposing)

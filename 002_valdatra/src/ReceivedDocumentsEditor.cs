@@ -66,7 +66,7 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         bool functionReturnValue = false;
         if (base.LoadRecord(__key) == false)
             return functionReturnValue;
-        if (this.Refresh_(__key, this) == false)
+        if (this.LoadObject(__key, this) == false)
             return functionReturnValue;
 
         functionReturnValue = true;
@@ -79,7 +79,7 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         if (base.Save() == false)
             return functionReturnValue;
         // Insert succeeds only if Update_ on this object succeeds.
-        if (this.Update_(this) == false)
+        if (this.SaveObject(this) == false)
             return functionReturnValue;
         functionReturnValue = true;
         return functionReturnValue;
@@ -100,7 +100,7 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         }
 
         // The result of the save is the result of Delete_.
-        functionReturnValue = this.Delete_(__key, this);
+        functionReturnValue = this.DeleteObject(__key, this);
 
         return functionReturnValue;
     }
@@ -120,7 +120,7 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         }
 
         // OnEditFinished runs whether the dialog was confirmed or cancelled.
-        this.OnEditFinished();
+        this.ReleaseLock();
 
         return functionReturnValue;
     }

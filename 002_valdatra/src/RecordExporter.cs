@@ -316,7 +316,7 @@ internal sealed class RecordExporter : BusinessObject
 		{
 			return false;
 		}
-		if (!this.ReadRecord(recordID, this))
+		if (!this.LoadObject(recordID, this))
 		{
 			return false;
 		}
@@ -329,7 +329,7 @@ internal sealed class RecordExporter : BusinessObject
 		{
 			return false;
 		}
-		if (!this.WriteNewRecord(this))
+		if (!this.SaveObject(this))
 		{
 			return false;
 		}
@@ -347,7 +347,7 @@ internal sealed class RecordExporter : BusinessObject
 			this.BaseApplication.ShowErrorMessage(base.ErrorMessage);
 			return false;
 		}
-		return this.RemoveRecord(recordID, this);
+		return this.DeleteObject(recordID, this);
 	}
 
 	public override bool ShowEditForm()
@@ -365,7 +365,7 @@ internal sealed class RecordExporter : BusinessObject
 				flag = true;
 			}
 		}
-		this.EndEdit();
+		this.ReleaseLock();
 		return flag;
 	}
 

@@ -31,13 +31,13 @@ internal sealed class RecordListForm : BaseDetailForm
 	/// <summary>
 	/// Implementace definice sloupců a pohledu
 	/// </summary>
-	protected override bool SetupGrid()
+	protected override bool ConfigureGrid()
 	{
 		bool nResult = false;
 
 		// Columns are added only after the base grid setup succeeds; on failure the grid is left
 		// untouched and false is returned.
-		if (!base.SetupGrid())
+		if (!base.ConfigureGrid())
 		{
 			return nResult;
 		}
@@ -62,10 +62,10 @@ internal sealed class RecordListForm : BaseDetailForm
 	/// <summary>
 	/// Implementace události přidání kartoteky
 	/// </summary>
-	protected override void OnAddRecord()
+	protected override void AddRecord()
 	{
 		Cursor = Cursors.WaitCursor;
-		base.OnAddRecord();
+		base.AddRecord();
 
 		// With no id, CanEdit works on a new record; its Id is used afterwards to refocus the
 		// browse on the added row.
@@ -73,33 +73,33 @@ internal sealed class RecordListForm : BaseDetailForm
 		{
 			if (objItem.Edit())
 			{
-				InnerRefreshBrowse(objItem.Id);
+				RefreshAndSelect(objItem.Id);
 			}
 		}
 
 		Cursor = Cursors.Default;
 	}
 
-	protected override void OnEditRecord()
+	protected override void EditRecord()
 	{
 		Cursor = Cursors.WaitCursor;
-		base.OnEditRecord();
+		base.EditRecord();
 
 		using (var objItem = new BankAccount((BaseObject as AgendaList).BaseApplication))
 		{
 			if (objItem.Edit(BaseObject.GetMainGridSelectedId()))
 			{
-				InnerRefreshBrowse(objItem.Id);
+				RefreshAndSelect(objItem.Id);
 			}
 		}
 
 		Cursor = Cursors.Default;
 	}
 
-	protected override void OnDeleteRecord()
+	protected override void CopyRecord()
 	{
 		Cursor = Cursors.WaitCursor;
-		base.OnDeleteRecord();
+		base.CopyRecord();
 
 		using (var objItem = new BankAccount((BaseObject as AgendaList).BaseApplication))
 		{
@@ -107,14 +107,14 @@ internal sealed class RecordListForm : BaseDetailForm
 			// browse refreshes onto the copy's Id.
 			if (objItem.Create(BaseObject.GetMainGridSelectedId()))
 			{
-				InnerRefreshBrowse(objItem.Id);
+				RefreshAndSelect(objItem.Id);
 			}
 		}
 
 		Cursor = Cursors.Default;
 	}
 
-	protected override bool BeginValidation()
+	protected override bool PrepareDelete()
 	{
 		var nResult = false;
 
@@ -122,7 +122,7 @@ internal sealed class RecordListForm : BaseDetailForm
 
 		// The wait cursor is reset here only on the base failure path; when the base call succeeds
 		// the method still returns false.
-		if (!base.BeginValidation())
+		if (!base.PrepareDelete())
 		{
 			Cursor = Cursors.Default;
 			return nResult;

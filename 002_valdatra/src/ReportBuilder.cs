@@ -361,7 +361,7 @@ internal sealed class ReportBuilder : IDisposable
         {
             case (valdatra.ObjRalsalioPopDokladTypeEnum.Poptavka):
                 DisposeForwardingObject objednavka_Evidence_Or_Karta_Poptavky = new DisposeForwardingObject(BaseApplication);
-                if (!objednavka_Evidence_Or_Karta_Poptavky.LoadById(masterId))
+                if (!objednavka_Evidence_Or_Karta_Poptavky.LoadRecord(masterId))
                 {
                     outputMessages = objednavka_Evidence_Or_Karta_Poptavky.ErrorMessage;
                     objednavka_Evidence_Or_Karta_Poptavky.Dispose();
@@ -372,7 +372,7 @@ internal sealed class ReportBuilder : IDisposable
                 break;
             case (valdatra.ObjRalsalioPopDokladTypeEnum.Nabidka):
                 ApplyStateForm objednavka_Evidence_Or_Karta_Nabidky = new ApplyStateForm(BaseApplication);
-                if (!objednavka_Evidence_Or_Karta_Nabidky.LoadById(masterId))
+                if (!objednavka_Evidence_Or_Karta_Nabidky.LoadRecord(masterId))
                 {
                     outputMessages = objednavka_Evidence_Or_Karta_Nabidky.ErrorMessage;
                     objednavka_Evidence_Or_Karta_Nabidky.Dispose();
@@ -1216,7 +1216,7 @@ internal sealed class ReportBuilder : IDisposable
 
             try
             {
-                if (bankUcet.LoadById(bankovniUcetID))
+                if (bankUcet.LoadRecord(bankovniUcetID))
                 {
                     dataRow[StringResources.GetString(-1776065205)] = bankUcet.Nazev;
                     dataRow[StringResources.GetString(-1776065248)] = bankUcet.CisloUctu;
@@ -1308,7 +1308,7 @@ internal sealed class ReportBuilder : IDisposable
         PriceListItem katalogPolozka_Cenik = new PriceListItem(BaseApplication);
         try
         {
-            if (!katalogPolozka_Cenik.LoadById(iPrintData_Polozka.Cenik_ID))
+            if (!katalogPolozka_Cenik.LoadRecord(iPrintData_Polozka.Cenik_ID))
                 return iPrintData_Polozka_Identifikatory;
 
             if (katalogPolozka_Cenik.PripojeneObrazky.Count == 0)

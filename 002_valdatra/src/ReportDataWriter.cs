@@ -125,7 +125,7 @@ internal sealed class ReportDataWriter : IDisposable
     {
         using (NoteRecord note = new NoteRecord(this.BaseApplication))
         {
-            if (!note.__nbf0c4cccedbce3dfceb51572(itemId))
+            if (!note.LoadRecord(itemId))
             {
                 errorMessage = note.ErrorMessage;
                 return false;

@@ -162,7 +162,7 @@ internal sealed class ReportItem : BusinessObject
         {
             return result;
         }
-        if (!this.SelectRecord(ID, this))
+        if (!this.LoadObject(ID, this))
         {
             return result;
         }
@@ -177,7 +177,7 @@ internal sealed class ReportItem : BusinessObject
         {
             return result;
         }
-        if (!this.UpdateRecord(this))
+        if (!this.SaveObject(this))
         {
             return result;
         }
@@ -197,7 +197,7 @@ internal sealed class ReportItem : BusinessObject
             this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return result;
         }
-        result = this.OpenRecord(newID, this);
+        result = this.DeleteObject(newID, this);
         return result;
     }
 
@@ -219,7 +219,7 @@ internal sealed class ReportItem : BusinessObject
                 result = flag;
             }
         }
-        this.RefreshObject();
+        this.ReleaseLock();
         return result;
     }
 
@@ -238,7 +238,7 @@ internal sealed class ReportItem : BusinessObject
         {
             this.XMLExportExcludePropertyList.Add("Cena_DM");
         }
-        if (!this.ExportToXml(this, XMLDoc, out XMLNode))
+        if (!this.ExportObjectToXml(this, XMLDoc, out XMLNode))
         {
             return result;
         }
@@ -256,7 +256,7 @@ internal sealed class ReportItem : BusinessObject
         // The parent task property is never imported, so a loaded line keeps its current parent
         // task value.
         this.XMLImportExcludePropertyList.Add("NadrazenyUkol");
-        if (!this.ImportFromXml(this, XMLNode))
+        if (!this.ImportObjectFromXml(this, XMLNode))
         {
             return result;
         }

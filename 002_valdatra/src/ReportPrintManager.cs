@@ -857,7 +857,7 @@ internal sealed class ReportPrintManager : IDisposable
                 // The text is cut to 255 characters, and the DataAkce field is left empty.
                 action.NazevAkce = SettingsContainer.DatabaseSettings.Truncate(actionText, 255);
                 action.DataAkce = string.Empty;
-                action.CanCreate();
+                action.Save();
             }
             finally
             {

@@ -16,9 +16,9 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
 
     #region FrmDBOptions_Load Methods
 
-    protected override void LoadFromBaseObject()
+    protected override void LoadFromObject()
     {
-        base.LoadFromBaseObject();
+        base.LoadFromObject();
 
         jgd.Text = StringResources.hic(-1776069138);
 
@@ -58,11 +58,11 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
 
     #region Extended Methods
 
-    protected override bool TrySaveChanges()
+    protected override bool SaveToObject()
     {
         var result = false;
 
-        if (!base.TrySaveChanges())
+        if (!base.SaveToObject())
         {
             return result;
         }
@@ -115,7 +115,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
         return result;
     }
 
-    protected override void UpdateWarningText()
+    protected override void UpdateControlStates()
     {
         if (rdDatabaseLocation.Checked)
         {
@@ -133,7 +133,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
         {
             return;
         }
-        UpdateWarningText();
+        UpdateControlStates();
     }
 
     private void rdSystemLocation_CheckedChanged(object sender, EventArgs e)
@@ -142,7 +142,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
         {
             return;
         }
-        UpdateWarningText();
+        UpdateControlStates();
     }
 
     private void btnOpen_Click(object sender, EventArgs e)

@@ -583,8 +583,8 @@ internal sealed class SalesDefaultsSettings : BusinessObject
                 result = true;
             }
         }
-        // EndEdit runs whether the dialog was confirmed or cancelled.
-        EndEdit();
+        // ReleaseLock runs whether the dialog was confirmed or cancelled.
+        ReleaseLock();
 
         return result;
     }
@@ -621,6 +621,13 @@ internal sealed class SalesDefaultsSettings : BusinessObject
 
         return result;
     }
+
+    // The code calls the methods above under these names too.
+    public Guid hoa() { return NextGuidFromDb(); }
+    public string hoa(UzivatelskePoleEntityTypeEnum entityType, int fieldIndex) { return GetCustomFieldCaption(entityType, fieldIndex); }
+    public decimal mco() { return GetDefaultVatRate(); }
+    public decimal GetSazbaDPH() { return GetDefaultVatRate(); }
+    public decimal GetGlobalVatValue() { return GetDefaultVatRate(); }
 
     /// <summary>
     /// Deletes the custom field value records of entities of the chosen kinds dated after the given

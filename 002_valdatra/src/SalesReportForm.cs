@@ -36,8 +36,8 @@ internal sealed class SalesReportForm : BaseEditForm {
         InitializeComponent();
     }
 
-    protected override void InitializeContent() {
-        base.InitializeContent();
+    protected override void LoadFromObject() {
+        base.LoadFromObject();
 
         tsbtnSave.Visible = false;
 

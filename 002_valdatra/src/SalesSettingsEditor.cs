@@ -17,9 +17,9 @@ internal sealed class SalesSettingsEditor : BaseEditForm
     /// <summary>
     /// Copies the three sheet flags from the agenda object into the check boxes.
     /// </summary>
-    protected override void LoadData()
+    protected override void LoadFromObject()
     {
-        base.LoadData();
+        base.LoadFromObject();
         this.jgd.Text = "Layout";
         this.usePoptavkyCheckBox.Checked = (this.BaseObject as AgendaObject).UsePoptavky;
         this.useNabidkyCheckBox.Checked = (this.BaseObject as AgendaObject).UseNabidky;
@@ -32,10 +32,10 @@ internal sealed class SalesSettingsEditor : BaseEditForm
     /// <summary>
     /// Returns true only when the base save, the one-sheet rule and the settings save all succeed.
     /// </summary>
-    protected override bool TrySave()
+    protected override bool SaveToObject()
     {
         bool result = false;
-        if (!base.TrySave())
+        if (!base.SaveToObject())
         {
             return result;
         }

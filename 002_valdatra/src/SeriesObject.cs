@@ -3,7 +3,7 @@ using DevExpress.Xpo;
 using valdatra;
 
 /// <summary>
-/// Series record in the agenda database; the constructor runs Validate(false) so a fresh instance
+/// Series record in the agenda database; the constructor runs Initialize(false) so a fresh instance
 /// starts in its default state before any load, edit or copy.
 /// </summary>
 internal sealed class SeriesObject : BusinessObject
@@ -75,7 +75,7 @@ internal sealed class SeriesObject : BusinessObject
     }
 
     /// <summary>
-    /// Copying reads the source record, then sets IsNew before Validate(true), so the copy is saved
+    /// Copying reads the source record, then sets IsNew before Initialize(true), so the copy is saved
     /// as a new record and does not overwrite the source.
     /// </summary>
     public override bool Create(Guid id)

@@ -12,16 +12,16 @@ internal sealed class SharedFolderSettingsForm : BaseEditForm {
       _Construct();
    }
 
-   protected override void BindData() {
-      base.BindData();
+   protected override void LoadFromObject() {
+      base.LoadFromObject();
       // Shows the stored path when the dialog opens.
       EVVONIAFolderSelector.SetPath(((DocumentSettingsObject)BaseObject).DocumentSharedFolderPath);
       DisplayObject(Controls);
    }
 
-   protected override bool ValidateAndSave() {
+   protected override bool SaveToObject() {
       bool result = false;
-      if (!base.ValidateAndSave()) return result;
+      if (!base.SaveToObject()) return result;
       // An empty path is accepted as is. A path that does not exist is kept only if the user
       // answers Yes; the folder is not created here.
       if (!string.IsNullOrEmpty(EVVONIAFolderSelector.GetPath()) && !System.IO.Directory.Exists(EVVONIAFolderSelector.GetPath()) && ((DocumentSettingsObject)BaseObject).BaseApplication.ShowMessage(string.Format(StringResources.GetString(-1776133127), EVVONIAFolderSelector.GetPath()), StringResources.GetString(-1775808001), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) return result;

@@ -19,27 +19,27 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
     #region Overriden methods
 
-    protected override bool ApplyLayoutSettings()
+    protected override bool ConfigureGrid()
     {
         bool result = false;
 
-        if (!base.ApplyLayoutSettings())
+        if (!base.ConfigureGrid())
             return result;
 
         this.FirstActionButton.Text = "Filtr na technologické body";
         this.SaveButton.Text = "Bez filtru";
         this.groupGridController.AddColumn("GrdColName", "Název filtru", true, 500);
-        this.SetSortOrder("GrdColName", ColumnSortOrder.Ascending);
+        this.SetSortColumn("GrdColName", ColumnSortOrder.Ascending);
 
         result = true;
         return result;
     }
 
-    protected override void RunSheetAction()
+    protected override void AddRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.RunSheetAction();
+        base.AddRecord();
 
         AgendaNoteEditor iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
         try
@@ -68,11 +68,11 @@ internal sealed class SheetGroupPage : BaseDetailForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void RunAction()
+    protected override void EditRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.RunAction();
+        base.EditRecord();
 
         AgendaNoteEditor iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
 		try
@@ -80,7 +80,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 			iwl.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
 
 
-            // Opens the row selected in the main grid. RunSecondaryAction copies that row instead.
+            // Opens the row selected in the main grid. CopyRecord copies that row instead.
             if (iwl.Edit((BaseObject).GetMainGridSelectedId()))
 			{
 				RefreshAndSelect(iwl.ID);
@@ -94,11 +94,11 @@ internal sealed class SheetGroupPage : BaseDetailForm
 		this.Cursor = Cursors.Default;
     }
 
-    protected override void RunSecondaryAction()
+    protected override void CopyRecord()
     {
         this.Cursor = Cursors.WaitCursor;
 
-        base.RunSecondaryAction();
+        base.CopyRecord();
 
         AgendaNoteEditor iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
 		try
@@ -118,7 +118,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 		this.Cursor = Cursors.Default;
     }
 
-    protected override bool TryPrepare()
+    protected override bool PrepareDelete()
     {
         bool result = false;
 
@@ -126,7 +126,7 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
         // The cursor is reset only on failure, and the method always returns false, even when the
         // base preparation succeeds.
-        if (!base.TryPrepare())
+        if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
             return result;
@@ -135,12 +135,12 @@ internal sealed class SheetGroupPage : BaseDetailForm
         return result;
     }
 
-    protected override bool ProcessSelectedGuids(List<Guid> lst, out bool isneedrefresh)
+    protected override bool DeleteSelected(List<Guid> lst, out bool isneedrefresh)
     {
         bool result = false;
         isneedrefresh = false;
 
-        if (!base.ProcessSelectedGuids(lst, out isneedrefresh))
+        if (!base.DeleteSelected(lst, out isneedrefresh))
             return result;
 
         AgendaNoteEditor iwl;

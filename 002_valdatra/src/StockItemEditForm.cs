@@ -315,7 +315,7 @@ internal sealed class StockItemEditForm : BaseEditForm
                 // Setting index 0 first means an amount that is not in the list leaves it at 1,
                 // where otherwise the old choice would remain.
                 quantityComboBox.SelectedItem = lookup.ResultMnozstvi.ToString();
-                // The fetched rate is only shown here; nothing is saved until ValidateAndSave
+                // The fetched rate is only shown here; nothing is saved until SaveToObject
                 // runs.
                 rateTextBox.SetValue(lookup.ResultKurz);
                 infoLabel.Text = string.Format("(Datum listku: {0})", lookup.ResultDatumListku.ToShortDateString());
@@ -340,12 +340,12 @@ internal sealed class StockItemEditForm : BaseEditForm
 
     #region Overrides
 
-    protected override void PopulateFromItem()
+    protected override void LoadFromObject()
     {
         int iMnozstvi;
         DateTime dt;
 
-        base.PopulateFromItem();
+        base.LoadFromObject();
         // 
         // z kontroleru
         // 
@@ -400,10 +400,10 @@ internal sealed class StockItemEditForm : BaseEditForm
         //-------------------
         this.jgn(this.Controls);
     }
-    protected override Boolean ValidateAndSave()
+    protected override Boolean SaveToObject()
     {
         Boolean result = false;
-        if (!base.ValidateAndSave()) return result;
+        if (!base.SaveToObject()) return result;
         // A rate of exactly 1 is saved only if the user answers Yes; any other answer cancels the
         // save and leaves the record unchanged.
         if ((rateTextBox.GetValue() == 1) && (((CurrencyRecord)BaseObject).BaseApplication.gla("Nepracuje se svolenslými znaky.", "Zadali jste defaultern kurz 1,000 podle čeho mám předpokládat, že tuto hodnotu bylo nutno převzít z listku, je to tedy špatně?\r\nKliknutím na OK se daný kurz uloží\r\nNo v případě, že byl defaultní kurz 1,000 špatný, klikněte na No, uložení se zruší a můžete znova zadat.", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes))

@@ -31,9 +31,9 @@ sealed class TakenOverDocumentsForm : BaseEditForm
     /// <summary>
     /// Metoda, ktera definuje vzhled a rozlozeni formulare.
     /// </summary>
-    protected override void InitializeControls()
+    protected override void LoadFromObject()
     {
-        base.InitializeControls();
+        base.LoadFromObject();
         this.captionLabel.Text = StringResources.GetString(-1775883004);
 
         // Tlačítko pro přepnutí příznaku skrytí položky.
@@ -103,14 +103,14 @@ sealed class TakenOverDocumentsForm : BaseEditForm
     }
 
     /// <summary>
-    /// Prekoncepce podkladovych dat formulare pred vlastnim vykreslenim.
+    /// Save step of the form; it adds no checks of its own.
     /// </summary>
     /// <returns>Navratova hodnota funkce. <b>True</b> uspech, jinak <b>false</b>.</returns>
-    protected override sealed bool ValidateInput()
+    protected override sealed bool SaveToObject()
     {
         bool result = false;
         // No checks of its own: the result is exactly the base result.
-        if (!base.ValidateInput())
+        if (!base.SaveToObject())
         {
             return result;
         }

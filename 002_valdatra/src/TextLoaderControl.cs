@@ -167,7 +167,7 @@ internal sealed class TextLoaderControl : UserControl
             using (AgendaNoteEditor dokumentPoznamka = new AgendaNoteEditor(this.GetApplication()))
             {
                 // If the note cannot be loaded, its error is shown and the text stays as it was.
-                if (!dokumentPoznamka.DataSelect(fileOpenDialog.SelectedID))
+                if (!dokumentPoznamka.LoadRecord(fileOpenDialog.SelectedID))
                 {
                     this.Cursor = Cursors.Default;
                     this.GetApplication().ShowErrorMessage(dokumentPoznamka.ErrorMessage);

@@ -11,9 +11,9 @@ sealed partial class UnitCountEditForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void LoadControls()
+    protected override void LoadFromObject()
     {
-        base.LoadControls();
+        base.LoadFromObject();
         // The description is shown read-only; only the unit count is edited.
         tb_Popis.Text = (BaseObject as FeeItem).Popis;
         unitCountUpDown.SetValue((BaseObject as FeeItem).PocetMJ);
@@ -37,10 +37,10 @@ sealed partial class UnitCountEditForm : BaseEditForm
     /// The count is written to the item before validation, so after a failed check the item holds
     /// the rejected value until reloaded.
     /// </summary>
-    protected override bool SaveFormData()
+    protected override bool SaveToObject()
     {
         bool Result = false;
-        if (!base.SaveFormData()) return Result;
+        if (!base.SaveToObject()) return Result;
         (BaseObject as FeeItem).PocetMJ = unitCountUpDown.GetValue();
 
         if (!(BaseObject as FeeItem).Save())

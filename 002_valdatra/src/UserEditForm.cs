@@ -143,9 +143,9 @@ internal sealed class UserEditForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void PopulateFields()
+    protected override void LoadFromObject()
     {
-        base.PopulateFields();
+        base.LoadFromObject();
 
         nameTextBox.Text = ((UserRecord)BaseObject).Jmeno;
         loginNameTextBox.Text = ((UserRecord)BaseObject).LoginName;
@@ -285,11 +285,11 @@ internal sealed class UserEditForm : BaseEditForm
     /// starts, a later failure in SetPassword or CanInsert leaves the record partly updated in
     /// memory while this method still returns false.
     /// </summary>
-    protected override Boolean ValidateAndSave()
+    protected override Boolean SaveToObject()
     {
         Boolean bl = false;
 
-        if (!base.ValidateAndSave()) {return bl;}
+        if (!base.SaveToObject()) {return bl;}
 
         // Turning strong passwords on for an account that did not require them before demands a
         // new password in the same save. Otherwise the existing password would stay in place
@@ -474,12 +474,12 @@ internal sealed class UserEditForm : BaseEditForm
         orderCreatorsButton.Enabled = !allOrderCreatorsCheckBox.Checked;
     }
 
-    protected override void OnFormKeyDown(Object sender, KeyEventArgs e)
+    protected override void HandleKeyDown(Object sender, KeyEventArgs e)
     {
         // Plain Enter inside the multiline remark box has to add a new line, so it is kept from
         // the form's key handling. Ctrl+Enter still goes on to the base handler.
         if (remarkTextBox.Focused && !e.Control && e.KeyCode == Keys.Return) {return;}
-        base.OnFormKeyDown(sender, e);
+        base.HandleKeyDown(sender, e);
     }
 
     /// <summary>
@@ -541,7 +541,7 @@ internal sealed class UserEditForm : BaseEditForm
 
     private void userManagementCheckBox_CheckedChanged(Object sender, EventArgs e)
     {
-        // Change events raised while the fields are being filled are ignored. PopulateFields calls
+        // Change events raised while the fields are being filled are ignored. LoadFromObject calls
         // InitializeControlStates once at the end instead.
         if (IsLoading) {return;}
         UpdateControlStates();

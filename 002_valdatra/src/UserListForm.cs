@@ -35,7 +35,7 @@ internal sealed class UserListForm : BaseDetailForm
         this.groupGridController.SetColumn("POc", "Počet", true, 150);
 
         // The list is sorted by name in ascending order each time the grid is configured.
-        this.SortByColumn(@"name", ColumnSortOrder.Ascending);
+        this.SetSortColumn(@"name", ColumnSortOrder.Ascending);
 
         functionReturnValue = true;
         return functionReturnValue;
@@ -43,10 +43,10 @@ internal sealed class UserListForm : BaseDetailForm
 
 
     /// <summary>Metoda zobrazí formulář pro nový záznam.</summary>
-    protected override void OnAddItem()
+    protected override void AddRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.OnAddItem();
+        base.AddRecord();
 
         // The BaseObject is cast to InquiryTemplateList with as; any other type gives null and
         // this line throws.
@@ -55,7 +55,7 @@ internal sealed class UserListForm : BaseDetailForm
             // The list is refreshed and focused on the record only when this call returns true.
             if (user.Edit())
             {
-                this.RefreshAndFocus(user.Id);
+                this.RefreshAndSelect(user.Id);
             }
         }
 
@@ -64,15 +64,15 @@ internal sealed class UserListForm : BaseDetailForm
 
 
     /// <summary>Metoda zobrazí formulář pro vybraný záznam v seznamu.</summary>
-    protected override void OnEditItem()
+    protected override void EditRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.OnEditItem();
+        base.EditRecord();
 
         UserRecord user = new UserRecord((this.BaseObject as InquiryTemplateList).BaseApplication);
         if (user.Edit(this.BaseObject.GetMainGridSelectedId()))
         {
-            this.RefreshAndFocus(user.Id);
+            this.RefreshAndSelect(user.Id);
             // When the edited user is the one logged in, the new object replaces CurrentUser and
             // the main window is refreshed; otherwise it is disposed here.
             if (user.Id == this.BaseObject.BaseApplication.CurrentUser.Id)
@@ -98,16 +98,16 @@ internal sealed class UserListForm : BaseDetailForm
 
 
     /// <summary>Metoda zobrazí formulář pro kopii vybraného záznamu.</summary>
-    protected override void OnCopyItem()
+    protected override void CopyRecord()
     {
         Cursor = Cursors.WaitCursor;
-        base.OnCopyItem();
+        base.CopyRecord();
 
         using (UserRecord user = new UserRecord((this.BaseObject as InquiryTemplateList).BaseApplication))
         {
             if (user.Create(this.BaseObject.GetMainGridSelectedId()))
             {
-                this.RefreshAndFocus(user.Id);
+                this.RefreshAndSelect(user.Id);
             }
         }
 
@@ -117,12 +117,12 @@ internal sealed class UserListForm : BaseDetailForm
 
     /// <summary>Metoda smaže záznam z databáze.</summary>
     /// <returns>Vrací true při úspěchu.</returns>
-    protected override bool CanDeleteItem()
+    protected override bool PrepareDelete()
     {
         bool functionReturnValue = false;
         Cursor = Cursors.WaitCursor;
 
-        if (!base.CanDeleteItem())
+        if (!base.PrepareDelete())
         {
             Cursor = Cursors.Default;
             return functionReturnValue;

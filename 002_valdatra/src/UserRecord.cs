@@ -1087,7 +1087,7 @@ internal sealed class UserRecord : BusinessObject
 	{
 		get
 		{
-			return RijndaelHelper.Decrypt(LoginPwd, encryptionKey);
+			return DecryptText(LoginPwd, encryptionKey);
 		}
 	}
 
@@ -1352,6 +1352,56 @@ internal sealed class UserRecord : BusinessObject
 		return result;
 	}
 
+	public valdatra.AccessRightsEnum GetUserRightsForEntity(string moduleName) { return GetAccessRight(moduleName); }
+
+	public valdatra.AccessRightsEnum kzd(string moduleName) { return GetAccessRight(moduleName); }
+
+	public bool CanPrintExport(valdatra.PrintReportTypeEnum PrintReportType, valdatra.PrintExportOperationTypeEnum OperationType) { return CanPrint(PrintReportType, OperationType); }
+
+	public bool HasPrintPermission(valdatra.PrintReportTypeEnum PrintReportType, valdatra.PrintExportOperationTypeEnum OperationType) { return CanPrint(PrintReportType, OperationType); }
+
+	public void ShowNoRightMessage(string UserName) { ShowError(UserName); }
+
+	public void ShowAccessDenied(string UserName) { ShowError(UserName); }
+
+	public void mhb(string UserName) { ShowError(UserName); }
+
+	public string GetMessageText(string UserName) { return FormatMessage(UserName); }
+
+	// RijndaelHelper works on bytes: the text goes in as UTF-8 and comes out as Base64; the key and
+	// IV are taken from the hashes of the key text.
+	private static string EncryptText(string text, string key)
+	{
+		byte[] data = global::System.Text.Encoding.UTF8.GetBytes(text);
+		return Convert.ToBase64String(RijndaelHelper.Encrypt(data, CipherKey(key), CipherIv(key)));
+	}
+
+	private static string DecryptText(string text, string key)
+	{
+		if (string.IsNullOrEmpty(text))
+		{
+			return string.Empty;
+		}
+		byte[] data = RijndaelHelper.Decrypt(Convert.FromBase64String(text), CipherKey(key), CipherIv(key));
+		return global::System.Text.Encoding.UTF8.GetString(data);
+	}
+
+	private static byte[] CipherKey(string key)
+	{
+		using (global::System.Security.Cryptography.SHA256 sha = global::System.Security.Cryptography.SHA256.Create())
+		{
+			return sha.ComputeHash(global::System.Text.Encoding.UTF8.GetBytes(key));
+		}
+	}
+
+	private static byte[] CipherIv(string key)
+	{
+		using (global::System.Security.Cryptography.MD5 md5 = global::System.Security.Cryptography.MD5.Create())
+		{
+			return md5.ComputeHash(global::System.Text.Encoding.UTF8.GetBytes(key));
+		}
+	}
+
 	public void ShowError(string UserName)
 	{
 		BaseApplication.ShowErrorMessage(FormatMessage(UserName));
@@ -1426,7 +1476,7 @@ internal sealed class UserRecord : BusinessObject
 	public bool CheckPassword(string UserName, string Password)
 	{
 		bool result = false;
-		RijndaelHelper.Encrypt(Password, encryptionKey);
+		EncryptText(Password, encryptionKey);
 		string cmdText = StringResources.hic(-1776094896);
 		SqlConnection systemConnection = BaseApplication.SQLServer.SystemConnection;
 		SqlTransaction cmdTransaction = null;
@@ -1440,7 +1490,7 @@ internal sealed class UserRecord : BusinessObject
 		{
 			return result;
 		}
-		if (obj.ToString() != RijndaelHelper.Encrypt(Password, encryptionKey))
+		if (obj.ToString() != EncryptText(Password, encryptionKey))
 		{
 			return result;
 		}
@@ -1488,7 +1538,7 @@ internal sealed class UserRecord : BusinessObject
 				return false;
 			}
 		}
-		LoginPwd = RijndaelHelper.Encrypt(password, encryptionKey);
+		LoginPwd = EncryptText(password, encryptionKey);
 		LastPwdChangeDate = global::System.DateTime.Now.Date;
 		return true;
 	}

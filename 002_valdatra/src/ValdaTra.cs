@@ -192,8 +192,8 @@ sealed class GuidTabControl : TabControl
 public sealed class BevelControl2 : System.Windows.Forms.Control
 {
   #region Fields
-  private LC.Controls.BevelStyle bevelStyle;
-  private LC.Controls.BevelType bevelType;
+  private Bevel.BevelStyle bevelStyle;
+  private Bevel.BevelType bevelType;
   private System.Drawing.Color shadowColor;
   private System.Drawing.Color highlightColor;
   #endregion //Fields
@@ -215,11 +215,11 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
     {
       // Pen 0 paints the top and left edges and pen 1 the bottom and right edges. Lowered swaps
       // shadow and highlight so the edge appears sunk instead of raised.
-      color = this.bevelStyle.Equals(LC.Controls.BevelStyle.Lowered) ? shadowColor : highlightColor;
+      color = this.bevelStyle.Equals(Bevel.BevelStyle.Lowered) ? shadowColor : highlightColor;
     }
     else
     {
-      color = this.bevelStyle.Equals(LC.Controls.BevelStyle.Lowered) ? highlightColor : shadowColor;
+      color = this.bevelStyle.Equals(Bevel.BevelStyle.Lowered) ? highlightColor : shadowColor;
     }
     return new Pen(color);
   }
@@ -267,15 +267,15 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
     base.OnPaint(e);
     switch (this.bevelType)
     {
-      case LC.Controls.BevelType.Box:
+      case Bevel.BevelType.Box:
         // DrawLine includes its end point, so Width-1 and Height-1 keep the right and bottom lines
         // inside the control. For a 100x20 control the lines end at x=99 and y=19.
         this.DrawBevel(e.Graphics, new System.Drawing.Rectangle(0, 0, this.Width - 1, this.Height - 1));
         break;
-      case LC.Controls.BevelType.Frame:
+      case Bevel.BevelType.Frame:
         this.CreateMyInvFrame(e.Graphics, new System.Drawing.Rectangle(1, 1, this.Width - 2, this.Height - 2));
         break;
-      case LC.Controls.BevelType.TopLine:
+      case Bevel.BevelType.TopLine:
         using (Pen currentPen = this.CreatePen(0))
         {
           this.DrawSegment(currentPen, e.Graphics, 0, 0, this.Width, 0);
@@ -285,7 +285,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
           this.DrawSegment(currentPen, e.Graphics, 0, 1, this.Width, 1);
         }
         break;
-      case LC.Controls.BevelType.BottomLine:
+      case Bevel.BevelType.BottomLine:
         using (Pen currentPen = this.CreatePen(0))
         {
           // Both lines of a horizontal or vertical bevel are two pixels wide, so the second line
@@ -297,7 +297,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
           this.DrawSegment(currentPen, e.Graphics, 0, this.Height - 1, this.Width, this.Height - 1);
         }
         break;
-      case LC.Controls.BevelType.LeftLine:
+      case Bevel.BevelType.LeftLine:
         using (Pen currentPen = this.CreatePen(0))
         {
           this.DrawSegment(currentPen, e.Graphics, 0, 0, 0, this.Height);
@@ -307,7 +307,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
           this.DrawSegment(currentPen, e.Graphics, 1, 0, 1, this.Height);
         }
         break;
-      case LC.Controls.BevelType.RightLine:
+      case Bevel.BevelType.RightLine:
         using (Pen currentPen = this.CreatePen(0))
         {
           this.DrawSegment(currentPen, e.Graphics, this.Width - 2, 0, this.Width - 2, this.Height);
@@ -317,7 +317,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
           this.DrawSegment(currentPen, e.Graphics, this.Width - 1, 0, this.Width - 1, this.Height);
         }
         break;
-      case LC.Controls.BevelType.Spacer:
+      case Bevel.BevelType.Spacer:
         if (this.DesignMode)
         {
           //spacer wird nur im Designmode gezeichnet
@@ -331,7 +331,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
   #region Properties
   [System.ComponentModel.Category("Bevel"),
   System.ComponentModel.Description("How to draw edge")]
-  public LC.Controls.BevelStyle Style
+  public Bevel.BevelStyle Style
   {
     get
     {
@@ -346,7 +346,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
   }
   [System.ComponentModel.Description("Where to draw edge"),
   System.ComponentModel.Category("Bevel")]
-  public LC.Controls.BevelType Placement
+  public Bevel.BevelType Placement
   {
     get
     {
@@ -400,10 +400,10 @@ sealed class AgendaListForm3 : BaseDetailForm
 
     InitializeComponent();
   }
-  protected override bool SetupView()
+  protected override bool ConfigureGrid()
   {
     bool retValue = false;
-    if (!base.SetupView())
+    if (!base.ConfigureGrid())
     {
       return retValue;
     }
@@ -412,20 +412,20 @@ sealed class AgendaListForm3 : BaseDetailForm
     this.SecondActionButton.Visible = false;
     this.FirstActionButton.Text = "Neue Agenda...";
     this.DeleteButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-    // DeleteButton is relabelled here for switching agendas, while DeleteAgendas still carries out
+    // DeleteButton is relabelled here for switching agendas, while DeleteSelected still carries out
     // the deletion.
     this.DeleteButton.Text = "Agenda wechseln...";
     this.groupGridController.SetDefaultColumn(c.DATA_AGENDANAME, "Agenda-Name", true, 300);
     this.groupGridController.SetDefaultColumn(c.DATA_AGENDABESCHREIBUNG, "Beschreibung", true, 150);
-    this.groupGridController.Grid_View.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.HighlightAgendaRow);
+    this.groupGridController.Grid_View.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
     // The agenda list opens sorted by name ascending.
-    this.View_CommonObjects_CustomColumnSort(c.DATA_AGENDANAME, DevExpress.Data.ColumnSortOrder.Ascending);
+    this.SetSortColumn(c.DATA_AGENDANAME, DevExpress.Data.ColumnSortOrder.Ascending);
     retValue = true;
     return retValue;
   }
-  protected override void HighlightAgendaRow(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+  protected override void OnRowCellCustomDraw(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
   {
-    base.HighlightAgendaRow(sender, e);
+    base.OnRowCellCustomDraw(sender, e);
     // The active agenda is drawn in red. The focused cell below is then reset to white so its text
     // stays readable on the selection color.
     if ((this.BaseObject as AgendaListModule).BaseApplication.CurrentAgenda != null)
@@ -442,17 +442,17 @@ sealed class AgendaListForm3 : BaseDetailForm
       e.Appearance.ForeColor = Color.White;
     }
   }
-  protected override void AddAgenda()
+  protected override void AddRecord()
   {
     this.Cursor = Cursors.WaitCursor;
-    base.AddAgenda();
+    base.AddRecord();
     using (AgendaDatabase npAgenda = new AgendaDatabase((this.BaseObject as AgendaListModule).BaseApplication, false))
     {
       // The list is refreshed and the message shown only when the edit dialog reports success. The
       // cursor is reset after the using block in either case.
       if (npAgenda.Edit())
       {
-        OnRefreshCommonData(npAgenda.ID);
+        RefreshAndSelect(npAgenda.ID);
         if ((this.BaseObject as AgendaListModule).ShowInfoMessageAfterAddNewAgenda)
         {
           (this.BaseObject as AgendaListModule).BaseApplication.ShowMessage(string.Format(c.MSG_AGENDA_NEW, npAgenda.Name));
@@ -461,13 +461,13 @@ sealed class AgendaListForm3 : BaseDetailForm
     }
     this.Cursor = Cursors.Default;
   }
-  protected override bool SaveView()
+  protected override bool PrepareDelete()
   {
     bool retValue = false;
 
     this.Cursor = Cursors.WaitCursor;
 
-    if (!base.SaveView())
+    if (!base.PrepareDelete())
     {
       this.Cursor = Cursors.Default;
       return retValue;
@@ -477,13 +477,13 @@ sealed class AgendaListForm3 : BaseDetailForm
 
     return retValue;
   }
-  protected override bool DeleteAgendas(List<Guid> itemList, out bool showMessageComplete)
+  protected override bool DeleteSelected(List<Guid> itemList, out bool showMessageComplete)
   {
     bool retValue = false;
     showMessageComplete = false;
 
 
-    if (!base.DeleteAgendas(itemList, out showMessageComplete))
+    if (!base.DeleteSelected(itemList, out showMessageComplete))
     {
       return retValue;
     }
@@ -544,9 +544,9 @@ sealed class AgendaListForm3 : BaseDetailForm
   {
     if (disposing && groupGridController != null)
     {
-      // Removes the cell-draw handler added in SetupView so the grid view no longer calls into
+      // Removes the cell-draw handler added in ConfigureGrid so the grid view no longer calls into
       // this disposed form.
-      groupGridController.Grid_View.CustomDrawCell -= new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.HighlightAgendaRow);
+      groupGridController.Grid_View.CustomDrawCell -= new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
     }
 
     if (disposing && (this.components != null))

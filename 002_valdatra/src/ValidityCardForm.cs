@@ -20,8 +20,8 @@ internal sealed class ValidityCardForm : BaseEditForm {
     public ValidityCardForm() {
         InitializeComponent();
     }
-    protected override void LoadData() {
-        base.LoadData();
+    protected override void LoadFromObject() {
+        base.LoadFromObject();
         reasonTextBox.Text = (BaseObject as ValidityRecord).DuvodZpracovani;
         codeBox.SetPath((BaseObject as ValidityRecord).Kod);
         // validityDays is kept in a field rather than a control, so it survives until save and
@@ -44,8 +44,8 @@ internal sealed class ValidityCardForm : BaseEditForm {
             SelectProcessing();
         }
     }
-    protected override bool SaveData() {
-        if (!base.SaveData()) {
+    protected override bool SaveToObject() {
+        if (!base.SaveToObject()) {
             return false;
         }
         (BaseObject as ValidityRecord).DuvodZpracovani = reasonTextBox.Text;
@@ -109,7 +109,7 @@ internal sealed class ValidityCardForm : BaseEditForm {
     }
     private void OnValidFromChanged(object sender, System.EventArgs e) {
         // Skipped while loading so the stored end date is not overwritten by a recalculation when
-        // LoadData sets the start date.
+        // LoadFromObject sets the start date.
         if (!IsLoading) {
             UpdateValidTo();
         }

@@ -27,7 +27,7 @@ internal sealed class ValidityRecord : BusinessObject
         : base()
     {
         this.BaseApplication = application;
-        this.ObjectLocation = DataModel.DBObjectLocationEnum.Agenda;
+        this.ObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
         this.ObjectName = StringResources.GetString(-1775936675);
         this.ModuleCaption = StringResources.GetString(-1775936691);
         this.HasAccessRights = false;
@@ -207,7 +207,7 @@ internal sealed class ValidityRecord : BusinessObject
             return result;
         }
 
-        if(!CreateObject(this))
+        if(!SaveObject(this))
         {
             return result;
         }
@@ -235,7 +235,7 @@ internal sealed class ValidityRecord : BusinessObject
         }
 
         // Unlike Edit, this saves through EditObject without showing the editor.
-        result = EditObject(id, this);
+        result = DeleteObject(id, this);
 
         return result;
     }
@@ -260,7 +260,7 @@ internal sealed class ValidityRecord : BusinessObject
         }
 
         // ReleaseEditor runs whether the dialog was confirmed or cancelled; only OK returns true.
-        ReleaseEditor();
+        ReleaseLock();
         return result;
     }
 
@@ -287,7 +287,7 @@ internal sealed class ValidityRecord : BusinessObject
         XMLExportPropertyList.Add(StringResources.GetString(-1775936530));
         XMLExportPropertyList.Add(StringResources.GetString(-1775797785));
 
-        if(!this.ExportObject(this, document, out node))
+        if(!this.ExportObjectToXml(this, document, out node))
         {
             return result;
         }
@@ -307,7 +307,7 @@ internal sealed class ValidityRecord : BusinessObject
             return result;
         }
 
-        if(!this.ImportObject(this, node))
+        if(!this.ImportObjectFromXml(this, node))
         {
             return result;
         }

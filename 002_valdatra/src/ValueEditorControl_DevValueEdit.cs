@@ -51,7 +51,7 @@ internal sealed partial class ValueEditorControl : System.Windows.Forms.UserCont
 
         // The defaults are disabled, plain text input, and LoadValues as the value loader. The
         // order matches the calls below.
-        SetEnabled(false);
+        SetFieldEnabled(false);
         SetValueType(ValueEditorControl.FixValueTypeEnum.Text);
         SetValueLoader(LoadValues);
     }

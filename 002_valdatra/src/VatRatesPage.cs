@@ -39,9 +39,9 @@ internal sealed class VatRatesPage : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void RefreshControls()
+    protected override void LoadFromObject()
     {
-        base.RefreshControls();
+        base.LoadFromObject();
         DocumentVatRates rates = BaseObject as DocumentVatRates;
         reducedDocumentRateBox.SetValue(rates.SazbaDPHSnizenaDoklad);
         standardDocumentRateBox.SetValue(rates.SazbaDPHZakladniDoklad);
@@ -67,10 +67,10 @@ internal sealed class VatRatesPage : BaseEditForm
         DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
-    protected override bool Validate()
+    protected override bool SaveToObject()
     {
         bool result = false;
-        if (!base.Validate())
+        if (!base.SaveToObject())
         {
             return result;
         }
@@ -123,7 +123,7 @@ internal sealed class VatRatesPage : BaseEditForm
         jfy = false;
     }
 
-    protected override void UpdateEnabledState()
+    protected override void UpdateControlStates()
     {
         otherDocumentRateBox.Enabled = otherRateCheckBox.Checked;
         otherGlobalRateBox.Enabled = otherGlobalRateBox.GetValue() != 0m;
@@ -133,7 +133,7 @@ internal sealed class VatRatesPage : BaseEditForm
     {
         if (!jfy)
         {
-            UpdateEnabledState();
+            UpdateControlStates();
             WasChangeInComponent = true;
         }
     }

@@ -13,8 +13,8 @@ internal sealed class XmlDataEditor : BaseEditForm {
       _Construct();
    }
 
-   protected override void BindData() {
-      base.BindData();
+   protected override void LoadFromObject() {
+      base.LoadFromObject();
 
       this.CaptionLabel.Text = StringResources.GetString(-1775802482);
 
@@ -24,9 +24,9 @@ internal sealed class XmlDataEditor : BaseEditForm {
       this.pnEditorHelp.Visible = !string.IsNullOrEmpty(this.meHelp.Text);
       DisplayObject(Controls);
    }
-   protected override bool ValidateAndSave() {
+   protected override bool SaveToObject() {
       bool result = false;
-      if (!base.ValidateAndSave()) return result;
+      if (!base.SaveToObject()) return result;
 
       // Empty text skips the check and is saved as empty. Other text must parse as XML; the parsed
       // document is only a check, and the text is stored exactly as typed.
@@ -46,13 +46,13 @@ internal sealed class XmlDataEditor : BaseEditForm {
       return result;
    }
 
-   protected override void OnKeyDown(object sender, KeyEventArgs e) {
+   protected override void HandleKeyDown(object sender, KeyEventArgs e) {
       // Plain Enter in the editor stops here, so it inserts a new line instead of reaching the
       // form's key handling; Ctrl+Enter still goes on to the base.
       if (this.meXMLValue.Focused && !e.Control && e.KeyCode == Keys.Return) {
          return;
       }
-      base.OnKeyDown(sender, e);
+      base.HandleKeyDown(sender, e);
    }
 
 

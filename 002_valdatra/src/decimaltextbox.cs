@@ -263,6 +263,11 @@ public sealed class DecimalTextBox : TextBox
         SetValue(value);
     }
 
+    public decimal NumericValue() { return GetValue(); }
+    public decimal ltl() { return GetValue(); }
+    public void SetNumericValue(decimal value) { SetValue(value); }
+    public void ahg(decimal value) { SetValue(value); }
+
     public bool GetIsFormatted()
     {
         return this.isnegative;

@@ -21,9 +21,9 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void LoadData()
+    protected override void LoadFromObject()
     {
-        base.LoadData();
+        base.LoadFromObject();
 
         m_tbNazev.Text = ((PaymentTypeCard)BaseObject).Nazev;
         m_tbKod.Text = ((PaymentTypeCard)BaseObject).Code;
@@ -32,7 +32,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         m_cmbCisloRady.LoadFromDatabase(((PaymentTypeCard)BaseObject).BaseApplication.SQLServer.AgendaConnection, "CisloDokladuRada", "Nazev", ((PaymentTypeCard)BaseObject).CisloDokladuRada_ID);
         m_tbNadpis.Text = ((PaymentTypeCard)BaseObject).Nadpis;
         // The combo item order must match the enum values, because the index is cast straight to
-        // and from the enum here and in SaveData. Inserting or reordering items changes which
+        // and from the enum here and in SaveToObject. Inserting or reordering items changes which
         // rounding gets stored.
         RoundingCombo.SelectedIndex = (int)((PaymentTypeCard)BaseObject).RoundingType;
         RoundingReleaseCombo.SelectedIndex = (int)((PaymentTypeCard)BaseObject).DissolveRoundingType;
@@ -67,11 +67,11 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         jgn(Controls);
     }
 
-    protected override bool SaveData()
+    protected override bool SaveToObject()
     {
         bool result = false;
         // If the base save fails, no field is copied to the card.
-        if (!base.SaveData())
+        if (!base.SaveToObject())
         {
             return result;
         }
@@ -103,7 +103,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         return result;
     }
 
-    protected override void HandleEnterKey(object sender, KeyEventArgs e)
+    protected override void HandleKeyDown(object sender, KeyEventArgs e)
     {
         // The check is on the selected tab, not on focus. While either text tab is shown, a plain
         // Enter never reaches the base handler, while Ctrl+Enter still does.
@@ -117,7 +117,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
             // neukládat při stisknutí ENTER v editaci popisu
             return;
         }
-        base.HandleEnterKey(sender, e);
+        base.HandleKeyDown(sender, e);
     }
 
     private void m_btCisloRady_Add(object sender, EventArgs e)
@@ -192,7 +192,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
             {
                 // Opens the account editor for the record picked in the list. If that fails, its
                 // error message is shown and the picker is left unchanged.
-                if (!l_editDlg.__nbf0c4cccedbce3dfceb51572(l_dlg.SelectedID))
+                if (!l_editDlg.LoadRecord(l_dlg.SelectedID))
                 {
                     this.Cursor = Cursors.Default;
                     ((PaymentTypeCard)BaseObject).BaseApplication.ShowErrorMessage(l_editDlg.ErrorMessage);
@@ -235,9 +235,9 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         this.Cursor = Cursors.Default;
     }
 
-    protected override void RefreshControlStates()
+    protected override void UpdateControlStates()
     {
-        base.RefreshControlStates();
+        base.UpdateControlStates();
         // The percentage can be edited only while percentage payment is checked; the stored value
         // is still saved when it is disabled.
         m_seProcent.Enabled = m_chbPlatbaPodleProcent.Checked;
@@ -245,7 +245,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
 
     private void m_chbPlatbaPodleProcent_CheckedChanged(object sender, EventArgs e)
     {
-        if (jfy) RefreshControlStates();
+        if (jfy) UpdateControlStates();
     }
     #endregion
 

@@ -147,7 +147,7 @@ internal sealed class MassChangeItem : BusinessObject
         bool IsSuccessfull = false;
         if(!base.LoadRecord(aID))
             return IsSuccessfull;
-		if(!LoadFromDB(aID, this))
+		if(!LoadObject(aID, this))
 			return IsSuccessfull;
         IsSuccessfull = true;
         return IsSuccessfull;
@@ -158,14 +158,14 @@ internal sealed class MassChangeItem : BusinessObject
 		bool IsSuccessfull = false;
 		if (!base.Save())
 			return IsSuccessfull;
-		if (!CopyFromObject(this))
+		if (!SaveObject(this))
 			return IsSuccessfull;
 		IsSuccessfull = true;
 		return IsSuccessfull;
     }
 
     /// <summary>
-    /// Unlike the other CanEdit overloads, this one opens no dialog. It loads the record and saves
+    /// This overload opens no dialog. It loads the record and deletes
     /// it straight back under the same ID.
     /// </summary>
     public override bool Delete(Guid aID, bool aOption)
@@ -178,7 +178,7 @@ internal sealed class MassChangeItem : BusinessObject
             BaseApplication.ShowErrorMessage(ErrorMessage);
             return IsSuccessfull;
         }
-        IsSuccessfull = SaveToDB(aID, this);
+        IsSuccessfull = DeleteObject(aID, this);
         return IsSuccessfull;
     }
 
@@ -196,7 +196,7 @@ internal sealed class MassChangeItem : BusinessObject
             if(form.ShowDialog() == DialogResult.OK)
                 IsSuccessfull = true;
         }
-        AfterEditForm();
+        ReleaseLock();
         return IsSuccessfull;
     }
 

@@ -66,7 +66,7 @@ namespace DevExpress.XtraEditors
     public abstract class PopupBaseEdit : Control
     {
         private readonly TextBox maskBox = new TextBox();
-        private readonly Button dropButton = new Button();
+        private readonly DropDownButton dropButton = new DropDownButton();
         private readonly ToolStripDropDown popup = new ToolStripDropDown();
         private object editValue;
 
@@ -77,8 +77,6 @@ namespace DevExpress.XtraEditors
             maskBox.Leave += delegate { CommitText(); ShowValue(); };
             maskBox.Enter += delegate { ShowValue(); };
             maskBox.KeyDown += OnMaskBoxKeyDown;
-            dropButton.Text = "\u25BE";
-            dropButton.TabStop = false;
             dropButton.Click += delegate { ShowPopup(); };
             popup.Padding = Padding.Empty;
             popup.Items.Add(new ToolStripControlHost(CreatePopupControl()) { Margin = Padding.Empty, Padding = Padding.Empty });
@@ -122,12 +120,12 @@ namespace DevExpress.XtraEditors
         protected abstract bool ParseText(string text, out object value);
         protected abstract string FormatValue(object value, bool editing);
 
-        protected void ClosePopup(object value, bool accept)
+        protected void ClosePopup(object value)
         {
             popup.Close();
-            CloseUpEventArgs e = new CloseUpEventArgs(value, accept);
+            CloseUpEventArgs e = new CloseUpEventArgs(value);
             CloseUp?.Invoke(this, e);
-            if (e.AcceptValue) EditValue = ExtractParsedValue(new ConvertEditValueEventArgs(e.Value));
+            EditValue = ExtractParsedValue(new ConvertEditValueEventArgs(e.Value));
             maskBox.Focus();
         }
 
@@ -195,6 +193,16 @@ namespace DevExpress.XtraEditors
             if (disposing) popup.Dispose();
             base.Dispose(disposing);
         }
+
+        private sealed class DropDownButton : Control
+        {
+            public DropDownButton() { SetStyle(ControlStyles.Selectable, false); }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                ControlPaint.DrawComboButton(e.Graphics, ClientRectangle, Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            }
+        }
     }
 
     /// <summary>
@@ -232,7 +240,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupControl()
         {
             calendar = new MonthCalendar { MaxSelectionCount = 1 };
-            calendar.DateSelected += delegate { ClosePopup(calendar.SelectionStart.Date + DateTime.TimeOfDay, true); };
+            calendar.DateSelected += delegate { ClosePopup(calendar.SelectionStart.Date + DateTime.TimeOfDay); };
             return calendar;
         }
 

@@ -69,8 +69,7 @@ namespace DevExpress.XtraEditors
             HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs
             {
                 Link = e.Link.LinkData as string,
-                Text = Text.Substring(e.Link.Start, e.Link.Length),
-                MouseArgs = new MouseEventArgs(e.Button, 1, 0, 0, 0)
+                Text = Text.Substring(e.Link.Start, e.Link.Length)
             });
         }
 
@@ -147,10 +146,10 @@ namespace DevExpress.XtraEditors.Controls
     public enum BorderStyles { Default, NoBorder, Simple }
     public enum EditValueChangedFiringMode { Default, Buffered }
 
+    /// <summary>The editor shows its one drop-down button whatever buttons are listed.</summary>
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -166,9 +165,9 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CloseUpEventArgs : EventArgs
     {
-        public CloseUpEventArgs(object value, bool acceptValue) { Value = value; AcceptValue = acceptValue; }
+        public CloseUpEventArgs(object value) { Value = value; }
+        /// <summary>The value picked in the popup; the editor takes it after the event.</summary>
         public object Value { get; set; }
-        public bool AcceptValue { get; set; }
     }
 
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);

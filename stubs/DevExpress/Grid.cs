@@ -99,7 +99,6 @@ namespace DevExpress.XtraGrid.Columns
             AppearanceHeader.Changed += delegate { Sync(); };
         }
 
-        public ColumnView View { get; internal set; }
         public string Name { get; set; } = string.Empty;
         public string FieldName { get; set; } = string.Empty;
         public string Caption { get { return caption; } set { caption = value ?? string.Empty; Sync(); } }
@@ -151,7 +150,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn Add(GridColumn column)
         {
-            column.View = view;
             items.Add(column);
             view.Bind();
             return column;
@@ -159,7 +157,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public void AddRange(GridColumn[] columns)
         {
-            foreach (GridColumn c in columns) { c.View = view; items.Add(c); }
+            items.AddRange(columns);
             view.Bind();
         }
 
@@ -230,8 +228,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
 
@@ -305,16 +302,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return p == null ? null : p.GetValue(row);
         }
 
-        /// <summary>Handles of the selected rows, in shown order.</summary>
-        public int[] GetSelectedRows()
-        {
-            List<int> rows = new List<int>();
-            if (Grid != null)
-                foreach (DataGridViewRow r in Grid.SelectedRows) rows.Add(r.Index);
-            rows.Sort();
-            return rows.ToArray();
-        }
-
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
 
@@ -330,9 +317,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 int now = FocusedRowHandle;
                 if (now == lastFocused || binding) return;
-                int prev = lastFocused;
                 lastFocused = now;
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(now));
             };
             Grid.DataBindingComplete += delegate { ApplySort(); };
             Grid.Sorted += delegate
@@ -403,16 +389,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, Graphics graphics, Rectangle bounds, AppearanceObject appearance, object cellValue, string displayText)
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, Graphics graphics, Rectangle bounds, AppearanceObject appearance, string displayText)
         {
-            RowHandle = rowHandle; Column = column; Graphics = graphics; Bounds = bounds; Appearance = appearance; CellValue = cellValue; DisplayText = displayText;
+            RowHandle = rowHandle; Column = column; Graphics = graphics; Bounds = bounds; Appearance = appearance; DisplayText = displayText;
         }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public Graphics Graphics { get; }
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
-        public object CellValue { get; }
         public string DisplayText { get; set; }
         /// <summary>Set by a handler that drew the cell itself; the grid then draws nothing more.</summary>
         public bool Handled { get; set; }
@@ -450,13 +435,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowSort { get { return allowSort; } set { allowSort = value; Changed?.Invoke(); } }
     }
 
-    public class GridOptionsSelection
-    {
-        internal Action Changed;
-        private bool multiSelect;
-        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
-    }
-
     public class GridViewAppearances
     {
         public AppearanceObject FixedLine { get; } = new AppearanceObject();
@@ -468,7 +446,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             OptionsView.Changed = ApplyOptions;
             OptionsCustomization.Changed = ApplyOptions;
-            OptionsSelection.Changed = ApplyOptions;
         }
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -476,7 +453,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
-        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         public void MakeRowVisible(int rowHandle)
@@ -508,7 +484,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool v = OptionsView.ShowVerticalLines != DefaultBoolean.False, h = OptionsView.ShowHorizontalLines != DefaultBoolean.False;
             grid.CellBorderStyle = v && h ? DataGridViewCellBorderStyle.Single : v ? DataGridViewCellBorderStyle.SingleVertical
                 : h ? DataGridViewCellBorderStyle.SingleHorizontal : DataGridViewCellBorderStyle.None;
-            grid.MultiSelect = OptionsSelection.MultiSelect;
             foreach (DataGridViewColumn c in grid.Columns)
                 c.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
         }
@@ -522,7 +497,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             appearance.Font = e.CellStyle.Font;
             appearance.ForeColor = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
             string text = e.FormattedValue as string ?? string.Empty;
-            RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.RowIndex, ColumnOf(column), e.Graphics, e.CellBounds, appearance, e.Value, text);
+            RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.RowIndex, ColumnOf(column), e.Graphics, e.CellBounds, appearance, text);
             using (SolidBrush back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
                 e.Graphics.FillRectangle(back, e.CellBounds);
             e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);

@@ -26,9 +26,7 @@ namespace DevExpress.Utils
     public sealed class AppearanceOptions
     {
         public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     public sealed class TextOptions
@@ -53,7 +51,7 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; }
         public Font Font { get { return font; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
-        public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
+        public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
 
         internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
@@ -63,7 +61,6 @@ namespace DevExpress.Utils
     {
         public string Link { get; set; }
         public string Text { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
 
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);

@@ -19,15 +19,15 @@ namespace DevExpress.Xpo
     {
         public PersistentAttribute() { }
         public PersistentAttribute(string mapTo) { MapTo = mapTo; }
-        public string MapTo { get; }
+        internal string MapTo { get; }
     }
 
+    /// <summary>Marks the key column; the stand-in only reads records, so it neither generates nor checks keys.</summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class KeyAttribute : Attribute
     {
         public KeyAttribute() { }
-        public KeyAttribute(bool autoGenerate) { AutoGenerate = autoGenerate; }
-        public bool AutoGenerate { get; }
+        public KeyAttribute(bool autoGenerate) { }
     }
 
     public abstract class XPLiteObject
@@ -130,7 +130,7 @@ namespace DevExpress.Xpo
     public class SimpleDataLayer : IDisposable
     {
         public SimpleDataLayer(MSSqlConnectionProvider connectionProvider) { ConnectionProvider = connectionProvider; }
-        public MSSqlConnectionProvider ConnectionProvider { get; }
+        internal MSSqlConnectionProvider ConnectionProvider { get; }
         public void Dispose() { }
     }
 
@@ -170,8 +170,8 @@ namespace DevExpress.Xpo
             ObjectType = objectType;
         }
 
-        public Session Session { get; }
-        public Type ObjectType { get; }
+        private Session Session { get; }
+        private Type ObjectType { get; }
 
         public string FixedFilterString
         {

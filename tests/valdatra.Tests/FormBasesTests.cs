@@ -130,7 +130,7 @@ public class FormBasesTests
         return null;
     }
 
-    /// <summary>A card that overrides the hooks under the names some of the program's cards use.</summary>
+    /// <summary>A card that overrides the load and save steps.</summary>
     private sealed class NameCard : BaseEditForm
     {
         public readonly TextBox NameBox = new TextBox();
@@ -142,18 +142,18 @@ public class FormBasesTests
             Controls.Add(NameBox);
         }
 
-        protected override void LoadControls()
+        protected override void LoadFromObject()
         {
-            base.LoadControls();
+            base.LoadFromObject();
             LoadedWhileLoading = IsLoading;
             NameBox.Text = (string)BaseObject;
             jgn(Controls);
             NameBox.Text = NameBox.Text + "!";
         }
 
-        protected override bool SaveFormData()
+        protected override bool SaveToObject()
         {
-            if (!base.SaveFormData())
+            if (!base.SaveToObject())
                 return false;
             if (!Accept)
                 return false;

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using valdatra;
 
 /// <summary>
 /// Base of the edit cards: a header with the card's title, a tool strip with the save (jgd),
 /// close (jge) and help (jgi) buttons, and the card's own controls below. BaseObject is the
-/// business object the card edits; the card reads it in its load hook and writes it back in its
-/// save hook. Closing with unsaved changes asks whether to save them, unless the card turns the
+/// business object the card edits; the card reads it in its load step and writes it back in its
+/// save step. Closing with unsaved changes asks whether to save them, unless the card turns the
 /// question off.
 /// </summary>
 internal partial class BaseEditForm : Form
@@ -24,11 +22,11 @@ internal partial class BaseEditForm : Form
     protected Label TitleLabel;
     /// <summary>The card's main tool strip; cards add their own buttons to it.</summary>
     protected ToolStrip jgc;
-    /// <summary>Save: runs the save hook and closes the card with OK when it succeeds.</summary>
+    /// <summary>Save: runs the save step and closes the card with OK when it succeeds.</summary>
     protected ToolStripButton jgd;
     /// <summary>Close: closes the card without saving (asking first when something changed).</summary>
     protected ToolStripButton jge;
-    /// <summary>Help: hidden unless the card shows it; runs the help hook.</summary>
+    /// <summary>Help: hidden unless the card shows it; runs the help step.</summary>
     protected ToolStripButton jgi;
     /// <summary>Status strip at the bottom of the card.</summary>
     protected StatusStrip ComponentStatusStrip;
@@ -90,218 +88,25 @@ internal partial class BaseEditForm : Form
         get { return GetType().Name; }
     }
 
-    #region Hooks
+    #region Steps
 
-    // The cards override these hooks under different names; every name of one hook is listed
-    // here, and the card's override of any of them is the one that runs.
-    private static readonly string[] PrepareHooks = { "ResetBackupOnSaveFlag" };
-    private static readonly string[] LoadHooks = {
-        "LoadFromObject", "LoadControls", "LoadData", "FillControls", "BindData", "LoadSettings",
-        "PopulateFields", "LoadFromBaseObject", "FillFromBaseObject", "InitializeContent", "OnFormLoading",
-        "OnFormLoad", "BindDataToControls", "RefreshControls", "InitializeControls", "OnInitializeData",
-        "LoadLogData", "PopulateFromItem", "OnLoad", "LoadFormData", "FillControlsFromObject",
-        "InitializeDocumentEditor", "FillFromObject", "OnFormLoaded", "OnDataLoaded", "LoadForm", "LoadView",
-        "OnEntityBound", "LoadFields", "InitializeLayout", "LoadGroupFields", "LoadFromSettings" };
-    private static readonly string[] SaveHooks = {
-        "ValidateAndSave", "SaveSettings", "Validate", "ValidateFormData", "ValidateAndApply", "OnValidating",
-        "SaveToBaseObject", "SaveToObject", "CanCloseForm", "SaveFormData", "SaveData", "ValidateEntry",
-        "ValidateBeforeSave", "SaveValues", "SaveChanges", "ApplyChanges", "CommitSelection", "CollectAndValidate",
-        "TrySave", "ValidateAndSaveEntries", "SaveToNote", "SaveItem", "ValidateEntity", "SaveSelectedCodes",
-        "SaveLayoutsOnClose", "TrySaveChanges", "SaveGroupFields", "SaveGridLayouts", "ValidateEditorData",
-        "ValidateInput", "TrySaveSettings", "SaveControls", "CommitChanges" };
-    private static readonly string[] StateHooks = {
-        "UpdateControlStates", "RefreshEnabledStates", "UpdateEnabledState", "RefreshFieldStates",
-        "RefreshVisualState", "UpdateBranchTab", "RefreshSelectionState", "UpdateTabVisibility",
-        "UpdateButtonStates", "UpdateVisibility", "UpdatePriorityColors", "RefreshControlStates",
-        "UpdateWarningText", "RefreshTabState", "RefreshNavigation", "UpdateButtons",
-        "UpdateExpiryCountVisibility", "ApplyLogoSizeMode", "UpdateFieldVisibility", "LockExportType" };
-    private static readonly string[] HelpHooks = { "ShowHelp", "ShowHelpTopic", "OnHelpRequested", "OpenHelp", "ShowProgramHelp" };
-    private static readonly string[] KeyHooks = {
-        "HandleKeyDown", "OnFormKeyDown", "OnEditorKeyDown", "OnNoteKeyDown", "OnKeyDown", "ProcessKeyDown",
-        "HandleEnterKey", "OnMemoKeyDown", "OnFieldKeyDown" };
-    private static readonly string[] ShownHooks = { "OnFormShown" };
-    private static readonly Type[] KeySignature = { typeof(object), typeof(KeyEventArgs) };
-    private static readonly Type[] EventSignature = { typeof(object), typeof(EventArgs) };
+    /// <summary>Runs before the load step, while the loading flag is set.</summary>
+    protected virtual void ResetState() { }
 
-    /// <summary>
-    /// The overrides of one hook that the card's classes declare, most derived first.
-    /// </summary>
-    private List<MethodInfo> FindOverrides(string[] names, Type[] signature)
-    {
-        List<MethodInfo> found = new List<MethodInfo>();
-        foreach (string name in names)
-        {
-            for (Type t = GetType(); t != null && t != typeof(BaseEditForm); t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, signature, null);
-                if (m != null && m.IsVirtual)
-                {
-                    found.Add(m);
-                    break;
-                }
-            }
-        }
-        return found;
-    }
-
-    private object Invoke(MethodInfo m, object[] args)
-    {
-        try
-        {
-            return m.Invoke(this, args);
-        }
-        catch (TargetInvocationException ex)
-        {
-            ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            throw;
-        }
-    }
-
-    private void RunVoidHook(string[] names, Type[] signature, object[] args, Action defaultAction)
-    {
-        List<MethodInfo> overrides = FindOverrides(names, signature);
-        if (overrides.Count == 0)
-        {
-            defaultAction();
-            return;
-        }
-        foreach (MethodInfo m in overrides)
-            Invoke(m, args);
-    }
-
-    private bool RunBoolHook(string[] names)
-    {
-        foreach (MethodInfo m in FindOverrides(names, Type.EmptyTypes))
-        {
-            if (!(bool)Invoke(m, new object[0]))
-                return false;
-        }
-        return true;
-    }
-
-    /// <summary>Fills the controls from BaseObject.</summary>
-    protected void RunLoad()
-    {
-        RunVoidHook(LoadHooks, Type.EmptyTypes, new object[0], delegate { });
-    }
+    /// <summary>Fills the controls from BaseObject; runs with the loading flag set.</summary>
+    protected virtual void LoadFromObject() { }
 
     /// <summary>Checks the controls and writes them to BaseObject; false keeps the card open.</summary>
-    protected bool RunSave()
-    {
-        return RunBoolHook(SaveHooks);
-    }
+    protected virtual bool SaveToObject() { return true; }
 
     /// <summary>Brings the enabled and visible states of the controls in line with their values.</summary>
-    protected void RunStateUpdate()
-    {
-        RunVoidHook(StateHooks, Type.EmptyTypes, new object[0], delegate { });
-    }
-
-    protected virtual void ResetBackupOnSaveFlag() { }
-
-    protected virtual void LoadFromObject() { }
-    protected virtual void LoadControls() { }
-    protected virtual void LoadData() { }
-    protected virtual void FillControls() { }
-    protected virtual void BindData() { }
-    protected virtual void LoadSettings() { }
-    protected virtual void PopulateFields() { }
-    protected virtual void LoadFromBaseObject() { }
-    protected virtual void FillFromBaseObject() { }
-    protected virtual void InitializeContent() { }
-    protected virtual void OnFormLoading() { }
-    protected virtual void OnFormLoad() { }
-    protected virtual void BindDataToControls() { }
-    protected virtual void RefreshControls() { }
-    protected virtual void InitializeControls() { }
-    protected virtual void OnInitializeData() { }
-    protected virtual void LoadLogData() { }
-    protected virtual void PopulateFromItem() { }
-    protected virtual void OnLoad() { }
-    protected virtual void LoadFormData() { }
-    protected virtual void FillControlsFromObject() { }
-    protected virtual void InitializeDocumentEditor() { }
-    protected virtual void FillFromObject() { }
-    protected virtual void OnFormLoaded() { }
-    protected virtual void OnDataLoaded() { }
-    protected virtual void LoadForm() { }
-    protected virtual void LoadView() { }
-    protected virtual void OnEntityBound() { }
-    protected virtual void LoadFields() { }
-    protected virtual void InitializeLayout() { }
-    protected virtual void LoadGroupFields() { }
-    protected virtual void LoadFromSettings() { }
-
-    protected virtual bool ValidateAndSave() { return true; }
-    protected virtual bool SaveSettings() { return true; }
-    protected virtual new bool Validate() { return true; }
-    protected virtual bool ValidateFormData() { return true; }
-    protected virtual bool ValidateAndApply() { return true; }
-    protected virtual bool OnValidating() { return true; }
-    protected virtual bool SaveToBaseObject() { return true; }
-    protected virtual bool SaveToObject() { return true; }
-    protected virtual bool CanCloseForm() { return true; }
-    protected virtual bool SaveFormData() { return true; }
-    protected virtual bool SaveData() { return true; }
-    protected virtual bool ValidateEntry() { return true; }
-    protected virtual bool ValidateBeforeSave() { return true; }
-    protected virtual bool SaveValues() { return true; }
-    protected virtual bool SaveChanges() { return true; }
-    protected virtual bool ApplyChanges() { return true; }
-    protected virtual bool CommitSelection() { return true; }
-    protected virtual bool CollectAndValidate() { return true; }
-    protected virtual bool TrySave() { return true; }
-    protected virtual bool ValidateAndSaveEntries() { return true; }
-    protected virtual bool SaveToNote() { return true; }
-    protected virtual bool SaveItem() { return true; }
-    protected virtual bool ValidateEntity() { return true; }
-    protected virtual bool SaveSelectedCodes() { return true; }
-    protected virtual bool SaveLayoutsOnClose() { return true; }
-    protected virtual bool TrySaveChanges() { return true; }
-    protected virtual bool SaveGroupFields() { return true; }
-    protected virtual bool SaveGridLayouts() { return true; }
-    protected virtual bool ValidateEditorData() { return true; }
-    protected virtual bool ValidateInput() { return true; }
-    protected virtual bool TrySaveSettings() { return true; }
-    protected virtual bool SaveControls() { return true; }
-    protected virtual bool CommitChanges() { return true; }
-
     protected virtual void UpdateControlStates() { }
-    protected virtual void RefreshEnabledStates() { }
-    protected virtual void UpdateEnabledState() { }
-    protected virtual void RefreshFieldStates() { }
-    protected virtual void RefreshVisualState() { }
-    protected virtual void UpdateBranchTab() { }
-    protected virtual void RefreshSelectionState() { }
-    protected virtual void UpdateTabVisibility() { }
-    protected virtual void UpdateButtonStates() { }
-    protected virtual void UpdateVisibility() { }
-    protected virtual void UpdatePriorityColors() { }
-    protected virtual void RefreshControlStates() { }
-    protected virtual void UpdateWarningText() { }
-    protected virtual void RefreshTabState() { }
-    protected virtual void RefreshNavigation() { }
-    protected virtual void UpdateButtons() { }
-    protected virtual void UpdateExpiryCountVisibility() { }
-    protected virtual void ApplyLogoSizeMode() { }
-    protected virtual void UpdateFieldVisibility() { }
-    protected virtual void LockExportType() { }
 
+    /// <summary>Opens the card's help (help button, F1).</summary>
     protected virtual void ShowHelp() { }
-    protected virtual void ShowHelpTopic() { }
-    protected virtual void OnHelpRequested() { }
-    protected virtual void OpenHelp() { }
-    protected virtual void ShowProgramHelp() { }
 
+    /// <summary>Keys pressed on the card; the default saves on Enter, closes on Escape, opens the help on F1.</summary>
     protected virtual void HandleKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void OnFormKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void OnEditorKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void OnNoteKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void OnKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void ProcessKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void HandleEnterKey(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void OnMemoKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
-    protected virtual void OnFieldKeyDown(object sender, KeyEventArgs e) { DefaultKeyDown(e); }
 
     /// <summary>Runs when the card has been shown; the default focuses the first control.</summary>
     protected virtual void OnFormShown(object sender, EventArgs e)
@@ -339,7 +144,7 @@ internal partial class BaseEditForm : Form
                 break;
             case Keys.F1:
                 e.Handled = true;
-                RunVoidHook(HelpHooks, Type.EmptyTypes, new object[0], delegate { });
+                ShowHelp();
                 break;
         }
     }
@@ -387,7 +192,7 @@ internal partial class BaseEditForm : Form
     {
         // Moving the focus onto the tool strip makes the active editor commit its value first.
         jgc.Focus();
-        if (!RunSave())
+        if (!SaveToObject())
             return;
         closingAccepted = true;
         DialogResult = DialogResult.OK;
@@ -402,14 +207,14 @@ internal partial class BaseEditForm : Form
         jfy = true;
         try
         {
-            RunVoidHook(PrepareHooks, Type.EmptyTypes, new object[0], delegate { });
-            RunLoad();
+            ResetState();
+            LoadFromObject();
         }
         finally
         {
             jfy = false;
         }
-        RunStateUpdate();
+        UpdateControlStates();
         WasChangeInComponent = false;
         isLoaded = true;
     }
@@ -418,12 +223,12 @@ internal partial class BaseEditForm : Form
     {
         if (DesignMode)
             return;
-        RunVoidHook(ShownHooks, EventSignature, new object[] { sender, e }, delegate { OnFormShown(); });
+        OnFormShown(sender, e);
     }
 
     private void OnKeyDownCard(object sender, KeyEventArgs e)
     {
-        RunVoidHook(KeyHooks, KeySignature, new object[] { sender, e }, delegate { DefaultKeyDown(e); });
+        HandleKeyDown(sender, e);
     }
 
     private void OnSaveClick(object sender, EventArgs e)
@@ -440,7 +245,7 @@ internal partial class BaseEditForm : Form
 
     private void OnHelpClick(object sender, EventArgs e)
     {
-        RunVoidHook(HelpHooks, Type.EmptyTypes, new object[0], delegate { });
+        ShowHelp();
     }
 
     /// <summary>
@@ -454,7 +259,7 @@ internal partial class BaseEditForm : Form
         switch (MessageBox.Show(this, StringResources.GetString("SaveChangesQuestion"), Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
         {
             case DialogResult.Yes:
-                if (RunSave())
+                if (SaveToObject())
                 {
                     closingAccepted = true;
                     DialogResult = DialogResult.OK;

@@ -48,6 +48,26 @@ internal sealed partial class MainApplication
 
     #endregion
 
+    #region Record locks
+    private readonly System.Collections.Generic.HashSet<Guid> lockedRecords = new System.Collections.Generic.HashSet<Guid>();
+
+    /// <summary>Marks the record as open for editing; false when a card holds it already.</summary>
+    public bool LockRecord(Guid id)
+    {
+        return this.lockedRecords.Add(id);
+    }
+
+    public void UnlockRecord(Guid id)
+    {
+        this.lockedRecords.Remove(id);
+    }
+
+    public bool IsRecordLocked(Guid id)
+    {
+        return this.lockedRecords.Contains(id);
+    }
+    #endregion
+
     #region Progress window
     public void ShowProgressWindow(string text, bool allowCancel)
     {

@@ -14,6 +14,42 @@ internal sealed partial class MainWindow
     {
         switch (module)
         {
+            case ProgramModuleEnum.Adresar:
+                AddressListModule addresses = new AddressListModule(BaseApplication);
+                addresses.OpenModule = OpenModule;
+                addresses.CanUseOpenModule = true;
+                return addresses;
+            case ProgramModuleEnum.Cenik:
+                return new PriceListModule(BaseApplication);
+            case ProgramModuleEnum.Poptavky:
+                AgendaList2 inquiries = new AgendaList2(BaseApplication);
+                inquiries.OpenModule = OpenModule;
+                return inquiries;
+            case ProgramModuleEnum.Nabidky:
+                AgendaListModule3 offers = new AgendaListModule3(BaseApplication);
+                offers.OpenModule = OpenModule;
+                return offers;
+            case ProgramModuleEnum.Objednavky:
+                return new OrderSelector(BaseApplication);
+            case ProgramModuleEnum.Zakazky:
+                return new FallbackActionObject(BaseApplication);
+            case ProgramModuleEnum.KontaktniOsoby:
+                AgendaModule contacts = new AgendaModule(BaseApplication);
+                contacts.OpenModule = OpenModule;
+                contacts.CanUseOpenModule = true;
+                return contacts;
+            case ProgramModuleEnum.KurzovniListek:
+                return new AgendaListModule4(BaseApplication);
+            case ProgramModuleEnum.BankovniUcty:
+                return new AgendaList(BaseApplication);
+            case ProgramModuleEnum.SeznamAgend:
+                return new AgendaListModule(BaseApplication);
+            case ProgramModuleEnum.SeznamCiselnychRad:
+                return new AgendaItemListModule(BaseApplication);
+            case ProgramModuleEnum.SeznamUzivatelu:
+                return new InquiryTemplateList(BaseApplication);
+            case ProgramModuleEnum.AutomatickeAkce:
+                return new FreeTextListView(BaseApplication);
         }
         return null;
     }

@@ -21,9 +21,9 @@ internal sealed class ProtocolForm : BaseEditForm
         InitializeComponent();
     }
 
-    protected override void LoadData()
+    protected override void LoadFromObject()
     {
-        base.LoadData();
+        base.LoadFromObject();
         ProtocolDialog protocol = (ProtocolDialog)BaseObject;
         protocolTextBox.Text = (protocol.ProtocolText ?? string.Empty).Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
         protocolTextBox.Select(0, 0);

@@ -115,7 +115,7 @@ namespace valdatra
                 return returnValue;
             }
 
-            if (!this.ReadFromDatabase(id, this))
+            if (!this.LoadObject(id, this))
             {
                 return returnValue;
             }
@@ -134,7 +134,7 @@ namespace valdatra
                 return returnValue;
             }
 
-            if (!this.PrepareNewRecord(this))
+            if (!this.SaveObject(this))
             {
                 return returnValue;
             }
@@ -162,7 +162,7 @@ namespace valdatra
                 return returnValue;
             }
 
-            returnValue = this.RefreshFromDatabase(id, this);
+            returnValue = this.DeleteObject(id, this);
 
             return returnValue;
         }
@@ -189,7 +189,7 @@ namespace valdatra
 
             // Editing is finished whether the dialog ended with OK or was cancelled; the return
             // value alone reports which.
-            this.FinishEditing();
+            this.ReleaseLock();
 
             return returnValue;
         }

@@ -103,7 +103,7 @@ namespace valdatra
                 return result;
             }
 
-            if (!InitBusinessObjects(sourceId, this))
+            if (!LoadObject(sourceId, this))
             {
                 return result;
             }
@@ -122,7 +122,7 @@ namespace valdatra
                 return result;
             }
 
-            if (!CreateTempData(this))
+            if (!SaveObject(this))
             {
                 return result;
             }
@@ -146,7 +146,7 @@ namespace valdatra
 
             // Unlike Edit, this path stores the loaded business objects directly and does not
             // show the merge dialog.
-            result = StoreBusinessObjects(sourceId, this);
+            result = DeleteObject(sourceId, this);
 
             return result;
         }
@@ -170,7 +170,7 @@ namespace valdatra
 
             // Temporary data is stored whether the dialog was confirmed or cancelled; only the
             // return value reflects the user's choice.
-            StoreTempData();
+            ReleaseLock();
 
             return result;
         }

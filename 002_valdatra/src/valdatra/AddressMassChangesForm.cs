@@ -63,18 +63,18 @@ namespace valdatra
         #region Base Overrides
 
         /// <summary>
-        /// LoadData
+        /// LoadFromObject
         /// </summary>
-        protected override void LoadData()
+        protected override void LoadFromObject()
         {
-            base.LoadData();
+            base.LoadFromObject();
 
             HeaderLabel.Text = StringResources.GetString(-1775906726);
 
             AdresaMassChangesTypeEnum l_valADRChangesType = ((AddressMassChanges)BaseObject).AdresaMassChangesType;
             if (l_valADRChangesType == AdresaMassChangesTypeEnum.ZmenaTextovychUdaju) tabControl1.SetSelectedTab(tPgSettings);
             // A count above zero means the change applies to the chosen records. The sheet radio
-            // group is then hidden, and the sheet check in SaveChanges is skipped because it tests
+            // group is then hidden, and the sheet check in SaveToObject is skipped because it tests
             // pnlRadioGroup.Visible.
             lblSelectedCount.Visible = ((AddressMassChanges)BaseObject).SelectedRecordCount > 0;
             pnlRadioGroup.Visible = !lblSelectedCount.Visible;
@@ -133,12 +133,12 @@ namespace valdatra
         }
 
         /// <summary>
-        /// SaveChanges
+        /// SaveToObject
         /// </summary>
-        protected override bool SaveChanges()
+        protected override bool SaveToObject()
         {
             bool ret = false;
-            if (!base.SaveChanges()) return ret;
+            if (!base.SaveToObject()) return ret;
 
             // The code-series and category checks run only while the settings tab is selected. The
             // tab strip is created with selection disabled and index 0, so in practice this is the
@@ -263,7 +263,7 @@ namespace valdatra
         #region Controls events
 
         /// <summary>
-        /// Each handler is guarded by IsLoading, so values set during LoadData do not refresh the
+        /// Each handler is guarded by IsLoading, so values set during LoadFromObject do not refresh the
         /// control states one by one.
         /// </summary>
         private void RadioGroupSheets_CheckedChanged(object sender, EventArgs e)

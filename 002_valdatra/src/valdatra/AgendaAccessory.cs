@@ -153,9 +153,9 @@ namespace valdatra
 			{
 				return result;
 			}
-			// Save performs the deletion itself, so a true result means the record is already
+			// Save writes the record itself, so a true result means the record is already
 			// gone.
-			if (!(this.DeleteObject(this)))
+			if (!(this.SaveObject(this)))
 			{
 				return result;
 			}
@@ -178,7 +178,7 @@ namespace valdatra
 				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
 				return result;
 			}
-			result = this.SaveObject(id, this);
+			result = this.DeleteObject(id, this);
 			return result;
 		}
 
@@ -200,7 +200,7 @@ namespace valdatra
 			}
 			// The connection is closed whether the dialog was confirmed or cancelled; result is
 			// true only for OK.
-			this.CloseConnection();
+			this.ReleaseLock();
 			return result;
 		}
 
@@ -216,7 +216,7 @@ namespace valdatra
 			// description but not the links.
 			this.XMLExportExcludePropertyList.Add("Parent_ID");
 			this.XMLExportExcludePropertyList.Add("Prislusenstvi_ID");
-			if (!(this.ExportObject(this, document, out node)))
+			if (!(this.ExportObjectToXml(this, document, out node)))
 			{
 				return result;
 			}

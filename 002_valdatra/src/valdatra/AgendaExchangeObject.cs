@@ -136,7 +136,7 @@ namespace valdatra
                 return returnValue;
             }
 
-            if (!this.ReadFromDatabase(id, this))
+            if (!this.LoadObject(id, this))
             {
                 return returnValue;
             }
@@ -155,7 +155,7 @@ namespace valdatra
                 return returnValue;
             }
 
-            if (!this.PrepareNewRecord(this))
+            if (!this.SaveObject(this))
             {
                 return returnValue;
             }
@@ -182,7 +182,7 @@ namespace valdatra
 
             // Unlike the other Open overloads, this one refreshes the loaded data and never shows
             // the dialog.
-            returnValue = this.RefreshFromDatabase(id, this);
+            returnValue = this.DeleteObject(id, this);
             
             return returnValue;
         }
@@ -209,7 +209,7 @@ namespace valdatra
 
             // Editing is finished whether the dialog returned OK or not, and before any
             // export/import run starts.
-            this.FinishEditing();
+            this.ReleaseLock();
 
             // The run can start even when the dialog was cancelled, because MakeAction is checked
             // independently of the dialog result.

@@ -78,7 +78,7 @@ namespace valdatra
 			{
 				return result;
 			}
-			if (FillData(id, this) == false)
+			if (LoadObject(id, this) == false)
 			{
 				return result;
 			}
@@ -93,7 +93,7 @@ namespace valdatra
 			{
 				return result;
 			}
-			if (InitializeObject(this) == false)
+			if (SaveObject(this) == false)
 			{
 				return result;
 			}
@@ -115,7 +115,7 @@ namespace valdatra
 			}
 			// Unlike the other Save overloads, this one writes the data without opening the
 			// editor.
-			result = SaveData(id, this);
+			result = DeleteObject(id, this);
 			return result;
 		}
 
@@ -135,7 +135,7 @@ namespace valdatra
 				}
 			}
 			// Data is refreshed whether the dialog was accepted or cancelled.
-			RefreshData();
+			ReleaseLock();
 			return result;
 		}
 

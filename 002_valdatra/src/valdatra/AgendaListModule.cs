@@ -47,12 +47,12 @@ namespace valdatra {
         public bool AddNewAgenda() {
             {
                 var withBlock = this;
-                return withBlock.StartForm(null);
+                return withBlock.Open(null);
             }
         }
 
-        public override bool StartForm(System.Windows.Forms.Control parent) {
-            if (!base.StartForm(parent))
+        public override bool Open(System.Windows.Forms.Control parent) {
+            if (!base.Open(parent))
                 return false;
 
             parentForm = new AgendaListForm3();
@@ -60,8 +60,8 @@ namespace valdatra {
             return ShowObjectForm(parentForm as AgendaListForm3,  parent,  this) == System.Windows.Forms.DialogResult.OK;
         }
 
-        protected override void OnFormClosed() {
-            base.OnFormClosed();
+        protected override void SetupPredefinedPreFilters() {
+            base.SetupPredefinedPreFilters();
             // Real-time filters are cleared on close so they do not carry into the next opening.
             RealTimeFilterExpressionList.Clear();
         }
@@ -70,13 +70,13 @@ namespace valdatra {
             base.LoadGlobalFindFields();
         }
 
-        protected override void DisposeManaged(bool disposing) {
+        protected override void Dispose(bool disposing) {
             if (disposing && parentForm != null) {
                 parentForm.Dispose();
                 parentForm = null;
             }
 
-            base.DisposeManaged(disposing);
+            base.Dispose(disposing);
         }
     }
 }

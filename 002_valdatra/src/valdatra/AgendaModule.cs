@@ -42,13 +42,13 @@ namespace valdatra
 
         public bool ShowEditDialog()
         {
-            return ShowEditDialog(null);
+            return Open(null);
         }
 
-        public override bool ShowEditDialog(Control ParentControl)
+        public override bool Open(Control ParentControl)
         {
             // If the base refuses, for example because of access rights, no form is created.
-            if (!(base.ShowEditDialog(ParentControl))) return false;
+            if (!(base.Open(ParentControl))) return false;
             // A new form is created on every call and replaces the reference Dispose later frees.
             parentForm = new ContactListForm();
             // True only when the dialog closes with OK.
@@ -66,9 +66,9 @@ namespace valdatra
             return result;
         }
 
-        protected override void InitializeRealTimeFilter()
+        protected override void SetupPredefinedPreFilters()
         {
-            base.InitializeRealTimeFilter();
+            base.SetupPredefinedPreFilters();
             // Clears the filter expressions after the base setup, so this list starts with no
             // real-time filter.
             RealTimeFilterExpressionList.Clear();

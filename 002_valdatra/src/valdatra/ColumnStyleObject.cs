@@ -107,7 +107,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!CheckAccessRights(ObjectParentID))
+            if (!LoadRecord(ObjectParentID))
             {
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
@@ -129,7 +129,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!CheckAccessRights(SourceObjectId))
+            if (!LoadRecord(SourceObjectId))
             {
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
@@ -150,7 +150,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!base.DBLoadObject(SourceObjectId, this))
+            if (!base.LoadObject(SourceObjectId, this))
             {
                 return bOK;
             }
@@ -167,7 +167,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!IsObjectEditable(this))
+            if (!SaveObject(this))
             {
                 return bOK;
             }
@@ -178,8 +178,7 @@ namespace valdatra
         }
 
         /// <summary>
-        /// This overload opens no dialog. It only loads the record for editing, after the rights
-        /// check.
+        /// Loads the record and deletes it; no dialog opens.
         /// </summary>
         public override bool Delete(System.Guid SourceObjectId, bool EditFlag)
         {
@@ -189,13 +188,13 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!CheckAccessRights(SourceObjectId))
+            if (!LoadRecord(SourceObjectId))
             {
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
             }
 
-            bOK = DBLoadObjectForEdit(SourceObjectId, this);
+            bOK = DeleteObject(SourceObjectId, this);
 
             return bOK;
         }
@@ -221,7 +220,7 @@ namespace valdatra
 
                 }
             }
-            CloseForms();
+            ReleaseLock();
 
             return bOK;
         }
@@ -244,7 +243,7 @@ namespace valdatra
             this.XMLExportPropertyList.Add("Expression1");
             this.XMLExportPropertyList.Add("Expression1Xml");
 
-            if (!base.XMLExportObject(this, XMLDoc, out TargetNode))
+            if (!base.ExportObjectToXml(this, XMLDoc, out TargetNode))
             {
                 return bOK;
             }
@@ -272,7 +271,7 @@ namespace valdatra
             this.XMLImportExcludePropertyList.Remove("ColorFontR");
             this.XMLImportExcludePropertyList.Add("Color1");
 
-            if (!base.XMLImportObject(this, XMLNode))
+            if (!base.ImportObjectFromXml(this, XMLNode))
             {
                 return bOK;
             }

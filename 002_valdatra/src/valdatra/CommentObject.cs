@@ -77,7 +77,7 @@ namespace valdatra
         {
             bool result = false;
             if (!(base.LoadRecord(ProposedID))) return result;
-            if (!(SetInnerObjectDataRow(ProposedID, this))) return result;
+            if (!(LoadObject(ProposedID, this))) return result;
             result = true;
             return result;
         }
@@ -86,7 +86,7 @@ namespace valdatra
         {
             bool result = false;
             if (!(base.Save())) return result;
-            if (!(ValidateObject(this))) return result;
+            if (!(SaveObject(this))) return result;
             result = true;
             return result;
         }
@@ -102,7 +102,7 @@ namespace valdatra
             }
             // This overload saves straight back under ProposedID and shows no dialog. Its result
             // is UpdateObject's result.
-            result = UpdateObject(ProposedID, this);
+            result = DeleteObject(ProposedID, this);
             return result;
         }
 
@@ -119,7 +119,7 @@ namespace valdatra
                 }
             }
             // This runs whether the dialog returned OK or was cancelled.
-            XAfterParentChildTableInput();
+            ReleaseLock();
             return result;
         }
 

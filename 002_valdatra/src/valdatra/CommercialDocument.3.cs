@@ -279,7 +279,7 @@ try
 {
 if (enforceDocumentNumber==true)
 {
-if (importDefinition.__nbf0c4cccedbce3dfceb51572 (XmlConvert.ToGuid (node.SelectSingleNode("TypDokladu_ID").InnerText))==false)
+if (importDefinition.LoadRecord (XmlConvert.ToGuid (node.SelectSingleNode("TypDokladu_ID").InnerText))==false)
 {
 ErrorMessage = "Není možná výchozí inicializace záznamu se zadaným identifikátorem " + importDefinition.Id.ToString() + ".\r\n" + importDefinition.ErrorMessage;
 return false;
@@ -477,7 +477,7 @@ try
 {
 ImportDefinitionCard importDefinition = new ImportDefinitionCard(BaseApplication, StringResources.hic(-1775805302), true);
 
-if (importDefinition.__nbf0c4cccedbce3dfceb51572 (XmlConvert.ToGuid (root.SelectSingleNode("TypDokladu_ID").InnerText))==false)
+if (importDefinition.LoadRecord (XmlConvert.ToGuid (root.SelectSingleNode("TypDokladu_ID").InnerText))==false)
 {
 ErrorMessage = "Není možná výchozí inicializace záznamu se zadaným identifikátorem " + importDefinition.Id.ToString() + ".\r\n" + importDefinition.ErrorMessage;
 return false;
@@ -893,7 +893,7 @@ foreach (DataRow row in rows.Rows)
 OfferItem item= new OfferItem(BaseApplication, PolozkaObjectName, PolozkaModuleCaption, this);
 item.__n5c78440e490f54d09cad0dbb(sqlTransaction);
 
-if (item.__nbf0c4cccedbce3dfceb51572((Guid) row["ID"])==false)
+if (item.LoadRecord((Guid) row["ID"])==false)
 {
 ErrorMessage = "Při načítání položek v databázi došlo k následující chybě: " + item.ErrorMessage;
 return false;
@@ -980,7 +980,7 @@ foreach (DataRow row in rows.Rows)
 InformationLink link= new InformationLink(BaseApplication, Id);
 link.__n5c78440e490f54d09cad0dbb(sqlTransaction);
 
-if (link.__nbf0c4cccedbce3dfceb51572((Guid) row["ID"])==false)
+if (link.LoadRecord((Guid) row["ID"])==false)
 {
 ErrorMessage = "Při načítání informačních vazeb v databázi došlo k následující chybě: " + link.ErrorMessage;
 return false;

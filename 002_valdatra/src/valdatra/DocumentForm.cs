@@ -256,7 +256,7 @@ namespace valdatra
          // not depend on sender or e.
          if (this.checkBoxFooterVisible.Checked)
             this.OnAutoVarSymbolChanged((object) null, (EventArgs) null);
-         this.RefreshFieldStates();
+         this.UpdateControlStates();
       }
 
       private void OnAgendaChanged(object sender, EventArgs e)
@@ -303,9 +303,9 @@ namespace valdatra
          {
             ((IDisposable) agendaList).Dispose();
          }
-         // RefreshFieldStates runs only on the success path, after the footer has been reloaded.
+         // UpdateControlStates runs only on the success path, after the footer has been reloaded.
          this.Cursor = System.Windows.Forms.Cursors.Default;
-         this.RefreshFieldStates();
+         this.UpdateControlStates();
       }
 
       private void OnAgendaTextChanged(object sender, EventArgs e)
@@ -348,7 +348,7 @@ namespace valdatra
          // that the rate matches the amount as soon as it is switched on.
          if (this.checkBoxFooterPaid.Checked)
             this.footerRateEditor.SetValue(((CommercialDocument) this.BaseObject).ComputeRoundedPercent(((CommercialDocument) this.BaseObject).CelkemSDPH, this.footerAmountEditor.GetValue(), ((CommercialDocument) this.BaseObject).Zaokrouhleni));
-         this.RefreshFieldStates();
+         this.UpdateControlStates();
       }
 
       private void OnBasePriceChanged(object sender, EventArgs e)
@@ -368,7 +368,7 @@ namespace valdatra
       private void OnFlagChanged(object sender, EventArgs e)
       {
          if (!this.IsLoading)
-            this.RefreshFieldStates();
+            this.UpdateControlStates();
       }
 
       private void OnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -386,13 +386,13 @@ namespace valdatra
       private void OnTabRefresh(object sender, EventArgs e)
       {
          if (!this.IsLoading)
-            this.RefreshFieldStates();
+            this.UpdateControlStates();
       }
 
       private void OnSecondaryTabChanged(object sender, EventArgs e)
       {
          if (!this.IsLoading)
-            this.RefreshFieldStates();
+            this.UpdateControlStates();
       }
 
       /// <summary>

@@ -329,7 +329,7 @@ namespace valdatra
 
             using (PriceListItem priceListItem = new PriceListItem(BaseApplication))
             {
-                if (!priceListItem.Load(priceListId))
+                if (!priceListItem.LoadRecord(priceListId))
                 {
                     this.ErrorMessage = priceListItem.ErrorMessage;
                     return false;
@@ -743,7 +743,7 @@ namespace valdatra
 
                     using (PriceListItem priceListItem = new PriceListItem(BaseApplication))
                     {
-                        if (!priceListItem.Load(item.Cenik_ID))
+                        if (!priceListItem.LoadRecord(item.Cenik_ID))
                         {
                             logBuilder.AppendLine(String.Format(StringResources.GetString(-1776047121), item.Popis, priceListItem.ErrorMessage));
                             hasErrors = true;

@@ -50,13 +50,13 @@ namespace valdatra
         /// <summary>
         /// <i>Inicializa el control con la información del objeto.</i>
         /// </summary>
-        protected override void LoadControls()
+        protected override void LoadFromObject()
         {
-            base.LoadControls();
+            base.LoadFromObject();
             //
-            RadioButton_MAPI.Checked = ((EmailClientSettingsCard)this.BaseObject).EmailClientType == DataModel.EmailClientTypeEnum.MAPI;
-            RadioButton_Outlook.Checked = ((EmailClientSettingsCard)this.BaseObject).EmailClientType == DataModel.EmailClientTypeEnum.Outlook;
-            RadioButton_Thunderbird.Checked = ((EmailClientSettingsCard)this.BaseObject).EmailClientType == DataModel.EmailClientTypeEnum.Thunderbird;
+            RadioButton_MAPI.Checked = ((EmailClientSettingsCard)this.BaseObject).EmailClientType == valdatra.EmailClientTypeEnum.MAPI;
+            RadioButton_Outlook.Checked = ((EmailClientSettingsCard)this.BaseObject).EmailClientType == valdatra.EmailClientTypeEnum.Outlook;
+            RadioButton_Thunderbird.Checked = ((EmailClientSettingsCard)this.BaseObject).EmailClientType == valdatra.EmailClientTypeEnum.Thunderbird;
             //
             CheckBox_MAPI64.Checked = ((EmailClientSettingsCard)this.BaseObject).MAPI_Use64bitMailClient;
             TextBox_Thunderbird.Text = ((EmailClientSettingsCard)this.BaseObject).Thunderbird_ProgramFullFileName;
@@ -72,18 +72,18 @@ namespace valdatra
         /// <i>Actualiza el objeto con la información del control.</i>
         /// </summary>
         /// <returns>True si la información es válida y se grabó correctamente y False en caso contrario.</returns>
-        protected override bool SaveSettings()
+        protected override bool SaveToObject()
         {
             // Stays false on every early return, so the caller only sees true after the card's own
-            // SaveSettings succeeds.
+            // SaveToObject succeeds.
             bool bResult = false;
             //
             //
-            if (!base.SaveSettings()) return bResult;
+            if (!base.SaveToObject()) return bResult;
             //
             if (RadioButton_MAPI.Checked)
             {
-                ((EmailClientSettingsCard)this.BaseObject).EmailClientType = DataModel.EmailClientTypeEnum.MAPI;
+                ((EmailClientSettingsCard)this.BaseObject).EmailClientType = valdatra.EmailClientTypeEnum.MAPI;
             }
             else if (RadioButton_Outlook.Checked)
             {
@@ -93,10 +93,10 @@ namespace valdatra
                 {
                     ((EmailClientSettingsCard)this.BaseObject).BaseApplication.ShowWarning(StringResources.hic(-1776132225));
                     // Returning here leaves EmailClientType unchanged on the object, although
-                    // base.SaveSettings has already run.
+                    // base.SaveToObject has already run.
                     return bResult;
                 }
-                ((EmailClientSettingsCard)this.BaseObject).EmailClientType = DataModel.EmailClientTypeEnum.Outlook;
+                ((EmailClientSettingsCard)this.BaseObject).EmailClientType = valdatra.EmailClientTypeEnum.Outlook;
             }
             else if (RadioButton_Thunderbird.Checked)
             {
@@ -107,7 +107,7 @@ namespace valdatra
                     ((EmailClientSettingsCard)this.BaseObject).BaseApplication.ShowWarning(StringResources.hic(-1776132225));
                     return bResult;
                 }
-                ((EmailClientSettingsCard)this.BaseObject).EmailClientType = DataModel.EmailClientTypeEnum.Thunderbird;
+                ((EmailClientSettingsCard)this.BaseObject).EmailClientType = valdatra.EmailClientTypeEnum.Thunderbird;
             }
             //
             ((EmailClientSettingsCard)this.BaseObject).MAPI_Use64bitMailClient = CheckBox_MAPI64.Checked;
@@ -127,7 +127,7 @@ namespace valdatra
         /// <summary>
         /// <i>Muestra la página correspondiente al cliente de correo seleccionado.</i>
         /// </summary>
-        protected override void UpdateTabVisibility()
+        protected override void UpdateControlStates()
         {
             // If no radio button is checked, the selected tab stays as it was.
             if (RadioButton_MAPI.Checked)
@@ -150,21 +150,21 @@ namespace valdatra
             // not switch tabs for each intermediate Checked change.
             if (this.SettingPropertyValue) return;
             //
-            UpdateTabVisibility();
+            UpdateControlStates();
         }
         //
         private void RadioButton_Outlook_CheckedChanged(object sender, System.EventArgs e)
         {
             if (this.SettingPropertyValue) return;
             //
-            UpdateTabVisibility();
+            UpdateControlStates();
         }
         //
         private void RadioButton_Thunderbird_CheckedChanged(object sender, System.EventArgs e)
         {
             if (this.SettingPropertyValue) return;
             //
-            UpdateTabVisibility();
+            UpdateControlStates();
         }
         //
         private void Button_Thunderbird_Click(object sender, System.EventArgs e)

@@ -81,7 +81,7 @@ namespace valdatra
             bool Result = false;
             if (!base.LoadRecord(__pOid))
                 return Result;
-            if (!Is_DatabaseObject_Exist(__pOid, this))
+            if (!LoadObject(__pOid, this))
                 return Result;
             string SQLServerLocalSourcePath_Default = string.Empty;
             // The connection is opened only to read the backup folder. The finally block closes it
@@ -123,7 +123,7 @@ namespace valdatra
             bool Result = false;
             if (!base.Save())
                 return Result;
-            if (!Save_Object_ToDB(this))
+            if (!SaveObject(this))
                 return Result;
             BaseApplication.UserSettings.Write_UserSettings(ObjectName, "RestoreDBObjectLocation", (int)RestoreDBObjectLocation, ObjectLocation);
             BaseApplication.UserSettings.Write_UserSettings(ObjectName, "SQLServerLocalSourceFileName", SQLServerLocalSourceFileName, ObjectLocation);
@@ -142,7 +142,7 @@ namespace valdatra
                 return Result;
             }
             // Loads the object first so it exists before it is deleted.
-            Result = Delete_Object_OnDB(__pOid, this);
+            Result = DeleteObject(__pOid, this);
             return Result;
         }
         public override bool ShowEditForm()
@@ -157,7 +157,7 @@ namespace valdatra
                     Result = true;
             }
             // Free runs whether the dialog was confirmed or cancelled.
-            Free();
+            ReleaseLock();
             return Result;
         }
         public string ReadSourceValue()

@@ -79,9 +79,9 @@ namespace valdatra
             this.InitializeComponent();
         }
 
-        protected override void LoadSettings()
+        protected override void LoadFromObject()
         {
-            base.LoadSettings();
+            base.LoadFromObject();
             // The wizard runs its actions through its own buttons, so the base save button and
             // header are not used.
             this.SaveButton.Enabled = false;
@@ -116,11 +116,11 @@ namespace valdatra
             this.DoNotUseSaveQuestionDialogBeforeClose = true;
         }
 
-        protected override bool Validate()
+        protected override bool SaveToObject()
         {
             var result = false;
 
-            if (!base.Validate())
+            if (!base.SaveToObject())
             {
                 return result;
             }
@@ -154,9 +154,9 @@ namespace valdatra
             this.Close();
         }
 
-        protected override void UpdateButtonStates()
+        protected override void UpdateControlStates()
         {
-            base.UpdateButtonStates();
+            base.UpdateControlStates();
             // Back is offered on every page after the first and always returns to the direction
             // page.
             this.btnNext1.Enabled = (this.tabAll.GetSelectedIndex() > 0);
@@ -226,7 +226,7 @@ namespace valdatra
                     }
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
             this.Cursor = Cursors.Default;
         }
 
@@ -240,7 +240,7 @@ namespace valdatra
             // Back always goes to the first page, since export and import use different middle
             // pages.
             this.tabAll.SetSelectedIndex(0);
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private bool PageControlsCheckDirection()
@@ -365,7 +365,7 @@ namespace valdatra
             // Switch to the progress page before running, so the protocol text box is visible
             // while messages are appended.
             this.tabAll.SetSelectedTab(this.tabPreview);
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
             this.ExportImportMessageBatchStart(true);
             (this.BaseObject as ExportImportForm).RunImport();
             // Clear the running state before writing the final status; the label is hidden here
@@ -377,7 +377,7 @@ namespace valdatra
         private void PageControlsExport()
         {
             this.tabAll.SetSelectedTab(this.tabPreview);
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
             this.ExportImportMessageBatchStart(true);
             (this.BaseObject as ExportImportForm).RunExport();
             this.ExportImportMessageBatchStart(false);
@@ -476,7 +476,7 @@ namespace valdatra
                 return;
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private void RbSettingsExportAll_CheckedChanged(object sender, EventArgs e)
@@ -486,7 +486,7 @@ namespace valdatra
                 return;
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private void RbSettingsExportSelected_CheckedChanged(object sender, EventArgs e)
@@ -496,7 +496,7 @@ namespace valdatra
                 return;
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private void BtnEditExportDesignIDsClick(object sender, EventArgs e)
@@ -644,7 +644,7 @@ namespace valdatra
                 return;
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private void RbSettingsExportPriceAll_CheckedChanged(object sender, EventArgs e)
@@ -654,7 +654,7 @@ namespace valdatra
                 return;
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private void RbSettingsExportSelectedPrice_CheckedChanged(object sender, EventArgs e)
@@ -664,7 +664,7 @@ namespace valdatra
                 return;
             }
 
-            this.UpdateButtonStates();
+            this.UpdateControlStates();
         }
 
         private void BtnEditExportPriceIDsClick(object sender, EventArgs e)
@@ -798,27 +798,27 @@ namespace valdatra
             this.btnClose = new System.Windows.Forms.Button();
             this.btnNext1 = new System.Windows.Forms.Button();
             this.btnNext = new System.Windows.Forms.Button();
-            this.tabAll = new valdatra.GuardedTabControl();
+            this.tabAll = new GuardedTabControl();
             this.tabDirection = new System.Windows.Forms.TabPage();
             this.tlpExportCurrentData = new System.Windows.Forms.TableLayoutPanel();
             this.lblDirectionTitle = new System.Windows.Forms.Label();
             this.lblDirectionDescription = new System.Windows.Forms.Label();
             this.rbOutputImport = new System.Windows.Forms.RadioButton();
-            this.crsDirectionTitle = new valdatra.IconTextField();
+            this.crsDirectionTitle = new IconTextField();
             this.rbOutputExport = new System.Windows.Forms.RadioButton();
             this.picDirectionDescription = new System.Windows.Forms.PictureBox();
-            this.crsOutputDirection = new valdatra.IconTextField();
+            this.crsOutputDirection = new IconTextField();
             this.tabSettings = new System.Windows.Forms.TabPage();
             this.tlpOutputSettingsFile = new System.Windows.Forms.TableLayoutPanel();
             this.lblSettingsTitle = new System.Windows.Forms.Label();
             this.fedOutputSettingsFile = new valdatra.FilePathBox();
-            this.crsSettingsFile = new valdatra.IconTextField();
+            this.crsSettingsFile = new IconTextField();
             this.lblSettingsHelp = new System.Windows.Forms.Label();
             this.btnEditExportPriceIDs = new System.Windows.Forms.Button();
             this.btnEditExportDesignIDs = new System.Windows.Forms.Button();
             this.cbSettingsExportPrice = new System.Windows.Forms.CheckBox();
             this.lblSettingsHelpExportPrice = new System.Windows.Forms.Label();
-            this.crsExportCurrentData = new valdatra.IconTextField();
+            this.crsExportCurrentData = new IconTextField();
             this.cbSettingsExport = new System.Windows.Forms.CheckBox();
             this.lblSettingsHelpExport = new System.Windows.Forms.Label();
             this.flpSettingsExportList = new System.Windows.Forms.FlowLayoutPanel();
@@ -835,13 +835,13 @@ namespace valdatra
             this.lblImportOptionsTitle = new System.Windows.Forms.Label();
             this.lblInputFileNameInfoTitle = new System.Windows.Forms.Label();
             this.cbSettingsImport = new System.Windows.Forms.CheckBox();
-            this.crsInputFileInfo = new valdatra.IconTextField();
+            this.crsInputFileInfo = new IconTextField();
             this.lblInputFilePriceInfo = new System.Windows.Forms.Label();
             this.lblInputFileSheetsInfoTitle = new System.Windows.Forms.Label();
             this.lblInputFilePriceInfoTitle = new System.Windows.Forms.Label();
             this.lblInputFileSheetsInfo = new System.Windows.Forms.Label();
             this.tlpInputFileOptions = new System.Windows.Forms.TableLayoutPanel();
-            this.crsInputFile = new valdatra.IconTextField();
+            this.crsInputFile = new IconTextField();
             this.fedInputFile = new valdatra.FilePathBox();
             this.lblInputFileHelp = new System.Windows.Forms.Label();
             this.tabPreview = new System.Windows.Forms.TabPage();

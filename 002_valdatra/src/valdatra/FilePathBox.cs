@@ -71,6 +71,10 @@ namespace valdatra
 
         public string GetPath() { return this.pathTextBox.Text; }
         public void SetPath(string value) { this.pathTextBox.Text = value; }
+        public string NullableText() { return GetPath(); }
+        public void NullableText(string value) { SetPath(value); }
+        public void kry(string value) { SetPath(value); }
+        internal TextBox krv { get { return pathTextBox; } }
 
         public bool IsReadOnly() { return readOnly; }
         public void SetReadOnly(bool value)

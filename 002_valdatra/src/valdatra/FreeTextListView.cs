@@ -19,12 +19,12 @@ namespace valdatra {
 
 		public bool RunSelectionDialog() {
 			// A null parent is passed, so the form opens with no owner control.
-			return this.__n0cd03b3cdaf061e7b1f5ba2a((Control)null);
+			return this.Open((Control)null);
 		}
 
-		public override bool __n0cd03b3cdaf061e7b1f5ba2a(Control parent) {
+		public override bool Open(Control parent) {
 			// When the base check fails, no form is created and the call returns false.
-			if (!base.__n0cd03b3cdaf061e7b1f5ba2a(parent))
+			if (!base.Open(parent))
 				return false;
 
 			// A new form is created on every call, and only the latest one is kept for disposal.
@@ -32,8 +32,8 @@ namespace valdatra {
 			return ShowObjectForm((BaseDetailForm)(parentForm as DataTransferForm), parent, this) == DialogResult.OK;
 		}
 
-		protected override void __n0cd03b3cdaf061e7b1f5ba2a() {
-			base.__n0cd03b3cdaf061e7b1f5ba2a();
+		protected override void SetupPredefinedPreFilters() {
+			base.SetupPredefinedPreFilters();
 			// Clearing the real-time filters after base setup makes the list start unfiltered.
 			RealTimeFilterExpressionList.Clear();
 		}
@@ -42,12 +42,12 @@ namespace valdatra {
 			base.LoadGlobalFindFields();
 		}
 
-		protected override void __n0cd03b3cdaf061e7b1f5ba2a(bool disposing) {
+		protected override void Dispose(bool disposing) {
 			if (disposing && parentForm != null) {
 				parentForm.Dispose();
 				parentForm = null;
 			}
-			base.__n0cd03b3cdaf061e7b1f5ba2a(disposing);
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -46,15 +46,15 @@ namespace valdatra
         public bool OpenSelectionDialog()
         {
             // Passing null means there is no invoking control.
-            return Load(null);
+            return Open(null);
         }
 
         /// <summary>
         /// Opens the groups and sheets page
         /// </summary>
-        public override bool Load(Control buttonPressed)
+        public override bool Open(Control buttonPressed)
         {
-            if (!base.Load(buttonPressed)) return false;
+            if (!base.Open(buttonPressed)) return false;
 
             // A new page is created on every Load; an earlier one is disposed only in Dispose.
             parentForm = new SheetGroupPage();
@@ -65,9 +65,9 @@ namespace valdatra
         /// <summary>
         /// First initialization
         /// </summary>
-        protected override void FirstInitialization()
+        protected override void SetupPredefinedPreFilters()
         {
-            base.FirstInitialization();
+            base.SetupPredefinedPreFilters();
             // Real-time filter expressions are cleared after the base initialization, so this list
             // starts empty.
             RealTimeFilterExpressionList.Clear();

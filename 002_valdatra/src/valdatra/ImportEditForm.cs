@@ -41,12 +41,12 @@ namespace valdatra
     /// Ovládací prvky nastaveny
     /// Pokud true, pak lze pokračovat v dalším zpracování.
     /// </returns>
-    protected override bool OnInitializeLayout()
+    protected override bool ConfigureGrid()
     {
       bool bReturn = false;
       // The base layout must succeed first; on false the form is left unconfigured and the caller
       // must not continue.
-      if (!base.OnInitializeLayout())
+      if (!base.ConfigureGrid())
       {
         return bReturn;
       }
@@ -62,7 +62,7 @@ namespace valdatra
       groupGridController.AddColumn(StringResources.GetString(-1775806987), StringResources.GetString(-1775860511), true, 150);
       
       // This must name a column added above, or the default sort has no column to apply to.
-      SetDefaultSort(StringResources.GetString(-1775815170), ColumnSortOrder.Ascending);
+      SetSortColumn(StringResources.GetString(-1775815170), ColumnSortOrder.Ascending);
       bReturn = true;
       return bReturn;
     }
@@ -74,10 +74,10 @@ namespace valdatra
     /// <summary>
     /// Přidání nového záznamu
     /// </summary>
-    protected override void OnAfterCreate()
+    protected override void AddRecord()
     {
       this.Cursor = Cursors.WaitCursor;
-      base.OnAfterCreate();
+      base.AddRecord();
       // Each action gets its own ExportDefinition, and the finally block disposes it even when Run
       // throws.
       ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
@@ -86,7 +86,7 @@ namespace valdatra
         // The grid moves to the new record only when the dialog reports success.
         if (fD.Run())
         {
-          SelectRecord(fD.ID);
+          RefreshAndSelect(fD.ID);
         }
       }
       finally
@@ -99,10 +99,10 @@ namespace valdatra
     /// <summary>
     /// Úprava záznamu
     /// </summary>
-    protected override void OnAfterEdit()
+    protected override void EditRecord()
     {
       this.Cursor = Cursors.WaitCursor;
-      base.OnAfterEdit();
+      base.EditRecord();
       ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
       try
       {
@@ -110,7 +110,7 @@ namespace valdatra
         // resulting ID.
         if (fD.Process(BaseObject.GetMainGridSelectedId()))
         {
-          SelectRecord(fD.ID);
+          RefreshAndSelect(fD.ID);
         }
       }
       finally
@@ -123,10 +123,10 @@ namespace valdatra
     /// <summary>
     /// Kopie záznamu
     /// </summary>
-    protected override void OnAfterCopy()
+    protected override void CopyRecord()
     {
       this.Cursor = Cursors.WaitCursor;
-      base.OnAfterCopy();
+      base.CopyRecord();
       ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
       try
       {
@@ -134,7 +134,7 @@ namespace valdatra
         // copy's ID.
         if (fD.Run(BaseObject.GetMainGridSelectedId()))
         {
-          SelectRecord(fD.ID);
+          RefreshAndSelect(fD.ID);
         }
       }
       finally
@@ -147,12 +147,12 @@ namespace valdatra
     /// <summary>
     /// Kontrola před odstraněním záznamu
     /// </summary>
-    protected override bool OnBeforeDelete()
+    protected override bool PrepareDelete()
     {
       bool bReturn = false;
       this.Cursor = Cursors.WaitCursor;
 
-      if (!base.OnBeforeDelete())
+      if (!base.PrepareDelete())
       {
         this.Cursor = Cursors.Default;
         return bReturn;
@@ -167,12 +167,12 @@ namespace valdatra
     /// <param name="ids">Seznam ID k odstranění</param>
     /// <param name="anyDeleted">Příznak, že byl smazán alespoň jeden záznam</param>
     /// <returns>Úspěch</returns>
-    protected override bool OnInitializeLayout(List<Guid> ids, out bool anyDeleted)
+    protected override bool DeleteSelected(List<Guid> ids, out bool anyDeleted)
     {
       bool bReturn = false;
       anyDeleted = false;
       // When the base step fails, no record is touched and anyDeleted stays false.
-      if (!base.OnInitializeLayout(ids, out anyDeleted))
+      if (!base.DeleteSelected(ids, out anyDeleted))
       {
         return bReturn;
       }

@@ -811,7 +811,7 @@ namespace valdatra
                     iar.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
                     // The address is read only when a company id is set; a failed read copies the
                     // address error here and stops the export.
-                    if (Firma_ID != Guid.Empty && !iar.__nbf0c4cccedbce3dfceb51572(Firma_ID)) { ErrorMessage = iar.ErrorMessage; return result; }
+                    if (Firma_ID != Guid.Empty && !iar.LoadRecord(Firma_ID)) { ErrorMessage = iar.ErrorMessage; return result; }
                     iar.Nazev = Firma_Nazev;
                     iar.Ulice = Firma_Ulice;
                     iar.PostalCode = Firma_PSC;
@@ -946,7 +946,7 @@ namespace valdatra
                     addobj.__n5c78440e490f54d09cad0dbb(trans);
                     // One failing item stops the whole load and wraps its error into this record's
                     // message.
-                    if (!addobj.__nbf0c4cccedbce3dfceb51572((Guid)dr[StringResources.hic(-1775816048)])) { ErrorMessage = string.Format(StringResources.hic(-1776080558), addobj.ErrorMessage); return result; }
+                    if (!addobj.LoadRecord((Guid)dr[StringResources.hic(-1775816048)])) { ErrorMessage = string.Format(StringResources.hic(-1776080558), addobj.ErrorMessage); return result; }
                     addobj.IsInnerObject = isInnerObject;
                     list.Add(addobj);
                 }

@@ -797,7 +797,7 @@ namespace valdatra
 					priceLevel.TypZmeny = (CenovaHladinaTypZmenyTypeEnum)GetInt(row, StringResources.hic(-1776031900));
 					priceLevel.VychoziCena = (CenovaHladinaVychoziCenaTypeEnum)GetInt(row, StringResources.hic(-1776031915));
 
-					if (!priceLevel.__n0df796458dab43628d156517())
+					if (!priceLevel.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776031932), priceLevel.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -905,7 +905,7 @@ namespace valdatra
 
 					#endregion // Import hladiny skupiny cen
 
-					if (!priceGroup.__n0df796458dab43628d156517())
+					if (!priceGroup.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776031441), priceGroup.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1117,7 +1117,7 @@ namespace valdatra
 						}
 					}
 
-					if (!adresar.__n0df796458dab43628d156517())
+					if (!adresar.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776031088), adresar.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1166,7 +1166,7 @@ namespace valdatra
 					ident.Nazev = GetString(row, StringResources.hic(-1775796994));
 					ident.NepouzivatProRozpis = GetBool(row, StringResources.hic(-1776030324));
 
-					if (!ident.__n0df796458dab43628d156517())
+					if (!ident.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776030595), ident.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1225,7 +1225,7 @@ namespace valdatra
 
 					sheet.ImageIndex = 0;
 
-					if (!sheet.__n0df796458dab43628d156517())
+					if (!sheet.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776029862), sheet.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1278,7 +1278,7 @@ namespace valdatra
 
 						group.Kod = GetString(groupRow, StringResources.hic(-1775806987));
 
-						if (!group.__n0df796458dab43628d156517())
+						if (!group.Save())
 						{
 							ProtocolText.AppendLine(string.Format(StringResources.hic(-1776030183), group.ErrorMessage));
 							if (!UsePokracovatPriChybe)
@@ -1503,7 +1503,7 @@ namespace valdatra
 						ceny.PripojeneObrazky.Add(cenaObrazek);
 					}
 
-					if (!ceny.__n0df796458dab43628d156517())
+					if (!ceny.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776036494), ceny.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1577,7 +1577,7 @@ namespace valdatra
 					zak.DatumPredani = GetDate(row, StringResources.hic(-1776036732));
 					zak.Hodnoceni = GetInt(row, StringResources.hic(-1776035981));
 
-					if (!zak.__n0df796458dab43628d156517())
+					if (!zak.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776035997), zak.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1620,7 +1620,7 @@ namespace valdatra
 					norm.TextPred = GetString(row, StringResources.hic(-1776066051));
 					norm.TextZa = GetString(row, StringResources.hic(-1776066068));
 
-					if (!norm.__n0df796458dab43628d156517())
+					if (!norm.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776036263), norm.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -1672,7 +1672,7 @@ namespace valdatra
 					vt.Nazev = GetString(row, StringResources.hic(-1775815170));
 					vt.MemoText = GetString(row, StringResources.hic(-1776035425));
 
-					if (!vt.__n0df796458dab43628d156517())
+					if (!vt.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776035442), vt.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -2083,7 +2083,7 @@ namespace valdatra
 					// The issuer update is skipped for an offer that failed to save, since
 					// nabidka.Id would point at no stored row.
 					bool pokracovatPriChybe = false;
-					if (!nabidka.__n0df796458dab43628d156517())
+					if (!nabidka.Save())
 					{
 						ProtocolText.AppendLine(string.Format(StringResources.hic(-1776034119), CisloDokladu, nabidka.ErrorMessage));
 						if (!UsePokracovatPriChybe)
@@ -2209,7 +2209,7 @@ namespace valdatra
 			}
 
 			// The company is saved once after all rows are read, not per field.
-			if (!BaseApplication.CurrentFirma.__n0df796458dab43628d156517())
+			if (!BaseApplication.CurrentFirma.Save())
 			{
 				ProtocolText.AppendLine(string.Format(StringResources.hic(-1776041844), BaseApplication.CurrentFirma.ErrorMessage));
 				if (!UsePokracovatPriChybe)

@@ -59,12 +59,12 @@ namespace valdatra
         /// </summary>
         public bool ApplyFilterWithoutControl()
         {
-            return FilterAndShow(null);
+            return Open(null);
         }
 
-        public override bool FilterAndShow(Control ctrl)
+        public override bool Open(Control ctrl)
         {
-            if (!base.FilterAndShow(ctrl))
+            if (!base.Open(ctrl))
                 return (false);
 
             // A new filter form is created on every call; it is released in
@@ -73,9 +73,9 @@ namespace valdatra
             return ShowObjectForm(parentForm as ListFilterForm, ctrl, this) == DialogResult.OK;
         }
 
-        protected override void SubApplyFilters()
+        protected override void SetupPredefinedPreFilters()
         {
-            base.SubApplyFilters();
+            base.SetupPredefinedPreFilters();
 
             // The list is cleared first so switching an option off removes its condition instead
             // of piling up duplicates.
@@ -91,7 +91,7 @@ namespace valdatra
             base.LoadGlobalFindFields();
         }
 
-        protected override void AfterSetEditableObjectsCallback(bool closeForm)
+        protected override void Dispose(bool closeForm)
         {
             // The filter form is disposed only when the form is closing, and the field is cleared
             // so a later call starts with a fresh one.
@@ -104,7 +104,7 @@ namespace valdatra
                 }
             }
 
-            base.AfterSetEditableObjectsCallback(closeForm);
+            base.Dispose(closeForm);
         }
     }
 }

@@ -42,10 +42,10 @@ namespace valdatra
             InitializeComponent();
         }
 
-        #region- FillControls() -
-        protected override void FillControls()
+        #region- LoadFromObject() -
+        protected override void LoadFromObject()
         {
-            base.FillControls();
+            base.LoadFromObject();
             // Every field is loaded from the bound PriceLevel. BaseObject must be a PriceLevel, or
             // the "as" cast gives null and these lines throw.
             codeTextBox.Text = (BaseObject as PriceLevel).Zkratka;
@@ -77,11 +77,11 @@ namespace valdatra
         }
         #endregion
 
-        #region- CollectAndValidate() -
-        protected override bool CollectAndValidate()
+        #region- SaveToObject() -
+        protected override bool SaveToObject()
         {
             bool result = false;
-            if (!base.CollectAndValidate())
+            if (!base.SaveToObject())
             {
                 return result;
             }
@@ -103,12 +103,12 @@ namespace valdatra
         }
         #endregion
 
-        #region- UpdateVisibility() -
+        #region- UpdateControlStates() -
         /// <summary>
         /// A fixed level hides every control that describes how the price is derived: base price,
         /// change type, change value and the help link.
         /// </summary>
-        protected override void UpdateVisibility()
+        protected override void UpdateControlStates()
         {
             changeValueEditor.Visible = !fixedCheckBox.Checked;
 
@@ -126,7 +126,7 @@ namespace valdatra
             // Skips the refresh while the flag is set, so programmatic changes to Checked do not
             // rebuild visibility midway.
             if(!jfy) {
-                UpdateVisibility();
+                UpdateControlStates();
             }
         }
 
@@ -172,24 +172,24 @@ namespace valdatra
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PriceLevelEditForm2));
-            this.tabControl = new valdatra.GuardedTabControl();
+            this.tabControl = new GuardedTabControl();
             this.generalTabPage = new System.Windows.Forms.TabPage();
             this.helpLink = new DevExpress.XtraEditors.LabelControl();
-            this.priceSettingsField = new valdatra.IconTextField();
+            this.priceSettingsField = new IconTextField();
             this.defaultPriceComboBox = new System.Windows.Forms.ComboBox();
             this.defaultPriceLabel = new System.Windows.Forms.Label();
             this.changeTypeComboBox = new System.Windows.Forms.ComboBox();
             this.changeTypeLabel = new System.Windows.Forms.Label();
             this.fixedCheckBox = new System.Windows.Forms.CheckBox();
             this.changeValueLabel = new System.Windows.Forms.Label();
-            this.changeValueEditor = new valdatra.DecimalTextBox();
+            this.changeValueEditor = new DecimalTextBox();
             this.warningLabel = new System.Windows.Forms.Label();
             this.warningPictureBox = new System.Windows.Forms.PictureBox();
             this.codeLabel = new System.Windows.Forms.Label();
             this.codeTextBox = new System.Windows.Forms.TextBox();
             this.nameLabel = new System.Windows.Forms.Label();
             this.nameTextBox = new System.Windows.Forms.TextBox();
-            this.headerField = new valdatra.IconTextField();
+            this.headerField = new IconTextField();
             this.tabControl.SuspendLayout();
             this.generalTabPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.warningPictureBox)).BeginInit();

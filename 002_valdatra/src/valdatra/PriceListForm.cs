@@ -53,10 +53,10 @@ namespace valdatra
         #endregion
 
         #region Public Methods
-        protected override bool InitializeControls()
+        protected override bool ConfigureGrid()
         {
             bool bCreated = false;
-            if (!base.InitializeControls()) return bCreated;
+            if (!base.ConfigureGrid()) return bCreated;
             
             this.FirstActionButton.Text = StringResources.GetString(-1775884845);
 			this.SaveButton.Text = StringResources.GetString(-1775884890);
@@ -217,9 +217,9 @@ namespace valdatra
             bCreated = true;
             return bCreated;
         }
-        protected override void UpdateButtonStates()
+        protected override void UpdateMenuState()
         {
-            base.UpdateButtonStates();
+            base.UpdateMenuState();
 
             // The price report follows the Save button's enabled state, so it is only offered when
             // the base form allows saving in the current state.
@@ -335,52 +335,52 @@ namespace valdatra
 		}
 
 
-		protected override void OnCreateRecord()
+		protected override void AddRecord()
         {
             this.Cursor = Cursors.WaitCursor;
-            base.OnCreateRecord();
+            base.AddRecord();
             using (PriceListItem priceListItem = new PriceListItem(((PriceListModule)this.BaseObject).BaseApplication))
             {
                 priceListItem.Group_ID = BaseObject.GetCurrentGroupId(true);
                 priceListItem.Sheet_ID = BaseObject.GetCurrentSheetId();
 
-                if (priceListItem.Edit()) this.RefreshRecord(priceListItem.Id);
+                if (priceListItem.Edit()) this.RefreshAndSelect(priceListItem.Id);
             }
 
             this.Cursor = Cursors.Default;
         }
-        protected override void OnDeleteRecord()
+        protected override void EditRecord()
         {
             this.Cursor = Cursors.WaitCursor;
 
-            base.OnDeleteRecord();
+            base.EditRecord();
             using (PriceListItem priceListItem = new PriceListItem(((PriceListModule)this.BaseObject).BaseApplication))
             {
                 if (priceListItem.Edit(this.BaseObject.GetMainGridSelectedId()))
-                    this.RefreshRecord(priceListItem.Id);
+                    this.RefreshAndSelect(priceListItem.Id);
             }
 
             this.Cursor = Cursors.Default;
         }
-        protected override void OnUpdateRecord()
+        protected override void CopyRecord()
         {
             this.Cursor = Cursors.WaitCursor;
 
-            base.OnUpdateRecord();
+            base.CopyRecord();
             using (PriceListItem priceListItem = new PriceListItem(((PriceListModule)BaseObject).BaseApplication))
             {
                 if (priceListItem.Create(BaseObject.GetMainGridSelectedId()))
-                    RefreshRecord(priceListItem.Id);
+                    RefreshAndSelect(priceListItem.Id);
             }
             this.Cursor = Cursors.Default;
         }
-        protected override bool CheckAccess()
+        protected override bool PrepareDelete()
         {
             bool bCreated = false;
 
             this.Cursor = Cursors.WaitCursor;
 
-            if (!base.CheckAccess())
+            if (!base.PrepareDelete())
             {
                 this.Cursor = Cursors.Default;
                 return bCreated;
@@ -391,12 +391,12 @@ namespace valdatra
             return bCreated;
         }
 
-        protected override bool ValidateSelection(List<Guid> selectedIDs, out bool someItemsChanged)
+        protected override bool DeleteSelected(List<Guid> selectedIDs, out bool someItemsChanged)
         {
             bool bRetVali = false;
             someItemsChanged = false;
 
-            if (!base.ValidateSelection(selectedIDs, out someItemsChanged))
+            if (!base.DeleteSelected(selectedIDs, out someItemsChanged))
                 return bRetVali;
 
 
@@ -445,13 +445,13 @@ namespace valdatra
 
         private void PrintList()
         {
-            // Print settings are kept in a field because BuildPrintData, called later from Print,
+            // PrintReport settings are kept in a field because BuildPrintData, called later from PrintReport,
             // passes them to the report builder. A cancelled settings dialog aborts printing.
             printSettings = new PriceListPrintSettings(((PriceListModule)BaseObject).BaseApplication);
             if (!printSettings.LoadAsInnerObject())
                 return;
 
-            this.Print(PrintReportTypeEnum.SeznamCeniku
+            this.PrintReport(PrintReportTypeEnum.SeznamCeniku
                             , PrintSourceTypeEnum.List
                             , true
                     );
@@ -493,13 +493,13 @@ namespace valdatra
 
 
                 // When groups and sheets are supported, list printing adds one row per item and
-                // per sheet id from GetSheetIds. Otherwise each selected id is added once, with an
+                // per sheet id from GetGroupRecordIds. Otherwise each selected id is added once, with an
                 // empty second id.
                 if (this.BaseObject.SupportGroupsAndSheets && sourceType == PrintSourceTypeEnum.List)
                 {
                     foreach (DataRow dweCardItemRow in dataSource.Tables[StringResources.GetString(-1775797925)].Rows)
                     {
-                        foreach (Guid seznam_skladID in GetSheetIds(dweCardItemRow, dataSource, StringResources.GetString(-1775805302), sheetType))
+                        foreach (Guid seznam_skladID in GetGroupRecordIds(dweCardItemRow, dataSource, StringResources.GetString(-1775805302), sheetType))
                         {
                             // Any AddItemRow failure aborts the whole print and returns false.
                             // Rows already added are left in the data set.

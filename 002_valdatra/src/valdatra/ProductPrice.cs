@@ -341,7 +341,7 @@ namespace valdatra
                 return rt;
             }
 
-            if (!LoadFromDatabase(parent_, this))
+            if (!LoadObject(parent_, this))
             {
                 return rt;
             }
@@ -369,7 +369,7 @@ namespace valdatra
                 return rt;
             }
 
-            if (!ValidateInsertion(this))
+            if (!SaveObject(this))
             {
                 return rt;
             }
@@ -395,7 +395,7 @@ namespace valdatra
                 return rt;
             }
 
-            rt = ProcessEdit(parent_, this);
+            rt = DeleteObject(parent_, this);
 
             return rt;
         }
@@ -423,7 +423,7 @@ namespace valdatra
                 }
             }
 
-            AfterEdit();
+            ReleaseLock();
 
             return rt;
         }

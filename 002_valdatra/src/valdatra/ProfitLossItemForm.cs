@@ -29,9 +29,9 @@ namespace valdatra
         {
             InitializeComponent();
         }
-        protected override void OnFormLoad()
+        protected override void LoadFromObject()
         {
-            base.OnFormLoad();
+            base.LoadFromObject();
             MainMenu_Button.Text = "Kalkulace vý&robku";
             // The toolbar button is built in code at load time, so Dispose detaches its Click
             // handler separately.
@@ -98,10 +98,10 @@ namespace valdatra
         }
         private void DeleteMove_ToolStripButton_Click(object sender, System.EventArgs e) { DeleteMove_ProcessData(); }
         private void DeleteMove_ProcessData() { SettingsContainer.DatabaseSettings.DeleteCalculationMove(); }
-        protected override bool ApplyChanges()
+        protected override bool SaveToObject()
         {
             bool Result = false;
-            if (!base.ApplyChanges())
+            if (!base.SaveToObject())
                 return Result;
             ((ReportItem)BaseObject).Popis = Nazev_TextBox.Text;
             ((ReportItem)BaseObject).Note = Poznamka_TextBox.Text;
@@ -116,13 +116,13 @@ namespace valdatra
             Result = true;
             return Result;
         }
-        protected override void OnNoteKeyDown(object sender, KeyEventArgs e)
+        protected override void HandleKeyDown(object sender, KeyEventArgs e)
         {
             // Plain Enter inside the multiline note inserts a new line instead of being passed to
             // the base handler. Ctrl+Enter still reaches the base handler.
             if (Poznamka_TextBox.Focused && !e.Modifiers.HasFlag(Keys.Control) && e.KeyCode == Keys.Enter)
                 return;
-            base.OnNoteKeyDown(sender, e);
+            base.HandleKeyDown(sender, e);
         }
         protected override void Dispose(bool disposing)
         {
@@ -134,17 +134,17 @@ namespace valdatra
         }
         private void InitializeComponent()
         {
-            this.StoryBoardTabControl = new valdatra.GuardedTabControl();
+            this.StoryBoardTabControl = new GuardedTabControl();
             this.Data_TabPage = new System.Windows.Forms.TabPage();
             this.Main_TableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.Currency_DM_Label = new System.Windows.Forms.Label();
             this.Nazev_TextBox = new System.Windows.Forms.TextBox();
-            this.Cena_DM_TextBox = new valdatra.DecimalTextBox();
+            this.Cena_DM_TextBox = new DecimalTextBox();
             this.TypPolozky_Label = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.Poznamka_TextBox = new System.Windows.Forms.TextBox();
             this.Label4 = new System.Windows.Forms.Label();
-            this.Label5 = new valdatra.IconTextField();
+            this.Label5 = new IconTextField();
             this.StoryBoardTabControl.SuspendLayout();
             this.Data_TabPage.SuspendLayout();
             this.Main_TableLayoutPanel.SuspendLayout();

@@ -107,7 +107,7 @@ namespace valdatra
             if (!base.LoadRecord(obyID))
                 return (retValue);
 
-            if (!this.LoadObjectFromDataRow(obyID, this))
+            if (!this.LoadObject(obyID, this))
                 return (retValue);
 
             return (true);
@@ -120,7 +120,7 @@ namespace valdatra
             if (!base.Save())
                 return (retValue);
 
-            if (!StoreObjectValues(this))
+            if (!SaveObject(this))
                 return (retValue);
 
             return (true);
@@ -139,7 +139,7 @@ namespace valdatra
                 return (retValue);
             }
 
-            return (OpenObjectFromDataRow(objID, this));
+            return (DeleteObject(objID, this));
         }
 
         public override bool ShowEditForm()
@@ -160,7 +160,7 @@ namespace valdatra
 
             // FinishEdit runs whether the dialog was confirmed or cancelled; only the return value
             // tells the caller which.
-            FinishEdit();
+            ReleaseLock();
             return (retValue);
         }
 

@@ -179,7 +179,7 @@ namespace valdatra
             if (!base.LoadRecord(objID))
                 return retValue;
 
-            if (!this.LoadObjectFromDataRow(objID, this))
+            if (!this.LoadObject(objID, this))
                 return retValue;
 
             // Each stored value replaces what was loaded from the data row, so user settings win.
@@ -212,7 +212,7 @@ namespace valdatra
 
             // User settings are written only after StoreObjectValues succeeds; if it fails,
             // nothing is persisted.
-            if (!StoreObjectValues(this))
+            if (!SaveObject(this))
                 return (retValue);
 
             // Each value is written under the same key it is read with in LoadRecord;
@@ -254,7 +254,7 @@ namespace valdatra
                 return (retValue);
             }
 
-            return (OpenObjectFromDataRow(objID, this));
+            return (DeleteObject(objID, this));
         }
 
         public override bool ShowEditForm()
@@ -271,7 +271,7 @@ namespace valdatra
                     retValue = true;
             }
 
-            FinishEdit();
+            ReleaseLock();
             return (retValue);
         }
 

@@ -190,7 +190,7 @@ namespace valdatra
             {
                 return false;
             }
-            if (!PrepareNewObject(this))
+            if (!SaveObject(this))
             {
                 return false;
             }
@@ -211,7 +211,7 @@ namespace valdatra
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return false;
             }
-            return LockObject(recordOid, this);
+            return DeleteObject(recordOid, this);
         }
         /// <summary>
         /// provede se pred zobrazenim formu
@@ -235,7 +235,7 @@ namespace valdatra
                     bRetval = true;
                 }
             }
-            ClearObjectAccess();
+            ReleaseLock();
             return bRetval;
         }
         /// <summary>
@@ -249,7 +249,7 @@ namespace valdatra
             {
                 Nadpis = "Doklad {CC}";
             }
-            Code = this.GetDictionaryCode(ObjectName, "Číselník kódů denní účetnosti");
+            Code = this.GetNextCode(ObjectName, "Číselník kódů denní účetnosti");
             return true;
         }
 
@@ -274,11 +274,11 @@ namespace valdatra
                 return false;
             }
             // The last argument tells the check whether the card is being edited through a form.
-            if (!this.CheckUniqueKeyIsValidInTableGroup("Kod", Code, RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
+            if (!this.CheckEmptyValue("Kod", Code, RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
             {
                 return false;
             }
-            if (!this.CheckUniqueKeyIsValidInTableGroup("Číselník kódů denní účetnosti", "Kod", Code, "Číselník kódů", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
+            if (!this.CheckDuplicateValue("Číselník kódů denní účetnosti", "Kod", Code, "Číselník kódů", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
             {
                 return false;
             }

@@ -9,8 +9,8 @@ namespace valdatra {
 			InitializeComponent();
 		}
 
-		protected override void LoadControls() {
-			base.LoadControls();
+		protected override void LoadFromObject() {
+			base.LoadFromObject();
 			pnlInfo.Visible = !string.IsNullOrEmpty((BaseObject as AgendaPicker).InfoText);
 			lbInfo.Text = (BaseObject as AgendaPicker).InfoText;
 			slGridLookUpEdit.kqq(StringResources.hic(-1775815155));
@@ -42,9 +42,9 @@ namespace valdatra {
 		/// SelectedIds is rebuilt from scratch on commit, so it holds only what the grid shows as
 		/// selected now.
 		/// </summary>
-		protected override bool CommitSelection() {
+		protected override bool SaveToObject() {
 			bool result = false;
-			if (base.CommitSelection()) {
+			if (base.SaveToObject()) {
 				(BaseObject as AgendaPicker).SelectedIds.Clear();
 				if (slGridLookUpEdit.SelectedCount > 0) {
 					foreach (DataRow r in slGridLookUpEdit.SelectedDataRows)
@@ -57,11 +57,11 @@ namespace valdatra {
 		}
 
 		protected void OnGridSelectionChanged(object sender, EventArgs e) {
-			RefreshSelectionState();
+			UpdateControlStates();
 		}
 
 		protected void OnGridRowsChanged(object sender, EventArgs e) {
-			RefreshSelectionState();
+			UpdateControlStates();
 		}
 
 		protected void OnGridDoubleClick(object sender, EventArgs e) {
@@ -69,7 +69,7 @@ namespace valdatra {
 			jgd.PerformClick();
 		}
 
-		protected override void RefreshSelectionState() {
+		protected override void UpdateControlStates() {
 			// The button stays disabled while the grid has no rows, which keeps commit from
 			// reading a missing row.
 			jgd.Enabled = slGridLookUpEdit.kqk.RowCount > 0;

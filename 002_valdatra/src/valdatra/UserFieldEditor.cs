@@ -39,11 +39,11 @@ namespace valdatra
             InitializeComponent();
         }
 
-        protected override void LoadControls()
+        protected override void LoadFromObject()
         {
             int fieldIndex = 0;
 
-            base.LoadControls();
+            base.LoadFromObject();
 
             ifpNameInfo.SetText(String.Format(VSR.DatasetCaptionFunctionFix_Info, SettingsContainer.DatabaseSettings.English(((CustomFieldSettings)BaseObject).EntityType)));
 
@@ -62,7 +62,7 @@ namespace valdatra
             DescriptionLabel.Text = dataExplanation.ToString();
 
             // The field index is shown read-only in txtFieldIndex and is never written back in
-            // SaveValues.
+            // SaveToObject.
             txtFieldIndex.Text = (fieldIndex = ((CustomFieldSettings)BaseObject).FieldIndex).ToString();
             txtNazev.Text = ((CustomFieldSettings)BaseObject).Nazev;
             txtDataName.Text = ((CustomFieldSettings)BaseObject).XmlName;
@@ -84,11 +84,11 @@ namespace valdatra
             { }
         }
 
-        protected override bool SaveValues()
+        protected override bool SaveToObject()
         {
             bool returnValue = false;
 
-            if (!base.SaveValues()) return returnValue;
+            if (!base.SaveToObject()) return returnValue;
 
             ((CustomFieldSettings)BaseObject).Nazev = txtNazev.Text;
             ((CustomFieldSettings)BaseObject).XmlName = txtDataName.Text;

@@ -428,8 +428,8 @@ namespace valdatra
         }
 
         /// <summary>
-        /// The order matters: the base check runs first, then the rights check, then the dialog. A
-        /// failed rights check shows ErrorMessage and never opens the dialog.
+        /// The order matters: the base check runs first, then the load, then the dialog. A
+        /// failed load shows ErrorMessage and never opens the dialog.
         /// </summary>
         public override bool Edit(System.Guid ObjectParentID)
         {
@@ -439,7 +439,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!CheckAccessRights(ObjectParentID))
+            if (!LoadRecord(ObjectParentID))
             {
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
@@ -461,7 +461,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!CheckAccessRights(SourceObjectId))
+            if (!LoadRecord(SourceObjectId))
             {
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
@@ -475,7 +475,7 @@ namespace valdatra
         }
 
         /// <summary>
-        /// The base refresh has to succeed before the object is reloaded from the database. When it
+        /// The base load has to succeed before the object is reloaded from the database. When it
         /// fails, the fields keep their old values.
         /// </summary>
         public override bool LoadRecord(System.Guid SourceObjectId)
@@ -486,7 +486,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!base.DBLoadObject(SourceObjectId, this))
+            if (!base.LoadObject(SourceObjectId, this))
             {
                 return bOK;
             }
@@ -496,7 +496,7 @@ namespace valdatra
         }
 
         /// <summary>
-        /// Only checks that insertion is allowed. It opens no dialog, unlike the Guid overload.
+        /// Saves the record; no dialog opens.
         /// </summary>
         public override bool Save()
         {
@@ -506,7 +506,7 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!IsObjectEditable(this))
+            if (!SaveObject(this))
             {
                 return bOK;
             }
@@ -517,8 +517,7 @@ namespace valdatra
         }
 
         /// <summary>
-        /// Despite its name, this overload opens no dialog. It loads the record for editing, after
-        /// the rights check, and returns whether the load succeeded.
+        /// Loads the record and deletes it; no dialog opens.
         /// </summary>
         public override bool Delete(System.Guid SourceObjectId, bool EditFlag)
         {
@@ -528,13 +527,13 @@ namespace valdatra
                 return bOK;
             }
 
-            if (!CheckAccessRights(SourceObjectId))
+            if (!LoadRecord(SourceObjectId))
             {
                 this.BaseApplication.ShowErrorMessage(this.ErrorMessage);
                 return bOK;
             }
 
-            bOK = DBLoadObjectForEdit(SourceObjectId, this);
+            bOK = DeleteObject(SourceObjectId, this);
 
             return bOK;
         }
@@ -560,7 +559,7 @@ namespace valdatra
 
                 }
             }
-            CloseForms();
+            ReleaseLock();
 
             return bOK;
         }

@@ -131,7 +131,7 @@ namespace valdatra
             return result;
         }
 
-        public static bool TryLoadFields(string xml, valdatra.MainApplication application, out List<CustomFieldSettings> fields, out string errorMessage)
+        public static bool TryLoadFields(string xml, MainApplication application, out List<CustomFieldSettings> fields, out string errorMessage)
         {
             bool result = false;
             errorMessage = string.Empty;
@@ -210,19 +210,19 @@ namespace valdatra
     // ****************************************************************** //
     //  INTERFACE NV_AGENDA_UCASTNIK                                      //
     // ****************************************************************** //
-    internal sealed class TargetAddressEditor : valdatra.BaseEditForm
+    internal sealed class TargetAddressEditor : BaseEditForm
     {
         #region Variable, Property, etc. definitions
 
         private System.ComponentModel.IContainer components = null;
 
-        private valdatra.GuardedTabControl tabControl;
+        private GuardedTabControl tabControl;
         private System.Windows.Forms.TabPage tabPage_Zakladni;
 
-        private valdatra.IconTextField groupBox_Adresa;
-        private valdatra.IconTextField groupBox_ZdrojTable;
+        private IconTextField groupBox_Adresa;
+        private IconTextField groupBox_ZdrojTable;
 
-        private valdatra.EntityPicker textBox_Search;
+        private EntityPicker textBox_Search;
         private System.Windows.Forms.Label label_Search;
         private System.Windows.Forms.TextBox textBox_Ulice;
         private System.Windows.Forms.Label label_Ulice;
@@ -233,7 +233,7 @@ namespace valdatra
         private System.Windows.Forms.TextBox textBox_Misto;
         private System.Windows.Forms.Label label_KodAdresy;
 
-        private valdatra.AddressGrid gridView_Adresa;
+        private AddressGrid gridView_Adresa;
 
         private System.Windows.Forms.Button button_ZdrojAdresyNahradit;
         private System.Windows.Forms.Button button_ZdrojAdresyOdebrat;
@@ -253,11 +253,11 @@ namespace valdatra
 
         #region Allocation variables, Properties, etc. in child of dialog 
         /// <summary>
-        /// Allocation variables, Properties, etc. in child of dialog
+        /// Fills the dialog from BaseObject.
         /// </summary>
-        protected override void BindData()
+        protected override void LoadFromObject()
         {
-            base.BindData();
+            base.LoadFromObject();
 
             this.labelTitle.Text = StringResources.Get(-1776107822);     // Settings for column header 
 
@@ -300,11 +300,11 @@ namespace valdatra
         /// <summary>
         /// This is used for check and accept values before save
         /// </summary>
-        protected override bool ValidateBeforeSave()
+        protected override bool SaveToObject()
         {
             bool result = false;
 
-            if (!base.ValidateBeforeSave()) return result;
+            if (!base.SaveToObject()) return result;
 
             // Nothing changes until the user answers Yes. Any other answer keeps the dialog open,
             // because false is returned without saving.
@@ -370,11 +370,11 @@ namespace valdatra
         {
             this.Cursor = Cursors.WaitCursor;
 
-            valdatra.AddressListModule addressList = null;
+            AddressListModule addressList = null;
             try
             {
 
-                addressList = new valdatra.AddressListModule(((AddressLinkObject)this.BaseObject).BaseApplication);
+                addressList = new AddressListModule(((AddressLinkObject)this.BaseObject).BaseApplication);
                 addressList.AllowMultiselect = false;
                 
                 if (!addressList.OpenEditDialog())
@@ -416,7 +416,7 @@ namespace valdatra
                 return;
             }
 
-            valdatra.AddressRecord address = new valdatra.AddressRecord(((AddressLinkObject)this.BaseObject).BaseApplication);
+            AddressRecord address = new AddressRecord(((AddressLinkObject)this.BaseObject).BaseApplication);
             try
             {
                 // If the load fails, the previous address stays in the controls and only an error
@@ -483,7 +483,7 @@ namespace valdatra
         {
             this.Cursor = Cursors.WaitCursor;
 
-            valdatra.AddressRecord addressForm = new valdatra.AddressRecord(((AddressLinkObject)this.BaseObject).BaseApplication);
+            AddressRecord addressForm = new AddressRecord(((AddressLinkObject)this.BaseObject).BaseApplication);
             try
             {
                 addressForm.IsReadOnly = readOnly;
@@ -511,11 +511,11 @@ namespace valdatra
         {
             this.Cursor = Cursors.WaitCursor;
 
-            valdatra.AddressListModule addressList = null;
+            AddressListModule addressList = null;
             try
             {
                 // Open Form for select object
-                addressList = new valdatra.AddressListModule(((AddressLinkObject)this.BaseObject).BaseApplication);
+                addressList = new AddressListModule(((AddressLinkObject)this.BaseObject).BaseApplication);
                 addressList.AllowMultiselect = false;
 
                 if (!addressList.OpenEditDialog())
@@ -553,7 +553,7 @@ namespace valdatra
                 return;
             }
 
-            valdatra.AddressRecord address = new valdatra.AddressRecord(((AddressLinkObject)this.BaseObject).BaseApplication);
+            AddressRecord address = new AddressRecord(((AddressLinkObject)this.BaseObject).BaseApplication);
             try
             {
                 // A failed load adds no row. The finally block still disposes the record.
@@ -566,7 +566,7 @@ namespace valdatra
                 DataRow dataRrow_Adresa;
                 dataRrow_Adresa = ((AddressLinkObject)this.BaseObject).SourceAdresaDataTable.NewRow();
 
-                // The column names must match those used by the grid columns in BindData and by
+                // The column names must match those used by the grid columns in LoadFromObject and by
                 // the ID lookup in ShowSelectedSourceAddress, or cells stay empty or the cast to
                 // Guid fails.
                 dataRrow_Adresa[StringResources.Get(-1775816048)] = address.Id;
@@ -649,11 +649,11 @@ namespace valdatra
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(valdatra.TargetAddressEditor));
-            this.tabControl = new valdatra.GuardedTabControl();
+            this.tabControl = new GuardedTabControl();
             this.tabPage_Zakladni = new System.Windows.Forms.TabPage();
             this.button_ZdrojAdresyNahradit = new System.Windows.Forms.Button();
             this.button_ZdrojAdresyOdebrat = new System.Windows.Forms.Button();
-            this.gridView_Adresa = new valdatra.AddressGrid();
+            this.gridView_Adresa = new AddressGrid();
             this.textBox_KodAdresy = new System.Windows.Forms.TextBox();
             this.label_KodAdresy = new System.Windows.Forms.Label();
             this.textBox_ICO = new System.Windows.Forms.TextBox();
@@ -665,9 +665,9 @@ namespace valdatra
             this.textBox_PSC = new System.Windows.Forms.TextBox();
             this.textBox_Misto = new System.Windows.Forms.TextBox();
             this.label_Search = new System.Windows.Forms.Label();
-            this.textBox_Search = new valdatra.EntityPicker();
-            this.groupBox_ZdrojTable = new valdatra.IconTextField();
-            this.groupBox_Adresa = new valdatra.IconTextField();
+            this.textBox_Search = new EntityPicker();
+            this.groupBox_ZdrojTable = new IconTextField();
+            this.groupBox_Adresa = new IconTextField();
             this.hintLabel = new DevExpress.XtraEditors.LabelControl();
             this.tabControl.SuspendLayout();
             this.tabPage_Zakladni.SuspendLayout();
