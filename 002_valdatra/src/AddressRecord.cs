@@ -109,7 +109,7 @@ internal sealed class AddressRecord : BusinessObject
     }
     [LengthField(10)]
     [Persisted]
-    public String PostalCode
+    public String PSC
     {
         get { return postalCode; }
         set { postalCode = value; }
@@ -137,7 +137,7 @@ internal sealed class AddressRecord : BusinessObject
     }
     [Persisted]
     [LengthField(20)]
-    public String TaxId
+    public String DIC
     {
         get { return taxId; }
         set { taxId = value; }
@@ -172,14 +172,14 @@ internal sealed class AddressRecord : BusinessObject
     }
     [LengthField(50)]
     [Persisted]
-    public String Website
+    public String WWW
     {
         get { return website; }
         set { website = value; }
     }
     [LengthField(0)]
     [Persisted]
-    public String Note
+    public String Poznamka
     {
         get { return note; }
         set { note = value; }
@@ -238,11 +238,17 @@ internal sealed class AddressRecord : BusinessObject
     }
     [Persisted]
     [LengthField(10)]
-    public String BranchPostalCode
+    public String ProvozovnaPSC
     {
         get { return branchPostalCode; }
         set { branchPostalCode = value; }
     }
+    // Other names of the columns above, used by the document and report code.
+    public String PostalCode { get { return PSC; } set { PSC = value; } }
+    public String TaxId { get { return DIC; } set { DIC = value; } }
+    public String Website { get { return WWW; } set { WWW = value; } }
+    public String Note { get { return Poznamka; } set { Poznamka = value; } }
+    public String BranchPostalCode { get { return ProvozovnaPSC; } set { ProvozovnaPSC = value; } }
     [LengthField(100)]
     [Persisted]
     public String ProvozovnaMisto
@@ -675,6 +681,49 @@ internal sealed class AddressRecord : BusinessObject
     ///     Odebere kontaktní osobu z adresy.
     /// </summary>
     /// 
+    /// <summary>
+    ///     Records the save of the address as an action of the address (Parent_ID) in the
+    ///     transaction of the save.
+    /// </summary>
+    private Boolean AddToActions( SqlTransaction trans )
+    {
+        using( ActionRecord2 action = new ActionRecord2( BaseApplication, Id, ObjectName ) )
+        {
+            action.IsInnerObject = true;
+            action.SetTransaction( trans );
+            action.TypAkce   = TypAkceTypeEnum.ZmenaZaznamu;
+            action.NazevAkce = SettingsContainer.DatabaseSettings.Truncate( Nazev, 255 );
+            action.DataAkce  = string.Empty;
+            if( !action.Save() ) { ErrorMessage = action.ErrorMessage; return false; }
+        }
+        return true;
+    }
+
+    /// <summary>
+    ///     Deletes the actions of the address in the transaction of the delete.
+    /// </summary>
+    private Boolean RemoveFromActions( SqlTransaction trans )
+    {
+        using( ActionRecord2 action = new ActionRecord2( BaseApplication, Id, ObjectName ) )
+        using( SqlCommand command = trans.Connection.CreateCommand() )
+        {
+            command.Transaction = trans;
+            command.CommandText = "DELETE FROM [" + action.ObjectName + "] WHERE Parent_ID = @Parent_ID AND EntityName = @EntityName";
+            command.Parameters.AddWithValue( "@Parent_ID", Id );
+            command.Parameters.AddWithValue( "@EntityName", ObjectName );
+            try
+            {
+                SettingsContainer.DatabaseSettings.ExecuteNonQuery( command );
+            }
+            catch( SqlException ex )
+            {
+                ErrorMessage = ex.Message;
+                return false;
+            }
+        }
+        return true;
+    }
+
     public Boolean RemoveContact( Guid id, Guid deleteInAfterSuccess, Boolean unload )
     {
         ContactPerson contact;
@@ -778,7 +827,7 @@ internal sealed class AddressRecord : BusinessObject
                     // The name is cut to 100 characters and the code to 20, so that long source
                     // values still fit.
                     category.Nazev = SettingsContainer.DatabaseSettings.Truncate( dr[ StringResources.Get(-1775818322) ].ToString(), 100 );
-                    category.Code  = SettingsContainer.DatabaseSettings.Truncate( String.Format( StringResources.Get(-1775818314), ObjectName2, dr[ StringResources.Get(-1775818309) ].ToString() ), 20 );
+                    category.Kod   = SettingsContainer.DatabaseSettings.Truncate( String.Format( StringResources.Get(-1775818314), ObjectName2, dr[ StringResources.Get(-1775818309) ].ToString() ), 20 );
                     if( !category.Save() ) { ErrorMessage = category.ErrorMessage; return result; }
                     newCategoryIds.Add( category.Id );
                 }
@@ -1169,7 +1218,7 @@ internal sealed class AddressRecord : BusinessObject
         {
             ProvozovnaNazev = Nazev;
             ProvozovnaUlice = Ulice;
-            BranchPostalCode   = PostalCode;
+            ProvozovnaPSC   = PSC;
             ProvozovnaMisto = Misto;
             ProvozovnaStat  = Stat;
         }
@@ -1335,7 +1384,7 @@ internal sealed class AddressRecord : BusinessObject
     {
         // The parts are joined without a separator, so "AB" plus "C" gives the same key as "A"
         // plus "BC". The key serves only to detect a content change, not to identify a record.
-        return Nazev + Ulice + PostalCode + Misto + Stat + ICO + TaxId;
+        return Nazev + Ulice + PSC + Misto + Stat + ICO + DIC;
     }
 
     /// --------------------------------------------------------
@@ -1392,7 +1441,7 @@ internal sealed class AddressRecord : BusinessObject
         tag.InnerText = this.Ulice;
         el.AppendChild( tag );
         tag = xmldoc.CreateElement( StringResources.Get(-1775819483) );
-        tag.InnerText = this.PostalCode;
+        tag.InnerText = this.PSC;
         el.AppendChild( tag );
         tag = xmldoc.CreateElement( StringResources.Get(-1775819477) );
         tag.InnerText = this.Misto;

@@ -217,7 +217,7 @@ internal sealed class AgendaConfig : BusinessObject
         this.IsInnerObject = true;
         // The current state is captured into InnerObjectDataRow before the dialog opens, and the
         // dialog then works with it as an inner object.
-        this.InnerObjectDataRow = this.ReadObjectData(new object[] { this });
+        this.InnerObjectDataRow = this.CreateDataRow(new object[] { this });
         return ShowEditForm();
     }
 

@@ -50,6 +50,13 @@ internal sealed class AgendaGroup : BusinessObject
         set { this._Kod = value; }
     }
 
+    /// <summary>The name the group card uses for Kod.</summary>
+    public string Code
+    {
+        get { return this.Kod; }
+        set { this.Kod = value; }
+    }
+
     [PersistedAttribute()]
     public int Poradi
     {
@@ -288,7 +295,7 @@ internal sealed class AgendaGroup : BusinessObject
         string CommandText = string.Format("SELECT ID FROM [{0}] ax (nolock) WHERE (ax.<#dbname#>.<#dbschema#>.fs_GetBit(ax.[ID], 0) = 1) AND (ax.[Sheet_ID] = @ID)", this.GroupTableName, this.ID.ToString());
 
         object Value =
-            SettingsContainer.DatabaseSettings.ExecuteScalarCommand(CommandText, this.GetActiveSqlConnection(), this.transaction);
+            SettingsContainer.DatabaseSettings.ExecuteScalarCommand(CommandText, this.GetConnection(), this.transaction);
 
         // When no row is found, Guid.Empty is returned.
         if (Value != null) Result = (Guid)Value;
@@ -355,7 +362,7 @@ internal sealed class AgendaGroup : BusinessObject
         // MAX over an empty table gives DBNull, and that is not null, so the null branch returning
         // 1 covers only a missing result. The value is also incremented twice here: with a current
         // maximum of 4 this returns 6.
-        Object TempObject = SettingsContainer.DatabaseSettings.ExecuteScalarCommand(string.Format("SELECT MAX([Poradi]) + 1 FROM [{0}] ax (nolock)", this.ObjectName), this.GetActiveSqlConnection(), SqlTransaction);
+        Object TempObject = SettingsContainer.DatabaseSettings.ExecuteScalarCommand(string.Format("SELECT MAX([Poradi]) + 1 FROM [{0}] ax (nolock)", this.ObjectName), this.GetConnection(), SqlTransaction);
         if (TempObject == null) return 1;
         else return ((int)TempObject) + 1;
     }

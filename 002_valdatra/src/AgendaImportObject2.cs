@@ -177,7 +177,7 @@ internal sealed class AgendaImportObject2 : BusinessObject
   public bool ImportFromCurrent()
   {
     IsInnerObject = true;
-    InnerObjectDataRow = CreateObjectDataRow(new AgendaImportObject2[] { this });
+    InnerObjectDataRow = CreateDataRow(new AgendaImportObject2[] { this });
     bool result = ShowEditForm();
     return result;
   }

@@ -38,7 +38,7 @@ internal sealed class AgendaListForm : BaseDetailForm
     groupGridController.kqq(StringResources.hic(-1775863294), StringResources.hic(-1775863294), true, 150);
 
     // Final.
-    __n5d807bab51c4b8bec619de1d(StringResources.hic(-1775863294), ColumnSortOrder.Ascending);
+    SetSortColumn(StringResources.hic(-1775863294), ColumnSortOrder.Ascending);
 
     return true;
   }

@@ -218,7 +218,7 @@ internal sealed class AgendaSheet : BusinessObject
         {
             Guid ParentID = new Guid();
             Guid RecID = new Guid();
-            if (!this.ReadParentIds(Uzel, out ParentID, out RecID, true, SheetTableName)) return __result;
+            if (!this.ReadSheetAndGroup(Uzel, out ParentID, out RecID)) return __result;
 
             // An empty parent id leaves Sheet_ID at its current value.
             if (ParentID != Guid.Empty)

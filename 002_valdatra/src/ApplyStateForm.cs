@@ -8,6 +8,12 @@ using DevExpress.Data;
 /// </summary>
 internal sealed class ApplyStateForm : CommercialDocument
 {
+    /// <summary>The offer (Nabidka), a commercial document like the inquiry and the order.</summary>
+    public ApplyStateForm(MainApplication application)
+        : base(application, "Nabidka", "Nabidka", ObjRalsalioPopDokladTypeEnum.Nabidka)
+    {
+    }
+
     #region Overrides
 
     protected override void ReleaseResources(Boolean disposing)

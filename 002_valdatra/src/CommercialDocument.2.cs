@@ -256,9 +256,9 @@ partial class CommercialDocument : BusinessObject
 
 		if( !LoadObject( id, this ) ) { return result; }
 
-		if( !LoadChildRecords( Polozky, true, transaction ) ) { return result; }
+		if( !LoadItems( Polozky, true, transaction ) ) { return result; }
 
-		if( !LoadChildRecords( InformacniVazby, true, transaction ) ) { return result; }
+		if( !LoadInfoLinks( InformacniVazby, true, transaction ) ) { return result; }
 
 		if( !LoadAttachments( PripojeneDokumenty, true, transaction ) ) { return result; }
 
@@ -295,10 +295,9 @@ partial class CommercialDocument : BusinessObject
 			return result;
 		}
 
-		// Writes the header inside the same transaction as the items, links and attachments that
-		// follow; its result is not checked, so a header failure shows up only through the later
-		// steps.
-		Save( tr );
+		// Puts the header write into the same transaction as the items, links and attachments that
+		// follow.
+		SetTransaction( tr );
 
 		if( !SaveObject( this ) )
 		{
@@ -324,7 +323,7 @@ partial class CommercialDocument : BusinessObject
 		}
 
 		// Save dalsi pripojene doklady // prilohy
-		if( !_WriteDalsiePripojeneDokumenty( tr ) )
+		if( !SaveDocuments( tr ) )
 		{
 			if( transactionIsNull ) RollbackTransaction( true );
 
@@ -409,9 +408,9 @@ partial class CommercialDocument : BusinessObject
 			if( transactionIsNull ) RollbackTransaction( true );
 			return nResult;
 		}
-		// The header is written only after all child records have been removed, and before the
-		// action delete that follows.
-		Save( oTransaction );
+		// The header is deleted in the same transaction, only after all child records have been
+		// removed.
+		SetTransaction( oTransaction );
 		if( !DeleteObject( guid, this ) )
 		{
 			if( transactionIsNull ) RollbackTransaction( true );

@@ -41,7 +41,7 @@ internal partial class CommercialDocument : BusinessObject
                 case ObjRalsalioPopDokladTypeEnum.Poptavka:
                     using (DisposeForwardingObject poptavka = new DisposeForwardingObject(this.BaseApplication))
                     {
-                        poptavka.BeginTransaction(tr);
+                        poptavka.SetTransaction(tr);
                         if (!poptavka.LoadRecord((Guid)dataRowPrevzDoklad[StringResources.hic(-1775797188)]))
                         {
                             this.ErrorMessage = sErrMessage + poptavka.ErrorMessage;
@@ -54,7 +54,7 @@ internal partial class CommercialDocument : BusinessObject
                         {
                             poptavka.DatumVyrizeni = DateTime.Now.Date;
                             poptavka.Stav = valdatra.ObjRalsalioPopStavTypeEnum.Prevzata;
-                            if (!poptavka.Update())
+                            if (!poptavka.Save())
                             {
                                 this.ErrorMessage = sErrMessage + poptavka.ErrorMessage;
                                 return bReturn;
@@ -65,7 +65,7 @@ internal partial class CommercialDocument : BusinessObject
                 case valdatra.ObjRalsalioPopDokladTypeEnum.Nabidka:
                     using (ApplyStateForm nabidka = new ApplyStateForm(this.BaseApplication))
                     {
-                        nabidka.BeginTransaction(tr);
+                        nabidka.SetTransaction(tr);
                         if (!nabidka.LoadRecord((Guid)dataRowPrevzDoklad[StringResources.hic(-1775797188)]))
                         {
                             this.ErrorMessage = sErrMessage + nabidka.ErrorMessage;
@@ -78,7 +78,7 @@ internal partial class CommercialDocument : BusinessObject
                         {
                             nabidka.DatumVyrizeni = DateTime.Now.Date;
                             nabidka.Stav = valdatra.ObjRalsalioPopStavTypeEnum.Uzavrena;
-                            if (!nabidka.Update())
+                            if (!nabidka.Save())
                             {
                                 this.ErrorMessage = sErrMessage + nabidka.ErrorMessage;
                                 return bReturn;
@@ -102,7 +102,7 @@ internal partial class CommercialDocument : BusinessObject
                             {
                                 using (ApplyStateForm nabidkaNevybrana = new ApplyStateForm(this.BaseApplication))
                                 {
-                                    nabidkaNevybrana.BeginTransaction(tr);
+                                    nabidkaNevybrana.SetTransaction(tr);
                                     // Each unchosen variant is loaded by its own Section_ID in the
                                     // same transaction. A load failure aborts the whole method
                                     // like any other error.
@@ -113,7 +113,7 @@ internal partial class CommercialDocument : BusinessObject
                                     }
                                     nabidkaNevybrana.DatumVyrizeni = DateTime.Now.Date;
                                     nabidkaNevybrana.Stav = valdatra.ObjRalsalioPopStavTypeEnum.ZvolenaJinaVarianta;
-                                    if (!nabidkaNevybrana.Update())
+                                    if (!nabidkaNevybrana.Save())
                                     {
                                         this.ErrorMessage = sErrMessage + nabidkaNevybrana.ErrorMessage;
                                         return bReturn;

@@ -1018,7 +1018,7 @@ using valdatra;
 
         [LengthField(20)]
         [Persisted]
-        public string JobAbbreviation
+        public string Zakazka_Zkratka
         {
             get
             {
@@ -1031,7 +1031,7 @@ using valdatra;
         }
 
         [Persisted]
-        public Guid JobId
+        public Guid Zakazka_ID
         {
             get
             {
@@ -1042,6 +1042,11 @@ using valdatra;
                 this.zakazkaId = value;
             }
         }
+
+        // The names the callers use for the two job columns above.
+        public string JobAbbreviation { get { return this.Zakazka_Zkratka; } set { this.Zakazka_Zkratka = value; } }
+
+        public Guid JobId { get { return this.Zakazka_ID; } set { this.Zakazka_ID = value; } }
 
         /// <summary>
         /// Chooses whether the KonPrij address block applies alongside the Odberatel block. The

@@ -31,7 +31,7 @@ internal sealed class CurrencyPreviewForm : BaseEditForm
         if (!String.IsNullOrEmpty(((ItemSummaryObject)this.BaseObject).CurrentBaseDoklad.MenaKod))
         {
             previewButton = new System.Windows.Forms.ToolStripButton();
-            previewButton.Text = String.Format(StringResources.GetString(-1775779548), ((ItemSummaryObject)this.BaseObject).CurrentBaseDoklad.GetCurrencyName(false), ((ItemSummaryObject)this.BaseObject).CurrentBaseDoklad.GetCurrencyName(true));
+            previewButton.Text = String.Format(StringResources.GetString(-1775779548), ((ItemSummaryObject)this.BaseObject).CurrentBaseDoklad.GetCurrencySymbol(false), ((ItemSummaryObject)this.BaseObject).CurrentBaseDoklad.GetCurrencySymbol(true));
             previewButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             previewButton.AutoToolTip = false;
             previewButton.Image = ImageResources.GetBitmapResource29();

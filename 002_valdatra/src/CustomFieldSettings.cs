@@ -338,8 +338,8 @@ sealed class CustomFieldSettings : BusinessObject
                         XmlName, Id,
                         1,
                         (int)EntityType, 
-                        (int)UzivatelskePoleEntityTypeEnum.DokladNabidka, 
-                        (int)UzivatelskePoleEntityTypeEnum.DokladObjednavka);
+                        (int)UzivatelskePoleEntityTypeEnum.Nabidka, 
+                        (int)UzivatelskePoleEntityTypeEnum.Objednavka);
                     break;
                 // Demand, offer and order fields are checked only against inner objects of the
                 // same entity type; the same XML name may repeat across these three types.

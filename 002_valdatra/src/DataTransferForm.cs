@@ -86,7 +86,7 @@ internal sealed class DataTransferForm : BaseDetailForm
     this.groupGridController.SetColumn(StringResources.GetString(-1775815170), StringResources.GetString(-1775810153), true, 300);
     this.groupGridController.SetColumn(StringResources.GetString(-1775806987), StringResources.GetString(-1775806091), true, 150);
 
-    this.SetSortOrderColumn(StringResources.GetString(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
+    this.SetSortColumn(StringResources.GetString(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
 
     #endregion
 
@@ -288,18 +288,18 @@ internal sealed class DataTransferForm : BaseDetailForm
     // Each setter receives the application value listed beside it; DescribeProfile reads the
     // profile back through the same getters, so a change here must be matched there.
     AutomaticJobProfile profile = new AutomaticJobProfile(this.OwnerApplication);
-    profile.SettingsId(this.OwnerApplication.CurrentAgenda.ID);
-    profile.ServerName(this.OwnerApplication.CurrentAgenda.Name);
-    profile.DatabaseName(this.OwnerApplication.CurrentUser.LoginName);
-    profile.UserName(this.OwnerApplication.CurrentUser.LoginPwdPlainText);
-    profile.Authentication(this.OwnerApplication.SQLServer.Authentication);
-    profile.InstanceName(this.OwnerApplication.SQLServer.AuthPwd);
-    profile.FilePath(this.OwnerApplication.SQLServer.AuthUserName);
-    profile.CommandTimeout(this.OwnerApplication.SQLServer.CommandTimeout);
-    profile.ConnectionTimeout(this.OwnerApplication.SQLServer.ConnectionTimeout);
-    profile.ConnectType(this.OwnerApplication.SQLServer.ConnectType);
-    profile.LocalDbVersion(this.OwnerApplication.SQLServer.LocalDBVersion);
-    profile.Password(this.OwnerApplication.SQLServer.ServerName);
+    profile.SettingsId = this.OwnerApplication.CurrentAgenda.ID;
+    profile.ServerName = this.OwnerApplication.CurrentAgenda.Name;
+    profile.DatabaseName = this.OwnerApplication.CurrentUser.LoginName;
+    profile.UserName = this.OwnerApplication.CurrentUser.LoginPwdPlainText;
+    profile.Authentication = this.OwnerApplication.SQLServer.Authentication;
+    profile.InstanceName = this.OwnerApplication.SQLServer.AuthPwd;
+    profile.FilePath = this.OwnerApplication.SQLServer.AuthUserName;
+    profile.CommandTimeout = this.OwnerApplication.SQLServer.CommandTimeout;
+    profile.ConnectionTimeout = this.OwnerApplication.SQLServer.ConnectionTimeout;
+    profile.ConnectType = this.OwnerApplication.SQLServer.ConnectType;
+    profile.LocalDbVersion = this.OwnerApplication.SQLServer.LocalDBVersion;
+    profile.Password = this.OwnerApplication.SQLServer.ServerName;
 
     // The profile is described and confirmed before any file dialog opens; declining writes
     // nothing.
@@ -333,7 +333,7 @@ internal sealed class DataTransferForm : BaseDetailForm
     }
     else
     {
-      this.OwnerApplication.ShowErrorMessage(profile.ErrorMessage());
+      this.OwnerApplication.ShowErrorMessage(profile.ErrorMessage);
     }
 
     this.Cursor = Cursors.Default;
@@ -370,7 +370,7 @@ internal sealed class DataTransferForm : BaseDetailForm
     }
     else
     {
-      this.OwnerApplication.ShowErrorMessage(profile.ErrorMessage());
+      this.OwnerApplication.ShowErrorMessage(profile.ErrorMessage);
     }
 
     this.Cursor = Cursors.Default;
@@ -401,28 +401,28 @@ internal sealed class DataTransferForm : BaseDetailForm
     string agenda = string.Empty;
     // A profile for the current agenda shows the agenda name; otherwise the value read back by
     // ServerName is shown.
-    if (profile.SettingsId() == this.OwnerApplication.CurrentAgenda.ID)
+    if (profile.SettingsId == this.OwnerApplication.CurrentAgenda.ID)
     {
       agenda = string.Format(StringResources.GetString(-1775809366), this.OwnerApplication.CurrentAgenda.Name);
     }
     else
     {
-      agenda = string.Format(StringResources.GetString(-1775808683), profile.ServerName());
+      agenda = string.Format(StringResources.GetString(-1775808683), profile.ServerName);
     }
 
     text.AppendLine(string.Format(StringResources.GetString(-1775808524), agenda));
-    text.AppendLine(string.Format(StringResources.GetString(-1775808587), profile.DatabaseName()));
-    text.AppendLine(string.Format(StringResources.GetString(-1775808922), profile.ConnectType() == ConnectTypeEnum.LocalDB ? StringResources.GetString(-1775809021) : StringResources.GetString(-1775809005)));
+    text.AppendLine(string.Format(StringResources.GetString(-1775808587), profile.DatabaseName));
+    text.AppendLine(string.Format(StringResources.GetString(-1775808922), profile.ConnectType == ConnectTypeEnum.LocalDB ? StringResources.GetString(-1775809021) : StringResources.GetString(-1775809005)));
 
     // Server details appear only for the Server connection type, and the value read by FilePath
     // only under SQL Server authentication.
-    if (profile.ConnectType() == ConnectTypeEnum.Server)
+    if (profile.ConnectType == ConnectTypeEnum.Server)
     {
-      text.AppendLine(string.Format(StringResources.GetString(-1775808779), profile.Password()));
-      text.AppendLine(string.Format(StringResources.GetString(-1775808787), profile.Authentication() == SQLSrvAuthentication.Windows ? StringResources.GetString(-1775808832) : StringResources.GetString(-1775813905)));
-      if (profile.Authentication() == SQLSrvAuthentication.SQLServer)
+      text.AppendLine(string.Format(StringResources.GetString(-1775808779), profile.Password));
+      text.AppendLine(string.Format(StringResources.GetString(-1775808787), profile.Authentication == SQLSrvAuthentication.Windows ? StringResources.GetString(-1775808832) : StringResources.GetString(-1775813905)));
+      if (profile.Authentication == SQLSrvAuthentication.SQLServer)
       {
-        text.AppendLine(string.Format(StringResources.GetString(-1775808846), profile.FilePath()));
+        text.AppendLine(string.Format(StringResources.GetString(-1775808846), profile.FilePath));
       }
     }
 
@@ -472,14 +472,14 @@ internal sealed class DataTransferForm : BaseDetailForm
     AutomaticJobProfile profile = new AutomaticJobProfile(this.OwnerApplication);
     if (!profile.LoadFromFile(fileName))
     {
-      this.OwnerApplication.ShowErrorMessage(profile.ErrorMessage());
+      this.OwnerApplication.ShowErrorMessage(profile.ErrorMessage);
       this.Cursor = Cursors.Default;
       return;
     }
     this.OwnerApplication.ShowInfoMessage(DescribeProfile(profile, fileName));
 
     // A batch file is written only for a profile whose SettingsId matches the current agenda.
-    if (profile.SettingsId() != this.OwnerApplication.CurrentAgenda.ID)
+    if (profile.SettingsId != this.OwnerApplication.CurrentAgenda.ID)
     {
       this.OwnerApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775782562)));
       this.Cursor = Cursors.Default;

@@ -563,7 +563,7 @@ internal sealed class DatabaseSettingsControl : BaseEditForm
         (BaseObject as MdbDataImporter).UsePokracovatPriChybe = continueOnErrorCheckBox.Checked;
         // All values are already written to the importer before validation. When validation fails,
         // the object keeps the new values even though the method returns false.
-        if (!(BaseObject as MdbDataImporter).ValidateImport())
+        if (!(BaseObject as MdbDataImporter).Save())
         {
             (BaseObject as MdbDataImporter).BaseApplication.ShowErrorMessage(string.Format("Nepodařilo se uložit změny do databáze (MDB_PROGRAM_PATH). Chyba: {0}", (BaseObject as MdbDataImporter).ErrorMessage));
             return result;

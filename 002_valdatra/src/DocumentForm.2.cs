@@ -25,10 +25,10 @@ internal sealed partial class DocumentForm : BaseEditForm
 		vatBox1.lsk = (BaseObject as CommercialDocument).DatumVystaveni;
 		vatBox3.lsk = (BaseObject as CommercialDocument).DatumVyrizeni;
 		vatBox2.lsk = (BaseObject as CommercialDocument).DatumPlatnosti;
-		vatSummaryControlA.ijy.Rtf = (BaseObject as CommercialDocument).TextPred;
-		vatSummaryControlB.ijy.Rtf = (BaseObject as CommercialDocument).TextZa;
-		customerPicker.eyj.Text = (BaseObject as CommercialDocument).Poznamka;
-		secondaryCustomerPicker.eyj.Text = (BaseObject as CommercialDocument).KomentarText;
+		vatSummaryControlA.editor.Rtf = (BaseObject as CommercialDocument).TextPred;
+		vatSummaryControlB.editor.Rtf = (BaseObject as CommercialDocument).TextZa;
+		customerPicker.outputBox.Text = (BaseObject as CommercialDocument).Poznamka;
+		secondaryCustomerPicker.outputBox.Text = (BaseObject as CommercialDocument).KomentarText;
 		comboBoxCustomerType.Text = (BaseObject as CommercialDocument).PredpokladanyTerminDod;
 		checkBoxRoundTotal.Checked = (BaseObject as CommercialDocument).OdlisnyKonPrij;
 		companyPicker.SetValue((BaseObject as CommercialDocument).Odberatel_ID, (BaseObject as CommercialDocument).Odberatel_Nazev);
@@ -36,7 +36,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		streetBox.Text = (BaseObject as CommercialDocument).Odberatel_Ulice;
 		textBoxAddressZip.Text = (BaseObject as CommercialDocument).Odberatel_PSC;
 		cityBox.Text = (BaseObject as CommercialDocument).Odberatel_Misto;
-		textBoxCustomerCountry.Text = (BaseObject as CommercialDocument).Odberatel_Stat;
+		textBoxAddressCountry.Text = (BaseObject as CommercialDocument).Odberatel_Stat;
 		totalsPanel.kry((BaseObject as CommercialDocument).Odberatel_ICO);
 		textBoxAddressName.Text = (BaseObject as CommercialDocument).Odberatel_DIC;
 		secondaryPartnerEditor.SetValue((BaseObject as CommercialDocument).KonPrij_ID, (BaseObject as CommercialDocument).KonPrij_Nazev);
@@ -51,7 +51,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		// secondary partner are passed, with true marking the customer.
 		SelectAddressById(true, (BaseObject as CommercialDocument).Odberatel_ID);
 		SelectAddressById(false, (BaseObject as CommercialDocument).KonPrij_ID);
-		paymentTypeSelector.hwx((BaseObject as CommercialDocument).Stav);
+		paymentTypeSelector.SelectState((BaseObject as CommercialDocument).Stav);
 		textBoxTotalWords.Text = (BaseObject as CommercialDocument).StavPoznamka;
 		checkBoxPrintDetails.Checked = (BaseObject as CommercialDocument).CenHladinaZAdresy;
 		// With a linked customer and "price level from address" checked, the price level is taken
@@ -95,7 +95,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		itemsPanel.UzivPoleValue[7] = (BaseObject as CommercialDocument).UzivPole8;
 		itemsPanel.UzivPoleValue[8] = (BaseObject as CommercialDocument).UzivPole9;
 		itemsPanel.UzivPoleValue[9] = (BaseObject as CommercialDocument).UzivPole10;
-		itemsPanel.ajt();
+		itemsPanel.LoadFieldValues();
 	}
 
 	private void OnAutoVarSymbolChanged(object sender, EventArgs e)
@@ -245,7 +245,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 				// additional rate. If any step fails, the error is shown and the method returns
 				// before the later rates are touched, so items updated by earlier steps stay
 				// changed.
-				if (!itemList.gyr(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, vatRates.SazbaDPHSnizenaDoklad, vatRates.Old_SazbaDPHSnizenaDoklad, false, out changed, out errorMessage, true))
+				if (!itemList.ApplyMassChange(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, vatRates.SazbaDPHSnizenaDoklad, vatRates.Old_SazbaDPHSnizenaDoklad, false, out changed, out errorMessage, true))
 				{
 					// The return skips the Cursor reset after the finally block, so the cursor is
 					// reset here first. The finally block still disposes vatRates.
@@ -253,7 +253,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 					(BaseObject as CommercialDocument).BaseApplication.glb(itemList.ErrorMessage);
 					return;
 				}
-				if (!itemList.gyr(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, vatRates.SazbaDPHZakladniDoklad, vatRates.Old_SazbaDPHZakladniDoklad, false, out changed, out errorMessage, true))
+				if (!itemList.ApplyMassChange(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, vatRates.SazbaDPHZakladniDoklad, vatRates.Old_SazbaDPHZakladniDoklad, false, out changed, out errorMessage, true))
 				{
 					Cursor = Cursors.Default;
 					(BaseObject as CommercialDocument).BaseApplication.glb(itemList.ErrorMessage);
@@ -292,7 +292,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 							break;
 						}
 					}
-					if (!itemList.gyr(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, sazbaDPHZakladni, vatRates.Old_SazbaDPHDalsi1Doklad, false, out changed, out errorMessage, true))
+					if (!itemList.ApplyMassChange(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, sazbaDPHZakladni, vatRates.Old_SazbaDPHDalsi1Doklad, false, out changed, out errorMessage, true))
 					{
 						Cursor = Cursors.Default;
 						(BaseObject as CommercialDocument).BaseApplication.glb(itemList.ErrorMessage);
@@ -315,20 +315,20 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 	private void ApplyAbbreviationSelection()
 	{
-		// Nothing happens unless mhl() allows it. The item list is loaded from the document's
+		// Nothing happens unless CheckCanEdit() allows it. The item list is loaded from the document's
 		// items before the selection dialog opens.
-		if (!mhl())
+		if (!CheckCanEdit())
 		{
 			return;
 		}
 		Cursor = Cursors.WaitCursor;
-		itemList.__n35a4ba062506cf3e8a770c4f((BaseObject as CommercialDocument).Polozky);
+		itemList.ListIds((BaseObject as CommercialDocument).Polozky);
 		using (ItemSummaryObject summary = (BaseObject as CommercialDocument).CreateInnerObject())
 		{
 			// The chosen abbreviations are applied to the items only when the dialog is confirmed.
 			if (summary.Edit(summary.Id))
 			{
-				itemList.gyr(summary.SelectedZkratky.ToList<string>());
+				itemList.SelectItemsMatching(summary.SelectedZkratky.ToList<string>());
 			}
 		}
 		Cursor = Cursors.Default;
@@ -406,7 +406,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		}
 		// An item recalculation failure is only reported. The preview flags and totals below are
 		// still reset.
-		if (!itemList.mbt())
+		if (!itemList.RecalculatePrices())
 		{
 			(BaseObject as CommercialDocument).BaseApplication.glb(string.Format(StringResources.hic(-1776085747), itemList.ErrorMessage));
 		}
@@ -456,7 +456,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		streetBox.ReadOnly = isLinked;
 		textBoxAddressZip.ReadOnly = isLinked;
 		cityBox.ReadOnly = isLinked;
-		textBoxCustomerCountry.ReadOnly = isLinked;
+		textBoxAddressCountry.ReadOnly = isLinked;
 		totalsPanel.krv.ReadOnly = isLinked;
 		textBoxAddressName.ReadOnly = isLinked;
 		contactPicker.BrowseButton.Enabled = isLinked;
@@ -481,7 +481,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		switch ((BaseObject as CommercialDocument).TypDokladu)
 		{
 		case ObjRalsalioPopDokladTypeEnum.Poptavka:
-			switch (paymentTypeSelector.hwx())
+			switch (paymentTypeSelector.GetSelectedState())
 			{
 			case ObjRalsalioPopStavTypeEnum.Prijata:
 			case ObjRalsalioPopStavTypeEnum.Neuplna:
@@ -494,7 +494,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			}
 			break;
 		case ObjRalsalioPopDokladTypeEnum.Nabidka:
-			switch (paymentTypeSelector.hwx())
+			switch (paymentTypeSelector.GetSelectedState())
 			{
 			case ObjRalsalioPopStavTypeEnum.Rozpracovana:
 			case ObjRalsalioPopStavTypeEnum.Odeslana:
@@ -508,7 +508,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			}
 			break;
 		case ObjRalsalioPopDokladTypeEnum.Objednavka:
-			switch (paymentTypeSelector.hwx())
+			switch (paymentTypeSelector.GetSelectedState())
 			{
 			case ObjRalsalioPopStavTypeEnum.Prijata:
 			case ObjRalsalioPopStavTypeEnum.Neuplna:
@@ -556,7 +556,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		// itemList can still be null when this runs, so the refresh is guarded.
 		if (itemList != null)
 		{
-			itemList.gyv();
+			itemList.ActivateEditDialog();
 		}
 	}
 

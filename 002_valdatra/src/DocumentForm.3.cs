@@ -163,7 +163,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			{
 				daOrderDocOutObj.IsInnerObject = true;
 
-				daOrderDocOutObj.InnerObjectDataRow = daOrderDocOutObj.FindRow(new object[]{daOrderDocOutObj});
+				daOrderDocOutObj.InnerObjectDataRow = daOrderDocOutObj.CreateDataRow(new object[]{daOrderDocOutObj});
 
 				if (!daOrderDocOutObj.Edit(daOrderDocOutObj.Id))
 				{
@@ -177,13 +177,13 @@ internal sealed partial class DocumentForm : BaseEditForm
 		// state, and any failure before it leaves the database untouched.
 		CopyFormToDocument();
 
-		if (!itemList.StoreTo(((CommercialDocument)BaseObject).Polozky)) 
+		if (!itemList.ListIds(((CommercialDocument)BaseObject).Polozky)) 
 		{
 			((CommercialDocument)BaseObject).BaseApplication.ShowError(string.Format(StringResources.GetString(-1776085476),itemList.ErrorMessage));
 			return false;
 		}
 
-		if (!attachmentsControl.StoreTo(((CommercialDocument)BaseObject).PripojeneDokumenty)) 
+		if (!attachmentsControl.ListIds(((CommercialDocument)BaseObject).PripojeneDokumenty)) 
 		{
 			((CommercialDocument)BaseObject).BaseApplication.ShowError(string.Format(StringResources.GetString(-1775824714),attachmentsControl.ErrorMessage));
 			return false;
@@ -217,6 +217,9 @@ internal sealed partial class DocumentForm : BaseEditForm
 		return true;
 	}
 	
+	// Set while RefreshTotals writes the totals into the payment editors (see OnDetailsRefresh).
+	private bool suppressPaymentEvents;
+
 	/// <summary>
 	/// Prenese hodnoty z formulare do dokladu.
 	/// </summary>
@@ -241,10 +244,10 @@ internal sealed partial class DocumentForm : BaseEditForm
 		((CommercialDocument)BaseObject).DatumVystaveni = vatBox1.DateTimeValue.Date;
 		((CommercialDocument)BaseObject).DatumVyrizeni = vatBox3.DateTimeValue.Date;
 		((CommercialDocument)BaseObject).DatumPlatnosti = vatBox2.DateTimeValue.Date;
-		((CommercialDocument)BaseObject).TextPred = vatSummaryControlA.RichTextBox.Rtf;
-		((CommercialDocument)BaseObject).TextZa = vatSummaryControlB.RichTextBox.Rtf;
-		((CommercialDocument)BaseObject).Poznamka = customerPicker.InnerEdit.Text;
-		((CommercialDocument)BaseObject).KomentarText = secondaryCustomerPicker.InnerEdit.Text;
+		((CommercialDocument)BaseObject).TextPred = vatSummaryControlA.editor.Rtf;
+		((CommercialDocument)BaseObject).TextZa = vatSummaryControlB.editor.Rtf;
+		((CommercialDocument)BaseObject).Poznamka = customerPicker.outputBox.Text;
+		((CommercialDocument)BaseObject).KomentarText = secondaryCustomerPicker.outputBox.Text;
 		((CommercialDocument)BaseObject).PredpokladanyTerminDod = comboBoxCustomerType.Text;
 		((CommercialDocument)BaseObject).OdlisnyKonPrij = checkBoxRoundTotal.Checked;
 		((CommercialDocument)BaseObject).Odberatel_Nazev = companyPicker.GetText();
@@ -254,7 +257,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		((CommercialDocument)BaseObject).Odberatel_Ulice = streetBox.Text;
 		((CommercialDocument)BaseObject).Odberatel_PSC = textBoxAddressZip.Text;
 		((CommercialDocument)BaseObject).Odberatel_Misto = cityBox.Text;
-		((CommercialDocument)BaseObject).Odberatel_Stat = textBoxBuyerCountry.Text;
+		((CommercialDocument)BaseObject).Odberatel_Stat = textBoxAddressCountry.Text;
 		((CommercialDocument)BaseObject).Odberatel_ICO = totalsPanel.NullableText();
 		((CommercialDocument)BaseObject).Odberatel_DIC = textBoxAddressName.Text;
 
@@ -274,7 +277,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			((CommercialDocument)BaseObject).KonPrij_DIC = textBoxNote.Text;
 		}
 
-		((CommercialDocument)BaseObject).Stav = paymentTypeSelector.GetSelectedValue();
+		((CommercialDocument)BaseObject).Stav = paymentTypeSelector.GetSelectedState();
 		((CommercialDocument)BaseObject).StavPoznamka = textBoxTotalWords.Text;
 		((CommercialDocument)BaseObject).CenHladinaZAdresy = checkBoxPrintDetails.Checked;
 		((CommercialDocument)BaseObject).VariabilniSymbol = textBoxFooterCaption.Text;
@@ -291,9 +294,9 @@ internal sealed partial class DocumentForm : BaseEditForm
 		((CommercialDocument)BaseObject).PlatbaZbyvaUhradit = footerTotalEditor.NumericValue();
 		((CommercialDocument)BaseObject).ZalohovaFaktura = checkBoxOrderConfirmed.Checked;
 
-		// CollectValues must run before the arrays are read. Each array needs at least ten
+		// SaveFieldValues must run before the arrays are read. Each array needs at least ten
 		// entries, or the indexing throws.
-		itemsPanel.CollectValues();
+		itemsPanel.SaveFieldValues();
 		((CommercialDocument)BaseObject).GlobalUzivPole1 = itemsPanel.GlobalUzivPoleValue[0];
 		((CommercialDocument)BaseObject).GlobalUzivPole2 = itemsPanel.GlobalUzivPoleValue[1];
 		((CommercialDocument)BaseObject).GlobalUzivPole3 = itemsPanel.GlobalUzivPoleValue[2];
@@ -376,7 +379,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 	{
 		if (platbaChanged)
 		{
-			if (!itemList.StoreTo(((CommercialDocument)BaseObject).Polozky)) 
+			if (!itemList.ListIds(((CommercialDocument)BaseObject).Polozky)) 
 			{
 				((CommercialDocument)BaseObject).BaseApplication.ShowError(itemList.ErrorMessage);
 				return;
@@ -414,7 +417,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		panelCustomer.Visible = ((CommercialDocument)BaseObject).NeexistujiciSazbaDPHNaPolozkach;
 		scrollPanelCustomer.Visible = ((CommercialDocument)BaseObject).RozpisNadpisovychPolozekTable.Rows.Count > 0;
 
-		documentPresenter.Rebuild(); 
+		documentPresenter.MoveToFirstRow(); 
 	}
 	
 	private void OnDeliveryOptionChanged(object sender, EventArgs e) 
@@ -493,9 +496,9 @@ internal sealed partial class DocumentForm : BaseEditForm
 	/// </summary>
 	private void ReleaseComponents(object sender, FormClosedEventArgs e)
 	{
-		itemList.ReleaseResources();
-		attachmentsControl.ReleaseResources();
-		infoLinks.ReleaseResources();
+		itemList.Dispose();
+		attachmentsControl.Dispose();
+		infoLinks.Dispose();
 	}
 	
 	/// <summary>
@@ -559,7 +562,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			streetBox.Text = obj.Ulice;
 			textBoxAddressZip.Text = obj.PostalCode;
 			cityBox.Text = obj.Misto;
-			textBoxBuyerCountry.Text = obj.Stat;
+			textBoxAddressCountry.Text = obj.Stat;
 			totalsPanel.NullableText(obj.ICO);
 			textBoxAddressName.Text = obj.TaxId;
 
@@ -567,8 +570,8 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// from the address is checked.
 			if (checkBoxPrintDetails.Checked)
 			{
-				priceLevelPicker.SetValue(((CommercialDocument)BaseObject).BaseApplication.SQLServer.AgendaConnection,StringResources.GetString(-1775816736),StringResources.GetString(-1775816740),obj.CenHladina_ID);
-				ApplyPriceLevel(true);
+				priceLevelPicker.LoadFromDatabase(((CommercialDocument)BaseObject).BaseApplication.SQLServer.AgendaConnection,StringResources.GetString(-1775816736),StringResources.GetString(-1775816740),obj.CenHladina_ID);
+				ApplyPriceLevelIfItems(true);
 			}
 		}
 		else
@@ -752,7 +755,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 					tOrgUnit.Ulice = dodavatel ? streetBox.Text : textBoxSpecificSymbol.Text;
 					tOrgUnit.PostalCode = dodavatel ? textBoxAddressZip.Text : textBoxVariableSymbol.Text;
 					tOrgUnit.Misto = dodavatel ? cityBox.Text : textBoxBankAccount.Text;
-					tOrgUnit.Stat = dodavatel ? textBoxBuyerCountry.Text : textBoxDueDays.Text;
+					tOrgUnit.Stat = dodavatel ? textBoxAddressCountry.Text : textBoxDueDays.Text;
 					tOrgUnit.ICO = dodavatel ? totalsPanel.NullableText() : totalsPanelTwo.NullableText();
 					tOrgUnit.TaxId = dodavatel ? textBoxAddressName.Text : textBoxNote.Text;
 
@@ -788,14 +791,14 @@ internal sealed partial class DocumentForm : BaseEditForm
 			streetBox.Text = string.Empty;
 			textBoxAddressZip.Text = string.Empty;
 			cityBox.Text = string.Empty;
-			textBoxBuyerCountry.Text = string.Empty;
+			textBoxAddressCountry.Text = string.Empty;
 			totalsPanel.NullableText(string.Empty);
 			textBoxAddressName.Text = string.Empty;
 
 			if (checkBoxPrintDetails.Checked)
 			{
 				priceLevelPicker.SetValue(default(Guid),string.Empty);
-				ApplyPriceLevel(true);
+				ApplyPriceLevelIfItems(true);
 			}
 		}
 		else
@@ -913,7 +916,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 	
 	private void OnReloadConsigneeClicked(object sender, EventArgs e) 
 	{
-		ReloadConsigneeAddress();
+		ReloadConsignee();
 	}
 
 	#endregion

@@ -112,7 +112,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 
             using (InquiryRecord inquiry = new InquiryRecord(document.BaseApplication))
             {
-                if (!inquiry.LoadById(selection.SelectedID))
+                if (!inquiry.LoadRecord(selection.SelectedID))
                 {
                     this.Cursor = Cursors.Default;
                     document.BaseApplication.ShowError(inquiry.ErrorMessage);
@@ -290,7 +290,7 @@ internal sealed partial class DocumentForm : BaseEditForm
         // The binder is refreshed before the presenter receives the flag, and the presenter copies
         // the binder's value. This keeps both in the same mode.
         currentDocumentBinder.DomaciMenaPreview = !currentDocumentBinder.DomaciMenaPreview;
-        currentDocumentBinder.RefreshValues();
+        currentDocumentBinder.RefreshData();
         documentPresenter.DomaciMenaPreview = currentDocumentBinder.DomaciMenaPreview;
     }
 
@@ -356,7 +356,7 @@ internal sealed partial class DocumentForm : BaseEditForm
             // The state history is opened read-only and does not touch the stored window position.
             stateForm.DoNotLoadAndSaveWindowPosition = true;
             stateForm.IsReadOnly = true;
-            stateForm.OpenById((Guid)item.Tag);
+            stateForm.Edit((Guid)item.Tag);
         }
         this.Cursor = Cursors.Default;
     }

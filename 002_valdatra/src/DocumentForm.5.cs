@@ -525,21 +525,21 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// companyPicker
 			// 
-			this.companyPicker.AllowEdit = true;
+			this.companyPicker.AllowEdit(true);
 			this.tableLayoutFooter.SetColumnSpan(this.companyPicker, 7);
 			this.companyPicker.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.companyPicker.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.companyPicker.Location = new System.Drawing.Point(50, 0);
 			this.companyPicker.Margin = new System.Windows.Forms.Padding(0);
 			this.companyPicker.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.companyPicker.MaxLength = 255;
+			this.companyPicker.MaxLength(255);
 			this.companyPicker.Name = StringResources.Get(-1776088168);
-			this.companyPicker.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.companyPicker.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.companyPicker.Size = new System.Drawing.Size(345, 23);
 			this.companyPicker.TabIndex = 0;
-			this.companyPicker.EmptyTooltip = StringResources.Get(-1775925887);
-			this.companyPicker.SelectedTooltip = StringResources.Get(-1776088463);
-			this.companyPicker.ClearTooltip = StringResources.Get(-1775926205);
+			this.companyPicker.EmptyTooltip(StringResources.Get(-1775925887));
+			this.companyPicker.SelectedTooltip(StringResources.Get(-1776088463));
+			this.companyPicker.ClearTooltip(StringResources.Get(-1775926205));
 			this.companyPicker.AddSelectionRequested(new System.EventHandler(this.OnSelectBuyerAddressClicked));
 			this.companyPicker.AddClearRequested(new System.EventHandler(this.OnReloadBuyerAddressClicked));
 			this.companyPicker.AddValueCleared(new System.EventHandler(this.OnClearBuyerAddressClicked));
@@ -586,23 +586,23 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// contactPicker
 			// 
-			this.contactPicker.AllowEdit = true;
+			this.contactPicker.AllowEdit(true);
 			this.tableLayoutFooter.SetColumnSpan(this.contactPicker, 7);
 			this.contactPicker.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.contactPicker.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.contactPicker.Location = new System.Drawing.Point(50, 23);
 			this.contactPicker.Margin = new System.Windows.Forms.Padding(0);
 			this.contactPicker.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.contactPicker.MaxLength = 100;
+			this.contactPicker.MaxLength(100);
 			this.contactPicker.Name = StringResources.Get(-1776088406);
-			this.contactPicker.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.contactPicker.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.contactPicker.Size = new System.Drawing.Size(345, 23);
 			this.contactPicker.TabIndex = 1;
-			this.contactPicker.EmptyTooltip = StringResources.Get(-1776087694);
-			this.contactPicker.SelectedTooltip = StringResources.Get(-1776087741);
-			this.contactPicker.ClearTooltip = StringResources.Get(-1776087796);
+			this.contactPicker.EmptyTooltip(StringResources.Get(-1776087694));
+			this.contactPicker.SelectedTooltip(StringResources.Get(-1776087741));
+			this.contactPicker.ClearTooltip(StringResources.Get(-1776087796));
 			this.contactPicker.AddSelectionRequested(new System.EventHandler(this.OnPickBuyerContactClicked));
-			this.contactPicker.AddClearRequested(new System.EventHandler(this.OnClearBuyerContactClicked));
+			this.contactPicker.AddClearRequested(new System.EventHandler(this.OnOpenCustomerContactClicked));
 			// 
 			// streetBox
 			// 
@@ -847,23 +847,23 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// partnerEditor
 			// 
-			this.partnerEditor.AllowEdit = true;
+			this.partnerEditor.AllowEdit(true);
 			this.tableLayoutSummary.SetColumnSpan(this.partnerEditor, 7);
 			this.partnerEditor.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.partnerEditor.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.partnerEditor.Location = new System.Drawing.Point(50, 23);
 			this.partnerEditor.Margin = new System.Windows.Forms.Padding(0);
 			this.partnerEditor.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.partnerEditor.MaxLength = 100;
+			this.partnerEditor.MaxLength(100);
 			this.partnerEditor.Name = StringResources.Get(-1776087266);
-			this.partnerEditor.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.partnerEditor.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.partnerEditor.Size = new System.Drawing.Size(345, 23);
 			this.partnerEditor.TabIndex = 1;
-			this.partnerEditor.EmptyTooltip = StringResources.Get(-1776087694);
-			this.partnerEditor.SelectedTooltip = StringResources.Get(-1776087741);
-			this.partnerEditor.ClearTooltip = StringResources.Get(-1776087796);
-			this.partnerEditor.AddSelectionRequested(new System.EventHandler(this.OnPickConsigneeContactClicked));
-			this.partnerEditor.AddClearRequested(new System.EventHandler(this.OnClearConsigneeContactClicked));
+			this.partnerEditor.EmptyTooltip(StringResources.Get(-1776087694));
+			this.partnerEditor.SelectedTooltip(StringResources.Get(-1776087741));
+			this.partnerEditor.ClearTooltip(StringResources.Get(-1776087796));
+			this.partnerEditor.AddSelectionRequested(new System.EventHandler(this.OnPickContactClicked));
+			this.partnerEditor.AddClearRequested(new System.EventHandler(this.OnOpenPartnerContactClicked));
 			// 
 			// textBoxDueDays
 			// 
@@ -899,21 +899,21 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// secondaryPartnerEditor
 			// 
-			this.secondaryPartnerEditor.AllowEdit = true;
+			this.secondaryPartnerEditor.AllowEdit(true);
 			this.tableLayoutSummary.SetColumnSpan(this.secondaryPartnerEditor, 7);
 			this.secondaryPartnerEditor.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.secondaryPartnerEditor.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.secondaryPartnerEditor.Location = new System.Drawing.Point(50, 0);
 			this.secondaryPartnerEditor.Margin = new System.Windows.Forms.Padding(0);
 			this.secondaryPartnerEditor.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.secondaryPartnerEditor.MaxLength = 255;
+			this.secondaryPartnerEditor.MaxLength(255);
 			this.secondaryPartnerEditor.Name = StringResources.Get(-1776087109);
-			this.secondaryPartnerEditor.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.secondaryPartnerEditor.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.secondaryPartnerEditor.Size = new System.Drawing.Size(345, 23);
 			this.secondaryPartnerEditor.TabIndex = 0;
-			this.secondaryPartnerEditor.EmptyTooltip = StringResources.Get(-1775925887);
-			this.secondaryPartnerEditor.SelectedTooltip = StringResources.Get(-1776088463);
-			this.secondaryPartnerEditor.ClearTooltip = StringResources.Get(-1775926205);
+			this.secondaryPartnerEditor.EmptyTooltip(StringResources.Get(-1775925887));
+			this.secondaryPartnerEditor.SelectedTooltip(StringResources.Get(-1776088463));
+			this.secondaryPartnerEditor.ClearTooltip(StringResources.Get(-1775926205));
 			this.secondaryPartnerEditor.AddSelectionRequested(new System.EventHandler(this.OnPickConsigneeAddressClicked));
 			this.secondaryPartnerEditor.AddClearRequested(new System.EventHandler(this.OnReloadConsigneeClicked));
 			this.secondaryPartnerEditor.AddValueCleared(new System.EventHandler(this.OnClearConsigneeAddressClicked));
@@ -1299,20 +1299,20 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// partnerPicker
 			// 
-			this.partnerPicker.AllowEdit = true;
+			this.partnerPicker.AllowEdit(true);
 			this.partnerPicker.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.partnerPicker.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.partnerPicker.Location = new System.Drawing.Point(120, 44);
 			this.partnerPicker.Margin = new System.Windows.Forms.Padding(0);
 			this.partnerPicker.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.partnerPicker.MaxLength = 10;
+			this.partnerPicker.MaxLength(10);
 			this.partnerPicker.Name = StringResources.Get(-1776062413);
-			this.partnerPicker.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.partnerPicker.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.partnerPicker.Size = new System.Drawing.Size(230, 22);
 			this.partnerPicker.TabIndex = 3;
-			this.partnerPicker.EmptyTooltip = StringResources.Get(-1775821986);
-			this.partnerPicker.SelectedTooltip = StringResources.Get(-1775822043);
-			this.partnerPicker.ClearTooltip = StringResources.Get(-1776062419);
+			this.partnerPicker.EmptyTooltip(StringResources.Get(-1775821986));
+			this.partnerPicker.SelectedTooltip(StringResources.Get(-1775822043));
+			this.partnerPicker.ClearTooltip(StringResources.Get(-1776062419));
 			this.partnerPicker.AddSelectionRequested(new System.EventHandler(this.OnNumberingSeriesClicked));
 			// 
 			// labelDeliveryNote
@@ -1330,22 +1330,22 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// agendaPicker
 			// 
-			this.agendaPicker.AllowEdit = false;
+			this.agendaPicker.AllowEdit(false);
 			this.agendaPicker.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.agendaPicker.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.agendaPicker.Location = new System.Drawing.Point(120, 66);
 			this.agendaPicker.Margin = new System.Windows.Forms.Padding(0);
 			this.agendaPicker.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.agendaPicker.MaxLength = 32767;
+			this.agendaPicker.MaxLength(32767);
 			this.agendaPicker.Name = StringResources.Get(-1775971967);
-			this.agendaPicker.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.agendaPicker.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.agendaPicker.Size = new System.Drawing.Size(230, 22);
 			this.agendaPicker.TabIndex = 4;
-			this.agendaPicker.EmptyTooltip = StringResources.Get(-1775972226);
-			this.agendaPicker.SelectedTooltip = StringResources.Get(-1775972257);
-			this.agendaPicker.ClearTooltip = StringResources.Get(-1775972312);
-			this.agendaPicker.AddSelectionRequested(new System.EventHandler(this.OnPickAgendaClicked));
-			this.agendaPicker.AddClearRequested(new System.EventHandler(this.OnClearAgendaClicked));
+			this.agendaPicker.EmptyTooltip(StringResources.Get(-1775972226));
+			this.agendaPicker.SelectedTooltip(StringResources.Get(-1775972257));
+			this.agendaPicker.ClearTooltip(StringResources.Get(-1775972312));
+			this.agendaPicker.AddSelectionRequested(new System.EventHandler(this.OnSelectInquiryClicked));
+			this.agendaPicker.AddClearRequested(new System.EventHandler(this.OnOpenInquiryClicked));
 			// 
 			// vatRateEditor
 			// 
@@ -1555,7 +1555,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			this.actionsButton.Size = new System.Drawing.Size(34, 22);
 			this.actionsButton.TabIndex = 2;
 			this.actionsButton.UseVisualStyleBackColor = true;
-			this.actionsButton.Click += new System.EventHandler(this.OnActionsButtonClick);
+			this.actionsButton.Click += new System.EventHandler(this.OnActionsButtonClicked);
 			// 
 			// vatBox1
 			// 
@@ -1613,23 +1613,23 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// priceLevelPicker
 			// 
-			this.priceLevelPicker.AllowEdit = false;
+			this.priceLevelPicker.AllowEdit(false);
 			this.priceLevelPicker.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.priceLevelPicker.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.priceLevelPicker.Location = new System.Drawing.Point(120, 220);
 			this.priceLevelPicker.Margin = new System.Windows.Forms.Padding(0);
 			this.priceLevelPicker.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.priceLevelPicker.MaxLength = 32767;
+			this.priceLevelPicker.MaxLength(32767);
 			this.priceLevelPicker.Name = StringResources.Get(-1775822306);
-			this.priceLevelPicker.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.priceLevelPicker.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.priceLevelPicker.Size = new System.Drawing.Size(230, 22);
 			this.priceLevelPicker.TabIndex = 17;
-			this.priceLevelPicker.EmptyTooltip = StringResources.Get(-1775822326);
-			this.priceLevelPicker.SelectedTooltip = StringResources.Get(-1775822115);
-			this.priceLevelPicker.ClearTooltip = StringResources.Get(-1775822168);
-			this.priceLevelPicker.AddSelectionRequested(new System.EventHandler(this.OnPickPriceLevelClicked));
-			this.priceLevelPicker.AddClearRequested(new System.EventHandler(this.OnClearPriceLevelClicked));
-			this.priceLevelPicker.AddValueCleared(new System.EventHandler(this.OnPriceLevelCleared));
+			this.priceLevelPicker.EmptyTooltip(StringResources.Get(-1775822326));
+			this.priceLevelPicker.SelectedTooltip(StringResources.Get(-1775822115));
+			this.priceLevelPicker.ClearTooltip(StringResources.Get(-1775822168));
+			this.priceLevelPicker.AddSelectionRequested(new System.EventHandler(this.OnSelectPriceLevelClicked));
+			this.priceLevelPicker.AddClearRequested(new System.EventHandler(this.OnOpenPriceLevelClicked));
+			this.priceLevelPicker.AddValueCleared(new System.EventHandler(this.OnPriceLevelValueChanged));
 			// 
 			// checkBoxPrintDetails
 			// 
@@ -1643,7 +1643,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			this.checkBoxPrintDetails.TabIndex = 16;
 			this.checkBoxPrintDetails.Text = StringResources.Get(-1776061932);
 			this.checkBoxPrintDetails.UseVisualStyleBackColor = true;
-			this.checkBoxPrintDetails.CheckedChanged += new System.EventHandler(this.OnPrintDetailsChanged);
+			this.checkBoxPrintDetails.CheckedChanged += new System.EventHandler(this.OnUseCompanyPriceLevelChanged);
 			// 
 			// paymentTypeSelector
 			// 
@@ -2273,21 +2273,21 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// 
 			// footerEditor
 			// 
-			this.footerEditor.AllowEdit = false;
+			this.footerEditor.AllowEdit(false);
 			this.tableLayoutSignature.SetColumnSpan(this.footerEditor, 3);
 			this.footerEditor.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.footerEditor.Font = new System.Drawing.Font(StringResources.Get(-1775816343), 9F);
 			this.footerEditor.Location = new System.Drawing.Point(137, 50);
 			this.footerEditor.Margin = new System.Windows.Forms.Padding(0);
 			this.footerEditor.MaximumSize = new System.Drawing.Size(2333, 23);
-			this.footerEditor.MaxLength = 255;
+			this.footerEditor.MaxLength(255);
 			this.footerEditor.Name = StringResources.Get(-1776060166);
-			this.footerEditor.EditBackColor = System.Drawing.Color.FromArgb(255, 255, 225);
+			this.footerEditor.EditBackColor(System.Drawing.Color.FromArgb(255, 255, 225));
 			this.footerEditor.Size = new System.Drawing.Size(382, 23);
 			this.footerEditor.TabIndex = 113;
-			this.footerEditor.EmptyTooltip = StringResources.Get(-1776060204);
-			this.footerEditor.SelectedTooltip = StringResources.Get(-1776060251);
-			this.footerEditor.ClearTooltip = StringResources.Get(-1776059550);
+			this.footerEditor.EmptyTooltip(StringResources.Get(-1776060204));
+			this.footerEditor.SelectedTooltip(StringResources.Get(-1776060251));
+			this.footerEditor.ClearTooltip(StringResources.Get(-1776059550));
 			this.footerEditor.AddSelectionRequested(new System.EventHandler(this.OnAgendaChanged));
 			this.footerEditor.AddClearRequested(new System.EventHandler(this.OnAgendaTextChanged));
 			// 

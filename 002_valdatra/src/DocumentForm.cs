@@ -285,7 +285,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		this.ButtonPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 		this.ButtonPrint.AutoToolTip = false;
 		this.ButtonPrint.Image = ImageResources.GetBitmapResource29();
-		this.ButtonPrint.Click += new System.EventHandler(OnPrintButtonClick);
+		this.ButtonPrint.Click += new System.EventHandler(OnToggleHomeCurrencyClicked);
 		this.tlbForm.Items.Add(this.ButtonPrint);
 
 		this.ButtonRefresh = new System.Windows.Forms.ToolStripButton();
@@ -301,7 +301,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		this.ButtonCopy.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 		this.ButtonCopy.AutoToolTip = false;
 		this.ButtonCopy.Image = ImageResources.GetBitmapResource11();
-		this.ButtonCopy.Click += new System.EventHandler(OnCopyButtonClick);
+		this.ButtonCopy.Click += new System.EventHandler(OnFinancialMarginClick);
 		this.tlbForm.Items.Add(this.ButtonCopy);
 
 		this.ButtonDelete = new System.Windows.Forms.ToolStripButton();
@@ -359,13 +359,13 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 		this.MenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemPrintPreview.Text = StringResources.GetString(-1776079860);
-		this.MenuItemPrintPreview.Click += new System.EventHandler(OnPrintPreviewClick);
+		this.MenuItemPrintPreview.Click += new System.EventHandler(OnApplyPriceLevelClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemPrintPreview);
 
 		this.MenuItemSettings = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemSettings.Text = StringResources.GetString(-1775816919);
 		this.MenuItemSettings.Image = ImageResources.GetBitmapResource31();
-		this.MenuItemSettings.Click += new System.EventHandler(OnSettingsClick);
+		this.MenuItemSettings.Click += new System.EventHandler(OnUpdatePriceListPricesClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemSettings);
 
 		System.Windows.Forms.ToolStripSeparator tss1 = new System.Windows.Forms.ToolStripSeparator();
@@ -373,19 +373,19 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 		this.MenuItemVatSettings = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemVatSettings.Text = StringResources.GetString(-1776079649);
-		this.MenuItemVatSettings.Click += new System.EventHandler(OnVatSettingsClick);
+		this.MenuItemVatSettings.Click += new System.EventHandler(OnChangeVatRateClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemVatSettings);
 		// The VAT settings item follows the same VAT-payer rule as the VAT report.
 		this.MenuItemVatSettings.Visible = (BaseObject as CommercialDocument).BaseApplication.CurrentFirma.PlatceDPH;
 
 		this.MenuItemExportPdf = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemExportPdf.Text = StringResources.GetString(-1776078986);
-		this.MenuItemExportPdf.Click += new System.EventHandler(OnExportPdfClick);
+		this.MenuItemExportPdf.Click += new System.EventHandler(OnChangeOtherDataClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemExportPdf);
 
 		this.MenuItemOpenDetail = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemOpenDetail.Text = StringResources.GetString(-1776079069);
-		this.MenuItemOpenDetail.Click += new System.EventHandler(OnOpenDetailClick);
+		this.MenuItemOpenDetail.Click += new System.EventHandler(OnExtendedCardClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemOpenDetail);
 
 		// With the extended card on, the open-detail item is hidden.
@@ -396,12 +396,12 @@ internal sealed partial class DocumentForm : BaseEditForm
 
 		this.MenuItemDuplicate = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemDuplicate.Text = StringResources.GetString(-1776078872);
-		this.MenuItemDuplicate.Click += new System.EventHandler(OnDuplicateClick);
+		this.MenuItemDuplicate.Click += new System.EventHandler(OnAddressReportClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemDuplicate);
 
 		this.MenuItemCopyToOrder = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemCopyToOrder.Text = StringResources.GetString(-1776078965);
-		this.MenuItemCopyToOrder.Click += new System.EventHandler(OnCopyToOrderClick);
+		this.MenuItemCopyToOrder.Click += new System.EventHandler(OnCopyFromDocumentClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemCopyToOrder);
 
 		System.Windows.Forms.ToolStripSeparator tss2 = new System.Windows.Forms.ToolStripSeparator();
@@ -410,7 +410,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		this.MenuItemSendEmail = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemSendEmail.Image = ImageResources.GetBitmapResource11();
 		this.MenuItemSendEmail.Text = StringResources.GetString(-1776079314);
-		this.MenuItemSendEmail.Click += new System.EventHandler(OnChangeTradeAllowanceClick);
+		this.MenuItemSendEmail.Click += new System.EventHandler(OnCreateFinalPriceClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemSendEmail);
 
 		System.Windows.Forms.ToolStripSeparator tss3 = new System.Windows.Forms.ToolStripSeparator();
@@ -424,14 +424,14 @@ internal sealed partial class DocumentForm : BaseEditForm
 		{
 			this.MenuItemConvertToOrder = new System.Windows.Forms.ToolStripMenuItem();
 			this.MenuItemConvertToOrder.Text = StringResources.GetString(-1776079155);
-			this.MenuItemConvertToOrder.Click += new System.EventHandler(OnCreateFinalPriceClick);
+			this.MenuItemConvertToOrder.Click += new System.EventHandler(OnImportInquiryClicked);
 			this.MenuButtonActions.DropDownItems.Add(this.MenuItemConvertToOrder);
 
 			if ((BaseObject as CommercialDocument).TypDokladu == ObjRalsalioPopDokladTypeEnum.Objednavka)
 			{
 				this.MenuItemConvertToInvoice = new System.Windows.Forms.ToolStripMenuItem();
 				this.MenuItemConvertToInvoice.Text = StringResources.GetString(-1776079212);
-				this.MenuItemConvertToInvoice.Click += new System.EventHandler(OnChangeDiscountClick);
+				this.MenuItemConvertToInvoice.Click += new System.EventHandler(OnImportOfferClicked);
 				this.MenuButtonActions.DropDownItems.Add(this.MenuItemConvertToInvoice);
 			}
 		}
@@ -439,7 +439,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		this.MenuItemHistory = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItemHistory.Image = ImageResources.GetBitmapResource15();
 		this.MenuItemHistory.Text = StringResources.GetString(-1776086671);
-		this.MenuItemHistory.Click += new System.EventHandler(OnShowDocumentInfoClick);
+		this.MenuItemHistory.Click += new System.EventHandler(OnImportPriceListClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemHistory);
 
 		this.MenuItemStatus = new System.Windows.Forms.ToolStripMenuItem();
@@ -458,7 +458,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 				break;
 		}
 		this.MenuItemStatus.Text = string.Format(StringResources.GetString(-1776086734), doctypestr);
-		this.MenuItemStatus.Click += new System.EventHandler(OnStatusClick);
+		this.MenuItemStatus.Click += new System.EventHandler(OnImportWithoutLinkClicked);
 		this.MenuButtonActions.DropDownItems.Add(this.MenuItemStatus);
 
 		// The totals binder gets the document before the presenter loads it and before

@@ -40,11 +40,11 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 				// Heading and text rows carry no prices, so only the other item types add to the
 				// totals. Every counted row must hold non-null decimals in all four columns, or
 				// the casts throw.
-				if ((ObjRalsalioPopPolozkaTypeEnum)row[nameof(valdatra.ObjRalsalioPopPolozka.Typ_ID)] != valdatra.ObjRalsalioPopPolozkaTypeEnum.Nadpisova &&
-					(ObjRalsalioPopPolozkaTypeEnum)row[nameof(valdatra.ObjRalsalioPopPolozka.Typ_ID)] != valdatra.ObjRalsalioPopPolozkaTypeEnum.Textova) {
-					decCelkemSDPH		+= (decimal)row[nameof(valdatra.ObjRalsalioPopPolozka.CelkemSDPH)];
-					decCelkemBezDPH		+= (decimal)row[nameof(valdatra.ObjRalsalioPopPolozka.CelkemBezDPH)];
-					decCelkemMoje		+= (decimal)row[nameof(valdatra.ObjRalsalioPopPolozka.CelkemMojeSDPH)];
+				if ((ObjRalsalioPopPolozkaTypeEnum)row[ObjRalsalioPopPolozkaColumnNames.Typ_ID] != valdatra.ObjRalsalioPopPolozkaTypeEnum.Nadpisova &&
+					(ObjRalsalioPopPolozkaTypeEnum)row[ObjRalsalioPopPolozkaColumnNames.Typ_ID] != valdatra.ObjRalsalioPopPolozkaTypeEnum.Textova) {
+					decCelkemSDPH		+= (decimal)row[ObjRalsalioPopPolozkaColumnNames.CelkemSDPH];
+					decCelkemBezDPH		+= (decimal)row[ObjRalsalioPopPolozkaColumnNames.CelkemBezDPH];
+					decCelkemMoje		+= (decimal)row[ObjRalsalioPopPolozkaColumnNames.CelkemMojeSDPH];
 					decZbyvaCelkemMoje	+= (decimal)row[ObjRalsalioPopPolozkaColumnNames.ZbyvaCelkemMoje];
 				}
 			}
@@ -525,7 +525,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 		// Vzhled ikon
 		if (e.Column.FieldName == "") {
 			// An unknown item type leaves index at -1, and the default drawing is kept.
-			switch ((ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Typ_ID)]) {
+			switch ((ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Typ_ID]) {
 				case valdatra.ObjRalsalioPopPolozkaTypeEnum.Cenikova:
 					// Indexes refer to image positions in imageList, so reordering those images
 					// changes the icons.
@@ -552,10 +552,10 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 
 			// A note takes precedence: a row with both a note and an object flag shows only the
 			// note icon.
-			if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Poznamka)]) {
+			if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Poznamka]) {
 				index = 1;
 			}
-			else if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.PriznakObjektu)]) {
+			else if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.PriznakObjektu]) {
 				index = 2;
 			}
 
@@ -570,7 +570,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 		else if (e.Column.FieldName == Localization.Dictionary.Detail) {
 			index = -1;
 
-			if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Detail_Dodavatelska_kalkulace_zobrazit)]) {
+			if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Detail_Dodavatelska_kalkulace_zobrazit]) {
 				index = 3;
 			}
 
@@ -585,16 +585,16 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 
 		// For heading and text rows, only the identifying columns keep their content. All value
 		// cells are drawn empty.
-		if ((ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Typ_ID)] == valdatra.ObjRalsalioPopPolozkaTypeEnum.Nadpisova ||
-			(ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Typ_ID)] == valdatra.ObjRalsalioPopPolozkaTypeEnum.Textova) {
-			if (e.Column.FieldName == nameof(valdatra.ObjRalsalioPopPolozka.PopisPolozky) ||
-				e.Column.FieldName == nameof(valdatra.ObjRalsalioPopPolozka.Poradi) ||
+		if ((ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Typ_ID] == valdatra.ObjRalsalioPopPolozkaTypeEnum.Nadpisova ||
+			(ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Typ_ID] == valdatra.ObjRalsalioPopPolozkaTypeEnum.Textova) {
+			if (e.Column.FieldName == ObjRalsalioPopPolozkaColumnNames.PopisPolozky ||
+				e.Column.FieldName == ObjRalsalioPopPolozkaColumnNames.Poradi ||
 				e.Column.FieldName == "" ||
 				e.Column.FieldName == Localization.Dictionary.PoznámkaKpoložce ||
 				e.Column.FieldName == Localization.Dictionary.Detail) {
 				// Only heading rows get a bold description. Text rows keep the normal font.
-				if (e.Column.FieldName == nameof(valdatra.ObjRalsalioPopPolozka.PopisPolozky) &&
-					(ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Typ_ID)] == valdatra.ObjRalsalioPopPolozkaTypeEnum.Nadpisova) {
+				if (e.Column.FieldName == ObjRalsalioPopPolozkaColumnNames.PopisPolozky &&
+					(ObjRalsalioPopPolozkaTypeEnum)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Typ_ID] == valdatra.ObjRalsalioPopPolozkaTypeEnum.Nadpisova) {
 					e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
 				}
 			} else {
@@ -602,25 +602,25 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 			}
 		}
 
-		if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Poznamka)]) {
+		if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Poznamka]) {
 			e.Appearance.ForeColor = Color.OrangeRed;
 		}
 
 		// This check runs after the note check, so when both flags are set the object colour wins.
-		if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.PriznakObjektu)]) {
+		if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.PriznakObjektu]) {
 			e.Appearance.ForeColor = Color.Fuchsia;
 		}
 
 		// Italic is added on top of any bold set above, because the new font is built from the
 		// current one.
-		if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.CDPUkazVDetailu)]) {
+		if ((bool)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.CDPUkazVDetailu]) {
 			e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Italic);
 		}
 
 		// Rozdíl mezi nákupem a prodejem (kladný zeleně, jinak červeně)
-		if (e.Column.FieldName == ObjRalsalioPopPolozkaColumnNames.ZbyvaCelkemMoje || e.Column.FieldName == nameof(valdatra.ObjRalsalioPopPolozka.Rozdil)) {
+		if (e.Column.FieldName == ObjRalsalioPopPolozkaColumnNames.ZbyvaCelkemMoje || e.Column.FieldName == ObjRalsalioPopPolozkaColumnNames.Rozdil) {
 			// Zero counts as a loss and is drawn red, like negative values.
-			if ((decimal)this.Grid.MainView.GetDataRow(e.RowHandle)[nameof(valdatra.ObjRalsalioPopPolozka.Rozdil)] > 0) {
+			if ((decimal)this.Grid.MainView.GetDataRow(e.RowHandle)[ObjRalsalioPopPolozkaColumnNames.Rozdil] > 0) {
 				e.Appearance.ForeColor = Color.Green;
 			}
 			else {
@@ -950,7 +950,7 @@ internal sealed partial class DocumentItemsTab : ListForm2 {
 					int intPoradi = ((DocumentItemsEditor)this.BaseObject).NextPosition();
 
 					System.Collections.Generic.List<OfferItem> seznam	= new System.Collections.Generic.List<OfferItem>();
-					if (!((DocumentItemsEditor)this.BaseObject).CurrentBaseDoklad.BuildPriceBreakdown(seznam, objCenik, objPolozka.PocetMJ, ref intPoradi, objPolozka.Master_ID, objPolozka.RemainingUnits)) {
+					if (!((DocumentItemsEditor)this.BaseObject).CurrentBaseDoklad.AddFeeItems(seznam, objCenik, objPolozka.PocetMJ, ref intPoradi, objPolozka.Master_ID, objPolozka.RemainingUnits)) {
 						((DocumentItemsEditor)this.BaseObject).BaseApplication.ShowError(objCenik.ErrorMessage);
 
 						this.Cursor = Cursors.Default;

@@ -94,7 +94,7 @@ internal sealed class ExportForm : BaseEditForm
         exportListModule.AllowMultiselect = false;
         exportListModule.AllowGlobalFind = false;
         exportListModule.AlwaysHideGlassModulePanel = true;
-        exportListModule.ShowInContainer(gridPanel);
+        exportListModule.Open(gridPanel);
 
         // This preselects the definition used last time for this entity. It reads the same
         // settings key that LoadSelectedDefinition writes, and default(Guid) is the fallback when
@@ -217,7 +217,7 @@ internal sealed class ExportForm : BaseEditForm
         }
 
         ExportDefinition definition = new ExportDefinition((this.BaseObject as RecordExporter).BaseApplication, (this.BaseObject as RecordExporter).EntityName);
-        if (!(definition.LoadById(this.exportListModule.GetMainGridSelectedId())))
+        if (!(definition.LoadRecord(this.exportListModule.GetMainGridSelectedId())))
         {
             (this.BaseObject as RecordExporter).BaseApplication.ShowErrorMessage(string.Format("Chyba při načítání vybraného exportu: {0}", definition.ErrorMessage));
             return result;

@@ -126,7 +126,7 @@ internal sealed class ExportableEntityEditor : BaseEditForm
         ((ExportDefinition)this.BaseObject).ExportTargetType = (valdatra.ExportTargetTypeEnum)this.cbSaveFormat.SelectedIndex;
         ((ExportDefinition)this.BaseObject).TargetFileName = this.btnSave.GetPath();
 
-        if (!((ExportDefinition)this.BaseObject).IsValid())
+        if (!((ExportDefinition)this.BaseObject).Save())
         {
             ((ExportDefinition)this.BaseObject).BaseApplication.ShowErrorMessage(
                 string.Format(

@@ -77,9 +77,9 @@ internal sealed class ExternalAppEditor : BaseEditForm
         (this.BaseObject as AgendaImportObject).CurrentDefiniceImportu.ExternalAppAfterPath = this._ExternalPathAfter.GetPath();
         (this.BaseObject as AgendaImportObject).CurrentDefiniceImportu.ExternalAppAfterParams = this._ExternalParamsAfter.Text;
 
-        // The four values are already written when Initialize runs, so a failure here still leaves
+        // The four values are already written when Save runs, so a failure here still leaves
         // them on the definition while the dialog reports the error.
-        if ((this.BaseObject as AgendaImportObject).Initialize() == false)
+        if ((this.BaseObject as AgendaImportObject).Save() == false)
         {
             (this.BaseObject as AgendaImportObject).BaseApplication.ShowErrorMessage(String.Format("{0}", ((AgendaImportObject)this.BaseObject).ErrorMessage));
             return lcResult;

@@ -541,7 +541,7 @@ internal sealed class ImportController : BusinessObject
     /// <param name="argImportDef"></param>
     /// <param name="argSourceIdent"></param>
     /// <returns></returns>
-    public Boolean RunImport(ImportDefinitionCard argImportDef, string argSourceIdent)
+    public Boolean Import(ImportDefinitionCard argImportDef, string argSourceIdent)
     {
         return this.RunImport(argImportDef, argSourceIdent, null);
     }
@@ -552,7 +552,7 @@ internal sealed class ImportController : BusinessObject
     /// <param name="argImportDef"></param>
     /// <param name="argSourceIdent"></param>
     /// <returns></returns>
-    public Boolean RunImport(ImportDefinitionCard argImportDef, XmlDocument argSourceIdent)
+    public Boolean Import(ImportDefinitionCard argImportDef, XmlDocument argSourceIdent)
     {
         return this.RunImport(argImportDef, null, argSourceIdent);
     }
@@ -580,7 +580,7 @@ internal sealed class ImportController : BusinessObject
         // check and the import itself remain.
         bool tmpIsConvertToXmlOnly = argSourceIdentDoc != null ? true : false;
 
-        // The protocol is restarted on every run, so the log file and GetProtocolMessage cover
+        // The protocol is restarted on every run, so the log file and GetProtocolText cover
         // only this import.
         this._importProtocol = new StringBuilder();
 
@@ -1098,7 +1098,7 @@ internal sealed class ImportController : BusinessObject
     /// Vrátí aktuální průběh IO.
     /// </summary>
     /// <returns></returns>
-    public string GetProtocolMessage()
+    public string GetProtocolText()
     {
         return this._importProtocol.ToString();
     }

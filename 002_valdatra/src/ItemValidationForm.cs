@@ -26,7 +26,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         // The same column key is registered here and then sorted on below. The sort relies on that
         // column being set up first.
         groupGridController.kqq(StringResources.hic(-1775815170), StringResources.hic(-1776135722), true, 300);
-        __n5d807bab51c4b8bec619de1d(StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
+        SetSortColumn(StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
         @as = true;
         return @as;
     }
@@ -41,7 +41,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         {
             if (obj.Edit())
             {
-                this.__n80da4ca9321f91696b10e76a(obj.Id);
+                this.RefreshAndSelect(obj.Id);
             }
         }
         this.Cursor = Cursors.Default;
@@ -56,7 +56,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
             // A copy is saved from the row currently selected in the main grid.
             if (obj.Edit(base.BaseObject.GetMainGridSelectedId()))
             {
-                this.__n80da4ca9321f91696b10e76a(obj.Id);
+                this.RefreshAndSelect(obj.Id);
             }
         }
         this.Cursor = Cursors.Default;
@@ -70,7 +70,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         {
             if (obj.Create(base.BaseObject.GetMainGridSelectedId()))
             {
-                this.__n80da4ca9321f91696b10e76a(obj.Id);
+                this.RefreshAndSelect(obj.Id);
             }
         }
         this.Cursor = Cursors.Default;

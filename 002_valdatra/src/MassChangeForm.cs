@@ -71,12 +71,12 @@ internal sealed partial class MassChangeForm : BaseEditForm
             this.TextBoxKatalog2.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Katalog2;
             this.TextBoxKatalog3.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Katalog3;
             this.TextBoxKatalog4.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Katalog4;
-            this.TextBoxPLU.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.PLU;
+            this.TextBoxPLU.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.PriceLookupCode;
             this.TextBoxCarovyKod.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.CarovyKod;
-            this.TextBoxZkratka.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Zkratka;
+            this.TextBoxZkratka.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Abbreviation;
             this.TextBoxKodPolozky.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.KodPolozky;
             this.TextBoxTextMJ.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.TextMJ;
-            this.TextBoxPoznamka.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Poznamka;
+            this.TextBoxPoznamka.Text = ((MassChangeItem)BaseObject).ConfigJineUdaje.Note;
             this.TextBoxIdentifikatory.SetPath(((MassChangeItem)BaseObject).ConfigJineUdaje.Identifikatory);
         }
         else
@@ -203,12 +203,12 @@ internal sealed partial class MassChangeForm : BaseEditForm
             ((MassChangeItem)BaseObject).ConfigJineUdaje.Katalog2 = this.TextBoxKatalog2.Text;
             ((MassChangeItem)BaseObject).ConfigJineUdaje.Katalog3 = this.TextBoxKatalog3.Text;
             ((MassChangeItem)BaseObject).ConfigJineUdaje.Katalog4 = this.TextBoxKatalog4.Text;
-            ((MassChangeItem)BaseObject).ConfigJineUdaje.PLU = this.TextBoxPLU.Text;
+            ((MassChangeItem)BaseObject).ConfigJineUdaje.PriceLookupCode = this.TextBoxPLU.Text;
             ((MassChangeItem)BaseObject).ConfigJineUdaje.CarovyKod = this.TextBoxCarovyKod.Text;
-            ((MassChangeItem)BaseObject).ConfigJineUdaje.Zkratka = this.TextBoxZkratka.Text;
+            ((MassChangeItem)BaseObject).ConfigJineUdaje.Abbreviation = this.TextBoxZkratka.Text;
             ((MassChangeItem)BaseObject).ConfigJineUdaje.KodPolozky = this.TextBoxKodPolozky.Text;
             ((MassChangeItem)BaseObject).ConfigJineUdaje.TextMJ = this.TextBoxTextMJ.Text;
-            ((MassChangeItem)BaseObject).ConfigJineUdaje.Poznamka = this.TextBoxPoznamka.Text;
+            ((MassChangeItem)BaseObject).ConfigJineUdaje.Note = this.TextBoxPoznamka.Text;
             ((MassChangeItem)BaseObject).ConfigJineUdaje.Identifikatory = this.TextBoxIdentifikatory.GetPath();
         }
         else
@@ -381,7 +381,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
 
         // On failure the cursor is restored before the message, because the early return skips the
         // later reset.
-        if (!((MassChangeItem)BaseObject).PolozkyInnerList.CalculateAndCheckPolozkaMassChanges(((MassChangeItem)BaseObject).ChangesType, changeValue, changeOptions, useOnlySelected, out showPanelInfoText, out infoTextPanel, false))
+        if (!((MassChangeItem)BaseObject).PolozkyInnerList.ApplyMassChange(((MassChangeItem)BaseObject).ChangesType, changeValue, changeOptions, useOnlySelected, out showPanelInfoText, out infoTextPanel, false))
         {
             this.Cursor = Cursors.Default;
             ((MassChangeItem)BaseObject).BaseApplication.AppMessage(((MassChangeItem)BaseObject).PolozkyInnerList.ErrorMessage);

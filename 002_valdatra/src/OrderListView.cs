@@ -341,7 +341,7 @@ internal sealed class OrderListView : BaseDetailForm
 
     private void SendEmail()
     {
-        SendByEmail();
+        ExportRecords();
     }
 
     private void OnIncludeClosedClick(object sender, System.EventArgs e)
@@ -354,7 +354,7 @@ internal sealed class OrderListView : BaseDetailForm
         FallbackActionObject actionObject = (FallbackActionObject)BaseObject;
         // The flag lives on the action object, so it must be set before the refresh that reads it.
         actionObject.VcetneUzavrenychFilter = includeClosedButton.Checked;
-        RefreshGridData();
+        RefreshList();
     }
 
     /// <summary>

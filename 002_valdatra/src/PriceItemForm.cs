@@ -2046,8 +2046,8 @@ internal sealed class PriceItemForm : BaseEditForm
         //
         // bevelProdejniCeny
         //
-        bevelProdejniCeny.Style = LC.Controls.BevelStyle.Lowered;
-        bevelProdejniCeny.Placement = LC.Controls.BevelType.Box;
+        bevelProdejniCeny.Style = Bevel.BevelStyle.Lowered;
+        bevelProdejniCeny.Placement = Bevel.BevelType.Box;
         tlpProdejniCenyCelkem.SetColumnSpan(bevelProdejniCeny, 3);
         bevelProdejniCeny.Dock = DockStyle.Fill;
         bevelProdejniCeny.Font = new Font(StringResources.GetString(-1775816343), 9F, FontStyle.Bold);

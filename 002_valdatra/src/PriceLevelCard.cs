@@ -222,7 +222,7 @@ sealed internal class PriceLevelCard : BusinessObject
             // price type is read, net or gross, follows the price list's own sales price type.
             default: // CenovaHladinaVychoziCenaTypeEnum.Prodejni
                 CenaZaklad = 
-                    (objProdejniCenik.ProdejniCenaTyp == SimpleTypeEnum.Item2)
+                    (objProdejniCenik.ProdejniCenaTyp == CenaTypeEnum.BezDPH)
                     ? objProdejniCenik.GetPriceByType(CenaTypeEnum.BezDPH, ProdejniCena_Mnozstvi) 
                     : objProdejniCenik.GetPriceByType(CenaTypeEnum.SDPH, ProdejniCena_Mnozstvi);
                 break;
@@ -248,7 +248,7 @@ sealed internal class PriceLevelCard : BusinessObject
         // The computed price is the net price when the price list stores net sales prices and the
         // gross price otherwise. The other side is then derived from it without rounding, which is
         // what the final false argument requests.
-        if (objProdejniCenik.ProdejniCenaTyp == SimpleTypeEnum.Item2)
+        if (objProdejniCenik.ProdejniCenaTyp == CenaTypeEnum.BezDPH)
         {
             CenaBDPH_Out = CenaNova;
             CenaSDPH_Out = SettingsContainer.DatabaseSettings.PlusOper(CenaBDPH_Out, ProdejniCena_Mnozstvi, NumberProcesingEnum.Vypocet, false);

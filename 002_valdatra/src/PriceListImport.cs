@@ -275,7 +275,7 @@ internal sealed class PriceListImport : BusinessObject
     {
         this.IsInnerObject = true;
         PriceListImport[] bases = new PriceListImport[] { this };
-        this.InnerObjectDataRow = this.GetInnerObjectData(bases);
+        this.InnerObjectDataRow = this.CreateDataRow(bases);
         this.LoadRecord(Guid.Empty);
         return this.ShowEditForm();
     }

@@ -2476,7 +2476,7 @@ internal sealed class PriceListItem : BusinessObject
             __taCenikHistorie.__n5c78440e490f54d09cad0dbb(userTransaction);
             if ((cenikHistorieEmptyID != null))
             {
-                if (!(__taCenikHistorie.__nbf0c4cccedbce3dfceb51572((Guid)cenikHistorieEmptyID)))
+                if (!(__taCenikHistorie.LoadRecord((Guid)cenikHistorieEmptyID)))
                 {
                     ErrorMessage = __taCenikHistorie.ErrorMessage;
                     return false;
@@ -2487,7 +2487,7 @@ internal sealed class PriceListItem : BusinessObject
             __taCenikHistorie.ProdejniCenaBDPH = ProdejniCenaBDPH_DM;
             __taCenikHistorie.ProdejniCenaSDPH = ProdejniCenaSDPH_DM;
 
-            if (!(__taCenikHistorie.Insert()))
+            if (!(__taCenikHistorie.Save()))
             {
                 ErrorMessage = __taCenikHistorie.ErrorMessage;
                 return false;

@@ -633,7 +633,7 @@ internal sealed class RecordExporter : BusinessObject
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775942502), guid.ToString(), ihBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
 					}
-					if (!ihBaseObject.ExportXml(xmlDocument, out xmlNode3))
+					if (!ihBaseObject.ExportToXml(xmlDocument, out xmlNode3))
 					{
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775941831), guid.ToString(), ihBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
@@ -648,7 +648,7 @@ internal sealed class RecordExporter : BusinessObject
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775942502), guid.ToString(), dpBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
 					}
-					if (!dpBaseObject.ExportXml(xmlDocument, out xmlNode3))
+					if (!dpBaseObject.ExportToXml(xmlDocument, out xmlNode3))
 					{
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775941831), guid.ToString(), dpBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
@@ -663,7 +663,7 @@ internal sealed class RecordExporter : BusinessObject
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775942502), guid.ToString(), glBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;
 					}
-					if (!glBaseObject.ExportXml(xmlDocument, out xmlNode3))
+					if (!glBaseObject.ExportToXml(xmlDocument, out xmlNode3))
 					{
 						this.WriteProtocol(string.Format(StringResources.GetString(-1775941831), guid.ToString(), glBaseObject.ErrorMessage), ExportImportStatusTypeEnum.Warning);
 						continue;

@@ -53,7 +53,7 @@ internal sealed class RecordListForm : BaseDetailForm
 		groupGridController.AddObjecColumn(StringResources.GetString(-1775781311), StringResources.GetString(-1775781311), false, 200);
 		groupGridController.AddObjecColumn(StringResources.GetString(-1775781324), StringResources.GetString(-1775781324), false, 150);
 
-		InitiateBrowseSort(StringResources.GetString(-1775815170), ColumnSortOrder.Ascending);
+		SetSortColumn(StringResources.GetString(-1775815170), ColumnSortOrder.Ascending);
 
 		nResult = true;
 		return nResult;

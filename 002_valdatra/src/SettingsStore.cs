@@ -177,6 +177,12 @@ internal sealed class SettingsStore : System.IDisposable
 			WriteString(smer, kod, val, Where, true);
 		}
 
+		/// <summary>Writes the value for the given user (owner) rather than the logged-in one.</summary>
+		public void WriteOwnerString(string smer, string kod, string val, valdatra.DBObjectLocationEnum Where, Guid owner)
+		{
+			StoreValue(smer, kod, val, Where, owner);
+		}
+
 		/// <summary>
 		/// Writes one user-owned row for every Kod in tabUSER. The user list always comes from the
 		/// system connection, while Where still chooses where the values are stored. Each Kod must

@@ -1356,6 +1356,8 @@ internal sealed class UserRecord : BusinessObject
 
 	public valdatra.AccessRightsEnum kzd(string moduleName) { return GetAccessRight(moduleName); }
 
+	public valdatra.AccessRightsEnum GetAccessRights(string moduleName) { return GetAccessRight(moduleName); }
+
 	public bool CanPrintExport(valdatra.PrintReportTypeEnum PrintReportType, valdatra.PrintExportOperationTypeEnum OperationType) { return CanPrint(PrintReportType, OperationType); }
 
 	public bool HasPrintPermission(valdatra.PrintReportTypeEnum PrintReportType, valdatra.PrintExportOperationTypeEnum OperationType) { return CanPrint(PrintReportType, OperationType); }

@@ -20,8 +20,8 @@ internal sealed class XmlImportTask : XmlImportBase
         CurrentImportWorkerCard = WorkerCard;
         // The progress bar is optional; every later progress update is guarded by this flag so a
         // worker card without one still imports.
-        hasProgressBar = (CurrentImportWorkerCard.ImportProgress != null);
-        mgg();
+        HasProgress = (CurrentImportWorkerCard.ImportProgress != null);
+        Initialize();
     }
 
     protected override bool ImportRows()
@@ -30,8 +30,8 @@ internal sealed class XmlImportTask : XmlImportBase
         string itemID = string.Empty;
         // Maximum is set from the node count before the loop, so Value stays within range because
         // it is set before countrec is incremented.
-        XmlNodeList xmllist = kpa.SelectNodes(StringResources.hic(-1775879026));
-        if (hasProgressBar)
+        XmlNodeList xmllist = WorkDocument.SelectNodes(StringResources.hic(-1775879026));
+        if (HasProgress)
         {
             CurrentImportWorkerCard.ImportProgress.Maximum = xmllist.Count;
             CurrentImportWorkerCard.ImportProgress.Value = 0;
@@ -42,7 +42,7 @@ internal sealed class XmlImportTask : XmlImportBase
         // at the last started record.
         foreach (XmlNode item in xmllist)
         {
-            if (hasProgressBar)
+            if (HasProgress)
             {
                 CurrentImportWorkerCard.ImportProgress.Value = countrec;
                 Application.DoEvents();
@@ -62,7 +62,7 @@ internal sealed class XmlImportTask : XmlImportBase
                 // continues with the next record.
                 if (!priceItem.ImportFromXml(item))
                 {
-                    CurrentImportWorkerCard.gvu(string.Format(StringResources.hic(-1775878300), itemID, priceItem.ErrorMessage), ExportImportStatusTypeEnum.Warning);
+                    CurrentImportWorkerCard.ImportLogMessage(string.Format(StringResources.hic(-1775878300), itemID, priceItem.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                 }
                 else
                 {
@@ -76,13 +76,13 @@ internal sealed class XmlImportTask : XmlImportBase
 
     /// <summary>
     /// Adds to the base merged node every child of ParentRow that it lacks, except two names that
-    /// kpk handles itself, then appends it to kpb.
+    /// CopyChildNodes handles itself, then appends it to WorkRootNode.
     /// </summary>
-    protected override XmlNode CreateMergedNode(Guid ID, int DocumentParentTypeID, bool ExternalID, XmlNode ParentRow)
+    protected override XmlNode BuildNodeWithChildren(Guid ID, int DocumentParentTypeID, bool ExternalID, XmlNode ParentRow)
     {
         XmlNode RetVal = null;
         XmlNode dobj = null;
-        XmlNode tmpNode = base.CreateMergedNode(ID, DocumentParentTypeID, ExternalID, ParentRow);
+        XmlNode tmpNode = base.BuildNodeWithChildren(ID, DocumentParentTypeID, ExternalID, ParentRow);
 
         // A null from the base means this record cannot be built, and the caller receives null as
         // well.
@@ -104,33 +104,33 @@ internal sealed class XmlImportTask : XmlImportBase
                 }
 
                 // InnerXml is copied rather than the node itself, so the new element belongs to
-                // kpa's document.
-                dobj = kpa.CreateElement(childNode.Name);
+                // WorkDocument's document.
+                dobj = WorkDocument.CreateElement(childNode.Name);
                 dobj.InnerXml = childNode.InnerXml;
                 tmpNode.AppendChild(dobj);
             }
         }
-        // If kpk fails, the node is not appended to kpb and null is returned.
-        if (!kpk(DocumentParentTypeID, ParentRow, tmpNode, StringResources.hic(-1775881239), StringResources.hic(-1775778318), StringResources.hic(-1775778493), StringResources.hic(-1775816740), StringResources.hic(-1775878169), true))
+        // If CopyChildNodes fails, the node is not appended to WorkRootNode and null is returned.
+        if (!CopyChildNodes(DocumentParentTypeID, ParentRow, tmpNode, StringResources.hic(-1775881239), StringResources.hic(-1775778318), StringResources.hic(-1775778493), StringResources.hic(-1775816740), StringResources.hic(-1775878169), true))
         {
             return RetVal;
         }
-        kpb.AppendChild(tmpNode);
+        WorkRootNode.AppendChild(tmpNode);
         RetVal = tmpNode;
         return RetVal;
     }
 
     /// <summary>
     /// Builds a record node from the enabled import fields, then adds sub items and an optional ID
-    /// block before appending it to kpb.
+    /// block before appending it to WorkRootNode.
     /// </summary>
-    protected override XmlNode CreateNode(Guid ID, int DocumentParentTypeID, bool ExternalID)
+    protected override XmlNode BuildNodeFromFields(Guid ID, int DocumentParentTypeID, bool ExternalID)
     {
         XmlNode RetVal = null;
         XmlNode insNode = null;
         XmlNode IDNode = null;
         XmlNode valueNode = null;
-        XmlNode tmpNode = base.CreateNode(ID, DocumentParentTypeID, ExternalID);
+        XmlNode tmpNode = base.BuildNodeFromFields(ID, DocumentParentTypeID, ExternalID);
         if (tmpNode == null)
         {
             return RetVal;
@@ -161,9 +161,9 @@ internal sealed class XmlImportTask : XmlImportBase
             {
                 if (Field.Name == StringResources.hic(-1775878192))
                 {
-                    // This field is written by kpk directly into tmpNode, so it skips the generic
+                    // This field is written by BuildAddressNodes directly into tmpNode, so it skips the generic
                     // element creation below.
-                    if (!kpk(Field, DocumentParentTypeID, tmpNode, StringResources.hic(-1775881239), StringResources.hic(-1775816740), StringResources.hic(-1775778318), StringResources.hic(-1775878169), true))
+                    if (!BuildAddressNodes(Field, DocumentParentTypeID, tmpNode, StringResources.hic(-1775881239), StringResources.hic(-1775816740), StringResources.hic(-1775778318), StringResources.hic(-1775878169), true))
                     {
                         return RetVal;
                     }
@@ -172,20 +172,20 @@ internal sealed class XmlImportTask : XmlImportBase
 
                 if (Field.Name == StringResources.hic(-1775878197))
                 {
-                    // The value type is forced to string before kpk reads the field value.
+                    // The value type is forced to string before TryGetFieldValue reads the field value.
                     Field.FixValueType = typeof(System.String);
                 }
                 string tmpValue;
-                if (!kpk(Field, DocumentParentTypeID, out tmpValue))
+                if (!TryGetFieldValue(Field, DocumentParentTypeID, out tmpValue))
                 {
                     return RetVal;
                 }
 
-                // This field's value goes through kpk and is written in XML canonical form,
+                // This field's value goes through ConvertValue and is written in XML canonical form,
                 // independent of culture.
                 if (Field.Name == StringResources.hic(-1775878238))
                 {
-                    tmpValue = XmlConvert.ToString(kpk(tmpValue));
+                    tmpValue = XmlConvert.ToString(ConvertValue(tmpValue));
                 }
 
                 // A fixed value for this field replaces the read value with the text that the
@@ -196,12 +196,12 @@ internal sealed class XmlImportTask : XmlImportBase
                     tmpValue = SettingsContainer.DatabaseSettings.lrm((int)Field.FixValue);
                 }
 
-                insNode = kpa.CreateElement(Field.SQLFieldName);
+                insNode = WorkDocument.CreateElement(Field.SQLFieldName);
                 insNode.InnerText = tmpValue;
                 tmpNode.AppendChild(insNode);
             }
         }
-        // A failing sub item stops the record: null is returned and nothing is appended to kpb.
+        // A failing sub item stops the record: null is returned and nothing is appended to WorkRootNode.
         if (!AppendSubItems(DocumentParentTypeID, tmpNode))
         {
             return RetVal;
@@ -212,30 +212,30 @@ internal sealed class XmlImportTask : XmlImportBase
         Field = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[StringResources.hic(-1775878245)];
         if (Field.FieldEnabled)
         {
-            if (!kpk(Field, DocumentParentTypeID, out tmpStr))
+            if (!TryGetFieldValue(Field, DocumentParentTypeID, out tmpStr))
             {
                 return RetVal;
             }
             // Writes a nested block holding the read value and a display name looked up from it.
-            IDNode = kpa.CreateElement(StringResources.hic(-1775828191));
+            IDNode = WorkDocument.CreateElement(StringResources.hic(-1775828191));
             tmpNode.AppendChild(IDNode);
-            valueNode = kpa.CreateElement(StringResources.hic(-1775817155));
+            valueNode = WorkDocument.CreateElement(StringResources.hic(-1775817155));
             IDNode.AppendChild(valueNode);
-            insNode = kpa.CreateElement(StringResources.hic(-1775828200));
+            insNode = WorkDocument.CreateElement(StringResources.hic(-1775828200));
             insNode.InnerText = tmpStr;
             valueNode.AppendChild(insNode);
             string nameStr = StringResources.hic(-1775828213);
             try
             {
                 // If the lookup throws, the default name set just above is written instead.
-                nameStr = SettingsContainer.DatabaseSettings.lrp(tmpStr);
+                nameStr = SettingsContainer.DatabaseSettings.LookupDescription(tmpStr);
             }
             catch { }
-            insNode = kpa.CreateElement(StringResources.hic(-1775827975));
+            insNode = WorkDocument.CreateElement(StringResources.hic(-1775827975));
             insNode.InnerText = nameStr;
             valueNode.AppendChild(insNode);
         }
-        kpb.AppendChild(tmpNode);
+        WorkRootNode.AppendChild(tmpNode);
         RetVal = tmpNode;
         return RetVal;
     }
@@ -252,7 +252,7 @@ internal sealed class XmlImportTask : XmlImportBase
         bool hasItems = false;
         // The list element is created up front but attached to ParentNode only when at least one
         // item was enabled.
-        XmlNode listNode = kpa.CreateElement(StringResources.hic(-1775778504));
+        XmlNode listNode = WorkDocument.CreateElement(StringResources.hic(-1775778504));
 
         for (int index = 0; index <= 2; index++)
         {
@@ -264,13 +264,13 @@ internal sealed class XmlImportTask : XmlImportBase
                 continue;
             }
             hasItems = true;
-            XmlNode itemNode = kpa.CreateElement(StringResources.hic(-1775776126));
+            XmlNode itemNode = WorkDocument.CreateElement(StringResources.hic(-1775776126));
             listNode.AppendChild(itemNode);
 
             // Item 0 carries no value from this key, so its definition is not read.
             if (index > 0)
             {
-                valueNode = kpa.CreateElement(StringResources.hic(-1775881871));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775881871));
                 valueNode.InnerText = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775878590), indexText)].FixValue.ToString();
                 itemNode.AppendChild(valueNode);
             }
@@ -278,11 +278,11 @@ internal sealed class XmlImportTask : XmlImportBase
             field = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775878622), indexText)];
             if (field.FieldEnabled)
             {
-                if (!kpk(field, DocumentParentTypeID, out tmpValue))
+                if (!TryGetFieldValue(field, DocumentParentTypeID, out tmpValue))
                 {
                     return false;
                 }
-                valueNode = kpa.CreateElement(StringResources.hic(-1775796493));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775796493));
                 valueNode.InnerText = tmpValue;
                 itemNode.AppendChild(valueNode);
             }
@@ -290,36 +290,36 @@ internal sealed class XmlImportTask : XmlImportBase
             field = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775878642), indexText)];
             if (field.FieldEnabled)
             {
-                if (!kpk(field, DocumentParentTypeID, out tmpValue))
+                if (!TryGetFieldValue(field, DocumentParentTypeID, out tmpValue))
                 {
                     return false;
                 }
-                valueNode = kpa.CreateElement(StringResources.hic(-1775881890));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775881890));
                 valueNode.InnerText = tmpValue;
                 itemNode.AppendChild(valueNode);
                 // The companion value is written only when the paired field is enabled.
-                valueNode = kpa.CreateElement(StringResources.hic(-1775881907));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775881907));
                 valueNode.InnerText = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775878417), indexText)].FixValue.ToString();
                 itemNode.AppendChild(valueNode);
             }
 
-            valueNode = kpa.CreateElement(StringResources.hic(-1775882170));
+            valueNode = WorkDocument.CreateElement(StringResources.hic(-1775882170));
             valueNode.InnerText = XmlConvert.ToString((bool)CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775878453), indexText)].FixValue);
             itemNode.AppendChild(valueNode);
 
             field = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775878498), indexText)];
             if (field.FieldEnabled)
             {
-                if (!kpk(field, DocumentParentTypeID, out tmpValue))
+                if (!TryGetFieldValue(field, DocumentParentTypeID, out tmpValue))
                 {
                     return false;
                 }
-                valueNode = kpa.CreateElement(StringResources.hic(-1775881885));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775881885));
                 valueNode.InnerText = tmpValue;
                 itemNode.AppendChild(valueNode);
             }
 
-            XmlNode subListNode = kpa.CreateElement(StringResources.hic(-1775881945));
+            XmlNode subListNode = WorkDocument.CreateElement(StringResources.hic(-1775881945));
             bool hasSubItems = false;
             // Sub indexes run 1 to 3, and the sub list is attached only when at least one sub
             // field is enabled.
@@ -332,18 +332,18 @@ internal sealed class XmlImportTask : XmlImportBase
                     continue;
                 }
                 hasSubItems = true;
-                XmlNode subNode = kpa.CreateElement(StringResources.hic(-1775816736));
+                XmlNode subNode = WorkDocument.CreateElement(StringResources.hic(-1775816736));
                 subListNode.AppendChild(subNode);
-                valueNode = kpa.CreateElement(StringResources.hic(-1775816740));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775816740));
                 valueNode.InnerText = CurrentImportWorkerCard.CurrentImportDef.ImportDefSelectList[string.Format(StringResources.hic(-1775885989), indexText, subIndexText)].FixValue.ToString();
                 subNode.AppendChild(valueNode);
-                // The sub element is already attached before kpk runs, but a failure returns false
+                // The sub element is already attached before TryGetFieldValue runs, but a failure returns false
                 // and the whole record is dropped.
-                if (!kpk(field, DocumentParentTypeID, out tmpValue))
+                if (!TryGetFieldValue(field, DocumentParentTypeID, out tmpValue))
                 {
                     return false;
                 }
-                valueNode = kpa.CreateElement(StringResources.hic(-1775881890));
+                valueNode = WorkDocument.CreateElement(StringResources.hic(-1775881890));
                 valueNode.InnerText = tmpValue;
                 subNode.AppendChild(valueNode);
             }

@@ -35,13 +35,13 @@ sealed internal class XmlRecordImporter : XmlImportBase
         XMLDoc = objXMLDoc;
         CurrentImportWorkerCard = objCurrentImportCard;
         // Progress is reported only when the import card has a progress control.
-        ImportWithEvents = CurrentImportWorkerCard.ImportProgress != null;
+        HasProgress = CurrentImportWorkerCard.ImportProgress != null;
         EntityType = entityTyp;
-        InitializeImport();
+        Initialize();
     }
     #endregion
     #region Import from list in XML
-    protected override bool ImportAll()
+    protected override bool ImportRows()
     {
         string objCaption = string.Empty;
         string objPath = string.Empty;
@@ -59,8 +59,8 @@ sealed internal class XmlRecordImporter : XmlImportBase
             case ProgramModuleEnum.Nabidky: objPath = StringResources.GetString(-1775827682); break;
             case ProgramModuleEnum.Objednavky: objPath = StringResources.GetString(-1775827712); break;
         }
-        objNodeList = RootNode.SelectNodes(String.Format(StringResources.GetString(-1775794275), objPath));
-        if (ImportWithEvents)
+        objNodeList = WorkDocument.SelectNodes(String.Format(StringResources.GetString(-1775794275), objPath));
+        if (HasProgress)
         {
             CurrentImportWorkerCard.ImportProgress.Maximum = objNodeList.Count;
             CurrentImportWorkerCard.ImportProgress.Value = 0;
@@ -71,7 +71,7 @@ sealed internal class XmlRecordImporter : XmlImportBase
         objCount = 0;
         foreach (XmlNode objNode in objNodeList)
         {
-            if (ImportWithEvents) 
+            if (HasProgress) 
             {
                 // Progress is set before a record is processed, so the bar shows the count of
                 // records already handled.
@@ -93,7 +93,7 @@ sealed internal class XmlRecordImporter : XmlImportBase
                         // A record that fails to import is reported as a warning with its caption,
                         // and the loop goes on. Only successes are counted.
                         if (!objPoptavka.ImportFromXml(objNode))
-                            CurrentImportWorkerCard.NotificationEventAdd(String.Format(StringResources.GetString(-1775937120), objCaption, objPoptavka.ErrorMessage), ExportImportStatusTypeEnum.Warning);
+                            CurrentImportWorkerCard.ImportLogMessage(String.Format(StringResources.GetString(-1775937120), objCaption, objPoptavka.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                         else SuccessfulNumberRecords += 1;
                     }
                     finally { objPoptavka.Dispose(); }
@@ -103,7 +103,7 @@ sealed internal class XmlRecordImporter : XmlImportBase
                     try
                     {
                         if (!objNabidka.ImportFromXml(objNode))
-                            CurrentImportWorkerCard.NotificationEventAdd(String.Format(StringResources.GetString(-1775937487), objCaption, objNabidka.ErrorMessage), ExportImportStatusTypeEnum.Warning);
+                            CurrentImportWorkerCard.ImportLogMessage(String.Format(StringResources.GetString(-1775937487), objCaption, objNabidka.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                         else SuccessfulNumberRecords += 1;
                     }
                     finally { objNabidka.Dispose(); }
@@ -113,7 +113,7 @@ sealed internal class XmlRecordImporter : XmlImportBase
                     try
                     {
                         if (!objObjednavka.ImportFromXml(objNode))
-                            CurrentImportWorkerCard.NotificationEventAdd(String.Format(StringResources.GetString(-1775937344), objCaption, objObjednavka.ErrorMessage), ExportImportStatusTypeEnum.Warning);
+                            CurrentImportWorkerCard.ImportLogMessage(String.Format(StringResources.GetString(-1775937344), objCaption, objObjednavka.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                         else SuccessfulNumberRecords += 1;
                     }
                     finally { objObjednavka.Dispose(); }
@@ -129,14 +129,14 @@ sealed internal class XmlRecordImporter : XmlImportBase
     /// Completes an object node with the child elements from the filter node that it lacks, except
     /// the two names skipped below.
     /// </summary>
-    protected override XmlNode MergeMissingNodes(Guid ObjektGuid, int ObjektRadekPoradi, bool CallFromFilter, XmlNode FilterNode)
+    protected override XmlNode BuildNodeWithChildren(Guid ObjektGuid, int ObjektRadekPoradi, bool CallFromFilter, XmlNode FilterNode)
     {
         XmlNode functionReturnValue = null;
         XmlNode objObjektNode = null;
         XmlNode objRadekNode = null;
 
         // základní uzel objektu
-        objObjektNode = base.MergeMissingNodes(ObjektGuid, ObjektRadekPoradi, CallFromFilter, FilterNode);
+        objObjektNode = base.BuildNodeWithChildren(ObjektGuid, ObjektRadekPoradi, CallFromFilter, FilterNode);
         if (objObjektNode == null) { return functionReturnValue; }
         // Přidat další prvky v odpovídající kolekci
         foreach (XmlNode objXMLRadekNode in FilterNode.ChildNodes)
@@ -144,11 +144,11 @@ sealed internal class XmlRecordImporter : XmlImportBase
             if (objObjektNode.SelectSingleNode(objXMLRadekNode.Name) == null)
             {
                 // These two collection names are left out of the copy. Any handling they get comes
-                // from RemoveEmptyElement just below.
+                // from CopyChildNodes just below.
                 if (objXMLRadekNode.Name != StringResources.GetString(-1775818725) &&
                     objXMLRadekNode.Name != StringResources.GetString(-1775828826))
                 {
-                    objRadekNode = RootNode.CreateElement(objXMLRadekNode.Name);
+                    objRadekNode = WorkDocument.CreateElement(objXMLRadekNode.Name);
                     // The whole subtree is copied as inner XML into a new element created in
                     // RootNode's document, because nodes cannot be moved directly between
                     // documents.
@@ -159,17 +159,17 @@ sealed internal class XmlRecordImporter : XmlImportBase
         }
         // If empty elements cannot be removed, the node is not appended and the method returns
         // null.
-        if (!RemoveEmptyElement(ObjektRadekPoradi, FilterNode, objObjektNode,
+        if (!CopyChildNodes(ObjektRadekPoradi, FilterNode, objObjektNode,
                                 StringResources.GetString(-1775816736), StringResources.GetString(-1775828826), StringResources.GetString(-1775818725), StringResources.GetString(-1775816740), StringResources.GetString(-1775828846), true)) return functionReturnValue;
-        XMLRootNode.AppendChild(objObjektNode);
+        WorkRootNode.AppendChild(objObjektNode);
         functionReturnValue = objObjektNode;
         return functionReturnValue;
     }
     #endregion
     #region Custom Methods
-    protected override void SetMergeState(bool disposing)
+    protected override void ReleaseResources(bool disposing)
     {
-        base.SetMergeState(disposing);
+        base.ReleaseResources(disposing);
     }
     #endregion
 }

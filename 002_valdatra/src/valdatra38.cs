@@ -209,7 +209,7 @@ internal sealed class MassChangeItem : BusinessObject
 		IsInnerObject = true;
 
 		MassChangeItem[] p = { this };
-		InnerObjectDataRow = GetInnerObjectDataRow(p);
+		InnerObjectDataRow = CreateDataRow(p);
 
 		bool IsSuccessfull = ShowEditForm();
 

@@ -58,9 +58,11 @@ namespace DevExpress.XtraPrinting
             PrintDocument document = new PrintDocument();
             document.BeginPrint += delegate { lines = report.GetTextLines(); nextLine = 0; };
             document.PrintPage += OnPrintPage;
-            AfterBuildPages?.Invoke(this, EventArgs.Empty);
+            OnAfterBuildPages();
             return document;
         }
+
+        internal void OnAfterBuildPages() { AfterBuildPages?.Invoke(this, EventArgs.Empty); }
 
         internal void Print(PrintDocument document)
         {
@@ -253,11 +255,21 @@ namespace DevExpress.XtraReports.UI
         public PrintPreviewRibbonFormEx PreviewRibbonForm { get; }
         public PrintingSystem PrintingSystem { get { return report.PrintingSystem; } }
 
+        /// <summary>A window with the report's text lines and a Print button.</summary>
         public void ShowPreviewDialog()
         {
-            using (PrintDocument document = PrintingSystem.CreateDocument())
-            using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = document, UseAntiAlias = true })
+            PrintingSystem.OnAfterBuildPages();
+            using (Form preview = new Form { Size = new Size(800, 600), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+            {
+                TextBox text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9f) };
+                text.Lines = report.GetTextLines().ToArray();
+                ToolStrip tools = new ToolStrip();
+                tools.Items.Add("Print", null, delegate { PrintDialog(); });
+                preview.Controls.Add(text);
+                preview.Controls.Add(tools);
+                preview.Shown += delegate { text.Select(0, 0); };
                 preview.ShowDialog();
+            }
         }
 
         public void Print()

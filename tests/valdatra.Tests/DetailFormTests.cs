@@ -46,6 +46,21 @@ public class DetailFormTests
         public ToolStripButton OkButton { get { return ThirdActionButton; } }
     }
 
+    /// <summary>A list module that opens its list screen as the program's modules do.</summary>
+    internal sealed class RecordModule : ObjectListForm
+    {
+        public RecordingListForm Screen;
+
+        public override bool Open(Control parent)
+        {
+            if (!base.Open(parent))
+                return false;
+            Screen = new RecordingListForm();
+            parentForm = Screen;
+            return ShowObjectForm(Screen, parent, this) == DialogResult.OK;
+        }
+    }
+
     private static DataTable Records(int count)
     {
         DataTable table = new DataTable("Zaznam");
@@ -56,9 +71,9 @@ public class DetailFormTests
         return table;
     }
 
-    private static ObjectListForm Module(DataTable table)
+    private static T Module<T>(DataTable table) where T : ObjectListForm, new()
     {
-        ObjectListForm module = new ObjectListForm();
+        T module = new T();
         module.BaseApplication = new MainApplication();
         module.ListObjectName = "Zaznam";
         module.PersistentObjectType = typeof(ListRecord);
@@ -80,7 +95,7 @@ public class DetailFormTests
     public void ReloadShowsNewRecordsAndFocusesTheGivenOne()
     {
         DataTable table = Records(2);
-        using (RecordingListForm form = Shown(Module(table), false))
+        using (RecordingListForm form = Shown(Module<ObjectListForm>(table), false))
         {
             Guid added = Guid.NewGuid();
             table.Rows.Add(added, "Novy");
@@ -95,7 +110,7 @@ public class DetailFormTests
     [Fact]
     public void DeleteOfAReadOnlyListIsRefusedAndDeletesNothing()
     {
-        ObjectListForm module = Module(Records(2));
+        ObjectListForm module = Module<ObjectListForm>(Records(2));
         module.HasAccessRights = true;
         module.ListObjectAccessRights = AccessRightsEnum.ReadOnly;
         using (RecordingListForm form = Shown(module, false))
@@ -111,7 +126,7 @@ public class DetailFormTests
     public void OkOfASelectDialogHandsTheFocusedRecordOnOnlyWhenTheModuleAcceptsIt()
     {
         DataTable table = Records(3);
-        ObjectListForm module = Module(table);
+        ObjectListForm module = Module<ObjectListForm>(table);
         bool accept = false;
         List<Guid> offered = null;
         module.ExecuteOKClick = delegate(List<Guid> ids) { offered = ids; return accept; };
@@ -132,10 +147,31 @@ public class DetailFormTests
     }
 
     [Fact]
+    public void AModuleOpenedInAHostPanelShowsItsListFillingThePanel()
+    {
+        DataTable table = Records(2);
+        using (Form host = new Form())
+        using (RecordModule module = Module<RecordModule>(table))
+        {
+            Panel content = new Panel();
+            content.Dock = DockStyle.Fill;
+            host.Controls.Add(content);
+            host.Show();
+
+            Assert.True(module.Open(content));
+            Application.DoEvents();
+
+            Assert.Same(content, module.Screen.Parent);
+            Assert.Equal(content.ClientSize, module.Screen.Size);
+            Assert.Equal(2, module.Screen.List.GridView.RowCount);
+        }
+    }
+
+    [Fact]
     public void AListWhoseSetupFailsIsClosed()
     {
         RecordingListForm form = new RecordingListForm();
-        form.BaseObject = Module(Records(1));
+        form.BaseObject = Module<ObjectListForm>(Records(1));
         form.SetupSucceeds = false;
         form.Show();
         Application.DoEvents();

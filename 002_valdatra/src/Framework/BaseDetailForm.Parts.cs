@@ -19,6 +19,8 @@ internal partial class BaseDetailForm
 {
     private List<Guid> copiedIds = new List<Guid>();
     private Point dragStartPoint;
+    private string defaultSortField;
+    private ColumnSortOrder defaultSortOrder;
 
     #region Steps
 
@@ -53,7 +55,7 @@ internal partial class BaseDetailForm
         searchToolStrip.Visible = BaseObject.AllowGlobalFind && BaseObject.ShowGlobalFind;
         FilterAllMenuItem.Visible = BaseObject.AllowFilter;
         FilterNoneMenuItem.Visible = BaseObject.AllowFilter;
-        contentPanel.Visible = BaseObject.SupportDetails && BaseObject.ShowDetail;
+        contentPanel.Visible = ContentShown();
         ThirdActionButton.Visible = IsFormModal && !BaseObject.HideOKButton;
         if (!string.IsNullOrEmpty(BaseObject.OtherOKButtonCaption))
             ThirdActionButton.Text = BaseObject.OtherOKButtonCaption;
@@ -207,10 +209,14 @@ internal partial class BaseDetailForm
         RefreshAndSelect(groupGridController.GetFocusedId());
     }
 
-    /// <summary>The list's sort when it opens.</summary>
+    /// <summary>
+    /// The list's sort when it opens: the user's stored layout of this list, else this column.
+    /// </summary>
     protected void SetSortColumn(string fieldName, ColumnSortOrder sortOrder)
     {
-        groupGridController.SortByColumn(fieldName, sortOrder);
+        defaultSortField = fieldName;
+        defaultSortOrder = sortOrder;
+        SettingsContainer.DatabaseSettings.lrm(groupGridController, BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), fieldName, sortOrder, BaseObject.ListObjectLocation, false);
     }
 
     private bool LoadGroups(Guid selectId)
@@ -382,6 +388,9 @@ internal partial class BaseDetailForm
     {
         refreshTimer.Stop();
         delayTimer.Stop();
+        // The layout is stored only once the list is sorted, as in ListForm2.
+        if (groupGridController.GridView.SortInfo.Count > 0)
+            SettingsContainer.DatabaseSettings.lrm(groupGridController, BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), BaseObject.ListObjectLocation, Guid.Empty);
         if (DialogResult == DialogResult.OK)
         {
             BaseObject.SelectedID = groupGridController.GetFocusedId();
@@ -410,11 +419,11 @@ internal partial class BaseDetailForm
         e.Handled = true;
     }
 
-    /// <summary>A form shown inside a host panel follows the panel's size.</summary>
+    /// <summary>A form shown inside a host panel fills it, as ListForm2 does.</summary>
     private void Parent_SizeChanged(object sender, EventArgs e)
     {
-        if (!TopLevel && Parent != null)
-            Bounds = Parent.ClientRectangle;
+        WindowState = FormWindowState.Normal;
+        Dock = DockStyle.Fill;
     }
 
     private void SelectionCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -639,11 +648,18 @@ internal partial class BaseDetailForm
             clearSearchButton_Click(clearSearchButton, EventArgs.Empty);
     }
 
-    /// <summary>Shows or hides the detail panel beside the list.</summary>
+    /// <summary>Shows or hides the panel beside the list (details, legend).</summary>
     private void ViewMenuItem_Click(object sender, EventArgs e)
     {
-        BaseObject.ShowDetail = BaseObject.SupportDetails && !BaseObject.ShowDetail;
-        contentPanel.Visible = BaseObject.ShowDetail;
+        bool show = !contentPanel.Visible;
+        BaseObject.ShowDetail = BaseObject.SupportDetails && show;
+        BaseObject.ShowLegenda = BaseObject.AllowLegenda && show;
+        contentPanel.Visible = ContentShown();
+    }
+
+    private bool ContentShown()
+    {
+        return (BaseObject.SupportDetails && BaseObject.ShowDetail) || (BaseObject.AllowLegenda && BaseObject.ShowLegenda);
     }
 
     private void ColumnsMenuItem_Click(object sender, EventArgs e)
@@ -672,19 +688,11 @@ internal partial class BaseDetailForm
     /// <summary>Back to the columns and sort that the list set up.</summary>
     private void columnsResetMenuItem_Click(object sender, EventArgs e)
     {
-        groupGridController.GridView.Columns.Clear();
-        groupGridController.GridView.SortInfo.ClearSorting();
-        bool loading = IsLoading;
-        IsLoading = true;
-        try
-        {
-            ConfigureGrid();
-        }
-        finally
-        {
-            IsLoading = loading;
-        }
-        groupGridController.GvRefreshDataSource();
+        int index = 0;
+        foreach (DevExpress.XtraGrid.Columns.GridColumn column in groupGridController.GridView.Columns)
+            column.VisibleIndex = index++;
+        if (!string.IsNullOrEmpty(defaultSortField))
+            groupGridController.SortByColumn(defaultSortField, defaultSortOrder);
     }
 
     private void searchTextBox_KeyDown(object sender, KeyEventArgs e)
@@ -841,14 +849,6 @@ internal partial class BaseDetailForm
     private void messageCloseButton_Click(object sender, EventArgs e)
     {
         messagePanel.Visible = false;
-    }
-
-    /// <summary>Shows a message in the message bar above the list.</summary>
-    protected void ShowMessagePanel(string caption, string text)
-    {
-        messageLabel.Text = caption;
-        messageTextBox.Text = text;
-        messagePanel.Visible = true;
     }
 
     private void mainTabControl_Selected(object sender, TabControlEventArgs e)

@@ -99,4 +99,5 @@ internal partial class BaseEditForm
     protected void InitUnifiedEditing(Control.ControlCollection controls) { jgn(controls); }
     protected void AssignToGroupComponents(Control.ControlCollection controls) { jgn(controls); }
     protected void SetupValidation(Control.ControlCollection controls) { jgn(controls); }
+    protected void _InitTabStopOrder(Control.ControlCollection controls) { jgn(controls); }
 }

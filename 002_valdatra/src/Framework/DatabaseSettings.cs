@@ -142,6 +142,22 @@ internal sealed partial class SettingsContainer
 		}
 
 		public static string LookupString(SqlConnection connection, string tableName, string columnName, Guid id) { return GetDescription(connection, tableName, columnName, id); }
+		public static string lrm(SqlConnection connection, string tableName, string columnName, Guid id) { return GetDescription(connection, tableName, columnName, id); }
+
+		/// <summary>
+		/// The next number of the counter: the column of the table's row with the ID goes up by one
+		/// (a missing row starts at 1), and the new value is returned as text.
+		/// </summary>
+		public static string GetNextNumber(SqlConnection connection, string tableName, string columnName, Guid id)
+		{
+			object value = ExecuteScalar(string.Format("UPDATE [{0}] SET [{1}] = ISNULL([{1}], 0) + 1 OUTPUT inserted.[{1}] WHERE ID = @ID", tableName, columnName), connection, null, "@ID", id);
+			if (value == null)
+			{
+				ExecuteScalar(string.Format("INSERT INTO [{0}] (ID, [{1}]) VALUES (@ID, 1)", tableName, columnName), connection, null, "@ID", id);
+				value = 1;
+			}
+			return Convert.ToString(value, CultureInfo.InvariantCulture);
+		}
 		#endregion
 
 		#region Binding lists
@@ -316,6 +332,29 @@ internal sealed partial class SettingsContainer
 
 		public static bool mhw(string text) { return IsEmpty(text); }
 
+		/// <summary>Whether the text is empty or a rich text (RTF) that a text box can read.</summary>
+		public static bool IsValidRichText(string text)
+		{
+			if (string.IsNullOrEmpty(text))
+			{
+				return true;
+			}
+			using (RichTextBox box = new RichTextBox())
+			{
+				try
+				{
+					box.Rtf = text;
+				}
+				catch (ArgumentException)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		public static bool mhx(string text) { return IsValidRichText(text); }
+
 		/// <summary>Whether every character of the text is one of the allowed characters.</summary>
 		public static bool lrm(string text, string allowedCharacters)
 		{
@@ -466,6 +505,7 @@ internal sealed partial class SettingsContainer
 		}
 
 		public static string GetFileName(string path) { return Path.GetFileName(path); }
+		public static string LookupDescription(string path) { return GetFileName(path); }
 		public static string lrp(string path) { return GetFileName(path); }
 		public static string GetScriptName(string path) { return GetFileName(path); }
 
@@ -543,19 +583,21 @@ internal sealed partial class SettingsContainer
 
 		public static string lrn(int version) { return GetLocalDbVersionName(version); }
 
-		public static MemoryStream ToStream(byte[] data) { return new MemoryStream(data ?? new byte[0]); }
+		/// <summary>A stored report layout (UTF-8 text) as a stream to load it from.</summary>
+		public static MemoryStream ToStream(string data) { return new MemoryStream(Encoding.UTF8.GetBytes(data ?? string.Empty)); }
 
-		public static byte[] ReadStream(Stream stream)
+		/// <summary>A saved report layout as the UTF-8 text it is stored as.</summary>
+		public static string ReadStream(Stream stream)
 		{
 			MemoryStream memory = stream as MemoryStream;
 			if (memory != null)
 			{
-				return memory.ToArray();
+				return Encoding.UTF8.GetString(memory.ToArray());
 			}
 			using (memory = new MemoryStream())
 			{
 				stream.CopyTo(memory);
-				return memory.ToArray();
+				return Encoding.UTF8.GetString(memory.ToArray());
 			}
 		}
 		#endregion
@@ -674,6 +716,84 @@ internal sealed partial class SettingsContainer
 			}
 			return fromType == CenaTypeEnum.BezDPH ? AddVat(price, vatRate, 4, useVatCoefficient) : RemoveVat(price, vatRate, 4, useVatCoefficient);
 		}
+		#endregion
+
+		#region Checks
+		/// <summary>
+		/// The three VAT rates of the company settings: each from 0 to below 100, and the rates
+		/// that are set (not 0) differ from each other, since a rate is told by its value.
+		/// </summary>
+		public static bool CheckVatRates(decimal basicRate, decimal reducedRate, decimal thirdRate, out string errorMessage)
+		{
+			errorMessage = string.Empty;
+			foreach (decimal rate in new decimal[] { basicRate, reducedRate, thirdRate })
+			{
+				if (rate < 0 || rate >= 100)
+				{
+					errorMessage = string.Format("Sazba DPH {0} musí být od 0 do 100 %.", rate);
+					return false;
+				}
+			}
+			if ((basicRate != 0 && (basicRate == reducedRate || basicRate == thirdRate)) || (reducedRate != 0 && reducedRate == thirdRate))
+			{
+				errorMessage = "Sazby DPH se nesmí shodovat.";
+				return false;
+			}
+			return true;
+		}
+
+		public static bool lrm(decimal basicRate, decimal reducedRate, decimal thirdRate, out string errorMessage) { return CheckVatRates(basicRate, reducedRate, thirdRate, out errorMessage); }
+		#endregion
+
+		#region Availability
+		// The availability choices of the price list item, in the order of its combo boxes; the
+		// first (index 0) is "none" and is stored as an empty code.
+		private static readonly int[] AvailabilityKeys = { -1775881526, -1775881544, -1775881578, -1775881586, -1775880837, -1775880874 };
+
+		/// <summary>The code stored for the combo box index; empty for none or an unknown index.</summary>
+		public static string GetAvailabilityCode(int index)
+		{
+			if (index <= 0 || index >= AvailabilityKeys.Length)
+			{
+				return string.Empty;
+			}
+			return StringResources.GetString(AvailabilityKeys[index]);
+		}
+
+		/// <summary>The combo box index of the code; 0 (none) for an empty or unknown code.</summary>
+		public static int GetAvailabilityIndex(string code)
+		{
+			for (int i = 1; i < AvailabilityKeys.Length; i++)
+			{
+				if (!string.IsNullOrEmpty(code) && code == StringResources.GetString(AvailabilityKeys[i]))
+				{
+					return i;
+				}
+			}
+			return 0;
+		}
+
+		public static string lrm(int index) { return GetAvailabilityCode(index); }
+		public static int mhu(string code) { return GetAvailabilityIndex(code); }
+		#endregion
+
+		#region Tools
+		/// <summary>The calculator button of the cards: starts the system calculator.</summary>
+		public static void ShowCalculator()
+		{
+			try
+			{
+				System.Diagnostics.Process.Start("calc.exe");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		public static void ShowSettings() { ShowCalculator(); }
+		public static void Show() { ShowCalculator(); }
+		public static void DeleteCalculationMove() { ShowCalculator(); }
 		#endregion
 	}
 }

@@ -424,7 +424,8 @@ namespace valdatra
 
     internal enum TypAkceTypeEnum
     {
-        TiskExportZaznamu
+        TiskExportZaznamu,
+        ZmenaZaznamu
     }
 
     internal enum AresOperationEnum

@@ -142,10 +142,10 @@ namespace valdatra
 		public bool EditAsInnerObject()
 		{
 			IsInnerObject = true;
-			// The object is wrapped in a one-element array so the array overload of FillData can
+			// The object is wrapped in a one-element array so that CreateDataRow can
 			// build the row held in InnerObjectDataRow.
 			AgendaImportObject[] items = new AgendaImportObject[] { this };
-			InnerObjectDataRow = FillData(items);
+			InnerObjectDataRow = CreateDataRow(items);
 			return ShowEditForm();
 		}
 

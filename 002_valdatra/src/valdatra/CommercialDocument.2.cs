@@ -4,8 +4,6 @@ using DevExpress.Xpo;
 using System.Linq;
 using System.Data;
 
-namespace valdatra
-{
     internal partial class CommercialDocument : BusinessObject
     {
         /// <summary>
@@ -616,4 +614,3 @@ namespace valdatra
             return jsouUdalosti;
         }
     }
-}

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Xml;
 using valdatra;
 using System.Data;
-namespace valdatra
-{
 internal partial class CommercialDocument: BusinessObject
 {
 bool ReadTextFields(XmlNode node)
@@ -1041,6 +1039,5 @@ ErrorMessage = message;
 }
 
 return true;
-}
 }
 }

@@ -3,8 +3,6 @@ using System;
 
 #pragma warning disable 1591
 
-namespace valdatra
-{
     internal partial class CommercialDocument : BusinessObject
     {
         /// <summary>
@@ -964,4 +962,3 @@ namespace valdatra
             }
         }
     }
-}

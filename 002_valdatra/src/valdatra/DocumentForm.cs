@@ -3,10 +3,23 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-namespace valdatra
-{
    internal sealed partial class DocumentForm : BaseEditForm
    {
+      /// <summary>
+      /// True when the user may change the document: it is not opened read-only and the user has
+      /// the right to write it. Otherwise the reason is shown and false is returned.
+      /// </summary>
+      private bool CheckCanEdit()
+      {
+         CommercialDocument document = (CommercialDocument) this.BaseObject;
+         if (!document.CheckAccessRights(true))
+         {
+            document.BaseApplication.MessageBoxError(document.ErrorMessage);
+            return false;
+         }
+         return true;
+      }
+
       private void CreateFinalPrice()
       {
          // Every edit action is gated on CheckCanEdit, so a read-only document never reaches the
@@ -283,10 +296,9 @@ namespace valdatra
             BankAccount bankAccount = new BankAccount(((CommercialDocument) this.BaseObject).BaseApplication);
             try
             {
-               // A bank account must be created from the selected agenda entry before the footer
-               // can load it by Id. On failure, the footer is left untouched and the error is
-               // shown.
-               if (!bankAccount.CreateFromSelection(agendaList.SelectedID))
+               // The selected bank account is loaded before the footer shows it by Id. On failure,
+               // the footer is left untouched and the error is shown.
+               if (!bankAccount.LoadRecord(agendaList.SelectedID))
                {
                   this.Cursor = System.Windows.Forms.Cursors.Default;
                   ((CommercialDocument) this.BaseObject).BaseApplication.ShowError(bankAccount.ErrorMessage);
@@ -407,7 +419,7 @@ namespace valdatra
             if (this.ButtonEditCard != null)
                this.ButtonEditCard.Click -= new EventHandler(this.OnSaveCurrencyRequested);
             if (this.ButtonPrint != null)
-               this.ButtonPrint.Click -= new EventHandler(this.OnPrintClick);
+               this.ButtonPrint.Click -= new EventHandler(this.OnToggleHomeCurrencyClicked);
             if (this.ButtonRefresh != null)
                this.ButtonRefresh.Click -= new EventHandler(this.OnTradeAllowanceClick);
             if (this.ButtonCopy != null)
@@ -427,25 +439,25 @@ namespace valdatra
             if (this.MenuItemVatReport != null)
                this.MenuItemVatReport.Click -= new EventHandler(this.OnSaveVatRatesRequested);
             if (this.MenuItemVatSettings != null)
-               this.MenuItemVatSettings.Click -= new EventHandler(this.OnVatSettingsClick);
+               this.MenuItemVatSettings.Click -= new EventHandler(this.OnChangeVatRateClicked);
             if (this.MenuItemExportPdf != null)
-               this.MenuItemExportPdf.Click -= new EventHandler(this.OnExportPdfClick);
+               this.MenuItemExportPdf.Click -= new EventHandler(this.OnChangeOtherDataClicked);
             if (this.MenuItemSettings != null)
-               this.MenuItemSettings.Click -= new EventHandler(this.OnSettingsClick);
+               this.MenuItemSettings.Click -= new EventHandler(this.OnUpdatePriceListPricesClicked);
             if (this.MenuItemPrintPreview != null)
-               this.MenuItemPrintPreview.Click -= new EventHandler(this.OnPrintPreviewClick);
+               this.MenuItemPrintPreview.Click -= new EventHandler(this.OnApplyPriceLevelClicked);
             if (this.MenuItemOpenDetail != null)
-               this.MenuItemOpenDetail.Click -= new EventHandler(this.OnOpenDetailClick);
+               this.MenuItemOpenDetail.Click -= new EventHandler(this.OnExtendedCardClicked);
             if (this.MenuItemDuplicate != null)
-               this.MenuItemDuplicate.Click -= new EventHandler(this.OnDuplicateClick);
+               this.MenuItemDuplicate.Click -= new EventHandler(this.OnAddressReportClicked);
             if (this.MenuItemCopyToOrder != null)
-               this.MenuItemCopyToOrder.Click -= new EventHandler(this.OnCopyToOrderClick);
+               this.MenuItemCopyToOrder.Click -= new EventHandler(this.OnCopyFromDocumentClicked);
             if (this.MenuItemSendEmail != null)
-               this.MenuItemSendEmail.Click -= new EventHandler(this.OnSendEmailClick);
+               this.MenuItemSendEmail.Click -= new EventHandler(this.OnCreateFinalPriceClicked);
             if (this.MenuItemConvertToOrder != null)
-               this.MenuItemConvertToOrder.Click -= new EventHandler(this.OnConvertToOrderClick);
+               this.MenuItemConvertToOrder.Click -= new EventHandler(this.OnImportInquiryClicked);
             if (this.MenuItemConvertToInvoice != null)
-               this.MenuItemConvertToInvoice.Click -= new EventHandler(this.OnConvertToInvoiceClick);
+               this.MenuItemConvertToInvoice.Click -= new EventHandler(this.OnImportOfferClicked);
             if (this.paymentTypeSelector != null)
                this.paymentTypeSelector.RemoveSelectionChanged(new EventHandler(this.OnComponentChanged));
             if (this.priceLevelPicker != null)
@@ -459,22 +471,22 @@ namespace valdatra
             if (this.itemsPanel != null)
                this.itemsPanel.RemoveChangeHandler(new EventHandler(this.OnInputChanged));
             if (this.MenuItemStatus != null)
-               this.MenuItemStatus.Click -= new EventHandler(this.OnStatusClick);
+               this.MenuItemStatus.Click -= new EventHandler(this.OnImportWithoutLinkClicked);
             if (this.MenuItemHistory != null)
-               this.MenuItemHistory.Click -= new EventHandler(this.OnHistoryClick);
+               this.MenuItemHistory.Click -= new EventHandler(this.OnImportPriceListClicked);
             // Each item in the actions menu was wired to the same handler, so each one is unhooked
             // individually.
             if (this.actionsMenu != null && this.actionsMenu.Items != null)
             {
                foreach (ToolStripItem item in this.actionsMenu.Items)
-                  item.Click -= new EventHandler(this.OnActionMenuItemClick);
+                  item.Click -= new EventHandler(this.OnStateHistoryItemClicked);
             }
             if (this.tabControlMain != null)
                this.tabControlMain.SelectedIndexChanged -= new EventHandler(this.OnTabChanged);
             if (this.contactPicker != null)
                this.contactPicker.RemoveSelectionRequested(new EventHandler(this.OnPickBuyerContactClicked));
             if (this.contactPicker != null)
-               this.contactPicker.RemoveClearRequested(new EventHandler(this.OnClearBuyerContactClicked));
+               this.contactPicker.RemoveClearRequested(new EventHandler(this.OnOpenCustomerContactClicked));
             if (this.companyPicker != null)
                this.companyPicker.RemoveSelectionRequested(new EventHandler(this.OnSelectBuyerAddressClicked));
             if (this.companyPicker != null)
@@ -482,9 +494,9 @@ namespace valdatra
             if (this.companyPicker != null)
                this.companyPicker.RemoveValueCleared(new EventHandler(this.OnClearBuyerAddressClicked));
             if (this.partnerEditor != null)
-               this.partnerEditor.RemoveSelectionRequested(new EventHandler(this.OnPickConsigneeContactClicked));
+               this.partnerEditor.RemoveSelectionRequested(new EventHandler(this.OnPickContactClicked));
             if (this.partnerEditor != null)
-               this.partnerEditor.RemoveClearRequested(new EventHandler(this.OnClearConsigneeContactClicked));
+               this.partnerEditor.RemoveClearRequested(new EventHandler(this.OnOpenPartnerContactClicked));
             if (this.secondaryPartnerEditor != null)
                this.secondaryPartnerEditor.RemoveSelectionRequested(new EventHandler(this.OnPickConsigneeAddressClicked));
             if (this.secondaryPartnerEditor != null)
@@ -496,19 +508,19 @@ namespace valdatra
             if (this.vatBox7 != null)
                ((PopupBaseEdit) this.vatBox7).CloseUp -= new CloseUpEventHandler(this.OnDateCloseUp);
             if (this.actionsButton != null)
-               this.actionsButton.Click -= new EventHandler(this.OnActionsButtonClick);
+               this.actionsButton.Click -= new EventHandler(this.OnActionsButtonClicked);
             if (this.priceLevelPicker != null)
-               this.priceLevelPicker.RemoveSelectionRequested(new EventHandler(this.OnPriceLevelSelectionRequested));
+               this.priceLevelPicker.RemoveSelectionRequested(new EventHandler(this.OnSelectPriceLevelClicked));
             if (this.priceLevelPicker != null)
-               this.priceLevelPicker.RemoveClearRequested(new EventHandler(this.OnPriceLevelClearRequested));
+               this.priceLevelPicker.RemoveClearRequested(new EventHandler(this.OnOpenPriceLevelClicked));
             if (this.priceLevelPicker != null)
-               this.priceLevelPicker.RemoveValueCleared(new EventHandler(this.OnPriceLevelCleared));
+               this.priceLevelPicker.RemoveValueCleared(new EventHandler(this.OnPriceLevelValueChanged));
             if (this.checkBoxPrintDetails != null)
-               this.checkBoxPrintDetails.CheckedChanged -= new EventHandler(this.OnPrintDetailsChanged);
+               this.checkBoxPrintDetails.CheckedChanged -= new EventHandler(this.OnUseCompanyPriceLevelChanged);
             if (this.agendaPicker != null)
-               this.agendaPicker.RemoveSelectionRequested(new EventHandler(this.OnAgendaSelectionRequested));
+               this.agendaPicker.RemoveSelectionRequested(new EventHandler(this.OnSelectInquiryClicked));
             if (this.agendaPicker != null)
-               this.agendaPicker.RemoveClearRequested(new EventHandler(this.OnAgendaClearRequested));
+               this.agendaPicker.RemoveClearRequested(new EventHandler(this.OnOpenInquiryClicked));
             if (this.partnerPicker != null)
                this.partnerPicker.RemoveSelectionRequested(new EventHandler(this.OnNumberingSeriesClicked));
             if (this.footerRateEditor != null)
@@ -532,7 +544,7 @@ namespace valdatra
             // documentPresenter itself is dereferenced without a null check, so it must exist
             // whenever Dispose runs with disposing set to true.
             if (this.documentPresenter.gridControl != null)
-               this.documentPresenter.gridControl.RemoveFocusedItemChanged(new EventHandler(this.FocusSelectedItem));
+               this.documentPresenter.gridControl.RemoveFocusedRowChangedHandler(new EventHandler(this.FocusSelectedItem));
             if (this.tabControlDetails != null)
                this.tabControlDetails.SelectedIndexChanged -= new EventHandler(this.OnSecondaryTabChanged);
             // Detaching FormClosed stops ReleaseComponents from running again after Dispose.
@@ -579,4 +591,3 @@ namespace valdatra
          base.Dispose(disposing);
       }
    }
-}

@@ -78,13 +78,13 @@ namespace valdatra
     {
       this.Cursor = Cursors.WaitCursor;
       base.AddRecord();
-      // Each action gets its own ExportDefinition, and the finally block disposes it even when Run
-      // throws.
+      // Each action gets its own ExportDefinition, and the finally block disposes it even when the
+      // card throws.
       ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
       try
       {
         // The grid moves to the new record only when the dialog reports success.
-        if (fD.Run())
+        if (fD.Edit())
         {
           RefreshAndSelect(fD.ID);
         }
@@ -106,9 +106,9 @@ namespace valdatra
       ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
       try
       {
-        // Process edits the record currently selected in the main grid, then reselects it by the
+        // Edit(id) edits the record currently selected in the main grid, then reselects it by the
         // resulting ID.
-        if (fD.Process(BaseObject.GetMainGridSelectedId()))
+        if (fD.Edit(BaseObject.GetMainGridSelectedId()))
         {
           RefreshAndSelect(fD.ID);
         }
@@ -130,9 +130,9 @@ namespace valdatra
       ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
       try
       {
-        // Run is given the selected ID so the new record starts from it; the grid then selects the
+        // Create is given the selected ID so the new record starts from it; the grid then selects the
         // copy's ID.
-        if (fD.Run(BaseObject.GetMainGridSelectedId()))
+        if (fD.Create(BaseObject.GetMainGridSelectedId()))
         {
           RefreshAndSelect(fD.ID);
         }
@@ -187,7 +187,7 @@ namespace valdatra
         ExportDefinition fD = new ExportDefinition((BaseObject as AgendaListModule2).BaseApplication, (BaseObject as AgendaListModule2).EntityName);
         try
         {
-          if (!fD.Run(id, false))
+          if (!fD.Delete(id, false))
           {
             failed = true;
             errorMessage = fD.ErrorMessage;

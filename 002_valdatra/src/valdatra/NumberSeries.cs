@@ -162,6 +162,9 @@ namespace valdatra
             return rval;
         }
 
+        /// <summary>The address card loads the series chosen in the list under this name.</summary>
+        public bool ChooseAndGetNewCiselnaRadaObjekt(Guid id) { return this.LoadRecord(id); }
+
         public override bool Save()
         {
             bool rval = false;

@@ -314,7 +314,7 @@ namespace valdatra
 
 		private void ShowWebList()
 		{
-            OpenWebList();
+            ImportRecords();
 		}
 
 		private void ListActionMenuItem_Click(object sender, EventArgs e)
@@ -323,7 +323,7 @@ namespace valdatra
 		}
 		private void RunListAction()
 		{
-            ExecuteListAction();
+            ExportRecords();
 		}
 
 		private void PluginMenuItem_Click(object sender, EventArgs e)

@@ -27,7 +27,7 @@ using DevExpress.Xpo.DB;
 
 #endregion
 
-namespace Valdatra
+namespace valdatra
 {
     #region TABLES DEF
     //Tabulka:      Cenik

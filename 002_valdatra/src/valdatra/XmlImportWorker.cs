@@ -64,7 +64,7 @@ namespace valdatra
                 {
                     if (!record.ImportFromXml(recordNode))
                     {
-                        CurrentImportWorkerCard.AddStatusMessage(string.Format(StringResources.GetString(-1775828971), recordCode, record.ErrorMessage), ExportImportStatusTypeEnum.Warning);
+                        CurrentImportWorkerCard.ImportLogMessage(string.Format(StringResources.GetString(-1775828971), recordCode, record.ErrorMessage), ExportImportStatusTypeEnum.Warning);
                     }
                     else
                     {
@@ -195,9 +195,9 @@ namespace valdatra
             return recordNode;
         }
 
-        protected override void OnCommit(bool commit)
+        protected override void ReleaseResources(bool disposing)
         {
-            base.OnCommit(commit);
+            base.ReleaseResources(disposing);
         }
 
         #endregion

@@ -329,7 +329,7 @@ namespace valdatra
         /// <summary>
         /// This is for refresh button state
         /// </summary>
-        protected override void UpdateButtonState()
+        protected override void UpdateControlStates()
         {
             // Remove is enabled only while the grid has rows, so textBox_Search_ZdrojOdebrat is
             // not reached with an empty table from this button.
@@ -531,7 +531,7 @@ namespace valdatra
                 AddSourceAddress(selectedId);
                 // The row count has just changed, so the Remove button state is refreshed here and
                 // not only on focus changes.
-                UpdateButtonState();
+                UpdateControlStates();
             }
             finally
             {
@@ -602,7 +602,7 @@ namespace valdatra
             ((AddressLinkObject)this.BaseObject).SourceAdresaDataTable.Rows.Remove(dataRow_Current);
             ((AddressLinkObject)this.BaseObject).SourceAdresaDataTable.AcceptChanges();
 
-            this.UpdateButtonState();
+            this.UpdateControlStates();
         }
         #endregion
 

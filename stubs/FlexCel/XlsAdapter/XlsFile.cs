@@ -89,6 +89,11 @@ namespace FlexCel.XlsAdapter
                 }
                 rows.Add(cells);
             }
+            // Empty fields make no cells, so empty lines at the end of a text make no rows.
+            while (text && rows.Count > 0 && System.Array.TrueForAll(rows[rows.Count - 1], cell => cell == null))
+            {
+                rows.RemoveAt(rows.Count - 1);
+            }
         }
 
         private static object TextCellValue(string text, ColumnImportType[] columnFormats, int col)

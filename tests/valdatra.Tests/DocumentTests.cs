@@ -1,0 +1,230 @@
+using System;
+using Xunit;
+
+/// <summary>
+/// Totals, VAT and rounding rules of the commercial document (inquiry, offer, order), worked out
+/// by the document's own code on items held in memory; no database is involved.
+/// </summary>
+public class DocumentTests
+{
+    private static MainApplication Application()
+    {
+        MainApplication application = new MainApplication();
+        application.CurrentGlobalniNastaveni = new SalesDefaultsSettings(application);
+        application.CurrentGlobalniNastaveni.SazbaDPHZakladni = 21m;
+        application.CurrentGlobalniNastaveni.SazbaDPHSnizena = 12m;
+        application.CurrentGlobalniNastaveni.SazbaDPHDalsi1 = 15m;
+        application.CurrentGlobalniNastaveni.SymbolDomaciMeny = "Kč";
+        application.CurrentGlobalniNastaveni.NabidkaPlatnostDnu = 14;
+        application.CurrentFirma = new Agenda(application);
+        application.CurrentFirma.PlatceDPH = true;
+        return application;
+    }
+
+    private static CommercialDocument Order()
+    {
+        return new StateRelay(Application());
+    }
+
+    /// <summary>A free item with a net price before discount, priced as the card prices it.</summary>
+    private static OfferItem AddItem(CommercialDocument document, decimal price, decimal vatRate, decimal discount = 0m)
+    {
+        OfferItem item = new OfferItem(document.BaseApplication, document.PolozkaObjectName, document.PolozkaModuleCaption, document);
+        item.TypPolozky = ObjRalsalioPopPolozkaTypeEnum.Volna;
+        item.ProdejniCenaTyp = CenaTypeEnum.BezDPH;
+        item.VatRate = vatRate;
+        item.PocetMJ = 1m;
+        item.Sleva = discount;
+        item.ProdejniCenaPredSlevou = price;
+        item.CalculatePrices(CalculatePolozkaSourceTypeEnum.ProdejniCenaPredSlevou);
+        document.Polozky.Add(item);
+        return item;
+    }
+
+    [Fact]
+    public void TotalsAreSummedPerVatRate()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 100m, 21m);
+        AddItem(document, 50m, 12m);
+        AddItem(document, 30m, 0m);
+
+        document.RecalculateTotals();
+
+        Assert.Equal(100m, document.CelkemBDPH_ZakladniSazba);
+        Assert.Equal(21m, document.CelkemDPH_ZakladniSazba);
+        Assert.Equal(121m, document.CelkemSDPH_ZakladniSazba);
+        Assert.Equal(6m, document.CelkemDPH_SnizenaSazba);
+        Assert.Equal(30m, document.Celkem_NulovaSazba);
+        Assert.Equal(180m, document.CelkemBDPH);
+        Assert.Equal(207m, document.CelkemSDPH);
+        Assert.Equal(0m, document.VyseZaokrouhleni);
+    }
+
+    [Fact]
+    public void UnspreadRoundingChangesOnlyTheGrossTotal()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 100.30m, 21m);
+        document.Zaokrouhleni = ZaokrouhleniTypeEnum.Jednotky;
+        document.RozpZaokrouhleni = RozpusteniZaokrouhleniTypeEnum.Zadne;
+
+        document.RecalculateTotals();
+
+        Assert.Equal(-0.36m, document.VyseZaokrouhleni);
+        Assert.Equal(121m, document.CelkemSDPH);
+        Assert.Equal(121.36m, document.CelkemSDPH_ZakladniSazba);
+        Assert.Equal(100.30m, document.CelkemBDPH);
+    }
+
+    [Fact]
+    public void RoundingSpreadIntoTheLargestRateReworksItsNetAmount()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 100.30m, 21m);
+        AddItem(document, 10m, 12m);
+        document.Zaokrouhleni = ZaokrouhleniTypeEnum.Jednotky;
+        document.RozpZaokrouhleni = RozpusteniZaokrouhleniTypeEnum.NejvyssiNenulova;
+
+        document.RecalculateTotals();
+
+        // 121.36 + 11.20 = 132.56 is rounded to 133; the 0.44 goes to the basic rate.
+        Assert.Equal(0.44m, document.VyseZaokrouhleni);
+        Assert.Equal(121.80m, document.CelkemSDPH_ZakladniSazba);
+        Assert.Equal(100.66m, document.CelkemBDPH_ZakladniSazba);
+        Assert.Equal(21.14m, document.CelkemDPH_ZakladniSazba);
+        Assert.Equal(11.20m, document.CelkemSDPH_SnizenaSazba);
+        Assert.Equal(133m, document.CelkemSDPH);
+    }
+
+    [Fact]
+    public void RoundingSpreadIntoTheZeroRateChangesBothTotals()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 100.30m, 21m);
+        document.Zaokrouhleni = ZaokrouhleniTypeEnum.Jednotky;
+        document.RozpZaokrouhleni = RozpusteniZaokrouhleniTypeEnum.NulovaSazba;
+
+        document.RecalculateTotals();
+
+        Assert.Equal(-0.36m, document.Celkem_NulovaSazba);
+        Assert.Equal(99.94m, document.CelkemBDPH);
+        Assert.Equal(121m, document.CelkemSDPH);
+    }
+
+    [Fact]
+    public void OptionalItemsAreFlaggedButNotCounted()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 100m, 21m).Volitelna = true;
+        AddItem(document, 50m, 21m);
+
+        document.RecalculateTotals();
+
+        Assert.True(document.ObsahujeVolitelnouPolozku);
+        Assert.Equal(50m, document.CelkemBDPH);
+    }
+
+    [Fact]
+    public void ItemWithARateTheDocumentLacksCountsOnlyInThePurchase()
+    {
+        CommercialDocument document = Order();
+        OfferItem item = AddItem(document, 100m, 5m);
+        item.NakupniCenaBDPH = 60m;
+        item.CalculatePrices(CalculatePolozkaSourceTypeEnum.ProdejniCenaPredSlevou);
+
+        document.RecalculateTotals();
+
+        Assert.True(document.NeexistujiciSazbaDPHNaPolozkach);
+        Assert.Equal(0m, document.CelkemBDPH);
+        Assert.Equal(60m, document.NakupniCenaBDPHCelkem);
+        Assert.Equal(-60m, document.ZiskCelkem);
+    }
+
+    [Fact]
+    public void DiscountTotalsAreTheDifferenceToThePricesBeforeDiscount()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 200m, 21m, 25m);
+
+        document.RecalculateTotals();
+
+        Assert.Equal(150m, document.CelkemBDPH);
+        Assert.Equal(50m, document.VyseSlevyBDPHCelkem);
+        Assert.Equal(60.50m, document.VyseSlevySDPHCelkem);
+    }
+
+    [Fact]
+    public void PercentagePaymentIsRoundedLikeTheDocument()
+    {
+        CommercialDocument document = Order();
+        AddItem(document, 1000m, 21m);
+        document.Zaokrouhleni = ZaokrouhleniTypeEnum.Jednotky;
+        document.PlatbaPodleProcent = true;
+        document.PlatbaProcento = 33m;
+        document.PlatbaUhrazeno = 100m;
+
+        document.RecalculateTotals();
+
+        // 33 % of 1210 is 399.30, rounded to whole units.
+        Assert.Equal(399m, document.PlatbaCelkem);
+        Assert.Equal(299m, document.PlatbaZbyvaUhradit);
+    }
+
+    [Fact]
+    public void ForeignCurrencyTotalsAreConvertedAtTheDocumentRate()
+    {
+        CommercialDocument document = Order();
+        document.MenaKod = "EUR";
+        document.MenaKurz = 25m;
+        document.MenaMnozstvi = 1;
+        AddItem(document, 10m, 21m);
+
+        document.RecalculateTotals();
+
+        Assert.Equal(250m, document.CelkemBDPH_DM);
+        Assert.Equal(52.50m, document.CelkemDPH_ZakladniSazba_DM);
+        Assert.Equal(302.50m, document.CelkemSDPH_DM);
+        Assert.Equal("EUR", document.GetCurrencySymbol(false));
+        Assert.Equal("Kč", document.GetCurrencySymbol(true));
+    }
+
+    [Fact]
+    public void AutomaticVariableSymbolIsThePaddedDocumentNumber()
+    {
+        CommercialDocument document = Order();
+        document.AutoVarSymbol = true;
+
+        document.CisloDokladu = " 123 ";
+
+        Assert.Equal("0000000123", document.VariabilniSymbol);
+    }
+
+    [Fact]
+    public void RegeneratedItemIdsKeepTheMasterDetailLinks()
+    {
+        CommercialDocument document = Order();
+        Guid link = Guid.NewGuid();
+        OfferItem master = AddItem(document, 10m, 21m);
+        OfferItem detail = AddItem(document, 5m, 21m);
+        master.Master_ID = link;
+        detail.Master_ID = Guid.NewGuid();
+        detail.Detail_ID = link;
+
+        document.RegenerateItemIds(document.Polozky);
+
+        Assert.NotEqual(link, master.Master_ID);
+        Assert.Equal(master.Master_ID, detail.Detail_ID);
+    }
+
+    [Fact]
+    public void NewOfferIsIssuedTodayAndValidForTheAgendaDays()
+    {
+        CommercialDocument offer = new ApplyStateForm(Application());
+
+        Assert.Equal(DateTime.Now.Date, offer.DatumVystaveni);
+        Assert.Equal(DateTime.Now.Date.AddDays(14), offer.DatumPlatnosti);
+        Assert.Equal(21m, offer.SazbaDPHZakladni);
+        Assert.Equal(1, offer.MenaMnozstvi);
+    }
+}

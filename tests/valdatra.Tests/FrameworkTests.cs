@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Xml;
+using valdatra;
+using Xunit;
+
+public class FrameworkTests
+{
+    [Fact]
+    public void VatRatesMustBeBelowHundredAndDifferWhereSet()
+    {
+        string error;
+        Assert.True(SettingsContainer.DatabaseSettings.lrm(21m, 12m, 0m, out error));
+        Assert.True(SettingsContainer.DatabaseSettings.lrm(21m, 0m, 0m, out error));
+        Assert.False(SettingsContainer.DatabaseSettings.lrm(21m, 12m, 12m, out error));
+        Assert.False(string.IsNullOrEmpty(error));
+        Assert.False(SettingsContainer.DatabaseSettings.lrm(100m, 12m, 0m, out error));
+    }
+
+    [Fact]
+    public void AvailabilityCodeAndComboIndexTranslateBothWays()
+    {
+        string code = SettingsContainer.DatabaseSettings.lrm(3);
+        Assert.Equal(3, SettingsContainer.DatabaseSettings.mhu(code));
+        // Index 0 is "none": no code; an unknown code is refused as 0.
+        Assert.Equal(string.Empty, SettingsContainer.DatabaseSettings.GetAvailabilityCode(0));
+        Assert.Equal(0, SettingsContainer.DatabaseSettings.GetAvailabilityIndex("neznamy"));
+    }
+
+#if CORE_PENDING
+    // These need BusinessObject.cs (and the session part of MainApplication) in the build; drop
+    // the #if once they are.
+    [Fact]
+    public void NewRecordIsInsertedWithAllPersistedColumnsAsParameters()
+    {
+        var record = new FrameworkTestRecord { Kod = "A1", Flag = KomentarFlagTypeEnum.Green };
+        using (SqlCommand command = BusinessObject.BuildSaveCommand(record))
+        {
+            Assert.StartsWith("INSERT INTO [Zkouska] ([Id], [Kod], [TextPred], [Flag], [Datum]) VALUES (@Id", command.CommandText);
+            Assert.DoesNotContain("A1", command.CommandText);
+            Assert.Equal(record.Id, command.Parameters["@Id"].Value);
+            Assert.Contains(command.Parameters.Cast<SqlParameter>(), p => Equals(p.Value, (int)KomentarFlagTypeEnum.Green));
+            // A date never set cannot be stored by SQL Server and goes as NULL.
+            Assert.Contains(command.Parameters.Cast<SqlParameter>(), p => p.Value == DBNull.Value);
+        }
+    }
+
+    [Fact]
+    public void LoadedRecordIsUpdatedByIdAndKeepsItsCreator()
+    {
+        var record = new FrameworkTestRecord { Kod = "B2", IsNew = false };
+        var common = new List<string> { "CreateUser_ID", "CreateUser_Jmeno", "LastModifyDate", "UserLock" };
+        using (SqlCommand command = BusinessObject.BuildSaveCommand(record, common))
+        {
+            Assert.StartsWith("UPDATE [Zkouska] SET [Kod] = @p0", command.CommandText);
+            Assert.EndsWith("WHERE [Id] = @Id", command.CommandText);
+            Assert.Contains("[LastModifyDate] = ", command.CommandText);
+            Assert.DoesNotContain("CreateUser", command.CommandText);
+        }
+        record.IsNew = true;
+        using (SqlCommand command = BusinessObject.BuildSaveCommand(record, common))
+            Assert.Contains("[CreateUser_ID], [CreateUser_Jmeno], [LastModifyDate], [UserLock]", command.CommandText);
+    }
+
+    [Fact]
+    public void TextLongerThanItsLengthFieldFailsValidation()
+    {
+        var record = new FrameworkTestRecord { Kod = "123456", TextPred = new string('x', 5000) };
+        Assert.False(record.RunValidate());
+        Assert.Contains("Kod", record.ErrorMessage);
+
+        // LengthField(0) sets no limit.
+        record.Kod = "12345";
+        Assert.True(record.RunValidate());
+    }
+
+    [Fact]
+    public void ReadOnlyRecordIsNotSaved()
+    {
+        var record = new FrameworkTestRecord { Kod = "R", IsReadOnly = true };
+        Assert.Equal(AccessRightsEnum.ReadOnly, record.GetAccessRights());
+        Assert.False(record.Save());
+        Assert.False(string.IsNullOrEmpty(record.ErrorMessage));
+    }
+
+    [Fact]
+    public void ListRowLeavesOutExcludedFieldsAndShowsDisplayFields()
+    {
+        var record = new FrameworkTestRecord { Kod = "K", Nazev = "N", TextPred = "T", Flag = KomentarFlagTypeEnum.Red };
+        DataRow row = record.CreateInnerObjectDataRow(new object[] { record });
+        DataTable table = row.Table;
+        Assert.True(table.Columns.Contains("Nazev"));
+        Assert.False(table.Columns.Contains("TextPred"));
+        Assert.Equal(KomentarFlagTypeEnum.Red, (KomentarFlagTypeEnum)row["Flag"]);
+        Assert.Equal(record.Id, (Guid)row["Id"]);
+    }
+
+    [Fact]
+    public void XmlExportSkipsEmptyAndExcludedValuesAndReadsBack()
+    {
+        var record = new FrameworkTestRecord { Kod = "X9", Flag = KomentarFlagTypeEnum.Blue };
+        record.XMLExportExcludePropertyList.Add("Datum");
+        var doc = new XmlDocument();
+        XmlNode node;
+        Assert.True(record.ExportToXml(doc, out node));
+        Assert.Null(node["TextPred"]);
+        Assert.Null(node["Datum"]);
+        Assert.Null(node["Nazev"]);
+
+        var copy = new FrameworkTestRecord();
+        Assert.True(copy.ImportFromXml(node));
+        Assert.Equal("X9", copy.Kod);
+        Assert.Equal(KomentarFlagTypeEnum.Blue, copy.Flag);
+        Assert.Equal(record.Id, copy.Id);
+    }
+
+    [Fact]
+    public void EmptyValueIsRefusedOnlyWhenTheCheckForbidsIt()
+    {
+        var record = new FrameworkTestRecord();
+        Assert.True(record.djy("Kod", "", RecordCheckTypeEnum.None, false));
+        Assert.True(record.djy("Kod", "", RecordCheckTypeEnum.Warning, false));
+        Assert.False(record.djy("Kod", " ", RecordCheckTypeEnum.DoNotAllow, false));
+        Assert.True(record.djy("Kod", "A", RecordCheckTypeEnum.DoNotAllow, false));
+    }
+
+    [Fact]
+    public void OpenCardLocksItsRecordUntilReleased()
+    {
+        MainApplication application = new MainApplication();
+        var first = new FrameworkTestRecord { BaseApplication = application, IsNew = false };
+        var second = new FrameworkTestRecord { BaseApplication = application, IsNew = false, Id = first.Id };
+        Assert.True(first.ShowEditForm());
+        Assert.False(SettingsContainer.DatabaseSettings.lrm(first.Id, ProgramModuleEnum.Adresar, null, null, application));
+        first.ReleaseLock();
+        Assert.True(SettingsContainer.DatabaseSettings.lrm(first.Id, ProgramModuleEnum.Adresar, null, null, application));
+        Assert.True(second.ShowEditForm());
+        second.ReleaseLock();
+    }
+
+    [Fact]
+    public void LicenceIsRefusedWithoutARegisteredLicence()
+    {
+        using (LicenceManager licence = new LicenceManager(null))
+        {
+            string message;
+            Assert.False(licence.CheckLicence("Adresar", out message, null));
+            Assert.False(string.IsNullOrEmpty(message));
+            Assert.False(licence.InModulList("Adresar"));
+        }
+    }
+
+    [Fact]
+    public void StrongPasswordNeedsAllKindsOfCharactersAndIsStoredEncrypted()
+    {
+        using (UserRecord user = new UserRecord(null))
+        {
+            user.RequireStrongPwd = true;
+            Assert.False(user.SetPassword("abcdefgh"));
+            Assert.True(user.SetPassword("Abcdef1!"));
+            Assert.NotEqual("Abcdef1!", user.LoginPwd);
+            Assert.Equal("Abcdef1!", user.LoginPwdPlainText);
+        }
+    }
+#endif
+}
+
+#if CORE_PENDING
+internal sealed class FrameworkTestRecord : BusinessObject
+{
+    public FrameworkTestRecord()
+    {
+        ObjectName = "Zkouska";
+        ModuleCaption = "Zkouska";
+    }
+
+    [Persisted]
+    [LengthField(5)]
+    public string Kod { get; set; }
+
+    [Persisted, LengthField(0), ExcludedField]
+    public string TextPred { get; set; }
+
+    [Persisted]
+    public KomentarFlagTypeEnum Flag { get; set; }
+
+    [Persisted]
+    public DateTime Datum { get; set; }
+
+    [DisplayField]
+    public string Nazev { get; set; }
+
+    public bool RunValidate() { return Validate(); }
+}
+#endif
