@@ -159,7 +159,7 @@ sealed class AddressBookForm : BaseDetailForm
         groupGridController.SetColumnsXMLSetting("TEXT_PROJEKCNI_UL", "TEXT_PROJEKCNI_UL", false, 80);
 
         // column
-        groupGridController.MainView.CustomDrawCell += new RowCellCustomDrawEventHandler(Grid_CustomDrawCell);
+        groupGridController.MainView.CustomDrawCell += new RowCellCustomDrawEventHandler(OnRowCellCustomDraw);
 
         // sort
         SetSortColumn("xml_internal_Adresy1", ColumnSortOrder.Ascending);
@@ -384,7 +384,7 @@ sealed class AddressBookForm : BaseDetailForm
 
     private void Smazat()
     {
-        DeleteSelected();
+        PrepareDelete();
     }
 
     /// <summary>
@@ -397,7 +397,7 @@ sealed class AddressBookForm : BaseDetailForm
 
     private void SmazatMnem()
     {
-        DeleteSelectedMnem();
+        PrepareDelete();
     }
 
     /// <summary>

@@ -19,9 +19,9 @@ internal sealed partial class AddressCriteriaEditor : BaseDialogForm
     /// that is not a CompanyAddressFilter gives null and the first member access throws
     /// NullReferenceException.
     /// </summary>
-    protected override void __n1987fe4f390282ebb4baded9()
+    protected override void SetFormCaption()
     {
-        base.__n1987fe4f390282ebb4baded9();
+        base.SetFormCaption();
         this.useNameCheckBox.Checked = (this.BaseObject as CompanyAddressFilter).UseNazevFirmy;
         this.nameTextBox.Text = (this.BaseObject as CompanyAddressFilter).NazevFirmy;
         this.namePartCheckBox.Checked = (this.BaseObject as CompanyAddressFilter).NazevFirmyCast;

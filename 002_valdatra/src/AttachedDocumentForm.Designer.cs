@@ -136,7 +136,7 @@ internal sealed class AttachedDocumentForm : BaseEditForm
                     {
                         using (DocumentSettingsObject settings = new DocumentSettingsObject((BaseObject as DocumentAttachment).BaseApplication))
                         {
-                            settings.Open(settings.GetNewId());
+                            settings.Edit(settings.GetNewId());
                         }
                     }
 

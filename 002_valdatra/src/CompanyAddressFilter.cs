@@ -128,7 +128,7 @@ internal sealed class CompanyAddressFilter : SettingsBase
         // Always reports success, whatever the base reset does.
         return true;
     }
-    protected override void BuildExpressionList()
+    protected override void OnSettingsChanged()
     {
         // Cleared first so that repeated builds don't accumulate duplicate expressions.
         ExpressionList.Clear();

@@ -220,10 +220,10 @@ internal sealed class CompanyEditForm : BaseEditForm
 
 		HledaniAdresyWUC.Initialize((BaseObject as AddressRecord).BaseApplication);
 		HledaniAdresyWUC.AddFinished(new System.EventHandler(HledaniAdresyWUC_Finished));
-		HledaniAdresyWUC.IsFound = false;
+		HledaniAdresyWUC.IsFound(false);
 		// The lookup also imports activity categories only when the global setting asks for it.
 		// IsFound is reset so that no earlier result is reused.
-		HledaniAdresyWUC.IsExtended = (BaseObject as AddressRecord).BaseApplication.CurrentGlobalniNastaveni.AdresaPridatKategorieNACE;
+		HledaniAdresyWUC.IsExtended((BaseObject as AddressRecord).BaseApplication.CurrentGlobalniNastaveni.AdresaPridatKategorieNACE);
 
 		// Focus can fail while the form is not yet shown. Any exception is swallowed so that
 		// loading the form still completes.
@@ -272,10 +272,10 @@ internal sealed class CompanyEditForm : BaseEditForm
 		((AddressRecord)BaseObject).FyzickaOsoba = CheckBoxFyzickaOsoba.Checked;
 		((AddressRecord)BaseObject).Poznamka = TextBoxPoznamka.Text;
 
-		((AddressRecord)BaseObject).KodAdresy = VyberAdresnihoKoduUC.DisplayText;
-		((AddressRecord)BaseObject).KodAdresyRada_ID = VyberAdresnihoKoduUC.SelectedId;
+		((AddressRecord)BaseObject).KodAdresy = VyberAdresnihoKoduUC.DisplayText();
+		((AddressRecord)BaseObject).KodAdresyRada_ID = VyberAdresnihoKoduUC.SelectedId();
 		((AddressRecord)BaseObject).KodAdresyRada_Cislo = (int)VyberAdresnihoKoduUC.Tag;
-		((AddressRecord)BaseObject).CenHladina_ID = VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedId;
+		((AddressRecord)BaseObject).CenHladina_ID = VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedId();
 
 		((AddressRecord)BaseObject).KomentarText = SeznamZaznamuHistorieUC.outputBox.Text;
 
@@ -441,11 +441,11 @@ internal sealed class CompanyEditForm : BaseEditForm
 		System.Windows.Forms.Application.DoEvents();
 		// The current name and seat are passed in, which lets the control compare them with the
 		// register. The CompareOK status means they already match.
-		HledaniAdresyWUC.Payload = TextBoxNazev.Text;
-		HledaniAdresyWUC.Endpoint = TextBoxSidlo_Ulice.Text;
-		HledaniAdresyWUC.Title = TextBoxSidlo_PSC.Text;
-		HledaniAdresyWUC.Category = TextBoxSidlo_Misto.Text;
-		HledaniAdresyWUC.CompanyId = ico;
+		HledaniAdresyWUC.Payload(TextBoxNazev.Text);
+		HledaniAdresyWUC.Endpoint(TextBoxSidlo_Ulice.Text);
+		HledaniAdresyWUC.Title(TextBoxSidlo_PSC.Text);
+		HledaniAdresyWUC.Category(TextBoxSidlo_Misto.Text);
+		HledaniAdresyWUC.CompanyId(ico);
 		HledaniAdresyWUC.StartLookup();
 	}
 
@@ -458,13 +458,13 @@ internal sealed class CompanyEditForm : BaseEditForm
 	{
 		HledaniAdresyWUC.Visible = false;
 		System.Windows.Forms.Application.DoEvents();
-		switch (HledaniAdresyWUC.CurrentStatus)
+		switch (HledaniAdresyWUC.CurrentStatus())
 		{
 			case AresResponseStatusEnum.OK:
-				TextBoxNazev.Text = HledaniAdresyWUC.CompanyName;
-				TextBoxSidlo_Ulice.Text = HledaniAdresyWUC.Address;
-				TextBoxSidlo_PSC.Text = HledaniAdresyWUC.RegistrationNumber;
-				TextBoxSidlo_Misto.Text = HledaniAdresyWUC.Street;
+				TextBoxNazev.Text = HledaniAdresyWUC.CompanyName();
+				TextBoxSidlo_Ulice.Text = HledaniAdresyWUC.Address();
+				TextBoxSidlo_PSC.Text = HledaniAdresyWUC.RegistrationNumber();
+				TextBoxSidlo_Misto.Text = HledaniAdresyWUC.Street();
 				break;
 			case AresResponseStatusEnum.Error:
 				(BaseObject as AddressRecord).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775823753), System.Environment.NewLine + System.Environment.NewLine, HledaniAdresyWUC.ErrorMessage));
@@ -479,12 +479,12 @@ internal sealed class CompanyEditForm : BaseEditForm
 		// Categories are imported after a successful lookup or a matching comparison, and only
 		// when extended mode is on. The current selection is saved to the record first so that
 		// imported categories are merged with the user's picks rather than replacing them.
-		if (HledaniAdresyWUC.IsExtended && HledaniAdresyWUC.CurrentStatus != AresResponseStatusEnum.Error && HledaniAdresyWUC.CurrentStatus != AresResponseStatusEnum.None)
+		if (HledaniAdresyWUC.IsExtended() && HledaniAdresyWUC.CurrentStatus() != AresResponseStatusEnum.Error && HledaniAdresyWUC.CurrentStatus() != AresResponseStatusEnum.None)
 		{
 			Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			SeznamKategoriiUC.SaveSelection();
 			(BaseObject as AddressRecord).Category_IDs = SeznamKategoriiUC.SelectedIDs;
-			if (!(BaseObject as AddressRecord).ImportCategories(HledaniAdresyWUC.Results))
+			if (!(BaseObject as AddressRecord).ImportCategories(HledaniAdresyWUC.Results()))
 				(BaseObject as AddressRecord).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775823681), (BaseObject as AddressRecord).ErrorMessage));
 			SeznamKategoriiUC.SetSelectedIds((BaseObject as AddressRecord).Category_IDs);
 			Cursor = System.Windows.Forms.Cursors.Default;
@@ -522,7 +522,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 	private void CompanyEditForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 	{
 		SeznamKontaktuUC.CloseRegistrationForm();
-		HledaniAdresyWUC.IsCancelRequested = true;
+		HledaniAdresyWUC.IsCancelRequested(true);
 	}
 
 	/// <summary>
@@ -609,7 +609,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		PriceLevel hladina = new PriceLevel((BaseObject as AddressRecord).BaseApplication);
 		try
 		{
-			if (hladina.Edit(VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedId))
+			if (hladina.Edit(VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedId()))
 				VyberCenovehoOdstupnehoUrovnaIDTextBox.LoadFromDatabase((BaseObject as AddressRecord).BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775816736), StringResources.GetString(-1775816740), hladina.ID);
 		}
 		finally
@@ -1273,20 +1273,20 @@ internal sealed class CompanyEditForm : BaseEditForm
 		LabelPracoviste_Stat.Text = StringResources.GetString(-1775822443);
 		LabelPracoviste_Stat.TextAlign = ContentAlignment.TopRight;
 		// VyberAdresnihoKoduUC
-		VyberAdresnihoKoduUC.AllowEdit = true;
+		VyberAdresnihoKoduUC.AllowEdit(true);
 		VyberAdresnihoKoduUC.Dock = DockStyle.Fill;
 		VyberAdresnihoKoduUC.Font = new Font(StringResources.GetString(-1775816343), 9f);
 		VyberAdresnihoKoduUC.Location = new Point(100, 96);
 		VyberAdresnihoKoduUC.Margin = new Padding(0);
 		VyberAdresnihoKoduUC.MaximumSize = new Size(2333, 23);
-		VyberAdresnihoKoduUC.MaxLength = 10;
+		VyberAdresnihoKoduUC.MaxLength(10);
 		VyberAdresnihoKoduUC.Name = StringResources.GetString(-1775821981);
-		VyberAdresnihoKoduUC.EditBackColor = Color.FromArgb(255, 255, 225);
+		VyberAdresnihoKoduUC.EditBackColor(Color.FromArgb(255, 255, 225));
 		VyberAdresnihoKoduUC.Size = new Size(252, 23);
 		VyberAdresnihoKoduUC.TabIndex = 9;
-		VyberAdresnihoKoduUC.EmptyTooltip = StringResources.GetString(-1775821986);
-		VyberAdresnihoKoduUC.SelectedTooltip = StringResources.GetString(-1775822043);
-		VyberAdresnihoKoduUC.ClearTooltip = null;
+		VyberAdresnihoKoduUC.EmptyTooltip(StringResources.GetString(-1775821986));
+		VyberAdresnihoKoduUC.SelectedTooltip(StringResources.GetString(-1775822043));
+		VyberAdresnihoKoduUC.ClearTooltip(null);
 		VyberAdresnihoKoduUC.AddSelectionRequested(new EventHandler(VyberAdresnihoKoduUC_ZobrazitSeznamUC));
 		// TextBoxWWW
 		TextBoxWWW.Dock = DockStyle.Fill;
@@ -1332,20 +1332,20 @@ internal sealed class CompanyEditForm : BaseEditForm
 		LabelCenovaHladina.Text = StringResources.GetString(-1775822301);
 		LabelCenovaHladina.TextAlign = ContentAlignment.TopRight;
 		// VyberCenovehoOdstupnehoUrovnaIDTextBox
-		VyberCenovehoOdstupnehoUrovnaIDTextBox.AllowEdit = false;
+		VyberCenovehoOdstupnehoUrovnaIDTextBox.AllowEdit(false);
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.Dock = DockStyle.Fill;
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.Font = new Font(StringResources.GetString(-1775816343), 9f);
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.Location = new Point(100, 120);
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.Margin = new Padding(0);
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.MaximumSize = new Size(2333, 23);
-		VyberCenovehoOdstupnehoUrovnaIDTextBox.MaxLength = 32767;
+		VyberCenovehoOdstupnehoUrovnaIDTextBox.MaxLength(32767);
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.Name = StringResources.GetString(-1775822306);
-		VyberCenovehoOdstupnehoUrovnaIDTextBox.EditBackColor = Color.FromArgb(255, 255, 225);
+		VyberCenovehoOdstupnehoUrovnaIDTextBox.EditBackColor(Color.FromArgb(255, 255, 225));
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.Size = new Size(252, 23);
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.TabIndex = 10;
-		VyberCenovehoOdstupnehoUrovnaIDTextBox.EmptyTooltip = StringResources.GetString(-1775822326);
-		VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedTooltip = StringResources.GetString(-1775822115);
-		VyberCenovehoOdstupnehoUrovnaIDTextBox.ClearTooltip = StringResources.GetString(-1775822168);
+		VyberCenovehoOdstupnehoUrovnaIDTextBox.EmptyTooltip(StringResources.GetString(-1775822326));
+		VyberCenovehoOdstupnehoUrovnaIDTextBox.SelectedTooltip(StringResources.GetString(-1775822115));
+		VyberCenovehoOdstupnehoUrovnaIDTextBox.ClearTooltip(StringResources.GetString(-1775822168));
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.AddSelectionRequested(new EventHandler(VyberCenovehoOdstupnehoUrovnaUC_ZobrazitSeznamUC));
 		VyberCenovehoOdstupnehoUrovnaIDTextBox.AddClearRequested(new EventHandler(VyberCenovehoOdstupnehoUrovnaUC_UpravitUC));
 		// LabelKodAdresy
@@ -1480,23 +1480,23 @@ internal sealed class CompanyEditForm : BaseEditForm
 		IconTextFieldNadpis.TabIndex = 20;
 		IconTextFieldNadpis.TabStop = false;
 		// HledaniAdresyWUC
-		HledaniAdresyWUC.Source = null;
-		HledaniAdresyWUC.IsCancelRequested = false;
+		HledaniAdresyWUC.Source(null);
+		HledaniAdresyWUC.IsCancelRequested(false);
 		HledaniAdresyWUC.Dock = DockStyle.Fill;
-		HledaniAdresyWUC.IsFound = false;
+		HledaniAdresyWUC.IsFound(false);
 		HledaniAdresyWUC.Font = new Font(StringResources.GetString(-1775816343), 9f);
-		HledaniAdresyWUC.CompanyId = null;
+		HledaniAdresyWUC.CompanyId(null);
 		HledaniAdresyWUC.Location = new Point(357, 24);
 		HledaniAdresyWUC.Margin = new Padding(0);
-		HledaniAdresyWUC.Category = null;
-		HledaniAdresyWUC.Results = null;
+		HledaniAdresyWUC.Category(null);
+		HledaniAdresyWUC.Results(null);
 		HledaniAdresyWUC.Name = StringResources.GetString(-1775821439);
-		HledaniAdresyWUC.Payload = null;
-		HledaniAdresyWUC.Title = null;
+		HledaniAdresyWUC.Payload(null);
+		HledaniAdresyWUC.Title(null);
 		HledaniAdresyWUC.Size = new Size(358, 24);
 		HledaniAdresyWUC.TabIndex = 39;
-		HledaniAdresyWUC.Endpoint = null;
-		HledaniAdresyWUC.IsExtended = false;
+		HledaniAdresyWUC.Endpoint(null);
+		HledaniAdresyWUC.IsExtended(false);
 		HledaniAdresyWUC.Visible = false;
 		// TextBoxPoznamka
 		TextBoxPoznamka.Dock = DockStyle.Fill;

@@ -269,13 +269,13 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     private void LoadXmlData()
     {
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-        AgendaXmlObject xmlObject = new AgendaXmlObject(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication, dot);
+        AgendaXmlObject xmlObject = new AgendaXmlObject(((SalesDefaultsSettings)(this.BaseObject)).BaseApplication, _advancedConfigData);
         try
         {
             xmlObject.HelpForXMLData = StringResources.hic(-1775900307);
             if (xmlObject.EditAsInnerObject())
             {
-                this.dot = xmlObject.XMLData;
+                this._advancedConfigData = xmlObject.XMLData;
                 this.WasChangeInComponent = true;
             }
         }

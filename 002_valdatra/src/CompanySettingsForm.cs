@@ -716,7 +716,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         PriceItem2 f1 = new PriceItem2(((SalesDefaultsSettings)BaseObject).BaseApplication);
         try
         {
-            if (f1.Save(PriceTemplateList.SelectedId()))
+            if (f1.Edit(PriceTemplateList.SelectedId()))
             {
                 PriceTemplateList.LoadFromDatabase(((SalesDefaultsSettings)BaseObject).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775901835), StringResources.hic(-1775815170), f1.ID);
             }

@@ -53,16 +53,16 @@ internal sealed class FilterSettingsEditor:BaseDialogForm
 	#endregion
 
 	#region NADEFINOVANÉ METODY
-	protected override void InitObjectData()
+	protected override void SetFormCaption()
 	{
-		base.InitObjectData();
+		base.SetFormCaption();
 		cbNevyrizene.Checked = ((ReportFilter)BaseObject).UseNevyrizene;
 		cbUsePopis.Checked = ((ReportFilter)BaseObject).UsePopis;
 		tbPopis.Text = ((ReportFilter)BaseObject).Popis;
 		cbPopis.Checked = ((ReportFilter)BaseObject).PopisCast;
 		cbPopisNegace.Checked = ((ReportFilter)BaseObject).PopisNegace;
 		cbUseZakazka.Checked = ((ReportFilter)BaseObject).UseZakazka;
-		cbZakazka.LoadFromDatabase(BaseObject.BaseApplication.SQLServer.AgendaConnection,
+		cbZakazka.LoadFromDatabase(((ReportFilter)BaseObject).BaseApplication.SQLServer.AgendaConnection,
 			ZakazkaTable, ZakazkaZkratka, 
 			((ReportFilter)BaseObject).OrderId);
 		cbZakazkaNegace.Checked = ((ReportFilter)BaseObject).ZakazkaNegace;
@@ -153,7 +153,7 @@ internal sealed class FilterSettingsEditor:BaseDialogForm
 	private void InitControlZakazka()
 	{
 		Cursor = Cursors.WaitCursor;
-		FallbackActionObject geterForm = new FallbackActionObject(BaseObject.BaseApplication);
+		FallbackActionObject geterForm = new FallbackActionObject(((ReportFilter)BaseObject).BaseApplication);
 		InquiryRecord zakaObject = null;
 		try
 		{
@@ -165,16 +165,16 @@ internal sealed class FilterSettingsEditor:BaseDialogForm
 				Cursor = Cursors.Default;
 				return;
 			}
-			zakaObject = new InquiryRecord(BaseObject.BaseApplication);
+			zakaObject = new InquiryRecord(((ReportFilter)BaseObject).BaseApplication);
 			try
 			{
-				if (!zakaObject.FindObject(geterForm.SelectedID))
+				if (!zakaObject.LoadRecord(geterForm.SelectedID))
 				{
 					Cursor = Cursors.Default;
-					BaseObject.BaseApplication.ShowErrorMessage(zakaObject.ErrorMessage);
+					((ReportFilter)BaseObject).BaseApplication.ShowErrorMessage(zakaObject.ErrorMessage);
 					return;
 				}
-				cbZakazka.LoadFromDatabase(BaseObject.BaseApplication.SQLServer.AgendaConnection,
+				cbZakazka.LoadFromDatabase(((ReportFilter)BaseObject).BaseApplication.SQLServer.AgendaConnection,
 					ZakazkaTable, ZakazkaZkratka, 
 					zakaObject.Id);
 			}
@@ -197,13 +197,13 @@ internal sealed class FilterSettingsEditor:BaseDialogForm
 	private void EditZAKA_MouseDoubleClick()
 	{
 		Cursor = Cursors.WaitCursor;
-		InquiryRecord Zakazka_Obj = new InquiryRecord(BaseObject.BaseApplication);
+		InquiryRecord Zakazka_Obj = new InquiryRecord(((ReportFilter)BaseObject).BaseApplication);
 		try
 		{
 			// The picker is reloaded only when the currently selected id validates. Otherwise the
 			// displayed order is left as it is.
 			if (Zakazka_Obj.Edit(cbZakazka.SelectedId()))
-				cbZakazka.LoadFromDatabase(BaseObject.BaseApplication.SQLServer.AgendaConnection,
+				cbZakazka.LoadFromDatabase(((ReportFilter)BaseObject).BaseApplication.SQLServer.AgendaConnection,
 					ZakazkaTable, ZakazkaZkratka, 
 					Zakazka_Obj.Id);
 		}

@@ -1,7 +1,7 @@
 /// <summary>
 /// Icon state and size choices used when picking folder icons.
 /// </summary>
-public sealed class FolderIcons
+public sealed partial class FolderIcons
 {
     public enum FolderType
     {

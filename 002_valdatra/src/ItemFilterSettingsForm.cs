@@ -71,9 +71,9 @@ internal sealed class ItemFilterSettingsForm : BaseDialogForm
     /// checkboxes fires their CheckedChanged handlers, which run OnShown before the value controls
     /// are loaded.
     /// </summary>
-    protected override void OnShowingBaseObject()
+    protected override void SetFormCaption()
     {
-        base.OnShowingBaseObject();
+        base.SetFormCaption();
         this.useDescriptionCheckBox.Checked = (BaseObject as ProductFilterSettings).UsePopis;
         this.descriptionTextBox.Text = (BaseObject as ProductFilterSettings).Popis;
         this.descriptionPartialCheckBox.Checked = (BaseObject as ProductFilterSettings).PopisCast;

@@ -391,7 +391,7 @@ internal sealed class ItemListGrid : DataObjectList
 		}
 		else
 		{
-			if (!item.Insert())
+			if (!item.Edit())
 			{
 				this.ErrorMessage = item.ErrorMessage;
 

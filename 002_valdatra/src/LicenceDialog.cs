@@ -30,7 +30,7 @@ internal sealed partial class LicenceDialog : BaseEditForm
 	{
 		base.LoadFromObject();
 		
-		tabControl.Visible = false;
+		_tabControl.Visible = false;
 		tsbClose.Text = valdatra.FrmMenu.ZavritOkno;
 		
 		tsbHelp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
@@ -39,9 +39,9 @@ internal sealed partial class LicenceDialog : BaseEditForm
 
 		_lblProgramName.Text = (BaseObject as AgendaObjectEditor).BaseApplication.ProgramName;
 		_lblVersion.Text = string.Format(valdatra.CommonRes.KVerze, (BaseObject as AgendaObjectEditor).BaseApplication.ProgramHumanVersion);
-		_lblMSSQLServer.Text = ((BaseObject as AgendaObjectEditor).BaseApplication.SQLServer.ConnectType == SQLConnectType.Mdf ? valdatra.CommonRes.KSQLServerFile : valdatra.CommonRes.KSQLServer);
+		_lblMSSQLServer.Text = ((BaseObject as AgendaObjectEditor).BaseApplication.SQLServer.ConnectType == ConnectTypeEnum.Local ? valdatra.CommonRes.KSQLServerFile : valdatra.CommonRes.KSQLServer);
 		// For a local database file the user profile folder is shown in place of a server name.
-		_lblNetwork.Text = ((BaseObject as AgendaObjectEditor).BaseApplication.SQLServer.ConnectType == SQLConnectType.Mdf ? Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) : (BaseObject as AgendaObjectEditor).BaseApplication.SQLServer.ServerName);
+		_lblNetwork.Text = ((BaseObject as AgendaObjectEditor).BaseApplication.SQLServer.ConnectType == ConnectTypeEnum.Local ? Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) : (BaseObject as AgendaObjectEditor).BaseApplication.SQLServer.ServerName);
 
 		RefreshInfo();
 
@@ -112,7 +112,7 @@ internal sealed partial class LicenceDialog : BaseEditForm
 	private void PrintLicence()
 	{
 		this.Cursor = Cursors.WaitCursor;
-		using (ReportPrintManager ad = new ReportPrintManager((BaseObject as AgendaObjectEditor).BaseApplication, PrintReportTypeEnum.Protokol, PrintSourceTypeEnum.Card))
+		using (ReportPrintManager ad = new ReportPrintManager((BaseObject as AgendaObjectEditor).BaseApplication, PrintReportTypeEnum.Protokol, PrintSourceTypeEnum.Card, new List<Guid>(), null))
 		{
 			ad.UseSheetSelector = false;
 			ad.GetPrintReportDataset = new ReportPrintManager.DatasetLoadHandler(GetLicenceProtocol);

@@ -7,7 +7,7 @@ using System.Text;
 using System.Data.SqlClient;
 using System.IO.Compression;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -28,7 +28,7 @@ internal sealed class NoteEditForm : BaseEditForm
     {
         base.LoadFromObject();
         headerLabel.Text = StringResources.GetString(-1776051200);
-        toolButton.ToolTipText = StringResources.GetString(-1776050963);
+        SaveButton.ToolTipText = StringResources.GetString(-1776050963);
         titleTextBox.Text = (BaseObject as NoteRecord).Nadpis;
         dateEdit.DateValue = (BaseObject as NoteRecord).Datum;
         priorityComboBox.Items.Add(StringResources.GetString(-1776050424));

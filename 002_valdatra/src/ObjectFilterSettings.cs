@@ -173,7 +173,7 @@ internal sealed class ObjectFilterSettings : SettingsBase
         return true;
     }
 
-    protected override void BuildExpressionList()
+    protected override void OnSettingsChanged()
     {
         // Expressions are rebuilt from scratch, so switching a Use flag off drops its condition.
         ExpressionList.Clear();

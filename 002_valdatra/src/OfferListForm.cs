@@ -267,12 +267,12 @@ internal sealed class OfferListForm : BaseDetailForm
 
     private void SetState(ObjRalsalioPopStavTypeEnum state)
     {
-        // States are applied to the ids returned by groupGridController.kqq(). The list is
+        // States are applied to the ids returned by groupGridController.GetSelectedIds(). The list is
         // refreshed only when the manager reports success, so a failed change leaves the grid as
         // it was.
         using (DocumentStateManager manager = new DocumentStateManager(base.BaseObject.BaseApplication, ObjRalsalioPopDokladTypeEnum.Poptavka))
         {
-            if (manager.SetStateForDocuments(state, base.groupGridController.kqq()))
+            if (manager.SetStateForDocuments(state, base.groupGridController.GetSelectedIds()))
             {
                 this.RefreshList();
             }
@@ -424,7 +424,7 @@ internal sealed class OfferListForm : BaseDetailForm
             document.SupportQuickPrintMode = true;
             // When the document is saved, the list is refreshed on its id. Printing is requested
             // in both cases, with the document's quick print action deciding what happens.
-            if (document.__n5c78440e490f54d09cad0dbb())
+            if (document.Edit())
             {
                 this.RefreshAndSelect(document.ID);
             }
@@ -449,7 +449,7 @@ internal sealed class OfferListForm : BaseDetailForm
         {
             document.SupportQuickPrintMode = true;
             // Same flow as creating a new document, but it loads the given id.
-            if (document.__n5c78440e490f54d09cad0dbb(id))
+            if (document.Edit(id))
             {
                 this.RefreshAndSelect(document.ID);
             }
@@ -508,7 +508,7 @@ internal sealed class OfferListForm : BaseDetailForm
         {
             using (DisposeForwardingObject document = new DisposeForwardingObject(((AgendaList2)base.BaseObject).BaseApplication))
             {
-                if (!document.__n5c78440e490f54d09cad0dbb(guid, false))
+                if (!document.Delete(guid, false))
                 {
                     failed = true;
                     errorMessage = document.ErrorMessage;

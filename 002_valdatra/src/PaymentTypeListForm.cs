@@ -42,7 +42,7 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
         base.AddRecord();
         using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
         {
-            if (frm.CanEdit())
+            if (frm.Edit())
             {
                 this.RefreshAndSelect(frm.Id);
             }
@@ -56,7 +56,7 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
         base.EditRecord();
         using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
         {
-            if (frm.CanEdit(this.BaseObject.GetMainGridSelectedId()))
+            if (frm.Edit(this.BaseObject.GetMainGridSelectedId()))
             {
                 this.RefreshAndSelect(frm.Id);
             }
@@ -65,7 +65,7 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     }
 
     /// <summary>
-    /// Copy opens the card through CanInsert with the selected id, so the new record starts from
+    /// Copy opens the card through Create with the selected id, so the new record starts from
     /// the selected one's values.
     /// </summary>
     protected override void CopyRecord()
@@ -74,7 +74,7 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
         base.CopyRecord();
         using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
         {
-            if (frm.CanInsert(this.BaseObject.GetMainGridSelectedId()))
+            if (frm.Create(this.BaseObject.GetMainGridSelectedId()))
             {
                 this.RefreshAndSelect(frm.Id);
             }
@@ -98,7 +98,7 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     }
 
     /// <summary>
-    /// Deletes records one at a time through CanEdit(oid, false). The first failure stops the loop,
+    /// Deletes records one at a time through Delete(oid, false). The first failure stops the loop,
     /// and records already deleted stay deleted.
     /// </summary>
     protected override Boolean DeleteSelected(List<Guid> oids, out Boolean isDeleted)
@@ -115,7 +115,7 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
         {
             using (PriceItem2 frm = new PriceItem2(((ObjectListModule)this.BaseObject).BaseApplication))
             {
-                if (!frm.CanEdit(oid, false))
+                if (!frm.Delete(oid, false))
                 {
                     flag = true;
                     errorMessage = frm.ErrorMessage;

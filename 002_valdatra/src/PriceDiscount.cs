@@ -216,7 +216,7 @@ internal sealed class PriceDiscount:BusinessObject
 		// The object is marked inner and gets its own data row before the form opens, so the
 		// dialog edits this in-memory instance.
 		IsInnerObject = true;
-		InnerObjectDataRow = GetNewDataRow(new PriceDiscount[] { this });
+		InnerObjectDataRow = CreateDataRow(new PriceDiscount[] { this });
 		return ShowEditForm();
 	}
 	public void CalculateNewPrice()

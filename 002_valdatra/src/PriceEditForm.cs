@@ -27,6 +27,7 @@ internal sealed class PriceEditForm : BaseEditForm
 	internal DevExpress.XtraEditors.LabelControl InfoLabel;
 	TableLayoutPanel tableLayoutPanel1;
 	private FlowLayoutPanel flowLayoutPanel1;
+	private bool m_TextChanging;
 
 	public PriceEditForm()
 	{

@@ -208,7 +208,7 @@ internal sealed class PriceListPrintSettings : BusinessObject
             CenoveSloupce[i-1].Mena = xHelper.ReadValue("v", "Mena" + i.ToString(), string.Empty);
             // A firm that is not a VAT payer always gets prices without VAT, whatever the stored
             // value says.
-            CenoveSloupce[i-1].TypCeny = BaseApplication.CurrentFirma.PlatceDPH ? (CenaTypeEnum)xHelper.ReadValue("v", "TypCeny" + i.ToString(), (int)CenaTypeEnum.Bez) : CenaTypeEnum.Bez;
+            CenoveSloupce[i-1].TypCeny = BaseApplication.CurrentFirma.PlatceDPH ? (CenaTypeEnum)xHelper.ReadValue("v", "TypCeny" + i.ToString(), (int)CenaTypeEnum.BezDPH) : CenaTypeEnum.BezDPH;
             // A missing level is read as the empty Guid, written in XML format, and it round-trips
             // with the format BuildSettingsText uses.
             CenoveSloupce[i-1].Hladina_ID = XmlConvert.ToGuid(xHelper.ReadValue("v", "Hladina" + i.ToString(), XmlConvert.ToString(default(Guid))));

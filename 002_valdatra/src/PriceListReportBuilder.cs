@@ -126,11 +126,11 @@ internal sealed class PriceListReportBuilder : System.IDisposable {
         row[string.Format(StringResources.GetString(-1775889987/*"Cena{0}"*/), i.ToString())] = ival;
       }
       dt.Rows.Add(row);
-      // Only attachments of the valdatra location type are collected. They are added after the
+      // Only attachments stored as files (location type File) are collected. They are added after the
       // row, so a failed price lookup adds no documents.
       if (FillReportExternDocumentsList) {
         foreach (DocumentAttachment document in k.PripojeneDokumenty) {
-          if (document.LocationType == valdatra.FileLocationType.valdatra) {
+          if (document.LocationType == PripojenyDokumentLocationTypeEnum.File) {
             ReportExternDocumentsList.Add(document.GetFullPath());
           }
         }

@@ -140,7 +140,7 @@ internal sealed class ProductFilterSettings : SettingsBase
 		return true;
 	}
 
-	protected override void BuildExpressionList()
+	protected override void OnSettingsChanged()
 	{
 		// Cleared first so repeated builds do not stack conditions from an earlier call.
 		ExpressionList.Clear();

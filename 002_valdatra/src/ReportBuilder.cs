@@ -383,7 +383,7 @@ internal sealed class ReportBuilder : IDisposable
                 break;
             case (valdatra.ObjRalsalioPopDokladTypeEnum.Objednavka):
                 StateRelay objednavka_Evidence_Or_Karta_Objednavky= new StateRelay(BaseApplication);
-                if (!objednavka_Evidence_Or_Karta_Objednavky.LoadById(masterId))
+                if (!objednavka_Evidence_Or_Karta_Objednavky.LoadRecord(masterId))
                 {
                     outputMessages = objednavka_Evidence_Or_Karta_Objednavky.ErrorMessage;
                     objednavka_Evidence_Or_Karta_Objednavky.Dispose();
@@ -587,7 +587,7 @@ internal sealed class ReportBuilder : IDisposable
             // for duplicates, so printing the same document twice lists its files twice.
             foreach (DocumentAttachment rcAttach in iPrintData.PripojeneDokumenty)
             {
-                if (rcAttach.LocationType == LocationTypeEnum.File)
+                if (rcAttach.LocationType == PripojenyDokumentLocationTypeEnum.File)
                 {
                     this.ReportExternDocumentsList.Add(rcAttach.GetFullPath());
                 }
@@ -725,7 +725,7 @@ internal sealed class ReportBuilder : IDisposable
             ItemSummaryObject objednavka_Evidence_Or_Karta_SlevovaHlavicka = iPrintData.CreateInnerObject();
             // If the discount summary cannot be loaded, the method returns false. By then the
             // header and item rows for this document are already in the dataset.
-            if (!objednavka_Evidence_Or_Karta_SlevovaHlavicka.LoadById(objednavka_Evidence_Or_Karta_SlevovaHlavicka.ID))
+            if (!objednavka_Evidence_Or_Karta_SlevovaHlavicka.LoadRecord(objednavka_Evidence_Or_Karta_SlevovaHlavicka.ID))
             {
                 outputMessages = objednavka_Evidence_Or_Karta_SlevovaHlavicka.ErrorMessage;
                 iPrintData.Dispose();

@@ -316,7 +316,7 @@ internal sealed class ReportFilter : SettingsBase
     }
 
 
-    protected override void LoadFromXml()
+    protected override void OnSettingsChanged()
     {
         this.ExpressionList.Clear();
 

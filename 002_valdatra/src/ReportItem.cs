@@ -232,9 +232,9 @@ internal sealed class ReportItem : BusinessObject
         }
         this.XMLExportExcludePropertyList.Add("Informations");
         this.XMLExportExcludePropertyList.Add("NadrazenyUkol");
-        // For heading lines, the price is left out of the export when the current user is not
+        // For cost lines, the price is left out of the export when the current user is not
         // allowed to see purchase prices.
-        if (!this.BaseApplication.CurrentUser.AllowNakupniCena && this.TypPolozky == VysledovkaPolozkaTypeEnum.Nadpis)
+        if (!this.BaseApplication.CurrentUser.AllowNakupniCena && this.TypPolozky == VysledovkaPolozkaTypeEnum.Nakladova)
         {
             this.XMLExportExcludePropertyList.Add("Cena_DM");
         }

@@ -64,14 +64,14 @@ internal sealed class SettingsEditor : IDisposable {
         Boolean vysl = false;
         String odstranit = StringResources.GetString(-1775816299);
 
-        this.NameChanged = this.Config.Payload.ToLower().Replace(odstranit, String.Empty)
-            != this.Config.CompanyName.ToLower().Replace(odstranit, String.Empty);
-        this.PathChanged = this.Config.Endpoint.ToLower().Replace(odstranit, String.Empty)
-            != this.Config.Address.ToLower().Replace(odstranit, String.Empty);
-        this.ValueChanged = this.Config.Title.ToLower().Replace(odstranit, String.Empty)
-            != this.Config.RegistrationNumber.ToLower().Replace(odstranit, String.Empty);
-        this.TypeChanged = this.Config.Category.ToLower().Replace(odstranit, String.Empty)
-            != this.Config.Street.ToLower().Replace(odstranit, String.Empty);
+        this.NameChanged = this.Config.Payload().ToLower().Replace(odstranit, String.Empty)
+            != this.Config.CompanyName().ToLower().Replace(odstranit, String.Empty);
+        this.PathChanged = this.Config.Endpoint().ToLower().Replace(odstranit, String.Empty)
+            != this.Config.Address().ToLower().Replace(odstranit, String.Empty);
+        this.ValueChanged = this.Config.Title().ToLower().Replace(odstranit, String.Empty)
+            != this.Config.RegistrationNumber().ToLower().Replace(odstranit, String.Empty);
+        this.TypeChanged = this.Config.Category().ToLower().Replace(odstranit, String.Empty)
+            != this.Config.Street().ToLower().Replace(odstranit, String.Empty);
 
         if (this.NameChanged || this.PathChanged || this.ValueChanged || this.TypeChanged) {
             return vysl;

@@ -18,9 +18,9 @@ internal sealed class SettingsFilterEditor : BaseDialogForm
 
     #region Overriden methods
 
-    protected override void LoadValues()
+    protected override void SetFormCaption()
     {
-        base.LoadValues();
+        base.SetFormCaption();
 
         // Every field is read through an "as" cast, so BaseObject must be a NameCommentFilter; any
         // other type gives null and these reads throw.

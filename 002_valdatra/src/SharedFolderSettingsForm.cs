@@ -26,7 +26,7 @@ internal sealed class SharedFolderSettingsForm : BaseEditForm {
       // answers Yes; the folder is not created here.
       if (!string.IsNullOrEmpty(EVVONIAFolderSelector.GetPath()) && !System.IO.Directory.Exists(EVVONIAFolderSelector.GetPath()) && ((DocumentSettingsObject)BaseObject).BaseApplication.ShowMessage(string.Format(StringResources.GetString(-1776133127), EVVONIAFolderSelector.GetPath()), StringResources.GetString(-1775808001), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) return result;
       ((DocumentSettingsObject)BaseObject).DocumentSharedFolderPath = EVVONIAFolderSelector.GetPath();
-      if (!((DocumentSettingsObject)BaseObject).PersistentSaveData()) {
+      if (!((DocumentSettingsObject)BaseObject).Save()) {
          ((DocumentSettingsObject)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824133), ((DocumentSettingsObject)BaseObject).ErrorMessage));
          return false;
       }

@@ -44,6 +44,10 @@ internal partial class AddressGrid
     public GridColumn LoadLayout(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
     public GridColumn AddTextColumn(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
     public GridColumn AddGridColumn(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
+    public GridColumn AddColumn(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
+    public GridColumn kqq(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
+    public GridColumn InitColumn(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
+    public GridColumn ItemListColumnAdd(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
     // A date column.
     public GridColumn kqr(string fieldName, string caption, bool visible, int width) { return AddSortColumn(fieldName, caption, visible, width); }
     public GridColumn AddLookupGridColumn(string fieldName, string caption, bool visible, int width) { return AddSortColumn(fieldName, caption, visible, width); }
@@ -55,6 +59,7 @@ internal partial class AddressGrid
     public DataRow RadioItem() { return GetFocusedDataRow(); }
     public DataRow GetCurrentRow() { return GetFocusedDataRow(); }
     public DataRow SelectedRow() { return GetFocusedDataRow(); }
+    public DataRow GetFocusedRow() { return GetFocusedDataRow(); }
     public Guid mgl() { return GetFocusedId(); }
     public Guid mgo() { return GetFocusedId(); }
     public Guid GetSelectedId() { return GetFocusedId(); }
@@ -84,6 +89,8 @@ internal partial class AddressGrid
     public void UnsubscribeSelectionChanged(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
     public void AddFocusedRowChangedHandler(EventHandler handler) { AddSelectionChangedHandler(handler); }
     public void RemoveFocusedRowChangedHandler(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
+    public void AddFocusedRowChanged(EventHandler handler) { AddSelectionChangedHandler(handler); }
+    public void RemoveFocusedRowChanged(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
     public void kqq(EventHandler handler) { AddRowsChangedHandler(handler); }
     public void kqr(EventHandler handler) { RemoveRowsChangedHandler(handler); }
     public void kqu(EventHandler handler) { AddDoubleClickHandler(handler); }

@@ -44,6 +44,7 @@ internal partial class BaseEditForm : Form
     public BaseEditForm()
     {
         InitializeComponent();
+        InitializeSourceMenu();
     }
 
     public object BaseObject

@@ -36,6 +36,11 @@ internal static class ObjRalsalioPopPolozkaColumnNames
     public const string NakupSkladba = nameof(NakupSkladba);
     public const string CDP_ID = nameof(CDP_ID);
     public const string VTP_ID = nameof(VTP_ID);
+    public const string Typ_ID = "TypPolozky";
+    public const string Poznamka = nameof(Poznamka);
+    public const string PriznakObjektu = nameof(PriznakObjektu);
+    public const string Detail_Dodavatelska_kalkulace_zobrazit = nameof(Detail_Dodavatelska_kalkulace_zobrazit);
+    public const string CDPUkazVDetailu = nameof(CDPUkazVDetailu);
 }
 
 /// <summary>Price levels of a price group (the PriceLevelCard rows of GroupRecordEditor).</summary>

@@ -253,6 +253,14 @@ namespace valdatra
         public const string __Vase_licence_obsahuje__1__nasledujici_rozsireni = nameof(__Vase_licence_obsahuje__1__nasledujici_rozsireni);
     }
 
+    internal static class FrmMenu
+    {
+        public const string ControlLicZpravy = nameof(ControlLicZpravy);
+        public const string Muj_profil = nameof(Muj_profil);
+        public const string Napoveda = nameof(Napoveda);
+        public const string ZavritOkno = nameof(ZavritOkno);
+    }
+
     internal static class Resource1
     {
         public const string PopInfoStavControl_nabidka_stavy_ = nameof(PopInfoStavControl_nabidka_stavy_);

@@ -183,7 +183,7 @@ namespace valdatra
         {
             // If the connection type is unknown, there is no server to ask, so the default folder
             // stays empty.
-            if (BaseApplication.SQLServer.ConnectType == SQLServerConnectTypeEnum.Unknown)
+            if (BaseApplication.SQLServer.ConnectType == ConnectTypeEnum.Unknown)
                 return string.Empty;
             // Reads the SQL Server install path from the registry on the server and appends
             // \BACKUP. For example, a SQLPath of C:\MSSQL gives C:\MSSQL\BACKUP. The path is on

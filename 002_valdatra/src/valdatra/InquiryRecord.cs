@@ -834,7 +834,7 @@ namespace valdatra
                     foreach (ReportItem tmpobj in Polozky)
                     {
                         tmpobj.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
-                        if (!tmpobj.__n71b0e058775496a62887e5dc(xmlDoc, out addNode)) { ErrorMessage = tmpobj.ErrorMessage; return result; }
+                        if (!tmpobj.ExportToXml(xmlDoc, out addNode)) { ErrorMessage = tmpobj.ErrorMessage; return result; }
                         orNode.AppendChild(addNode);
                     }
                     elementToAdd.AppendChild(orNode);
@@ -1020,7 +1020,7 @@ namespace valdatra
                     StringResources.hic(-1776105974);
                 dtVynosyNaklady = null;
 
-                if (BaseApplication.CurrentGlobalniNastaveni.ZakazkaZiskVypocetTyp == ZakazkaZiskCalculateTypeEnum.Prijate_prijemky_vydane_vydejky)
+                if (BaseApplication.CurrentGlobalniNastaveni.ZakazkaZiskVypocetTyp == ZakazkaZiskCalculateTypeEnum.Nabidky)
                 {
                     dtVynosyNaklady = SettingsContainer.DatabaseSettings.lrm(string.Format(sqldoklady, StringResources.hic(-1775827682), Id.ToString(), string.Format(StringResources.hic(-1776105844), (int)DokladyTypeEnum.NakupVratkaVydejka)), lxj(), transaction, new object[0]);
                 }
@@ -1044,7 +1044,7 @@ namespace valdatra
             // every other type raises revenue.
             foreach (ReportItem item in Polozky)
             {
-                if (item.TypPolozky == ZakazkaTypPolozkyEnum.Naklad) Naklady_DM += item.Cena_DM;
+                if (item.TypPolozky == VysledovkaPolozkaTypeEnum.Nakladova) Naklady_DM += item.Cena_DM;
                 else Vynosy_DM += item.Cena_DM;
             }
 

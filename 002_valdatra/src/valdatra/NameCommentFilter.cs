@@ -118,7 +118,7 @@ namespace valdatra
         /// <summary>
         /// Creates the standard filter expression.
         /// </summary>
-        protected override void CreateStandardFilterExpression()
+        protected override void OnSettingsChanged()
         {
             // The list is rebuilt from scratch on each call, so expressions from earlier calls are
             // not kept.

@@ -209,7 +209,7 @@ namespace valdatra
                 this.groupGridController.InitNumericColumn(StringResources.GetString(-1775884395), StringResources.GetString(-1775884688), false, 150);
 
             // Přidání do událostí zobrazování řádku
-            this.groupGridController.MainView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.CategoryRowCellCustomDrawEventHandler);
+            this.groupGridController.MainView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
             // The grid starts sorted ascending by the first column initialised above, which is the
             // 300-wide one.
             this.SetSortColumn(StringResources.GetString(-1775796994), DevExpress.Data.ColumnSortOrder.Ascending);

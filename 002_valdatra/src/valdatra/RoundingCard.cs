@@ -227,7 +227,7 @@ namespace valdatra
             // Returns true only when the editor closes with OK. ClearObjectAccess runs after the
             // form is disposed, whatever the result.
             bool bRetval = false;
-            using (DocumentSettingsEditor frm = new valdatra.DocumentSettingsEditor())
+            using (DocumentSettingsEditor frm = new DocumentSettingsEditor())
             {
                 frm.BaseObject = this;
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)

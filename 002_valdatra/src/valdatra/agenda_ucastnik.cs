@@ -41,7 +41,7 @@ namespace valdatra
 
         private CustomFieldsListForm fieldsListForm;
 
-        private List<valdatra.CustomFieldSettings> fieldList = null;
+        private List<CustomFieldSettings> fieldList = null;
         private string fieldsXml;
         private int maxFieldCount;
 
@@ -259,7 +259,7 @@ namespace valdatra
         {
             base.LoadFromObject();
 
-            this.labelTitle.Text = StringResources.Get(-1776107822);     // Settings for column header 
+            this.TitleLabel.Text = StringResources.Get(-1776107822);     // Settings for column header 
 
             //  Settings for search: textBox_Search 
             System.Guid guid_IDRow = ((AddressLinkObject)this.BaseObject).TargetAdresa_ID;
@@ -289,7 +289,7 @@ namespace valdatra
             this.gridView_Adresa.AddFocusedRowChanged(new EventHandler(this.OnGridSelectionChanged));
 
             //  Control initialization
-            this.ControlInit(this.Controls);
+            this.jgn(this.Controls);
 
             //  Close question question setting
             this.DoNotUseSaveQuestionDialogBeforeClose = true;
@@ -487,7 +487,7 @@ namespace valdatra
             try
             {
                 addressForm.IsReadOnly = readOnly;
-                addressForm.Delete(addressId);
+                addressForm.Edit(addressId);
             }
             finally
             {

@@ -1,0 +1,176 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using valdatra;
+
+/// <summary>
+/// Card of a price list item (PriceListItem; the item calls it by this name): catalogue numbers,
+/// descriptions, PLU, abbreviation, bar code, unit, availability, identifiers and note on the first
+/// tab; on the second the prices per currency with the VAT rate, price group, fixed markup and
+/// margin and automatic recalculation (PriceListControl). Saving writes everything back and saves
+/// the item.
+/// </summary>
+internal sealed class ng : BaseEditForm
+{
+    private TabControl tabControl;
+    private TabPage generalPage;
+    private TabPage pricesPage;
+    private TableLayoutPanel layoutPanel;
+    private TextBox catalogTextBox;
+    private TextBox catalog2TextBox;
+    private TextBox catalog3TextBox;
+    private TextBox catalog4TextBox;
+    private TextBox descriptionTextBox;
+    private TextBox description2TextBox;
+    private TextBox description3TextBox;
+    private TextBox description4TextBox;
+    private TextBox pluTextBox;
+    private TextBox abbreviationTextBox;
+    private TextBox barCodeTextBox;
+    private TextBox unitTextBox;
+    private TextBox availabilityTextBox;
+    private TextBox identifiersTextBox;
+    private TextBox noteTextBox;
+    private PriceListControl priceListControl;
+
+    public ng()
+    {
+        InitializeComponent();
+    }
+
+    protected override void LoadFromObject()
+    {
+        base.LoadFromObject();
+        PriceListItem item = (PriceListItem)BaseObject;
+        TitleLabel.Text = item.ModuleCaption;
+        catalogTextBox.Text = item.Katalog;
+        catalog2TextBox.Text = item.Katalog2;
+        catalog3TextBox.Text = item.Katalog3;
+        catalog4TextBox.Text = item.Katalog4;
+        descriptionTextBox.Text = item.Popis;
+        description2TextBox.Text = item.Popis2;
+        description3TextBox.Text = item.Popis3;
+        description4TextBox.Text = item.Popis4;
+        pluTextBox.Text = item.PluCode;
+        abbreviationTextBox.Text = item.Abbreviation;
+        barCodeTextBox.Text = item.CarovyKod;
+        unitTextBox.Text = item.TextMJ;
+        availabilityTextBox.Text = item.Dostupnost;
+        identifiersTextBox.Text = item.Identifikatory;
+        noteTextBox.Text = item.Note;
+
+        // The panel's own choices: the VAT rates of the settings and the recalculation kinds; the
+        // price group is set before the prices, which read it.
+        priceListControl.LoadPriceCard(item);
+        SalesDefaultsSettings settings = item.BaseApplication.CurrentGlobalniNastaveni;
+        foreach (decimal rate in new decimal[] { settings.SazbaDPHZakladni, settings.SazbaDPHSnizena, settings.SazbaDPHDalsi1, 0m })
+        {
+            if (!priceListControl.vatRateBox.Items.Contains(rate))
+                priceListControl.vatRateBox.Items.Add(rate);
+        }
+        if (!priceListControl.vatRateBox.Items.Contains(item.SazbaDPHProdej))
+            priceListControl.vatRateBox.Items.Add(item.SazbaDPHProdej);
+        priceListControl.vatRateBox.SelectedItem = item.SazbaDPHProdej;
+        foreach (AutoPrepocetCenikovaCenaTypeEnum type in Enum.GetValues(typeof(AutoPrepocetCenikovaCenaTypeEnum)))
+            priceListControl.recalcTypeBox.Items.Add(type);
+        priceListControl.recalcTypeBox.SelectedIndex = (int)item.AutoPrepocetTyp;
+        priceListControl.autoRecalcCheck.Checked = item.AutoPrepocet;
+        priceListControl.fixedMarkupBox.SetValue(item.PevnaObchPrirazka);
+        priceListControl.fixedMarginBox.SetValue(item.PevnaFinMarze);
+        priceListControl.cardSelector.LoadFromDatabase(item.BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775881239), StringResources.GetString(-1775816740), item.CenSkupina_ID);
+        priceListControl.LoadPriceItems(item.CenikoveCeny);
+        jgn(Controls);
+    }
+
+    protected override bool SaveToObject()
+    {
+        if (!base.SaveToObject())
+            return false;
+        PriceListItem item = (PriceListItem)BaseObject;
+        item.Katalog = catalogTextBox.Text;
+        item.Katalog2 = catalog2TextBox.Text;
+        item.Katalog3 = catalog3TextBox.Text;
+        item.Katalog4 = catalog4TextBox.Text;
+        item.Popis = descriptionTextBox.Text;
+        item.Popis2 = description2TextBox.Text;
+        item.Popis3 = description3TextBox.Text;
+        item.Popis4 = description4TextBox.Text;
+        item.PluCode = pluTextBox.Text;
+        item.Abbreviation = abbreviationTextBox.Text;
+        item.CarovyKod = barCodeTextBox.Text;
+        item.TextMJ = unitTextBox.Text;
+        item.Dostupnost = availabilityTextBox.Text;
+        item.Identifikatory = identifiersTextBox.Text;
+        item.Note = noteTextBox.Text;
+        item.SazbaDPHProdej = Convert.ToDecimal(priceListControl.vatRateBox.SelectedItem);
+        item.AutoPrepocetTyp = (AutoPrepocetCenikovaCenaTypeEnum)Math.Max(0, priceListControl.recalcTypeBox.SelectedIndex);
+        item.AutoPrepocet = priceListControl.autoRecalcCheck.Checked;
+        item.PevnaObchPrirazka = priceListControl.fixedMarkupBox.GetValue();
+        item.PevnaFinMarze = priceListControl.fixedMarginBox.GetValue();
+        item.CenSkupina_ID = priceListControl.cardSelector.SelectedId();
+        priceListControl.CollectPriceItems(item.CenikoveCeny);
+        if (!item.Save())
+        {
+            item.BaseApplication.ShowErrorMessage(item.ErrorMessage);
+            return false;
+        }
+        return true;
+    }
+
+    private void InitializeComponent()
+    {
+        tabControl = new TabControl();
+        generalPage = new TabPage();
+        pricesPage = new TabPage();
+        layoutPanel = CardLayout.Create("layoutPanel");
+        catalogTextBox = new TextBox();
+        catalog2TextBox = new TextBox();
+        catalog3TextBox = new TextBox();
+        catalog4TextBox = new TextBox();
+        descriptionTextBox = new TextBox();
+        description2TextBox = new TextBox();
+        description3TextBox = new TextBox();
+        description4TextBox = new TextBox();
+        pluTextBox = new TextBox();
+        abbreviationTextBox = new TextBox();
+        barCodeTextBox = new TextBox();
+        unitTextBox = new TextBox();
+        availabilityTextBox = new TextBox();
+        identifiersTextBox = new TextBox();
+        noteTextBox = new TextBox();
+        priceListControl = new PriceListControl();
+        SuspendLayout();
+        noteTextBox.Multiline = true;
+        noteTextBox.ScrollBars = ScrollBars.Vertical;
+        CardLayout.AddRow(layoutPanel, "Katalog", catalogTextBox);
+        CardLayout.AddRow(layoutPanel, "Popis", descriptionTextBox);
+        CardLayout.AddRow(layoutPanel, "Katalog 2", catalog2TextBox);
+        CardLayout.AddRow(layoutPanel, "Popis 2", description2TextBox);
+        CardLayout.AddRow(layoutPanel, "Katalog 3", catalog3TextBox);
+        CardLayout.AddRow(layoutPanel, "Popis 3", description3TextBox);
+        CardLayout.AddRow(layoutPanel, "Katalog 4", catalog4TextBox);
+        CardLayout.AddRow(layoutPanel, "Popis 4", description4TextBox);
+        CardLayout.AddRow(layoutPanel, "PLU", pluTextBox);
+        CardLayout.AddRow(layoutPanel, "Zkratka", abbreviationTextBox);
+        CardLayout.AddRow(layoutPanel, "Čárový kód", barCodeTextBox);
+        CardLayout.AddRow(layoutPanel, "MJ", unitTextBox);
+        CardLayout.AddRow(layoutPanel, "Dostupnost", availabilityTextBox);
+        CardLayout.AddRow(layoutPanel, "Identifikátory", identifiersTextBox);
+        CardLayout.AddRow(layoutPanel, "Poznámka", noteTextBox);
+        generalPage.Text = "Obecné";
+        generalPage.Controls.Add(layoutPanel);
+        pricesPage.Text = "Ceny";
+        priceListControl.Dock = DockStyle.Fill;
+        pricesPage.Controls.Add(priceListControl);
+        tabControl.TabPages.Add(generalPage);
+        tabControl.TabPages.Add(pricesPage);
+        tabControl.Dock = DockStyle.Fill;
+        AutoScaleMode = AutoScaleMode.Font;
+        ClientSize = new Size(760, 600);
+        Controls.Add(tabControl);
+        Controls.SetChildIndex(tabControl, 0);
+        Name = "ng";
+        ResumeLayout(false);
+        PerformLayout();
+    }
+}
