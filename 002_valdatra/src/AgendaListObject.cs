@@ -41,7 +41,7 @@ internal sealed class AgendaListObject : ObjectListForm
         // can dispose it.
         parentForm = new ReportEmailForm();
         // Any result other than OK, including cancel, counts as false.
-        return ShowObjectForm(parentForm, nParentControl, this) == DialogResult.OK;
+        return ShowObjectForm(parentForm as ReportEmailForm, nParentControl, this) == DialogResult.OK;
     }
 
     protected override void SetupPredefinedPreFilters()

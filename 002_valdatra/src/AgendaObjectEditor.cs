@@ -109,7 +109,7 @@ sealed class AgendaObjectEditor : BusinessObject
         // The inner-object flag and the focused row must be set before the dialog opens, because
         // the dialog reads them through BaseObject.
         IsInnerObject=true;
-        InnerObjectDataRow = GetFocusedDataRow(new AgendaObjectEditor[] { this });
+        InnerObjectDataRow = CreateDataRow(new AgendaObjectEditor[] { this });
         bool functionReturnValue = ShowEditForm();
         return functionReturnValue;
     }

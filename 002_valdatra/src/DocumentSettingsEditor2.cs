@@ -53,9 +53,9 @@ internal sealed class DocumentSettingsEditor2 : BaseDialogForm
     /// Copies every filter value into its control. It can run more than once for the same dialog,
     /// so work that must happen only once is guarded by firstLoad.
     /// </summary>
-    protected override void __n1987fe4f390282ebb4baded9()
+    protected override void SetFormCaption()
     {
-        base.__n1987fe4f390282ebb4baded9();
+        base.SetFormCaption();
         unresolvedCheckBox.Checked = (BaseObject as DocumentFilter).UseNevyrizene;
         useDescriptionCheckBox.Checked = (BaseObject as DocumentFilter).UsePopis;
         descriptionTextBox.Text = (BaseObject as DocumentFilter).Popis;

@@ -204,7 +204,7 @@ internal sealed class EmailRecipientsForm : BaseEditForm
     private void GetExternalFileAddAttachmentDialogResultFromDBObjectFile()
     {
         // The dialog result is not used here.
-        bool Ret = (this.BaseObject as EmailDispatch).EmailClient.StartDBObjectSelectDialog();
+        bool Ret = (this.BaseObject as EmailDispatch).EmailClient.Edit();
     }
 
     protected override void Dispose(bool disposing)

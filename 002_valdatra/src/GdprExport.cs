@@ -2247,6 +2247,12 @@ internal sealed partial class GdprExport : BusinessObject
     private sealed partial class ReasonFilterState
     {
         public string ReasonCode;
+
+        // A validity record matches when it carries the chosen reason code.
+        public bool Matches(ValidityRecord record)
+        {
+            return record.Kod == this.ReasonCode;
+        }
     }
 
     public delegate void SourceListRefreshCallback();

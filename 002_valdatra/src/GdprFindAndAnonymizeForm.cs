@@ -1675,7 +1675,7 @@ internal sealed class GdprFindAndAnonymizeForm : BaseEditForm
 		rad_DeleteAdresaCategory.Checked = (BaseObject as GdprExport).UseDeleteAdresaCategory;
 		chk_KeylinkCategory.Checked = (BaseObject as GdprExport).UseAdresaAddDeleteOtherCategory;
 
-		(BaseObject as GdprExport).AddProtocolMessageHandler(new EventHandler(GdprExport_ProtocolMessage));
+		(BaseObject as GdprExport).ProtocolMessageAdded += new EventHandler(GdprExport_ProtocolMessage);
 		// Registration comes after all values are set, so loading them is not taken as a user
 		// change.
 		this.RegisterControls(this.Controls);
@@ -1714,7 +1714,7 @@ internal sealed class GdprFindAndAnonymizeForm : BaseEditForm
 		}
 
 		// A failed insert shows the object's ErrorMessage and keeps the form open.
-		if (!(BaseObject as GdprExport).InsertRecord())
+		if (!(BaseObject as GdprExport).Save())
 		{
 			(BaseObject as GdprExport).BaseApplication.ShowError(String.Format(StringResources.GetString(-1775824133),
 				((GdprExport)BaseObject).ErrorMessage));
@@ -2023,7 +2023,7 @@ internal sealed class GdprFindAndAnonymizeForm : BaseEditForm
 		bool ret = false;
 		(BaseObject as GdprExport).BaseApplication.CancelFlag = false;
 		(BaseObject as GdprExport).BaseApplication.ShowProgress("GDPR#Adresar...", true);
-		if ((BaseObject as GdprExport).SearchStart())
+		if ((BaseObject as GdprExport).FindRecords())
 		{
 			// An empty result counts as failure. The progress window is closed before the warning
 			// so the warning is not covered.
@@ -2078,7 +2078,7 @@ internal sealed class GdprFindAndAnonymizeForm : BaseEditForm
 		// Controls are locked for the duration of the change and unlocked afterwards; the result
 		// label is then set from ExpImpResult.
 		EnableChangeControlItem(true);
-		(BaseObject as GdprExport).GDPRChange(ContactGrid.SelectedDataRows);
+		(BaseObject as GdprExport).ProcessSelectedRows(ContactGrid.SelectedDataRows);
 		EnableChangeControlItem(false);
 		// Zpráva o ukončení
 		ShowProtocolResult();

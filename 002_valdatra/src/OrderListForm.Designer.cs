@@ -461,7 +461,7 @@ internal sealed class OrderListForm : BaseDetailForm
             printModeForm.Sheet_ID = BaseObject.GetCurrentSheetId();
 
             printModeForm.SupportQuickPrintMode = true;
-            if (printModeForm.Load())
+            if (printModeForm.Edit())
             {
                 RefreshAndSelect(printModeForm.ID);
             }
@@ -488,7 +488,7 @@ internal sealed class OrderListForm : BaseDetailForm
         using (StateRelay printModeForm = new StateRelay(((OrderSelector)this.BaseObject).BaseApplication))
         {
             printModeForm.SupportQuickPrintMode = true;
-            if (printModeForm.Load(id))
+            if (printModeForm.Edit(id))
             {
                 RefreshAndSelect(printModeForm.ID);
             }
@@ -508,7 +508,7 @@ internal sealed class OrderListForm : BaseDetailForm
         using (StateRelay printModeForm = new StateRelay(((OrderSelector)this.BaseObject).BaseApplication))
         {
             printModeForm.SupportQuickPrintMode = true;
-            if (printModeForm.Copy(this.BaseObject.GetMainGridSelectedId()))
+            if (printModeForm.Create(this.BaseObject.GetMainGridSelectedId()))
             {
                 RefreshAndSelect(printModeForm.ID);
             }
@@ -550,7 +550,7 @@ internal sealed class OrderListForm : BaseDetailForm
         {
             using (StateRelay documentForm = new StateRelay(((OrderSelector)this.BaseObject).BaseApplication))
             {
-                if (!documentForm.Load(documentID, false))
+                if (!documentForm.Delete(documentID, false))
                 {
                     hasError = true;
                     errorMessage = documentForm.ErrorMessage;

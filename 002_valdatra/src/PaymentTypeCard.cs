@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Text;
 using System.Windows.Forms;
-using Extension;
 using valdatra;
 
 /// <summary>

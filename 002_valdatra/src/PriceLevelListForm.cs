@@ -58,7 +58,7 @@ internal sealed class PriceLevelListForm : ListForm2 {
         Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.ID);
         Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.Zkratka, CeniHladZadanyKlient.ColumnNames.Zkratka, true, 90);
         Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.TypHladiny, "Typ hladiny", true, 70).AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
-        Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.Nazev, "Název", true, 60, CascadeDeleteDBFillColumn.FieldName);
+        Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.Nazev, "Název", true, 60);
         Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.TypZmeny, "Změna", true, 60).AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
         Grid.AddGridColumn(CeniHladZadanyKlient.ColumnNames.TypHladinyVychoziCena, "Výchozí cena", true, 80).AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
         Grid.MainView.CustomDrawCell += MainView_CustomDrawCell;

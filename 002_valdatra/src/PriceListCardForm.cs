@@ -266,7 +266,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
     private void RefreshData() {
         // Nothing is rebuilt unless the filter call returns true.
-        if ((BaseObject as PriceListReport).Filter.fep()) {
+        if ((BaseObject as PriceListReport).Filter.EditAsInner()) {
             (BaseObject as PriceListReport).BaseApplication.CancelFlag = false;
 
             // Data sources are detached so the grids do not react to the tables while BuildReport

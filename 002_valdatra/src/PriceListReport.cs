@@ -327,7 +327,7 @@ internal sealed class PriceListReport : BusinessObject {
 
         // load data
         IsInnerObject = true;
-        InnerObjectDataRow = this.LoadData(new object[] { this });
+        InnerObjectDataRow = this.CreateDataRow(new object[] { this });
         return ShowEditForm();
     }
 

@@ -223,6 +223,24 @@ internal sealed class ReportItem : BusinessObject
         return result;
     }
 
+    /// <summary>
+    /// Opens the card of the item shown in InnerObjectDataRow (the list's focused row); typPolozky
+    /// is that row's type, which the loaded record carries as well.
+    /// </summary>
+    public bool OpenNewForm(VysledovkaPolozkaTypeEnum typPolozky)
+    {
+        return this.Edit((Guid)this.InnerObjectDataRow["Id"]);
+    }
+
+    /// <summary>
+    /// Opens the card of a copy of the item shown in InnerObjectDataRow; Poradi set before the call
+    /// is kept (see Create).
+    /// </summary>
+    public bool OpenDuplicateForm(VysledovkaPolozkaTypeEnum typPolozky)
+    {
+        return this.Create((Guid)this.InnerObjectDataRow["Id"]);
+    }
+
     public override bool ExportToXml(XmlDocument XMLDoc, out XmlNode XMLNode)
     {
         bool result = false;

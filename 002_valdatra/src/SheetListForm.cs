@@ -325,7 +325,7 @@ internal sealed class SheetListForm : Form
 		this.BaseObject.BaseApplication.ShowProgressWindow("削除確認", false);
 		// Linked grid records are removed first; if that fails the progress window is left open
 		// and nothing else is deleted.
-		List<Guid> list = this.BaseObject.CurrentBaseList.dmd(false, guid, true, false, true);
+		List<Guid> list = this.BaseObject.CurrentBaseList.QueryListIds(false, guid, true, false, true);
 		bool flag;
 		if (!this.BaseObject.DeleteGridListRecords(list, out flag))
 		{
@@ -333,7 +333,7 @@ internal sealed class SheetListForm : Form
 		}
 		// The second query runs after that removal, so any ids it still returns are references
 		// that block the deletion.
-		list = this.BaseObject.CurrentBaseList.dmd(false, guid, false, false, false);
+		list = this.BaseObject.CurrentBaseList.QueryListIds(false, guid, false, false, false);
 		if (list.Count > 0)
 		{
 			this.BaseObject.BaseApplication.ShowErrorMessage("選択用途に関係する図面情報に登録されていますので削除できません。");
@@ -341,7 +341,7 @@ internal sealed class SheetListForm : Form
 		}
 		// Each group entry tied to the sheet is edited before the sheet itself is removed, and the
 		// first failure stops the whole deletion.
-		list = this.BaseObject.CurrentBaseList.lxv(guid);
+		list = this.BaseObject.CurrentBaseList.GetGroupItemIds(guid);
 		foreach (Guid guid3 in list)
 		{
 			using (AgendaSheet saDac = new AgendaSheet(this.BaseObject.BaseApplication))

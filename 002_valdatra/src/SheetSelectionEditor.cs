@@ -27,7 +27,7 @@ internal sealed class SheetSelectionEditor : RecordListDialog {
          if (filterDSClass.ShowSelectionDialog()) {
             List<Guid> loselIDs = new List<Guid>();
             loselIDs.Add(filterDSClass.SelectedSheetID);
-            BaseObject.GroupAndSheetTreeDisplayNodes(loselIDs);
+            BaseObject.FillBindList(loselIDs);
             _selectedID = filterDSClass.SelectedSheetID;
             UpdateButtons();
          }

@@ -1,4 +1,5 @@
 using System;
+using valdatra;
 using Xunit;
 
 /// <summary>

@@ -134,7 +134,7 @@ namespace valdatra
             object o;
             // The inner data row is built from this object after the location and caption are set,
             // so the row carries those values.
-            InnerObjectDataRow = SetInnerObjectDataRow(new CommentObject[1] { this });
+            InnerObjectDataRow = CreateDataRow(new CommentObject[1] { this });
             // Takes the newest non-null comment for this record, ordered by Modified descending,
             // and puts it in KomentarText. With no match the existing KomentarText stays
             // unchanged. The table name forms both the table and the [Komentar{TableName}] column.

@@ -488,7 +488,7 @@ ImportFieldInfo keyField= importDefinition.GetPrimaryKeyField();
 // in error.
 Boolean importFailed= false;
 
-if (importer.gvu (importDefinition, importDocument)==false)
+if (importer.Import (importDefinition, importDocument)==false)
 {
 importFailed = true;
 }
@@ -515,7 +515,7 @@ return false;
 }
 else
 {
-ErrorMessage = "Do agendy " + importDefinition.Text + " v celé databázi nelze zadat vazbu s identifikátorem " + keyValue + ".\r\n" + "Detailní popis chyby je níže.\r\n" + importer.gvu();
+ErrorMessage = "Do agendy " + importDefinition.Nazev + " v celé databázi nelze zadat vazbu s identifikátorem " + keyValue + ".\r\n" + "Detailní popis chyby je níže.\r\n" + importer.GetProtocolText();
 return false;
 }
 }

@@ -154,7 +154,7 @@ namespace valdatra
         /// <returns>True pokud uzivatel potvrdil volbu</returns>
         public override bool CanSave ()
         {
-            // Returns false unless the base check, the expression-parameter trigger and the dialog
+            // Returns false unless the base check, the reload of the stored XML and the dialog
             // all succeed. The result then comes from SaveToXml.
             var ret = false;
             if (!base.CanSave())
@@ -162,7 +162,7 @@ namespace valdatra
                 return ret;
             }
 
-            if (!this.EditExpressionParametersTrigger())
+            if (!this.LoadFromXml())
             {
                 return ret;
             }
@@ -200,14 +200,14 @@ namespace valdatra
         /// conditions. Each enabled Use* flag adds exactly one condition, in the fixed order open
         /// orders, description, job, payment, document type, status, lock, comment.
         /// </summary>
-        protected override void LoadFromXml ()
+        protected override void OnSettingsChanged ()
         {
             // Without this clear, each load would append another copy of every active condition.
             ExpressionList.Clear();
 
             if (this.UseNevyrizene)
             {
-                ExpressionList.Add(string.Format(LangStr.obj_convert__CRM_MinDate, DatabaseSettings.MinDate.ToString(DatabaseSettings.GetDateFormat())));
+                ExpressionList.Add(string.Format(LangStr.obj_convert__CRM_MinDate, SettingsContainer.DatabaseSettings.MinDate.ToString(SettingsContainer.DatabaseSettings.GetDateFormat())));
             }
 
             if (this.UsePopis)

@@ -376,14 +376,14 @@ namespace valdatra
 
             // The window is opened with its position neither loaded nor saved.
             aOriginBaseWindow.DoNotLoadAndSaveWindowPosition = true;
-            if( aOriginBaseWindow.Save( this.linkedObject_ID ) )
+            if( aOriginBaseWindow.Edit( this.linkedObject_ID ) )
             {
                 // Obnovím informace o vazbě
                 this.LoadLinkInfo();
                 aRetVal = true;
             }
 
-            // The window is disposed whether or not the save succeeded.
+            // The window is disposed whether or not the card was confirmed.
             aOriginBaseWindow.Dispose();
 
             return aRetVal;

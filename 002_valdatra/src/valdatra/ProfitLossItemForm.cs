@@ -108,7 +108,7 @@ namespace valdatra
             ((ReportItem)BaseObject).Cena_DM = Cena_DM_TextBox.GetValue();
             // The edited values are already written to the object before saving, so a failed save
             // leaves them changed in memory.
-            if (!((ReportItem)BaseObject).SaveSettings())
+            if (!((ReportItem)BaseObject).Save())
             {
                 ((ReportItem)BaseObject).BaseApplication.ShowErrorMessage(string.Format("Nepodařilo se uložit objekt do databáze.\r\n\r\n{0}", ((ReportItem)BaseObject).ErrorMessage));
                 return Result;

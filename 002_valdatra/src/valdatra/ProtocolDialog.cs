@@ -174,7 +174,7 @@ namespace valdatra
             IsInnerObject = true;
             // The snapshot has to be taken after ProtocolText is set, or the dialog would open
             // with the old text.
-            InnerObjectDataRow = SaveInnerObject(new ProtocolDialog[] { this });
+            InnerObjectDataRow = CreateDataRow(new ProtocolDialog[] { this });
             return (ShowEditForm());
         }
 

@@ -282,7 +282,7 @@ namespace valdatra
         public bool EditInner()
         {
             IsInnerObject = true;
-            InnerObjectDataRow = SaveInnerObject(new[]{this});
+            InnerObjectDataRow = CreateDataRow(new[]{this});
 
             // Because of this reload, values set on the object before the call are replaced by any
             // stored user settings.
