@@ -42,6 +42,8 @@ public class CardsTests
     public void AddressFilterRebuildsItsExpressionsFromTheUsedCriteria()
     {
         CompanyAddressFilter filter = new CompanyAddressFilter(null, string.Empty);
+        Assert.True(filter.LoadFromXml());
+        Assert.Empty(filter.ExpressionList);
         filter.UseNazevFirmy = true;
         filter.NazevFirmy = "Alfa";
         filter.UseUlice = true;
@@ -62,6 +64,7 @@ public class CardsTests
     public void AddressCriteriaDialogShowsTheFilterAndReloadsItAfterReset()
     {
         CompanyAddressFilter filter = new CompanyAddressFilter(null, string.Empty);
+        filter.LoadFromXml();
         filter.UseNazevFirmy = true;
         filter.NazevFirmy = "Alfa";
         using (AddressCriteriaEditor dialog = new AddressCriteriaEditor())

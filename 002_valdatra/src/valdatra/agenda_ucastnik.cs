@@ -210,7 +210,7 @@ namespace valdatra
     // ****************************************************************** //
     //  INTERFACE NV_AGENDA_UCASTNIK                                      //
     // ****************************************************************** //
-    internal sealed class TargetAddressEditor : BaseEditForm
+    internal sealed partial class TargetAddressEditor : BaseEditForm
     {
         #region Variable, Property, etc. definitions
 
