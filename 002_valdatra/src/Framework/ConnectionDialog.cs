@@ -7,7 +7,7 @@ using valdatra;
 /// Nastaveni pripojeni k SQL serveru: edituje primo objekt ConnectionSettings predany v BaseObject;
 /// hodnoty se do nej zapisi jen pri OK.
 /// </summary>
-internal sealed partial class ConnectionDialog : Form
+internal sealed class ConnectionDialog : Form
 {
     private System.ComponentModel.IContainer components;
     private RadioButton serverRadioButton;
@@ -79,17 +79,17 @@ internal sealed partial class ConnectionDialog : Form
         SetControlStates();
     }
 
+    /// <summary>
+    /// Vyber serveru ze seznamu (ServerSelector, SqlServerSelectForm).
+    /// </summary>
     private void SelectServerButton_Click(object sender, EventArgs e)
     {
-        string serverName = serverNameTextBox.Text;
-        SelectServer(ref serverName);
-        serverNameTextBox.Text = serverName;
+        using (ServerSelector selector = new ServerSelector(BaseObject.BaseApplication))
+        {
+            if (selector.SelectServer())
+                serverNameTextBox.Text = selector.SelectedSQLServer;
+        }
     }
-
-    /// <summary>
-    /// Vyber serveru ze seznamu (SqlServerSelectForm), implementovany v ConnectionDialog.ServerSelector.cs.
-    /// </summary>
-    partial void SelectServer(ref string serverName);
 
     private void OkButton_Click(object sender, EventArgs e)
     {

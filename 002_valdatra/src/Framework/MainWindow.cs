@@ -8,7 +8,7 @@ using valdatra;
 /// (LoginManager), v automatickem rezimu provede ulohu a skonci. Moduly programu zobrazuje v
 /// obsahovem panelu.
 /// </summary>
-internal sealed partial class MainWindow : Form
+internal sealed class MainWindow : Form
 {
     private System.ComponentModel.IContainer components;
     private ToolStrip moduleToolStrip;
@@ -205,25 +205,97 @@ internal sealed partial class MainWindow : Form
     #region Moduly
 
     /// <summary>
+    /// List module of each program module; a value without an entry opens nothing. Modules that
+    /// open other modules get OpenModule as their callback.
+    /// </summary>
+    private ObjectListForm CreateListModule(ProgramModuleEnum module)
+    {
+        switch (module)
+        {
+            case ProgramModuleEnum.Adresar:
+                AddressListModule addresses = new AddressListModule(BaseApplication);
+                addresses.OpenModule = OpenModule;
+                addresses.CanUseOpenModule = true;
+                return addresses;
+            case ProgramModuleEnum.Cenik:
+                return new PriceListModule(BaseApplication);
+            case ProgramModuleEnum.Poptavky:
+                AgendaList2 inquiries = new AgendaList2(BaseApplication);
+                inquiries.OpenModule = OpenModule;
+                return inquiries;
+            case ProgramModuleEnum.Nabidky:
+                AgendaListModule3 offers = new AgendaListModule3(BaseApplication);
+                offers.OpenModule = OpenModule;
+                return offers;
+            case ProgramModuleEnum.Objednavky:
+                return new OrderSelector(BaseApplication);
+            case ProgramModuleEnum.Zakazky:
+                return new FallbackActionObject(BaseApplication);
+            case ProgramModuleEnum.KontaktniOsoby:
+                AgendaModule contacts = new AgendaModule(BaseApplication);
+                contacts.OpenModule = OpenModule;
+                contacts.CanUseOpenModule = true;
+                return contacts;
+            case ProgramModuleEnum.KurzovniListek:
+                return new AgendaListModule4(BaseApplication);
+            case ProgramModuleEnum.BankovniUcty:
+                return new AgendaList(BaseApplication);
+            case ProgramModuleEnum.SeznamAgend:
+                return new AgendaListModule(BaseApplication);
+            case ProgramModuleEnum.SeznamCiselnychRad:
+                return new AgendaItemListModule(BaseApplication);
+            case ProgramModuleEnum.SeznamUzivatelu:
+                return new InquiryTemplateList(BaseApplication);
+            case ProgramModuleEnum.AutomatickeAkce:
+                return new FreeTextListView(BaseApplication);
+        }
+        return null;
+    }
+
+    /// <summary>
     /// Shows the list of the given program module in the content panel, in place of the module
     /// shown so far. Used by the module buttons and by modules that open other modules.
     /// </summary>
     public void OpenModule(ProgramModuleEnum module)
     {
-        IModule listModule = null;
-        OpenListModule(module, ref listModule);
-        if (listModule != null)
-            activeModule = listModule;
+        ObjectListForm list = CreateListModule(module);
+        if (list == null)
+            return;
+        CloseModule();
+        if (!list.Open(contentPanel))
+        {
+            if (!string.IsNullOrEmpty(list.ErrorMessage))
+                BaseApplication.ShowErrorMessage(list.ErrorMessage);
+            list.Dispose();
+            return;
+        }
+        activeModule = list;
     }
 
-    /// <summary>
-    /// Moduly a jejich hostitele (MainWindow.Modules.cs): seznam modulu programu, nastenka
-    /// nastaveni (ModuleHost2) a informace (ModuleHost).
-    /// </summary>
-    partial void OpenListModule(ProgramModuleEnum module, ref IModule listModule);
-    partial void OpenSettings();
-    partial void OpenInfo();
-    partial void SetHostCaptions();
+    private void OpenSettings()
+    {
+        CloseModule();
+        ModuleHost2 host = new ModuleHost2(BaseApplication);
+        host.OpenModule = OpenModule;
+        host.ShowInContainer(contentPanel);
+        activeModule = host;
+    }
+
+    private void OpenInfo()
+    {
+        CloseModule();
+        ModuleHost host = new ModuleHost(BaseApplication);
+        host.ShowInContainer(contentPanel);
+        activeModule = host;
+    }
+
+    private void SetHostCaptions()
+    {
+        using (ModuleHost2 host = new ModuleHost2(BaseApplication))
+            settingsButton.Text = host.ModuleCaption;
+        using (ModuleHost host = new ModuleHost(BaseApplication))
+            infoButton.Text = host.ModuleCaption;
+    }
 
     /// <summary>
     /// Activate closes the module's form; the module is then released.
