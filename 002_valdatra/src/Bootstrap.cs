@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using valdatra;
 
@@ -25,6 +26,19 @@ internal static class Bootstrap
 
         MainApplication ba = new MainApplication();
         bool hideMainForm = true;
+
+        // Restore mode: the backup is restored before anything connects; the program then starts
+        // as usual.
+        string restoreFile;
+        if (IsRestoreStart(Environment.GetCommandLineArgs(), out restoreFile))
+        {
+            ba.FilesToDeletedOnExit.Add(restoreFile);
+            using (DatabaseInstaller installer = new DatabaseInstaller(ba))
+            {
+                if (!RestoreDatabase(installer, restoreFile))
+                    ba.ShowErrorMessage(installer.ErrorMessage);
+            }
+        }
         string station = string.Empty;
 
         // Switches are matched case-insensitively by prefix; each value starts after its
@@ -97,6 +111,58 @@ internal static class Bootstrap
             }
 
             Application.Run(main);
+        }
+    }
+
+    /// <summary>
+    /// ExitConfirmation restarts the program with the restore switch followed by the file of its
+    /// restore settings.
+    /// </summary>
+    internal static bool IsRestoreStart(string[] args, out string settingsFile)
+    {
+        int index = Array.FindIndex(args, arg => arg.ToLower() == "/restoredatabase");
+        settingsFile = index >= 0 && index + 1 < args.Length ? args[index + 1] : null;
+        return settingsFile != null;
+    }
+
+    /// <summary>
+    /// Restores the backup that the settings file names into the database it was made for, then
+    /// keeps the catalog in step: a restored agenda is registered in the system database, a
+    /// restored system database gets its catalog of agendas rebuilt. False with the installer's
+    /// ErrorMessage on the first step that fails.
+    /// </summary>
+    internal static bool RestoreDatabase(DatabaseInstaller installer, string settingsFile)
+    {
+        RestoreSettings settings = installer.InfoFile;
+        if (!settings.LoadSettings(settingsFile))
+        {
+            installer.ErrorMessage = settings.ErrorMessage;
+            return false;
+        }
+        try
+        {
+            using (SqlConnection master = new SqlConnection(settings.MasterConnectionString))
+            {
+                master.Open();
+                if (!installer.CreateDatabase(settings.RestoreDBObjectLocation, master, settings.SQLServerLocalSourcePath, settings.SQLServerLocalSourceFileName, settings.SQLServerLogicalName_DATA, settings.SQLServerPhysicalName_DATA, settings.SQLServerLogicalName_LOG, settings.SQLServerPhysicalName_LOG, settings.SQLServerDatabaseName))
+                    return false;
+            }
+            using (SqlConnection system = new SqlConnection(settings.SystemConnectionString))
+            {
+                system.Open();
+                if (settings.RestoreDBObjectLocation != DBObjectLocationEnum.Agenda)
+                    return installer.SyncDatabaseRecords(system, system, settings.ConnectionStringWithVariableDatabaseName);
+                using (SqlConnection agenda = new SqlConnection(settings.AgendaConnectionString))
+                {
+                    agenda.Open();
+                    return installer.RegisterDatabase(system, agenda, settings.SQLServerDatabaseName);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            installer.ErrorMessage = ex.Message;
+            return false;
         }
     }
 }

@@ -391,7 +391,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
 #endregion //BevelControl2
 
 #region AgendaListForm3
-sealed class AgendaListForm3 : BaseDetailForm
+sealed partial class AgendaListForm3 : BaseDetailForm
 {
   private System.ComponentModel.IContainer components = null;
 

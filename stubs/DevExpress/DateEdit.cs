@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>Settings of a date editor.</summary>
-    public class RepositoryItemDateEdit
+    public class RepositoryItemDateEdit : ISupportInitialize
     {
         private string nullText = string.Empty;
         private BorderStyles borderStyle;
@@ -55,6 +55,9 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public string NullText { get { return nullText; } set { nullText = value ?? string.Empty; OnChanged(); } }
         public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; OnChanged(); } }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }

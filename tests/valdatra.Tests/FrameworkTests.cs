@@ -30,9 +30,6 @@ public class FrameworkTests
         Assert.Equal(0, SettingsContainer.DatabaseSettings.GetAvailabilityIndex("neznamy"));
     }
 
-#if CORE_PENDING
-    // These need BusinessObject.cs (and the session part of MainApplication) in the build; drop
-    // the #if once they are.
     [Fact]
     public void NewRecordIsInsertedWithAllPersistedColumnsAsParameters()
     {
@@ -165,10 +162,8 @@ public class FrameworkTests
             Assert.Equal("Abcdef1!", user.LoginPwdPlainText);
         }
     }
-#endif
 }
 
-#if CORE_PENDING
 internal sealed class FrameworkTestRecord : BusinessObject
 {
     public FrameworkTestRecord()
@@ -195,4 +190,3 @@ internal sealed class FrameworkTestRecord : BusinessObject
 
     public bool RunValidate() { return Validate(); }
 }
-#endif

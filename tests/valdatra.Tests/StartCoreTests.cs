@@ -48,8 +48,6 @@ public class StartCoreTests
         Assert.False(SettingsContainer.DatabaseSettings.mhz("2708244"));
     }
 
-    // These need AutomaticJobProfile.cs in the build; drop the #if once it is.
-#if START_PENDING
     [Fact]
     public void AutomaticJobProfileLoadsWhatItSaved()
     {
@@ -63,6 +61,7 @@ public class StartCoreTests
             saved.DatabaseName = "Firma";
             saved.ConnectionTimeout = 120;
             Assert.True(saved.SaveToFile(file));
+            Assert.DoesNotContain("SQLEXPRESS", File.ReadAllText(file));
 
             AutomaticJobProfile loaded = new AutomaticJobProfile(application);
             Assert.True(loaded.LoadFromFile(file));
@@ -85,7 +84,6 @@ public class StartCoreTests
         Assert.False(string.IsNullOrEmpty(profile.ErrorMessage));
     }
 
-#endif
     [Fact]
     public void IniFileKeepsMultiLineValuesAndPathsThroughItsFile()
     {

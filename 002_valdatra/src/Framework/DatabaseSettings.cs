@@ -644,7 +644,7 @@ internal sealed partial class SettingsContainer
 
 		public static decimal lrm(decimal price, decimal vatRate, int decimals, bool useVatCoefficient) { return AddVat(price, vatRate, decimals, useVatCoefficient); }
 		public static decimal CalculatePrice(decimal price, decimal vatRate, int decimals, bool useVatCoefficient) { return AddVat(price, vatRate, decimals, useVatCoefficient); }
-		public static decimal CalculateWithRate(decimal price, decimal vatRate, int decimals, bool useVatCoefficient) { return AddVat(price, vatRate, decimals, useVatCoefficient); }
+		public static decimal CalculateWithRate(decimal priceWithVat, decimal vatRate, int decimals, bool useVatCoefficient) { return RemoveVat(priceWithVat, vatRate, decimals, useVatCoefficient); }
 		public static decimal lrn(decimal priceWithVat, decimal vatRate, int decimals, bool useVatCoefficient) { return RemoveVat(priceWithVat, vatRate, decimals, useVatCoefficient); }
 
 		/// <summary>A foreign amount in the home currency: value times the rate per quantity of units.</summary>

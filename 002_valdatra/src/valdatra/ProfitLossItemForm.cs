@@ -232,7 +232,7 @@ namespace valdatra
             // 
             this.Cena_DM_TextBox.SetIsFormatted(true);
             this.Cena_DM_TextBox.SetDecimalDigits(4);
-            this.Cena_DM_TextBox.SetDecimalSeparator("");
+            this.Cena_DM_TextBox.SetDecimalSeparator(",");
             this.Cena_DM_TextBox.SetGroupSeparator("");
             this.Cena_DM_TextBox.SetValue(new decimal(new int[] {
             0,
