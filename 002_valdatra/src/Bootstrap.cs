@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 using valdatra;
 
 /// <summary>
-/// Program entry point: reads command-line switches for unattended jobs and the station, then runs
-/// the main window.
+/// Program entry point: restores a backup when started with the restore switch, reads command-line
+/// switches for unattended jobs and the station, then runs the main window.
 /// </summary>
 internal static class Bootstrap
 {

@@ -93,7 +93,7 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
     foreach (KeyValuePair<string, ImportFieldInfo> de in (BaseObject as PriceListImport).ImportDefSelectList)
     {
       // This key is the one the ID field is stored under in LoadControls.
-      if (de.Key == Consts.AgReceptGridColID) continue;
+      if (de.Key == StringResources.GetString(-1775833073)) continue;
 
       ToolStripMenuItem tsmi = new ToolStripMenuItem(string.Format(StringResources.GetString(-1775862636), de.Key));
       tsmi.Click += new EventHandler(FieldMenuItem_Click);
@@ -139,28 +139,28 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
 
     checkBox_IgnoreConversionErrors.Checked = (BaseObject as PriceListImport).IgnoreConversionErrors;
 
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColNazev], fieldEditor_Popis);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPopis2], fieldEditor_Popis2);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPopis3], fieldEditor_Popis3);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPopis4], fieldEditor_Popis4);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog], fieldEditor_Katalog);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog2], fieldEditor_Katalog2);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog3], fieldEditor_Katalog3);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog4], fieldEditor_Katalog4);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColCarovyKod], fieldEditor_CarovyKod);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKodPolozky], fieldEditor_Code1);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPLU], fieldEditor_PLU);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColIDDef], fieldEditor_AgendaReference);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColZkratka], fieldEditor_Zkratka);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPoznamka], fieldEditor_Note);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColID], fieldEditor_ID);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColProdejniCenaPredSlevou], fieldEditor_Price);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColSleva], fieldEditor_Number1);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColProdejniCenaTyp], fieldEditor_VatChoice);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColSazbaDPH], fieldEditor_VatValue);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColNakupniCenaBDPH], fieldEditor_Number2);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColMnozstvi], fieldEditor_Number3);
-    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColTextMJ], fieldEditor_Code2);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796994)], fieldEditor_Popis);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775773030)], fieldEditor_Popis2);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775773041)], fieldEditor_Popis3);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772304)], fieldEditor_Popis4);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796694)], fieldEditor_Katalog);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772315)], fieldEditor_Katalog2);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772332)], fieldEditor_Katalog3);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772345)], fieldEditor_Katalog4);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772356)], fieldEditor_CarovyKod);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775797785)], fieldEditor_Code1);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772362)], fieldEditor_PLU);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772172)], fieldEditor_AgendaReference);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775816740)], fieldEditor_Zkratka);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1776009980)], fieldEditor_Note);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775833073)], fieldEditor_ID);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796493)], fieldEditor_Price);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775881890)], fieldEditor_Number1);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775881907)], fieldEditor_VatChoice);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796583)], fieldEditor_VatValue);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796600)], fieldEditor_Number2);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796735)], fieldEditor_Number3);
+    LoadFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796708)], fieldEditor_Code2);
 
     // When the company is not a VAT payer, both VAT editors are unchecked and hidden.
     // SaveFieldEditor then stores them as disabled.
@@ -292,28 +292,28 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
 
     // Saving stops at the first invalid field. The fields before it, and all the plain settings
     // above, are already written to the object by then.
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColNazev], fieldEditor_Popis)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPopis2], fieldEditor_Popis2)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPopis3], fieldEditor_Popis3)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPopis4], fieldEditor_Popis4)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog], fieldEditor_Katalog)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog2], fieldEditor_Katalog2)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog3], fieldEditor_Katalog3)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKatalog4], fieldEditor_Katalog4)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColCarovyKod], fieldEditor_CarovyKod)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColKodPolozky], fieldEditor_Code1)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPLU], fieldEditor_PLU)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColIDDef], fieldEditor_AgendaReference)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColZkratka], fieldEditor_Zkratka)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColPoznamka], fieldEditor_Note)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColID], fieldEditor_ID)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColProdejniCenaPredSlevou], fieldEditor_Price)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColSleva], fieldEditor_Number1)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColProdejniCenaTyp], fieldEditor_VatChoice)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColSazbaDPH], fieldEditor_VatValue)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColNakupniCenaBDPH], fieldEditor_Number2)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColMnozstvi], fieldEditor_Number3)) return bRet;
-    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[Consts.AgReceptGridColTextMJ], fieldEditor_Code2)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796994)], fieldEditor_Popis)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775773030)], fieldEditor_Popis2)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775773041)], fieldEditor_Popis3)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772304)], fieldEditor_Popis4)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796694)], fieldEditor_Katalog)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772315)], fieldEditor_Katalog2)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772332)], fieldEditor_Katalog3)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772345)], fieldEditor_Katalog4)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772356)], fieldEditor_CarovyKod)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775797785)], fieldEditor_Code1)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772362)], fieldEditor_PLU)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775772172)], fieldEditor_AgendaReference)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775816740)], fieldEditor_Zkratka)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1776009980)], fieldEditor_Note)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775833073)], fieldEditor_ID)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796493)], fieldEditor_Price)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775881890)], fieldEditor_Number1)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775881907)], fieldEditor_VatChoice)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796583)], fieldEditor_VatValue)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796600)], fieldEditor_Number2)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796735)], fieldEditor_Number3)) return bRet;
+    if (!SaveFieldEditor((BaseObject as PriceListImport).ImportDefSelectList[StringResources.GetString(-1775796708)], fieldEditor_Code2)) return bRet;
 
     bRet = true;
     return bRet;

@@ -92,7 +92,10 @@ internal sealed class LicenceManager : IDisposable
                 isOk = licenceClient.LoadLicence(true);
                 break;
             case valdatra.LicenceActionTypeEnum.ChangeNewLicence:
-                isOk = licenceClient.RegisterLicence(false);
+                // The client runs silent: the licence data of a new licence are taken by the
+                // program's own activation form.
+                using (ActivationForm activationForm = new ActivationForm(licenceClient, true, false))
+                    isOk = activationForm.ShowDialog() == System.Windows.Forms.DialogResult.OK && licenceClient.RegisterLicence(false);
                 break;
             case valdatra.LicenceActionTypeEnum.RefreshCurrentLicence:
                 if (licenceClient.LoadLicence(false))

@@ -22,6 +22,7 @@ using DevExpress.Xpo.Helpers;
 
 internal sealed class MsSqlSelectFormatter : MSSqlConnectionProvider
 {
+    public MsSqlSelectFormatter(System.Data.IDbConnection connection, AutoCreateOption autoCreateOption) : base(connection, autoCreateOption) { }
     public override string FormatSelect(string alias, string selectedPropertiesSql, string fromSql, string whereSql, string orderBySql, string groupBySql, int topSelectedRecords)
     {
         string properties = selectedPropertiesSql;

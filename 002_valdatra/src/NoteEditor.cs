@@ -28,7 +28,7 @@ internal sealed class NoteEditor: UserControl
 	private System.Windows.Forms.ToolStripMenuItem m_ctxItemDelete;
 	private System.Windows.Forms.ToolStripSeparator m_ctxSep1;
 	private System.Windows.Forms.ToolStripMenuItem m_ctxItemSelectAll;
-	internal System.Windows.Forms.RichTextBox editor;
+	internal RtfBox editor;
 	private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 	private System.Windows.Forms.ToolStripButton m_btnLoad;
 	private System.Windows.Forms.ToolStripButton m_btnClear;
@@ -389,7 +389,7 @@ internal sealed class NoteEditor: UserControl
 		this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 		this.m_btnLoad = new System.Windows.Forms.ToolStripButton();
 		this.m_btnClear = new System.Windows.Forms.ToolStripButton();
-		this.editor = new System.Windows.Forms.RichTextBox();
+		this.editor = new RtfBox();
 		this.m_ctxMenu = new System.Windows.Forms.ContextMenuStrip(this.m_components);
 		this.m_ctxItemEnglish = new System.Windows.Forms.ToolStripMenuItem();
 		this.m_ctxSep0 = new System.Windows.Forms.ToolStripSeparator();
@@ -595,5 +595,11 @@ internal sealed class NoteEditor: UserControl
 		this.m_boxRichEdit.ResumeLayout(false);
 		this.ResumeLayout(false);
 		this.PerformLayout();
+	}
+
+	/// <summary>A RichTextBox that takes a null Rtf as empty text, as the .NET one does (Mono's throws).</summary>
+	internal sealed class RtfBox : System.Windows.Forms.RichTextBox
+	{
+		public new string Rtf { get { return base.Rtf; } set { base.Rtf = value ?? string.Empty; } }
 	}
 }

@@ -119,6 +119,8 @@ namespace DevExpress.XtraGrid.Columns
             c.HeaderText = caption;
             c.Visible = visible;
             c.Width = Math.Max(c.MinimumWidth, width);
+            // A fixed column keeps its width while the others fill the view.
+            c.AutoSizeMode = fixedStyle == FixedStyle.Left ? DataGridViewAutoSizeColumnMode.None : DataGridViewAutoSizeColumnMode.NotSet;
             c.Frozen = fixedStyle == FixedStyle.Left;
             c.Resizable = OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
             if (OptionsColumn.AllowSort == DefaultBoolean.False) c.SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -484,8 +484,25 @@ internal partial class BaseDetailForm
             item.Click += delegate(object s, EventArgs a) { sheetTabControl.SelectedTab = (TabPage)((ToolStripItem)s).Tag; };
             menu.Items.Add(item);
         }
+        menu.Items.Add(new ToolStripSeparator());
+        menu.Items.Add("Správa listů...", null, delegate { EditSheets(); });
         menu.Closed += delegate { BeginInvoke(new MethodInvoker(menu.Dispose)); };
         menu.Show(sheetButton, new Point(0, sheetButton.Height));
+    }
+
+    /// <summary>
+    /// Sheet management (SheetManager, SheetListForm): records of a deleted sheet go through
+    /// DeleteSelected; the sheet tabs are reloaded after a change.
+    /// </summary>
+    private void EditSheets()
+    {
+        using (SheetManager sheets = new SheetManager(BaseObject, BaseObject.BaseApplication, imageList))
+        {
+            sheets.DeleteGridListRecords = DeleteSelected;
+            sheets.EditSheet();
+            if (sheets.WasChangeDatabase && BaseObject.LoadSheets(BaseObject.GetCurrentSheetId()))
+                sheetTabControl.ReloadTabs();
+        }
     }
 
     /// <summary>Another group: its records, once the focus settles.</summary>

@@ -23,6 +23,7 @@ internal sealed class ConnectionDialog : Form
     private TextBox passwordTextBox;
     private Label localDbVersionLabel;
     private ComboBox localDbVersionComboBox;
+    private Button localDbSetupButton;
     private Label connectionTimeoutLabel;
     private NumericUpDown connectionTimeoutUpDown;
     private Label commandTimeoutLabel;
@@ -72,6 +73,7 @@ internal sealed class ConnectionDialog : Form
         userNameTextBox.Enabled = server && authenticationComboBox.SelectedIndex == (int)SQLSrvAuthentication.SQLServer;
         passwordTextBox.Enabled = userNameTextBox.Enabled;
         localDbVersionComboBox.Enabled = !server;
+        localDbSetupButton.Enabled = !server;
     }
 
     private void ControlState_Changed(object sender, EventArgs e)
@@ -89,6 +91,16 @@ internal sealed class ConnectionDialog : Form
             if (selector.SelectServer())
                 serverNameTextBox.Text = selector.SelectedSQLServer;
         }
+    }
+
+    /// <summary>
+    /// Database information and the setup of the chosen LocalDB version (LocalDbVersionSwitcher,
+    /// DatabaseInfoForm).
+    /// </summary>
+    private void LocalDbSetupButton_Click(object sender, EventArgs e)
+    {
+        using (LocalDbVersionSwitcher setup = new LocalDbVersionSwitcher(BaseObject.BaseApplication, (LocalDBVersionType)localDbVersionComboBox.SelectedIndex))
+            setup.ShowReasonEditor();
     }
 
     private void OkButton_Click(object sender, EventArgs e)
@@ -134,6 +146,7 @@ internal sealed class ConnectionDialog : Form
         passwordTextBox = new TextBox();
         localDbVersionLabel = new Label();
         localDbVersionComboBox = new ComboBox();
+        localDbSetupButton = new Button();
         connectionTimeoutLabel = new Label();
         connectionTimeoutUpDown = new NumericUpDown();
         commandTimeoutLabel = new Label();
@@ -221,6 +234,13 @@ internal sealed class ConnectionDialog : Form
         localDbVersionComboBox.Size = new Size(200, 23);
         localDbVersionComboBox.TabIndex = 7;
 
+        localDbSetupButton.Location = new Point(355, 184);
+        localDbSetupButton.Name = "localDbSetupButton";
+        localDbSetupButton.Size = new Size(30, 25);
+        localDbSetupButton.TabIndex = 7;
+        localDbSetupButton.Text = "...";
+        localDbSetupButton.Click += new EventHandler(LocalDbSetupButton_Click);
+
         connectionTimeoutLabel.Location = new Point(12, 224);
         connectionTimeoutLabel.Name = "connectionTimeoutLabel";
         connectionTimeoutLabel.Size = new Size(138, 20);
@@ -262,7 +282,7 @@ internal sealed class ConnectionDialog : Form
         AutoScaleDimensions = new SizeF(7F, 15F);
         AutoScaleMode = AutoScaleMode.Font;
         ClientSize = new Size(397, 329);
-        Controls.AddRange(new Control[] { serverRadioButton, serverNameLabel, serverNameTextBox, selectServerButton, authenticationLabel, authenticationComboBox, userNameLabel, userNameTextBox, passwordLabel, passwordTextBox, localDbRadioButton, localDbVersionLabel, localDbVersionComboBox, connectionTimeoutLabel, connectionTimeoutUpDown, commandTimeoutLabel, commandTimeoutUpDown, okButton, cancelButton });
+        Controls.AddRange(new Control[] { serverRadioButton, serverNameLabel, serverNameTextBox, selectServerButton, authenticationLabel, authenticationComboBox, userNameLabel, userNameTextBox, passwordLabel, passwordTextBox, localDbRadioButton, localDbVersionLabel, localDbVersionComboBox, localDbSetupButton, connectionTimeoutLabel, connectionTimeoutUpDown, commandTimeoutLabel, commandTimeoutUpDown, okButton, cancelButton });
         Font = new Font("Microsoft Sans Serif", 9F);
         FormBorderStyle = FormBorderStyle.FixedDialog;
         MaximizeBox = false;

@@ -15,6 +15,7 @@ internal sealed class MainWindow : Form
     private ToolStripButton settingsButton;
     private ToolStripButton infoButton;
     private ToolStripButton passwordButton;
+    private ToolStripButton serviceButton;
     private ToolStripButton exitButton;
     private Panel contentPanel;
     private StatusStrip statusStrip;
@@ -331,6 +332,15 @@ internal sealed class MainWindow : Form
             editor.ShowEditDialog(this);
     }
 
+    /// <summary>
+    /// Service tools for support (MainForm3 through its host EditDialogHost).
+    /// </summary>
+    private void ServiceButton_Click(object sender, EventArgs e)
+    {
+        using (EditDialogHost host = new EditDialogHost(BaseApplication))
+            host.ShowEditDialog();
+    }
+
     private void ExitButton_Click(object sender, EventArgs e)
     {
         Close();
@@ -349,7 +359,9 @@ internal sealed class MainWindow : Form
                 item.Enabled = agendaOpen;
         }
         settingsButton.Enabled = agendaOpen;
-        infoButton.Enabled = loggedIn;
+        // The help window shows texts of the open agenda's firm.
+        infoButton.Enabled = agendaOpen;
+        serviceButton.Enabled = loggedIn;
         passwordButton.Enabled = loggedIn && BaseApplication.CurrentUser.UserCanChangePwd;
         Text = agendaOpen ? string.Format("{0} - {1}", BaseApplication.ProgramName, BaseApplication.CurrentAgenda.Name) : BaseApplication.ProgramName;
         userStatusLabel.Text = loggedIn ? BaseApplication.CurrentUser.LoginName : string.Empty;
@@ -381,6 +393,7 @@ internal sealed class MainWindow : Form
         settingsButton = new ToolStripButton();
         infoButton = new ToolStripButton();
         passwordButton = new ToolStripButton();
+        serviceButton = new ToolStripButton();
         exitButton = new ToolStripButton();
         contentPanel = new Panel();
         statusStrip = new StatusStrip();
@@ -390,7 +403,7 @@ internal sealed class MainWindow : Form
         statusStrip.SuspendLayout();
         SuspendLayout();
 
-        moduleToolStrip.Items.AddRange(new ToolStripItem[] { settingsButton, infoButton, passwordButton, exitButton });
+        moduleToolStrip.Items.AddRange(new ToolStripItem[] { settingsButton, infoButton, passwordButton, serviceButton, exitButton });
         moduleToolStrip.Location = new Point(0, 0);
         moduleToolStrip.Name = "moduleToolStrip";
         moduleToolStrip.Size = new Size(1024, 25);
@@ -405,6 +418,10 @@ internal sealed class MainWindow : Form
         passwordButton.Name = "passwordButton";
         passwordButton.Text = "Heslo";
         passwordButton.Click += new EventHandler(PasswordButton_Click);
+
+        serviceButton.Name = "serviceButton";
+        serviceButton.Text = "Servis";
+        serviceButton.Click += new EventHandler(ServiceButton_Click);
 
         exitButton.Alignment = ToolStripItemAlignment.Right;
         exitButton.Name = "exitButton";

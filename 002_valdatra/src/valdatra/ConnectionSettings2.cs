@@ -414,7 +414,7 @@ namespace valdatra
             }
 
             connection = newConnection;
-            layer = new SimpleDataLayer(XpoDefault.GetConnectionProvider(newConnection, AutoCreateOption.None));
+            layer = new SimpleDataLayer(new MsSqlSelectFormatter(newConnection, AutoCreateOption.None));
             return true;
         } //bool
         #endregion
