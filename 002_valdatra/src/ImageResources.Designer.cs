@@ -12,7 +12,7 @@ internal sealed class ImageResources {
     [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
     internal static global::System.Resources.ResourceManager GetResourceManager() {
         if (object.ReferenceEquals(resourceMan, null)) {
-            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ImageResources", typeof(ImageResources).Assembly);
+            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("valdatra.DT.cg", typeof(ImageResources).Assembly);
             resourceMan = temp;
         }
         return resourceMan;
