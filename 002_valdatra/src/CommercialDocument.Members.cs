@@ -150,7 +150,7 @@ internal partial class CommercialDocument : BusinessObject
             {
                 if (!SettingsContainer.DatabaseSettings.mib(idNode.InnerText))
                 {
-                    ErrorMessage = "Nesprávně zadaný identifikátor záznamu v agendě Adresář.";
+                    ErrorMessage = StringResources.GetString("CommercialDocument_InvalidAddressId");
                     return false;
                 }
                 id = XmlConvert.ToGuid(idNode.InnerText);

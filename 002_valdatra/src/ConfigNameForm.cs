@@ -22,7 +22,7 @@ internal sealed class ConfigNameForm : BaseEditForm
     {
         base.LoadFromObject();
         AgendaConfig config = (AgendaConfig)BaseObject;
-        this.TitleLabel.Text = config.UseLoad ? "Načíst nastavení" : "Uložit nastavení";
+        this.TitleLabel.Text = config.UseLoad ? StringResources.GetString("ConfigNameForm_LoadTitle") : StringResources.GetString("ConfigNameForm_SaveTitle");
         nameComboBox.DropDownStyle = config.UseLoad ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
         try
         {
@@ -47,7 +47,7 @@ internal sealed class ConfigNameForm : BaseEditForm
         AgendaConfig config = (AgendaConfig)BaseObject;
         if (string.IsNullOrEmpty(nameComboBox.Text.Trim()))
         {
-            config.BaseApplication.ShowErrorMessage("Zadejte název nastavení.");
+            config.BaseApplication.ShowErrorMessage(StringResources.GetString("ConfigNameForm_NameRequired"));
             return false;
         }
         config.ConfigName = nameComboBox.Text.Trim();
@@ -60,7 +60,7 @@ internal sealed class ConfigNameForm : BaseEditForm
         nameComboBox = new ComboBox();
         Panel panel = new Panel();
 
-        nameLabel.Text = "Název nastavení:";
+        nameLabel.Text = StringResources.GetString("ConfigNameForm_Name");
         nameLabel.SetBounds(16, 18, 120, 20);
         nameComboBox.SetBounds(140, 16, 260, 24);
         panel.Dock = DockStyle.Fill;
@@ -70,6 +70,6 @@ internal sealed class ConfigNameForm : BaseEditForm
         this.Controls.Add(panel);
         panel.BringToFront();
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Text = "Nastavení";
+        this.Text = StringResources.GetString("ConfigNameForm_Caption");
     }
 }

@@ -46,11 +46,11 @@ internal sealed class ImportDialog : BaseEditForm
         textAfterCheckBox = new CheckBox();
         Panel panel = new Panel();
 
-        itemsCheckBox.Text = "Importovat položky";
+        itemsCheckBox.Text = StringResources.GetString("ImportDialog_ImportItems");
         itemsCheckBox.SetBounds(16, 16, 300, 24);
-        textBeforeCheckBox.Text = "Importovat text před položkami";
+        textBeforeCheckBox.Text = StringResources.GetString("ImportDialog_ImportTextBefore");
         textBeforeCheckBox.SetBounds(16, 44, 300, 24);
-        textAfterCheckBox.Text = "Importovat text za položkami";
+        textAfterCheckBox.Text = StringResources.GetString("ImportDialog_ImportTextAfter");
         textAfterCheckBox.SetBounds(16, 72, 300, 24);
         panel.Dock = DockStyle.Fill;
         panel.Controls.AddRange(new Control[] { itemsCheckBox, textBeforeCheckBox, textAfterCheckBox });
@@ -59,6 +59,6 @@ internal sealed class ImportDialog : BaseEditForm
         this.Controls.Add(panel);
         panel.BringToFront();
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Text = "Import dokladu";
+        this.Text = StringResources.GetString("ImportDialog_Caption");
     }
 }

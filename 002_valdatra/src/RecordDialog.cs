@@ -70,7 +70,7 @@ internal sealed class RecordDialog : BaseEditForm
     {
         base.UpdateControlStates();
         backButton.Enabled = wizardTabs.GetSelectedIndex() > 0 && !importRan;
-        nextButton.Text = wizardTabs.GetSelectedTab() == sourcePage ? "Spustit import" : "Další &>>";
+        nextButton.Text = wizardTabs.GetSelectedTab() == sourcePage ? StringResources.GetString("RecordDialog_StartImport") : StringResources.GetString("RecordDialog_Next");
         nextButton.Enabled = wizardTabs.GetSelectedTab() != executionPage;
     }
 
@@ -109,13 +109,13 @@ internal sealed class RecordDialog : BaseEditForm
         Guid id = definitionList.GetMainGridSelectedId();
         if (id == Guid.Empty)
         {
-            Importer.BaseApplication.ShowWarningMessage("Vyberte prosím definici importu.");
+            Importer.BaseApplication.ShowWarningMessage(StringResources.GetString("RecordDialog_SelectDefinition"));
             return false;
         }
         ImportDefinitionCard card = new ImportDefinitionCard(Importer.BaseApplication, Importer.EntityName, false);
         if (!card.LoadRecord(id))
         {
-            Importer.BaseApplication.ShowErrorMessage(string.Format("Chyba při načítání vybraného importu: {0}", card.ErrorMessage));
+            Importer.BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString("RecordDialog_DefinitionLoadError"), card.ErrorMessage));
             card.Dispose();
             return false;
         }
@@ -145,15 +145,15 @@ internal sealed class RecordDialog : BaseEditForm
         switch (Importer.ImportResult)
         {
             case ExportImportStatusTypeEnum.OK:
-                progressLabel.Text = "Import dat se podařil.";
+                progressLabel.Text = StringResources.GetString("RecordDialog_ImportSucceeded");
                 progressLabel.ForeColor = Color.Green;
                 break;
             case ExportImportStatusTypeEnum.Warning:
-                progressLabel.Text = "Import dat se podařil, došlo k varování.";
+                progressLabel.Text = StringResources.GetString("RecordDialog_ImportSucceededWithWarnings");
                 progressLabel.ForeColor = Color.OrangeRed;
                 break;
             case ExportImportStatusTypeEnum.Error:
-                progressLabel.Text = "Import dat se nepodařil.";
+                progressLabel.Text = StringResources.GetString("RecordDialog_ImportFailed");
                 progressLabel.ForeColor = Color.Red;
                 break;
         }
@@ -169,7 +169,7 @@ internal sealed class RecordDialog : BaseEditForm
         progressLabel.Visible = running;
         if (running)
         {
-            progressLabel.Text = "Probíhá import dat ...";
+            progressLabel.Text = StringResources.GetString("RecordDialog_ImportRunning");
             progressLabel.ForeColor = Color.SteelBlue;
         }
     }
@@ -200,11 +200,11 @@ internal sealed class RecordDialog : BaseEditForm
         using (OpenFileDialog dialog = new OpenFileDialog())
         {
             if (definition != null && definition.ImportSourceType == ImportSourceTypeEnum.XML)
-                dialog.Filter = "XML (*.xml)|*.xml";
+                dialog.Filter = StringResources.GetString("RecordDialog_XmlFilter") + "|*.xml";
             else if (definition != null && definition.ImportSourceType == ImportSourceTypeEnum.CSV)
-                dialog.Filter = "CSV (*.csv)|*.csv";
+                dialog.Filter = StringResources.GetString("RecordDialog_CsvFilter") + "|*.csv";
             else
-                dialog.Filter = "Excel (*.xls;*.xlsx)|*.xls;*.xlsx";
+                dialog.Filter = StringResources.GetString("RecordDialog_ExcelFilter") + "|*.xls;*.xlsx";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 sourceFileBox.SetPath(dialog.FileName);
@@ -243,9 +243,9 @@ internal sealed class RecordDialog : BaseEditForm
     private void InitializeComponent()
     {
         wizardTabs = new GuardedTabControl();
-        selectionPage = new TabPage("Definice importu");
-        sourcePage = new TabPage("Zdroj dat");
-        executionPage = new TabPage("Průběh importu");
+        selectionPage = new TabPage(StringResources.GetString("RecordDialog_DefinitionPage"));
+        sourcePage = new TabPage(StringResources.GetString("RecordDialog_SourcePage"));
+        executionPage = new TabPage(StringResources.GetString("RecordDialog_ProgressPage"));
         gridPanel = new Panel();
         definitionNameLabel = new Label();
         sourceFileBox = new FilePathBox();
@@ -265,10 +265,10 @@ internal sealed class RecordDialog : BaseEditForm
         gridPanel.Dock = DockStyle.Fill;
         selectionPage.Controls.Add(gridPanel);
 
-        definitionCaption.Text = "Definice importu:";
+        definitionCaption.Text = StringResources.GetString("RecordDialog_Definition");
         definitionCaption.SetBounds(12, 16, 140, 20);
         definitionNameLabel.SetBounds(160, 16, 400, 20);
-        sourceCaption.Text = "Soubor s daty pro import (cesta a název souboru):";
+        sourceCaption.Text = StringResources.GetString("RecordDialog_SourceFile");
         sourceCaption.SetBounds(12, 52, 548, 20);
         sourceFileBox.SetBounds(12, 76, 548, 24);
         sourceFileBox.AddBrowseRequested(OnBrowseSourceFile);
@@ -284,11 +284,11 @@ internal sealed class RecordDialog : BaseEditForm
         progressLabel.SetBounds(8, 10, 260, 20);
         importProgressBar.SetBounds(272, 8, 180, 20);
         importProgressBar.Visible = false;
-        cancelImportButton.Text = "Přerušit";
+        cancelImportButton.Text = StringResources.GetString("RecordDialog_StopImport");
         cancelImportButton.SetBounds(460, 6, 90, 24);
         cancelImportButton.Visible = false;
         cancelImportButton.Click += OnCancelImportClick;
-        printButton.Text = "Tisk protokolu";
+        printButton.Text = StringResources.GetString("RecordDialog_PrintProtocol");
         printButton.SetBounds(460, 6, 90, 24);
         printButton.Click += OnPrintClick;
         commandPanel.Controls.AddRange(new Control[] { progressLabel, importProgressBar, cancelImportButton, printButton });
@@ -302,12 +302,12 @@ internal sealed class RecordDialog : BaseEditForm
 
         bottomPanel.Dock = DockStyle.Bottom;
         bottomPanel.Height = 40;
-        backButton.Text = "<< &Zpět";
+        backButton.Text = StringResources.GetString("RecordDialog_Back");
         backButton.SetBounds(300, 8, 90, 24);
         backButton.Click += OnBackClick;
         nextButton.SetBounds(396, 8, 100, 24);
         nextButton.Click += OnNextClick;
-        cancelButton.Text = "Zavřít";
+        cancelButton.Text = StringResources.GetString("RecordDialog_Close");
         cancelButton.SetBounds(502, 8, 80, 24);
         cancelButton.Click += OnCloseClick;
         bottomPanel.Controls.AddRange(new Control[] { backButton, nextButton, cancelButton });
@@ -317,6 +317,6 @@ internal sealed class RecordDialog : BaseEditForm
         this.Controls.Add(bottomPanel);
         wizardTabs.BringToFront();
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Text = "Import dat";
+        this.Text = StringResources.GetString("RecordDialog_Caption");
     }
 }

@@ -126,7 +126,7 @@ internal sealed class VatRateEditorForm : BaseEditForm
         layoutPanel.Dock = DockStyle.Fill;
         layoutPanel.Padding = new Padding(12, 6, 12, 12);
         layoutPanel.RowCount = 10;
-        string[] headers = { "Sazba", "Základ", "DPH", "Celkem" };
+        string[] headers = { StringResources.GetString("VatRateEditorForm_Rate"), StringResources.GetString("VatRateEditorForm_Base"), StringResources.GetString("VatRateEditorForm_Vat"), StringResources.GetString("VatRateEditorForm_Total") };
         for (int column = 0; column < 4; column++)
         {
             Label header = new Label();
@@ -168,7 +168,7 @@ internal sealed class VatRateEditorForm : BaseEditForm
         layoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 26f));
         // rounding spread
         roundingSpreadLabel.Dock = DockStyle.Fill;
-        roundingSpreadLabel.Text = "Rozpuštění zaokrouhlení";
+        roundingSpreadLabel.Text = StringResources.GetString("VatRateEditorForm_RoundingSpread");
         roundingSpreadLabel.TextAlign = ContentAlignment.MiddleLeft;
         layoutPanel.Controls.Add(roundingSpreadLabel, 0, 8);
         roundingSpreadBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -179,7 +179,7 @@ internal sealed class VatRateEditorForm : BaseEditForm
         layoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 26f));
         // home currency
         homeCurrencyBox.Dock = DockStyle.Fill;
-        homeCurrencyBox.Text = "V domácí měně";
+        homeCurrencyBox.Text = StringResources.GetString("VatRateEditorForm_HomeCurrency");
         homeCurrencyBox.CheckedChanged += new EventHandler(HomeCurrencyBox_CheckedChanged);
         layoutPanel.Controls.Add(homeCurrencyBox, 0, 9);
         layoutPanel.SetColumnSpan(homeCurrencyBox, 4);

@@ -344,7 +344,7 @@ internal abstract class XmlImportBase : IDisposable
             }
             if (col == -1)
             {
-                CurrentImportWorkerCard.ImportLogMessage(string.Format("Sloupec '{0}' pole {1} nebyl ve zdroji nalezen.", field.ColumnName, field.Name), ExportImportStatusTypeEnum.Error);
+                CurrentImportWorkerCard.ImportLogMessage(string.Format(StringResources.GetString("XmlImportBase_ColumnNotFound"), field.ColumnName, field.Name), ExportImportStatusTypeEnum.Error);
                 return false;
             }
             field.ColPos = col;
@@ -382,14 +382,14 @@ internal abstract class XmlImportBase : IDisposable
                 }
                 catch (Exception ex)
                 {
-                    CurrentImportWorkerCard.ImportLogMessage(string.Format("Záznam {0} ({1}): {2}", rowIndex, keyValue, ex.Message), ExportImportStatusTypeEnum.Warning);
+                    CurrentImportWorkerCard.ImportLogMessage(string.Format(StringResources.GetString("XmlImportBase_KeyLookupError"), rowIndex, keyValue, ex.Message), ExportImportStatusTypeEnum.Warning);
                     return false;
                 }
                 using (found)
                 {
                     if (found.Rows.Count > 1)
                     {
-                        CurrentImportWorkerCard.ImportLogMessage(string.Format("Záznam {0}: klíči '{1}' odpovídá více záznamů.", rowIndex, keyValue), ExportImportStatusTypeEnum.Warning);
+                        CurrentImportWorkerCard.ImportLogMessage(string.Format(StringResources.GetString("XmlImportBase_KeyNotUnique"), rowIndex, keyValue), ExportImportStatusTypeEnum.Warning);
                         return false;
                     }
                     if (found.Rows.Count == 1)
@@ -402,7 +402,7 @@ internal abstract class XmlImportBase : IDisposable
         }
         if (isNew ? definition.ImportDataModeType == ImportDataModeTypeEnum.OnlyUpdate : definition.ImportDataModeType == ImportDataModeTypeEnum.OnlyNew)
         {
-            CurrentImportWorkerCard.ImportLogMessage(string.Format(isNew ? "Záznam {0} v evidenci není, importují se jen změny." : "Záznam {0} v evidenci už je, importují se jen nové.", rowIndex), ExportImportStatusTypeEnum.Warning);
+            CurrentImportWorkerCard.ImportLogMessage(string.Format(isNew ? StringResources.GetString("XmlImportBase_OnlyUpdateSkipsNew") : StringResources.GetString("XmlImportBase_OnlyNewSkipsExisting"), rowIndex), ExportImportStatusTypeEnum.Warning);
             return false;
         }
         return true;
@@ -439,7 +439,7 @@ internal abstract class XmlImportBase : IDisposable
     private bool InvalidValue(ImportFieldInfo field, int rowIndex, string text, out string value)
     {
         value = string.Empty;
-        CurrentImportWorkerCard.ImportLogMessage(string.Format("Záznam {0}, pole {1}: neplatná hodnota '{2}'.", rowIndex, field.Name, text), ExportImportStatusTypeEnum.Warning);
+        CurrentImportWorkerCard.ImportLogMessage(string.Format(StringResources.GetString("XmlImportBase_InvalidValue"), rowIndex, field.Name, text), ExportImportStatusTypeEnum.Warning);
         return false;
     }
 }

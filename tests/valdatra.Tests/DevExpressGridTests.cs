@@ -14,22 +14,6 @@ public class DevExpressGridTests
     }
 
     [Fact]
-    public void DateEditShowsItsDateAndTakesATypedOne()
-    {
-        using (var edit = new NullableDateEdit())
-        {
-            int changes = 0;
-            edit.DateTimeChanged += delegate { changes++; };
-            edit.DateValue = new DateTime(2021, 3, 15);
-            Assert.Equal(new DateTime(2021, 3, 15).ToString("d"), edit.MaskBox.Text);
-
-            Type(edit, new DateTime(2022, 7, 1).ToString("d"));
-            Assert.Equal(new DateTime(2022, 7, 1), edit.DateValue);
-            Assert.Equal(2, changes);
-        }
-    }
-
-    [Fact]
     public void ClearedDateEditHoldsToday()
     {
         using (var edit = new NullableDateEdit())

@@ -1,4 +1,8 @@
 using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
 using valdatra;
 using Xunit;
 
@@ -227,5 +231,67 @@ public class DocumentTests
         Assert.Equal(DateTime.Now.Date.AddDays(14), offer.DatumPlatnosti);
         Assert.Equal(21m, offer.SazbaDPHZakladni);
         Assert.Equal(1, offer.MenaMnozstvi);
+    }
+
+    /// <summary>A job's profit line of the given type and amount.</summary>
+    private static ReportItem ProfitLine(MainApplication application, VysledovkaPolozkaTypeEnum type, decimal amount)
+    {
+        return new ReportItem(application, "Polozka", "Polozka") { Popis = type.ToString(), TypPolozky = type, Cena_DM = amount };
+    }
+
+    [Fact]
+    public void ManualJobProfitIsRevenueLessCostOfItsLines()
+    {
+        MainApplication application = Application();
+        application.CurrentGlobalniNastaveni.ZakazkaZiskVypocetTyp = ZakazkaZiskCalculateTypeEnum.Manualne;
+        InquiryRecord job = new InquiryRecord(application) { AutoDatumPoptavky = false, AutoDatumNabidky = false, AutoDatumObjednavky = false };
+        job.Polozky.Add(ProfitLine(application, VysledovkaPolozkaTypeEnum.Nakladova, 300m));
+        job.Polozky.Add(ProfitLine(application, VysledovkaPolozkaTypeEnum.Vynosova, 1000m));
+        job.Polozky.Add(ProfitLine(application, VysledovkaPolozkaTypeEnum.Nakladova, 200m));
+
+        job.Recalculate();
+        job.Recalculate();
+
+        Assert.Equal(500m, job.Naklady_DM);
+        Assert.Equal(1000m, job.Vynosy_DM);
+        Assert.Equal(500m, job.Zisk_DM);
+    }
+
+    [Fact]
+    public void CostLinePriceIsNotExportedToUsersWithoutPurchasePrices()
+    {
+        MainApplication application = Application();
+        application.CurrentUser = new UserRecord(application) { AllowNakupniCena = false };
+        XmlDocument xml = new XmlDocument();
+        XmlNode cost, revenue;
+
+        Assert.True(ProfitLine(application, VysledovkaPolozkaTypeEnum.Nakladova, 300m).ExportToXml(xml, out cost));
+        Assert.True(ProfitLine(application, VysledovkaPolozkaTypeEnum.Vynosova, 1000m).ExportToXml(xml, out revenue));
+
+        Assert.Null(cost["Cena_DM"]);
+        Assert.Equal("1000", revenue["Cena_DM"].InnerText);
+    }
+
+    [Fact]
+    public void ProfitPanelShowsALossInRedAndHidesItFromUsersWithoutPurchasePrices()
+    {
+        MainApplication application = Application();
+        application.CurrentUser = new UserRecord(application) { AllowNakupniCena = true };
+        using (Form form = new Form())
+        {
+            ProfitSummaryPanel panel = new ProfitSummaryPanel { Naklady = 500m, Vynosy = 400m, Zisk = -100m };
+            panel.SetApplication(application);
+            form.Controls.Add(panel);
+            form.Show();
+            Label profit = (Label)typeof(ProfitSummaryPanel).GetField("lblZbyva", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+
+            panel.RefreshSummary();
+            Assert.True(profit.Visible);
+            Assert.Equal(Color.FromArgb(187, 0, 0), profit.BackColor);
+
+            application.CurrentUser.AllowNakupniCena = false;
+            panel.RefreshSummary();
+            Assert.False(profit.Visible);
+        }
     }
 }

@@ -67,7 +67,7 @@ public class FrameworkTests
     {
         var record = new FrameworkTestRecord { Kod = "123456", TextPred = new string('x', 5000) };
         Assert.False(record.RunValidate());
-        Assert.Contains("Kod", record.ErrorMessage);
+        Assert.Equal(StringResources.GetString("BusinessObject_ValueTooLong"), record.ErrorMessage);
 
         // LengthField(0) sets no limit.
         record.Kod = "12345";

@@ -63,12 +63,12 @@ internal sealed class AccountPickerDialog : BaseEditForm
         swiftTextBox = new TextBox();
         bankNameTextBox = new TextBox();
         SuspendLayout();
-        CardLayout.AddRow(layoutPanel, "Název", nameTextBox);
-        CardLayout.AddRow(layoutPanel, "Číslo účtu", accountNumberTextBox);
-        CardLayout.AddRow(layoutPanel, "Kód banky", bankCodeTextBox);
-        CardLayout.AddRow(layoutPanel, "IBAN", ibanTextBox);
-        CardLayout.AddRow(layoutPanel, "SWIFT", swiftTextBox);
-        CardLayout.AddRow(layoutPanel, "Název banky", bankNameTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("AccountPickerDialog_Name"), nameTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("AccountPickerDialog_AccountNumber"), accountNumberTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("AccountPickerDialog_BankCode"), bankCodeTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("AccountPickerDialog_Iban"), ibanTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("AccountPickerDialog_Swift"), swiftTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("AccountPickerDialog_BankName"), bankNameTextBox);
         CardLayout.Attach(this, layoutPanel, new Size(420, 260));
         Name = "AccountPickerDialog";
         ResumeLayout(false);

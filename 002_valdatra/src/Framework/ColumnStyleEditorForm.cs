@@ -80,10 +80,10 @@ internal sealed class ColumnStyleEditorForm : BaseEditForm
         SuspendLayout();
         colorButton.FlatStyle = FlatStyle.Flat;
         colorButton.Click += new EventHandler(ColorButton_Click);
-        strikeoutCheckBox.Text = "Přeškrtnuté písmo";
-        CardLayout.AddRow(layoutPanel, "Název", nameTextBox);
-        CardLayout.AddRow(layoutPanel, "Podmínka", expressionTextBox);
-        CardLayout.AddRow(layoutPanel, "Barva", colorButton);
+        strikeoutCheckBox.Text = StringResources.GetString("ColumnStyleEditorForm_Strikeout");
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("ColumnStyleEditorForm_Name"), nameTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("ColumnStyleEditorForm_Condition"), expressionTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("ColumnStyleEditorForm_Color"), colorButton);
         CardLayout.AddRow(layoutPanel, string.Empty, strikeoutCheckBox);
         CardLayout.Attach(this, layoutPanel, new Size(460, 200));
         Name = "ColumnStyleEditorForm";

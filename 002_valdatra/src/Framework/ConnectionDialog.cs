@@ -161,13 +161,13 @@ internal sealed class ConnectionDialog : Form
         serverRadioButton.Location = new Point(12, 12);
         serverRadioButton.Name = "serverRadioButton";
         serverRadioButton.TabIndex = 0;
-        serverRadioButton.Text = "SQL Server";
+        serverRadioButton.Text = StringResources.GetString("ConnectionDialog_SqlServer");
         serverRadioButton.CheckedChanged += new EventHandler(ControlState_Changed);
 
         serverNameLabel.Location = new Point(30, 40);
         serverNameLabel.Name = "serverNameLabel";
         serverNameLabel.Size = new Size(120, 20);
-        serverNameLabel.Text = "Server";
+        serverNameLabel.Text = StringResources.GetString("ConnectionDialog_Server");
 
         serverNameTextBox.Location = new Point(150, 37);
         serverNameTextBox.Name = "serverNameTextBox";
@@ -184,7 +184,7 @@ internal sealed class ConnectionDialog : Form
         authenticationLabel.Location = new Point(30, 69);
         authenticationLabel.Name = "authenticationLabel";
         authenticationLabel.Size = new Size(120, 20);
-        authenticationLabel.Text = "Authentication";
+        authenticationLabel.Text = StringResources.GetString("ConnectionDialog_Authentication");
 
         authenticationComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         authenticationComboBox.Items.AddRange(new object[] { SQLSrvAuthentication.Windows.ToString(), SQLSrvAuthentication.SQLServer.ToString() });
@@ -197,7 +197,7 @@ internal sealed class ConnectionDialog : Form
         userNameLabel.Location = new Point(30, 98);
         userNameLabel.Name = "userNameLabel";
         userNameLabel.Size = new Size(120, 20);
-        userNameLabel.Text = "Login";
+        userNameLabel.Text = StringResources.GetString("ConnectionDialog_Login");
 
         userNameTextBox.Location = new Point(150, 95);
         userNameTextBox.Name = "userNameTextBox";
@@ -207,7 +207,7 @@ internal sealed class ConnectionDialog : Form
         passwordLabel.Location = new Point(30, 127);
         passwordLabel.Name = "passwordLabel";
         passwordLabel.Size = new Size(120, 20);
-        passwordLabel.Text = "Heslo";
+        passwordLabel.Text = StringResources.GetString("ConnectionDialog_Password");
 
         passwordTextBox.Location = new Point(150, 124);
         passwordTextBox.Name = "passwordTextBox";
@@ -219,13 +219,13 @@ internal sealed class ConnectionDialog : Form
         localDbRadioButton.Location = new Point(12, 160);
         localDbRadioButton.Name = "localDbRadioButton";
         localDbRadioButton.TabIndex = 6;
-        localDbRadioButton.Text = "LocalDB";
+        localDbRadioButton.Text = StringResources.GetString("ConnectionDialog_LocalDb");
         localDbRadioButton.CheckedChanged += new EventHandler(ControlState_Changed);
 
         localDbVersionLabel.Location = new Point(30, 188);
         localDbVersionLabel.Name = "localDbVersionLabel";
         localDbVersionLabel.Size = new Size(120, 20);
-        localDbVersionLabel.Text = "LocalDB";
+        localDbVersionLabel.Text = StringResources.GetString("ConnectionDialog_LocalDbVersion");
 
         localDbVersionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         localDbVersionComboBox.Items.AddRange(new object[] { LocalDBVersionType.LocalDB2012.ToString(), LocalDBVersionType.LocalDB2014OrHigher.ToString() });
@@ -244,7 +244,7 @@ internal sealed class ConnectionDialog : Form
         connectionTimeoutLabel.Location = new Point(12, 224);
         connectionTimeoutLabel.Name = "connectionTimeoutLabel";
         connectionTimeoutLabel.Size = new Size(138, 20);
-        connectionTimeoutLabel.Text = "Connection timeout";
+        connectionTimeoutLabel.Text = StringResources.GetString("ConnectionDialog_ConnectionTimeout");
 
         connectionTimeoutUpDown.Location = new Point(150, 221);
         connectionTimeoutUpDown.Maximum = 3600;
@@ -255,7 +255,7 @@ internal sealed class ConnectionDialog : Form
         commandTimeoutLabel.Location = new Point(12, 253);
         commandTimeoutLabel.Name = "commandTimeoutLabel";
         commandTimeoutLabel.Size = new Size(138, 20);
-        commandTimeoutLabel.Text = "Command timeout";
+        commandTimeoutLabel.Text = StringResources.GetString("ConnectionDialog_CommandTimeout");
 
         commandTimeoutUpDown.Location = new Point(150, 250);
         commandTimeoutUpDown.Maximum = 86400;
@@ -267,7 +267,7 @@ internal sealed class ConnectionDialog : Form
         okButton.Name = "okButton";
         okButton.Size = new Size(83, 27);
         okButton.TabIndex = 10;
-        okButton.Text = "OK";
+        okButton.Text = StringResources.GetString("ConnectionDialog_Ok");
         okButton.Click += new EventHandler(OkButton_Click);
 
         cancelButton.DialogResult = DialogResult.Cancel;
@@ -275,7 +275,7 @@ internal sealed class ConnectionDialog : Form
         cancelButton.Name = "cancelButton";
         cancelButton.Size = new Size(83, 27);
         cancelButton.TabIndex = 11;
-        cancelButton.Text = "Zrušit";
+        cancelButton.Text = StringResources.GetString("ConnectionDialog_Cancel");
 
         AcceptButton = okButton;
         CancelButton = cancelButton;
@@ -290,7 +290,7 @@ internal sealed class ConnectionDialog : Form
         Name = "ConnectionDialog";
         ShowInTaskbar = false;
         StartPosition = FormStartPosition.CenterScreen;
-        Text = "SQL Server";
+        Text = StringResources.GetString("ConnectionDialog_Caption");
         Load += new EventHandler(ConnectionDialog_Load);
         ((System.ComponentModel.ISupportInitialize)connectionTimeoutUpDown).EndInit();
         ((System.ComponentModel.ISupportInitialize)commandTimeoutUpDown).EndInit();

@@ -123,13 +123,13 @@ internal sealed class CreatorSelectDialog : Form
         itemsListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         okButton.Location = new Point(180, 278);
         okButton.Size = new Size(83, 27);
-        okButton.Text = "OK";
+        okButton.Text = StringResources.GetString("CreatorSelectDialog_Ok");
         okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         okButton.Click += new EventHandler(OkButton_Click);
         cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.Location = new Point(265, 278);
         cancelButton.Size = new Size(83, 27);
-        cancelButton.Text = "Zrušit";
+        cancelButton.Text = StringResources.GetString("CreatorSelectDialog_Cancel");
         cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         AcceptButton = okButton;
         CancelButton = cancelButton;

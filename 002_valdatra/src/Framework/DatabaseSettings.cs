@@ -670,7 +670,6 @@ internal sealed partial class SettingsContainer
 
 		public static decimal CalculatePriceFromMarkup(decimal cost, decimal markup, int decimals) { return AddMarkup(cost, markup, decimals); }
 		public static decimal CalculateWithRate(decimal cost, decimal markup, int decimals) { return AddMarkup(cost, markup, decimals); }
-		public static decimal PlusOper(decimal value, decimal percent, NumberProcesingEnum mode) { return AddMarkup(value, percent, 4); }
 
 		/// <summary>The price whose margin (per cent of the price) over the cost is the given one.</summary>
 		public static decimal AddMargin(decimal cost, decimal margin, int decimals)
@@ -682,13 +681,11 @@ internal sealed partial class SettingsContainer
 		public static decimal CalculateWithMargin(decimal cost, decimal margin, int decimals) { return AddMargin(cost, margin, decimals); }
 		public static decimal MarginOper(decimal value, decimal percent, NumberProcesingEnum mode) { return AddMargin(value, percent, 4); }
 
-		/// <summary>The value divided by (100 + percent) per cent, the reverse of PlusOper.</summary>
-		public static decimal MinusOper(decimal value, decimal percent, NumberProcesingEnum mode)
-		{
-			return Math.Round(value * 100 / (100 + percent), 4, MidpointRounding.AwayFromZero);
-		}
+		/// <summary>A price level's change: PlusOper takes the discount off the value, MinusOper adds the markup to it.</summary>
+		public static decimal PlusOper(decimal value, decimal percent, NumberProcesingEnum mode) { return ApplyDiscount(value, percent, 4); }
+		public static decimal MinusOper(decimal value, decimal percent, NumberProcesingEnum mode) { return AddMarkup(value, percent, 4); }
 
-		/// <summary>PlusOper and MinusOper; round false leaves the result unrounded.</summary>
+		/// <summary>The VAT (percent) added to a net value or taken off a gross one; round false leaves the result unrounded.</summary>
 		public static decimal PlusOper(decimal value, decimal percent, NumberProcesingEnum mode, bool round)
 		{
 			decimal result = value * (100 + percent) / 100;
@@ -730,13 +727,13 @@ internal sealed partial class SettingsContainer
 			{
 				if (rate < 0 || rate >= 100)
 				{
-					errorMessage = string.Format("Sazba DPH {0} musí být od 0 do 100 %.", rate);
+					errorMessage = string.Format(StringResources.GetString("DatabaseSettings_VatRateOutOfRange"), rate);
 					return false;
 				}
 			}
 			if ((basicRate != 0 && (basicRate == reducedRate || basicRate == thirdRate)) || (reducedRate != 0 && reducedRate == thirdRate))
 			{
-				errorMessage = "Sazby DPH se nesmí shodovat.";
+				errorMessage = StringResources.GetString("DatabaseSettings_VatRatesEqual");
 				return false;
 			}
 			return true;

@@ -43,11 +43,11 @@ internal sealed class DocumentEditForm : BaseEditForm
         SuspendLayout();
         foreach (TextBox box in new TextBox[] { typeTextBox, numberTextBox, descriptionTextBox, dateTextBox, customerTextBox })
             box.ReadOnly = true;
-        CardLayout.AddRow(layoutPanel, "Doklad", typeTextBox);
-        CardLayout.AddRow(layoutPanel, "Číslo", numberTextBox);
-        CardLayout.AddRow(layoutPanel, "Popis", descriptionTextBox);
-        CardLayout.AddRow(layoutPanel, "Vystaveno", dateTextBox);
-        CardLayout.AddRow(layoutPanel, "Odběratel", customerTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("DocumentEditForm_Document"), typeTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("DocumentEditForm_Number"), numberTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("DocumentEditForm_Description"), descriptionTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("DocumentEditForm_IssueDate"), dateTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("DocumentEditForm_Customer"), customerTextBox);
         CardLayout.Attach(this, layoutPanel, new Size(460, 230));
         Name = "DocumentEditForm";
         ResumeLayout(false);

@@ -47,8 +47,8 @@ internal sealed class EntityPickerDialog : BaseEditForm
         nameTextBox = new TextBox();
         codeTextBox = new TextBox();
         SuspendLayout();
-        CardLayout.AddRow(layoutPanel, "Název", nameTextBox);
-        CardLayout.AddRow(layoutPanel, "Kód", codeTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("EntityPickerDialog_Name"), nameTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("EntityPickerDialog_Code"), codeTextBox);
         CardLayout.Attach(this, layoutPanel, new Size(420, 150));
         Name = "EntityPickerDialog";
         ResumeLayout(false);

@@ -187,7 +187,8 @@ namespace valdatra
 
     internal enum AutoPrepocetCenikovaCenaTypeEnum
     {
-        NakladySkladovQPrirazkam
+        NakladySkladovQPrirazkam,
+        FinMarze
     }
 
     internal enum CalculatePolozkaSourceTypeEnum

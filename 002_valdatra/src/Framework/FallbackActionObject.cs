@@ -29,14 +29,14 @@ internal sealed class FallbackActionObject : ObjectListForm
         AllowGlobalFind = true;
         AllowMultiselect = true;
 
-        ModuleCaption = "Zakázky";
+        ModuleCaption = StringResources.GetString("FallbackActionObject_Caption");
 
         HasAccessRights = true;
         SupportDetails = false;
 
         SupportsUserLocks = true;
         SupportKomentare = true;
-        KomentarCaptionPrefix = "Zakázka";
+        KomentarCaptionPrefix = StringResources.GetString("FallbackActionObject_CommentPrefix");
         KomentarCaptionFieldName = "Zkratka";
     }
 

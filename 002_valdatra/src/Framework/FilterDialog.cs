@@ -47,7 +47,7 @@ internal sealed class FilterDialog : BaseDialogForm
         {
             stateSelector.SetDocumentType(ObjRalsalioPopDokladTypeEnum.Poptavka);
             FillColorFlags(commentFlagComboBox);
-            userLockComboBox.Items.AddRange(new object[] { "Ano", "Ne" });
+            userLockComboBox.Items.AddRange(new object[] { StringResources.GetString("FilterDialog_Yes"), StringResources.GetString("FilterDialog_No") });
             firstLoad = false;
         }
         pendingCheckBox.Checked = Filter.UseNevyrizene;
@@ -176,17 +176,17 @@ internal sealed class FilterDialog : BaseDialogForm
         layoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
         layoutPanel.Dock = DockStyle.Fill;
         layoutPanel.Padding = new Padding(12, 6, 12, 12);
-        pendingCheckBox.Text = "Pouze nevyřízené";
-        useDescriptionCheckBox.Text = "Popis";
-        descriptionPartialCheckBox.Text = "Obsahuje";
-        descriptionNegateCheckBox.Text = "Neguje";
-        useJobOrderCheckBox.Text = "Zakázka";
-        jobOrderNegateCheckBox.Text = "Neguje";
-        useStateCheckBox.Text = "Stav";
-        stateNegateCheckBox.Text = "Neguje";
-        useUserLockCheckBox.Text = "Uzamčeno";
-        useCommentFlagCheckBox.Text = "Příznak komentáře";
-        commentFlagNegateCheckBox.Text = "Neguje";
+        pendingCheckBox.Text = StringResources.GetString("FilterDialog_OnlyPending");
+        useDescriptionCheckBox.Text = StringResources.GetString("FilterDialog_Description");
+        descriptionPartialCheckBox.Text = StringResources.GetString("FilterDialog_Contains");
+        descriptionNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
+        useJobOrderCheckBox.Text = StringResources.GetString("FilterDialog_JobOrder");
+        jobOrderNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
+        useStateCheckBox.Text = StringResources.GetString("FilterDialog_State");
+        stateNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
+        useUserLockCheckBox.Text = StringResources.GetString("FilterDialog_Locked");
+        useCommentFlagCheckBox.Text = StringResources.GetString("FilterDialog_CommentFlag");
+        commentFlagNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
         userLockComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         commentFlagComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         jobOrderPicker.AddSelectionRequested(new EventHandler(JobOrderPicker_SelectionRequested));

@@ -22,8 +22,8 @@ internal sealed class ListFilterDialog : BaseDetailForm
         if (!base.ConfigureGrid())
             return false;
 
-        groupGridController.AddColumn("Kod", "Kód", true, 120);
-        groupGridController.AddColumn("DuvodZpracovani", "Důvod zpracování", true, 400);
+        groupGridController.AddColumn("Kod", StringResources.GetString("ListFilterDialog_Code"), true, 120);
+        groupGridController.AddColumn("DuvodZpracovani", StringResources.GetString("ListFilterDialog_ProcessingReason"), true, 400);
         SetSortColumn("Kod", ColumnSortOrder.Ascending);
         return true;
     }

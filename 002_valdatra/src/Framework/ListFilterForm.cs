@@ -20,8 +20,8 @@ internal sealed class ListFilterForm : BaseDetailForm
         if (!base.ConfigureGrid())
             return false;
 
-        groupGridController.AddColumn("SoastavateljID", "Zadal", true, 250);
-        groupGridController.AddColumn("Vyrizeno", "Vyřízeno", true, 80);
+        groupGridController.AddColumn("SoastavateljID", StringResources.GetString("ListFilterForm_EnteredBy"), true, 250);
+        groupGridController.AddColumn("Vyrizeno", StringResources.GetString("ListFilterForm_Done"), true, 80);
         SetSortColumn("Vyrizeno", ColumnSortOrder.Ascending);
         return true;
     }

@@ -189,7 +189,7 @@ internal sealed class LoginDialog : Form
         loginNameLabel.Location = new Point(12, 15);
         loginNameLabel.Name = "loginNameLabel";
         loginNameLabel.Size = new Size(100, 20);
-        loginNameLabel.Text = "Uživatel";
+        loginNameLabel.Text = StringResources.GetString("LoginDialog_User");
 
         loginNameTextBox.Location = new Point(115, 12);
         loginNameTextBox.Name = "loginNameTextBox";
@@ -199,7 +199,7 @@ internal sealed class LoginDialog : Form
         passwordLabel.Location = new Point(12, 44);
         passwordLabel.Name = "passwordLabel";
         passwordLabel.Size = new Size(100, 20);
-        passwordLabel.Text = "Heslo";
+        passwordLabel.Text = StringResources.GetString("LoginDialog_Password");
 
         passwordTextBox.Location = new Point(115, 41);
         passwordTextBox.Name = "passwordTextBox";
@@ -210,7 +210,7 @@ internal sealed class LoginDialog : Form
         agendaLabel.Location = new Point(12, 81);
         agendaLabel.Name = "agendaLabel";
         agendaLabel.Size = new Size(100, 20);
-        agendaLabel.Text = "Agenda";
+        agendaLabel.Text = StringResources.GetString("LoginDialog_Agenda");
 
         agendaComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         agendaComboBox.Location = new Point(115, 78);
@@ -222,14 +222,14 @@ internal sealed class LoginDialog : Form
         connectionButton.Name = "connectionButton";
         connectionButton.Size = new Size(83, 27);
         connectionButton.TabIndex = 5;
-        connectionButton.Text = "SQL Server";
+        connectionButton.Text = StringResources.GetString("LoginDialog_Connection");
         connectionButton.Click += new EventHandler(ConnectionButton_Click);
 
         okButton.Location = new Point(174, 118);
         okButton.Name = "okButton";
         okButton.Size = new Size(83, 27);
         okButton.TabIndex = 3;
-        okButton.Text = "OK";
+        okButton.Text = StringResources.GetString("LoginDialog_Ok");
         okButton.Click += new EventHandler(OkButton_Click);
 
         cancelButton.DialogResult = DialogResult.Cancel;
@@ -237,7 +237,7 @@ internal sealed class LoginDialog : Form
         cancelButton.Name = "cancelButton";
         cancelButton.Size = new Size(83, 27);
         cancelButton.TabIndex = 4;
-        cancelButton.Text = "Zrušit";
+        cancelButton.Text = StringResources.GetString("LoginDialog_Cancel");
 
         AcceptButton = okButton;
         CancelButton = cancelButton;

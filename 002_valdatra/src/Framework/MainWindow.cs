@@ -416,16 +416,16 @@ internal sealed class MainWindow : Form
         infoButton.Click += new EventHandler(InfoButton_Click);
 
         passwordButton.Name = "passwordButton";
-        passwordButton.Text = "Heslo";
+        passwordButton.Text = StringResources.GetString("MainWindow_Password");
         passwordButton.Click += new EventHandler(PasswordButton_Click);
 
         serviceButton.Name = "serviceButton";
-        serviceButton.Text = "Servis";
+        serviceButton.Text = StringResources.GetString("MainWindow_Service");
         serviceButton.Click += new EventHandler(ServiceButton_Click);
 
         exitButton.Alignment = ToolStripItemAlignment.Right;
         exitButton.Name = "exitButton";
-        exitButton.Text = "Konec";
+        exitButton.Text = StringResources.GetString("MainWindow_Exit");
         exitButton.Click += new EventHandler(ExitButton_Click);
 
         contentPanel.BackColor = Color.White;

@@ -31,7 +31,7 @@ internal sealed class OrderSelector : ObjectListForm
         AllowGlobalFind = true;
         AllowMultiselect = true;
 
-        ModuleCaption = "Objednávky";
+        ModuleCaption = StringResources.GetString("OrderSelector_Caption");
 
         HasAccessRights = true;
         SupportDetails = false;

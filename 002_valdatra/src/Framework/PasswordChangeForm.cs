@@ -89,7 +89,7 @@ internal sealed class PasswordChangeForm : Form
         oldPasswordLabel.Location = new Point(12, 15);
         oldPasswordLabel.Name = "oldPasswordLabel";
         oldPasswordLabel.Size = new Size(130, 20);
-        oldPasswordLabel.Text = "Heslo";
+        oldPasswordLabel.Text = StringResources.GetString("PasswordChangeForm_OldPassword");
 
         oldPasswordTextBox.Location = new Point(145, 12);
         oldPasswordTextBox.Name = "oldPasswordTextBox";
@@ -100,7 +100,7 @@ internal sealed class PasswordChangeForm : Form
         newPasswordLabel.Location = new Point(12, 44);
         newPasswordLabel.Name = "newPasswordLabel";
         newPasswordLabel.Size = new Size(130, 20);
-        newPasswordLabel.Text = "Nové heslo";
+        newPasswordLabel.Text = StringResources.GetString("PasswordChangeForm_NewPassword");
 
         newPasswordTextBox.Location = new Point(145, 41);
         newPasswordTextBox.Name = "newPasswordTextBox";
@@ -111,7 +111,7 @@ internal sealed class PasswordChangeForm : Form
         confirmPasswordLabel.Location = new Point(12, 73);
         confirmPasswordLabel.Name = "confirmPasswordLabel";
         confirmPasswordLabel.Size = new Size(130, 20);
-        confirmPasswordLabel.Text = "Nové heslo";
+        confirmPasswordLabel.Text = StringResources.GetString("PasswordChangeForm_ConfirmPassword");
 
         confirmPasswordTextBox.Location = new Point(145, 70);
         confirmPasswordTextBox.Name = "confirmPasswordTextBox";
@@ -123,7 +123,7 @@ internal sealed class PasswordChangeForm : Form
         okButton.Name = "okButton";
         okButton.Size = new Size(83, 27);
         okButton.TabIndex = 3;
-        okButton.Text = "OK";
+        okButton.Text = StringResources.GetString("PasswordChangeForm_Ok");
         okButton.Click += new EventHandler(OkButton_Click);
 
         cancelButton.DialogResult = DialogResult.Cancel;
@@ -131,7 +131,7 @@ internal sealed class PasswordChangeForm : Form
         cancelButton.Name = "cancelButton";
         cancelButton.Size = new Size(83, 27);
         cancelButton.TabIndex = 4;
-        cancelButton.Text = "Zrušit";
+        cancelButton.Text = StringResources.GetString("PasswordChangeForm_Cancel");
 
         AcceptButton = okButton;
         CancelButton = cancelButton;

@@ -49,8 +49,8 @@ internal sealed class PrintReportEditForm : BaseEditForm
         SuspendLayout();
         descriptionTextBox.Multiline = true;
         descriptionTextBox.ScrollBars = ScrollBars.Vertical;
-        CardLayout.AddRow(layoutPanel, "Název", nameTextBox);
-        CardLayout.AddRow(layoutPanel, "Popis", descriptionTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("PrintReportEditForm_Name"), nameTextBox);
+        CardLayout.AddRow(layoutPanel, StringResources.GetString("PrintReportEditForm_Description"), descriptionTextBox);
         CardLayout.Attach(this, layoutPanel, new Size(460, 220));
         Name = "PrintReportEditForm";
         ResumeLayout(false);

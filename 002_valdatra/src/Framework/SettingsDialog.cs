@@ -21,10 +21,10 @@ internal sealed class SettingsDialog : Form
     public void SetEditor(SettingsEditor editor)
     {
         CompanyLookupControl data = editor.Config;
-        AddRow("Název", data.Payload(), data.CompanyName(), editor.NameChanged);
-        AddRow("Adresa", data.Endpoint(), data.Address(), editor.PathChanged);
-        AddRow("IČ", data.Title(), data.RegistrationNumber(), editor.ValueChanged);
-        AddRow("Ulice", data.Category(), data.Street(), editor.TypeChanged);
+        AddRow(StringResources.GetString("SettingsDialog_Name"), data.Payload(), data.CompanyName(), editor.NameChanged);
+        AddRow(StringResources.GetString("SettingsDialog_Address"), data.Endpoint(), data.Address(), editor.PathChanged);
+        AddRow(StringResources.GetString("SettingsDialog_RegistrationNumber"), data.Title(), data.RegistrationNumber(), editor.ValueChanged);
+        AddRow(StringResources.GetString("SettingsDialog_Street"), data.Category(), data.Street(), editor.TypeChanged);
     }
 
     private void AddRow(string caption, string found, string current, bool changed)
@@ -61,12 +61,12 @@ internal sealed class SettingsDialog : Form
         okButton.DialogResult = DialogResult.OK;
         okButton.Location = new Point(380, 132);
         okButton.Size = new Size(83, 27);
-        okButton.Text = "OK";
+        okButton.Text = StringResources.GetString("SettingsDialog_Ok");
         okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.Location = new Point(465, 132);
         cancelButton.Size = new Size(83, 27);
-        cancelButton.Text = "Zrušit";
+        cancelButton.Text = StringResources.GetString("SettingsDialog_Cancel");
         cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         AcceptButton = okButton;
         CancelButton = cancelButton;

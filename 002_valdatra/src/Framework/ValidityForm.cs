@@ -24,12 +24,12 @@ internal sealed class ValidityForm : ListForm2
         // New (first), edit (second) and remove (fourth); the third has no use here.
         ThirdButton.Visible = false;
 
-        Grid.AddColumn("Kod", "Kód", true, 100);
-        Grid.AddColumn("DuvodZpracovani", "Důvod zpracování", true, 250);
-        Grid.AddColumn("PlatnostOd", "Platnost od", true, 90);
-        Grid.AddColumn("PlatnostDo", "Platnost do", true, 90);
-        Grid.AddColumn("Odvolano", "Odvoláno", true, 90);
-        Grid.AddColumn("Poznamka", "Poznámka", true, 200);
+        Grid.AddColumn("Kod", StringResources.GetString("ValidityForm_Code"), true, 100);
+        Grid.AddColumn("DuvodZpracovani", StringResources.GetString("ValidityForm_ProcessingReason"), true, 250);
+        Grid.AddColumn("PlatnostOd", StringResources.GetString("ValidityForm_ValidFrom"), true, 90);
+        Grid.AddColumn("PlatnostDo", StringResources.GetString("ValidityForm_ValidTo"), true, 90);
+        Grid.AddColumn("Odvolano", StringResources.GetString("ValidityForm_Revoked"), true, 90);
+        Grid.AddColumn("Poznamka", StringResources.GetString("ValidityForm_Note"), true, 200);
         Grid.GridControl.DataSource = BaseObject.InnerObjectDataTable;
         Grid.AllowMultiSelect = false;
         Grid.MainView.MoveFirst();

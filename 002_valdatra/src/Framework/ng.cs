@@ -7,7 +7,8 @@ using valdatra;
 /// Card of a price list item (PriceListItem; the item calls it by this name): catalogue numbers,
 /// descriptions, PLU, abbreviation, bar code, unit, availability, identifiers and note on the first
 /// tab; on the second the prices per currency with the VAT rate, price group, fixed markup and
-/// margin and automatic recalculation (PriceListControl). Saving writes everything back and saves
+/// margin and automatic recalculation (PriceListControl); on the third and fourth the item's fees
+/// (FeeRecordEditor) and accessories (AccessoryListObject). Saving writes everything back and saves
 /// the item.
 /// </summary>
 internal sealed class ng : BaseEditForm
@@ -32,6 +33,10 @@ internal sealed class ng : BaseEditForm
     private TextBox identifiersTextBox;
     private TextBox noteTextBox;
     private PriceListControl priceListControl;
+    private TabPage feesPage;
+    private TabPage accessoriesPage;
+    private FeeRecordEditor feesEditor;
+    private AccessoryListObject accessoriesEditor;
 
     public ng()
     {
@@ -79,6 +84,14 @@ internal sealed class ng : BaseEditForm
         priceListControl.fixedMarginBox.SetValue(item.PevnaFinMarze);
         priceListControl.cardSelector.LoadFromDatabase(item.BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775881239), StringResources.GetString(-1775816740), item.CenSkupina_ID);
         priceListControl.LoadPriceItems(item.CenikoveCeny);
+        feesEditor = new FeeRecordEditor(item.BaseApplication, item.Poplatky.ToArray(), item.Id, StringResources.hic(-1775776800), item.ObjectLocation);
+        feesEditor.LoadTable();
+        feesEditor.ShowDialog(feesPage);
+        feesEditor.AddChangedHandler(OnComponentChanged);
+        accessoriesEditor = new AccessoryListObject(item.BaseApplication, item.Prislusenstvi.ToArray(), item.Id, StringResources.hic(-1775776686), item.ObjectLocation);
+        accessoriesEditor.LoadTable();
+        accessoriesEditor.ShowListForm(accessoriesPage);
+        accessoriesEditor.AddChangedHandler(OnComponentChanged);
         jgn(Controls);
     }
 
@@ -109,6 +122,11 @@ internal sealed class ng : BaseEditForm
         item.PevnaFinMarze = priceListControl.fixedMarginBox.GetValue();
         item.CenSkupina_ID = priceListControl.cardSelector.SelectedId();
         priceListControl.CollectPriceItems(item.CenikoveCeny);
+        if (!feesEditor.ListIds(item.Poplatky) || !accessoriesEditor.ListIds(item.Prislusenstvi))
+        {
+            item.BaseApplication.ShowErrorMessage(feesEditor.ErrorMessage ?? accessoriesEditor.ErrorMessage);
+            return false;
+        }
         if (!item.Save())
         {
             item.BaseApplication.ShowErrorMessage(item.ErrorMessage);
@@ -117,11 +135,30 @@ internal sealed class ng : BaseEditForm
         return true;
     }
 
+    private void OnComponentChanged(object sender, EventArgs e)
+    {
+        WasChangeInComponent = true;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            if (feesEditor != null)
+                feesEditor.Dispose();
+            if (accessoriesEditor != null)
+                accessoriesEditor.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
     private void InitializeComponent()
     {
         tabControl = new TabControl();
         generalPage = new TabPage();
         pricesPage = new TabPage();
+        feesPage = new TabPage();
+        accessoriesPage = new TabPage();
         layoutPanel = CardLayout.Create("layoutPanel");
         catalogTextBox = new TextBox();
         catalog2TextBox = new TextBox();
@@ -164,6 +201,10 @@ internal sealed class ng : BaseEditForm
         pricesPage.Controls.Add(priceListControl);
         tabControl.TabPages.Add(generalPage);
         tabControl.TabPages.Add(pricesPage);
+        feesPage.Text = "Poplatky";
+        tabControl.TabPages.Add(feesPage);
+        accessoriesPage.Text = "Příslušenství";
+        tabControl.TabPages.Add(accessoriesPage);
         tabControl.Dock = DockStyle.Fill;
         AutoScaleMode = AutoScaleMode.Font;
         ClientSize = new Size(760, 600);
