@@ -4,7 +4,8 @@ using DevExpress.Xpo;
 using valdatra;
 
 /// <summary>
-/// Třída zapouzdřující cenový záznam příslušenství agendy.
+/// One row of a price list item's price history (table CenikovaCenaHistorie, which PriceHistory
+/// maps for the history list); PriceListItem writes it when the item's prices are saved.
 /// </summary>
 internal sealed class AgendaAccessoryPrice : BusinessObject
 {
@@ -55,7 +56,7 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 		// Inicializace vlastností objektu
 		this.BaseApplication = baseApplication;
 		this.ObjectLocation = valdatra.DBObjectLocationEnum.Agenda;
-		this.ObjectName = "_v113g";
+		this.ObjectName = "CenikovaCenaHistorie";
 		this.ModuleCaption = "Agenda - Příslušenství";
 		this.HasAccessRights = false;
 

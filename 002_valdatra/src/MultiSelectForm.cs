@@ -33,6 +33,19 @@ internal sealed class MultiSelectForm : RecordListDialog {
 
         // The base changes are applied before the list opens.
         base.ApplyChanges();
+        // The identifiers' picker (ObjectSelector2) takes its records from the identifiers list.
+        if (BaseObject is ObjectSelector2) {
+            using (AgendaListForm2 list = new AgendaListForm2(BaseObject.BaseApplication)) {
+                list.ShowFormAsSelectReadOnly = true;
+                list.AllowMultiselect = true;
+                if (list.RunFilterDialog()) {
+                    BaseObject.FillBindList(System.Linq.Enumerable.ToList(list.SelectedIDs));
+                    UpdateButtons();
+                }
+            }
+            this.Cursor = Cursors.Default;
+            return;
+        }
         using (AgendaListModule form = new AgendaListModule(BaseObject.BaseApplication)) {
             form.ShowFormAsSelectReadOnly = true;
             form.AllowMultiselect = true;

@@ -2471,7 +2471,7 @@ internal sealed class PriceListItem : BusinessObject
         object cenikHistorieEmptyID = SettingsContainer.DatabaseSettings.mic(string.Format(insertString, Id.ToString(),
             DateTime.Now.Date.ToString(SettingsContainer.DatabaseSettings.mhn())), BaseApplication.SQLServer.AgendaConnection, userTransaction);
 
-        using (ec __taCenikHistorie = new ec(BaseApplication, Id))
+        using (AgendaAccessoryPrice __taCenikHistorie = new AgendaAccessoryPrice(BaseApplication, Id))
         {
             __taCenikHistorie.__n5c78440e490f54d09cad0dbb(userTransaction);
             if ((cenikHistorieEmptyID != null))

@@ -616,7 +616,27 @@ internal partial class BaseDetailForm
             item.Enabled = source.Enabled;
             gridContextMenu.Items.Add(item);
         }
+        // Lists that support comments (SupportKomentare) edit the focused row's comment.
+        if (BaseObject.SupportKomentare && BaseObject.GetMainGridSelectedId() != Guid.Empty)
+            gridContextMenu.Items.Add(new ToolStripMenuItem(StringResources.GetString("BaseDetailForm_Comment"), null, delegate { EditComment(); }));
         e.Cancel = gridContextMenu.Items.Count == 0;
+    }
+
+    /// <summary>
+    /// Opens the comment of the focused row (CommentObject) at the mouse position, captioned with
+    /// the list's comment prefix and the row's value of its caption field.
+    /// </summary>
+    private void EditComment()
+    {
+        DataRow row = groupGridController.GetFocusedDataRow();
+        string caption = BaseObject.KomentarCaptionPrefix;
+        if (row != null && !string.IsNullOrEmpty(BaseObject.KomentarCaptionFieldName) && row.Table.Columns.Contains(BaseObject.KomentarCaptionFieldName))
+            caption += " " + row[BaseObject.KomentarCaptionFieldName];
+        using (valdatra.CommentObject comment = new valdatra.CommentObject(BaseObject.BaseApplication))
+        {
+            if (!comment.SaveComment(BaseObject.GetMainGridSelectedId(), BaseObject.ListObjectName, true, Cursor.Position.X, Cursor.Position.Y, caption) && !string.IsNullOrEmpty(comment.ErrorMessage))
+                BaseObject.BaseApplication.ShowErrorMessage(comment.ErrorMessage);
+        }
     }
 
     private void MenuDropDownButton_MouseUp(object sender, MouseEventArgs e)

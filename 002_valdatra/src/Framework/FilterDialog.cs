@@ -47,7 +47,7 @@ internal sealed class FilterDialog : BaseDialogForm
         {
             stateSelector.SetDocumentType(ObjRalsalioPopDokladTypeEnum.Poptavka);
             FillColorFlags(commentFlagComboBox);
-            userLockComboBox.Items.AddRange(new object[] { StringResources.GetString("FilterDialog_Yes"), StringResources.GetString("FilterDialog_No") });
+            userLockComboBox.Items.AddRange(new object[] { StringResources.GetString(-1775972013), StringResources.GetString(-1775972021) });
             firstLoad = false;
         }
         pendingCheckBox.Checked = Filter.UseNevyrizene;
@@ -176,17 +176,17 @@ internal sealed class FilterDialog : BaseDialogForm
         layoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
         layoutPanel.Dock = DockStyle.Fill;
         layoutPanel.Padding = new Padding(12, 6, 12, 12);
-        pendingCheckBox.Text = StringResources.GetString("FilterDialog_OnlyPending");
-        useDescriptionCheckBox.Text = StringResources.GetString("FilterDialog_Description");
-        descriptionPartialCheckBox.Text = StringResources.GetString("FilterDialog_Contains");
-        descriptionNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
-        useJobOrderCheckBox.Text = StringResources.GetString("FilterDialog_JobOrder");
-        jobOrderNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
-        useStateCheckBox.Text = StringResources.GetString("FilterDialog_State");
-        stateNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
-        useUserLockCheckBox.Text = StringResources.GetString("FilterDialog_Locked");
-        useCommentFlagCheckBox.Text = StringResources.GetString("FilterDialog_CommentFlag");
-        commentFlagNegateCheckBox.Text = StringResources.GetString("FilterDialog_Negate");
+        pendingCheckBox.Text = StringResources.GetString(-1775972156);
+        useDescriptionCheckBox.Text = StringResources.GetString(-1775972165);
+        descriptionPartialCheckBox.Text = StringResources.GetString(-1775821248);
+        descriptionNegateCheckBox.Text = StringResources.GetString(-1775820983);
+        useJobOrderCheckBox.Text = StringResources.GetString(-1775972098);
+        jobOrderNegateCheckBox.Text = StringResources.GetString(-1775820983);
+        useStateCheckBox.Text = StringResources.GetString(-1776064086);
+        stateNegateCheckBox.Text = StringResources.GetString(-1775820983);
+        useUserLockCheckBox.Text = StringResources.GetString(-1775972085);
+        useCommentFlagCheckBox.Text = StringResources.GetString(-1775821046);
+        commentFlagNegateCheckBox.Text = StringResources.GetString(-1775820983);
         userLockComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         commentFlagComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         jobOrderPicker.AddSelectionRequested(new EventHandler(JobOrderPicker_SelectionRequested));
