@@ -35,7 +35,8 @@ namespace valdatra
         SeznamAgend,
         SeznamCiselnychRad,
         SeznamUzivatelu,
-        AutomatickeAkce
+        AutomatickeAkce,
+        Poznamky
     }
 
     /// <summary>Three combo items: no check, warning, refusal.</summary>

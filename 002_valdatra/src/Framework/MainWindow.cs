@@ -249,6 +249,8 @@ internal sealed class MainWindow : Form
                 return new InquiryTemplateList(BaseApplication);
             case ProgramModuleEnum.AutomatickeAkce:
                 return new FreeTextListView(BaseApplication);
+            case ProgramModuleEnum.Poznamky:
+                return new OpenItemsList(BaseApplication);
         }
         return null;
     }

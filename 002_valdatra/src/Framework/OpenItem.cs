@@ -4,8 +4,9 @@ using DevExpress.Xpo;
 namespace valdatra
 {
     /// <summary>
-    /// One subscription of the list OpenItemsList (table _Subscriber): the user and agenda it
-    /// belongs to, who submitted it and whether it has been dealt with.
+    /// One note (NoteRecord) as the notes list OpenItemsList reads it from _Subscriber: one row per
+    /// user and agenda that may see the note, with the note's ID, title and date, who entered it and
+    /// whether it has been dealt with.
     /// </summary>
     [Persistent("_Subscriber")]
     internal sealed class OpenItem : XPLiteObject
@@ -37,6 +38,20 @@ namespace valdatra
         {
             get { return submitterId; }
             set { SetPropertyValue("SoastavateljID", ref submitterId, value); }
+        }
+
+        private string title;
+        public string Nadpis
+        {
+            get { return title; }
+            set { SetPropertyValue("Nadpis", ref title, value); }
+        }
+
+        private DateTime date;
+        public DateTime Datum
+        {
+            get { return date; }
+            set { SetPropertyValue("Datum", ref date, value); }
         }
 
         private bool done;
