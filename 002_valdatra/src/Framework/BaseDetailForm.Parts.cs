@@ -485,7 +485,7 @@ internal partial class BaseDetailForm
             menu.Items.Add(item);
         }
         menu.Items.Add(new ToolStripSeparator());
-        menu.Items.Add("Správa listů...", null, delegate { EditSheets(); });
+        menu.Items.Add(StringResources.GetString("BaseDetailForm_ManageSheets"), null, delegate { EditSheets(); });
         menu.Closed += delegate { BeginInvoke(new MethodInvoker(menu.Dispose)); };
         menu.Show(sheetButton, new Point(0, sheetButton.Height));
     }
