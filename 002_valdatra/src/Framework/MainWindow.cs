@@ -408,6 +408,7 @@ internal sealed class MainWindow : Form
         moduleToolStrip.Items.AddRange(new ToolStripItem[] { settingsButton, infoButton, passwordButton, serviceButton, exitButton });
         moduleToolStrip.Location = new Point(0, 0);
         moduleToolStrip.Name = "moduleToolStrip";
+        moduleToolStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
         moduleToolStrip.Size = new Size(1024, 25);
         moduleToolStrip.TabIndex = 0;
 
