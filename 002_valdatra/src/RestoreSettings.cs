@@ -51,10 +51,10 @@ internal sealed class RestoreSettings : System.IDisposable
         IniFile iniFile = new IniFile(fileName, true);
         // Each key id here must match the one read back in LoadSettings. A mismatch makes that
         // value load as its default.
-        iniFile.chr(sectionName, StringResources.hic(-1775983511), EncryptText(MasterConnectionString, encryptionKey), false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127217), EncryptText(AgendaConnectionString, encryptionKey), false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127008), EncryptText(SystemConnectionString, encryptionKey), false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127035), EncryptText(ConnectionStringWithVariableDatabaseName, encryptionKey), false);
+        iniFile.chr(sectionName, StringResources.hic(-1775983511), UserRecord.EncryptText(MasterConnectionString, encryptionKey), false);
+        iniFile.chr(sectionName, StringResources.hic(-1776127217), UserRecord.EncryptText(AgendaConnectionString, encryptionKey), false);
+        iniFile.chr(sectionName, StringResources.hic(-1776127008), UserRecord.EncryptText(SystemConnectionString, encryptionKey), false);
+        iniFile.chr(sectionName, StringResources.hic(-1776127035), UserRecord.EncryptText(ConnectionStringWithVariableDatabaseName, encryptionKey), false);
         // The enum is stored as its integer value. Reordering or renumbering DBObjectLocationEnum
         // changes what saved files mean.
         iniFile.chr(sectionName, StringResources.hic(-1776062823), (int)RestoreDBObjectLocation, false);
@@ -92,10 +92,10 @@ internal sealed class RestoreSettings : System.IDisposable
         // properties keep their new values and the result is false.
         try
         {
-            MasterConnectionString = DecryptText(iniFile.chr(sectionName, StringResources.hic(-1775983511), string.Empty), encryptionKey);
-            AgendaConnectionString = DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127217), string.Empty), encryptionKey);
-            SystemConnectionString = DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127008), string.Empty), encryptionKey);
-            ConnectionStringWithVariableDatabaseName = DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127035), string.Empty), encryptionKey);
+            MasterConnectionString = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1775983511), string.Empty), encryptionKey);
+            AgendaConnectionString = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127217), string.Empty), encryptionKey);
+            SystemConnectionString = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127008), string.Empty), encryptionKey);
+            ConnectionStringWithVariableDatabaseName = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127035), string.Empty), encryptionKey);
             // The integer is cast without range checking, so an unknown number becomes an
             // undefined enum value.
             RestoreDBObjectLocation = (valdatra.DBObjectLocationEnum)iniFile.chr(sectionName, StringResources.hic(-1776062823), 0);
@@ -114,27 +114,6 @@ internal sealed class RestoreSettings : System.IDisposable
         }
         iniFile.chs(); iniFile = null;
         return result;
-    }
-    // RijndaelHelper works on bytes: the text goes in as UTF-8 and comes out as Base64, as in UserRecord;
-    // the key and IV are the SHA-256 and MD5 hashes of the key text.
-    private static string EncryptText(string text, string key)
-    {
-        byte[] data = System.Text.Encoding.UTF8.GetBytes(text);
-        return System.Convert.ToBase64String(RijndaelHelper.Encrypt(data, CipherKey(key), CipherIv(key)));
-    }
-    private static string DecryptText(string text, string key)
-    {
-        if (string.IsNullOrEmpty(text)) return string.Empty;
-        byte[] data = RijndaelHelper.Decrypt(System.Convert.FromBase64String(text), CipherKey(key), CipherIv(key));
-        return System.Text.Encoding.UTF8.GetString(data);
-    }
-    private static byte[] CipherKey(string key)
-    {
-        using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create()) return sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(key));
-    }
-    private static byte[] CipherIv(string key)
-    {
-        using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create()) return md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(key));
     }
     public void Dispose()
     {

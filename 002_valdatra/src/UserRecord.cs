@@ -1371,14 +1371,14 @@ internal sealed class UserRecord : BusinessObject
 	public string GetMessageText(string UserName) { return FormatMessage(UserName); }
 
 	// RijndaelHelper works on bytes: the text goes in as UTF-8 and comes out as Base64; the key and
-	// IV are taken from the hashes of the key text.
-	private static string EncryptText(string text, string key)
+	// IV are taken from the hashes of the key text. RestoreSettings uses them too.
+	internal static string EncryptText(string text, string key)
 	{
 		byte[] data = global::System.Text.Encoding.UTF8.GetBytes(text);
 		return Convert.ToBase64String(RijndaelHelper.Encrypt(data, CipherKey(key), CipherIv(key)));
 	}
 
-	private static string DecryptText(string text, string key)
+	internal static string DecryptText(string text, string key)
 	{
 		if (string.IsNullOrEmpty(text))
 		{

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum CalendarView { Default, Classic, Vista }
+    public enum CalendarView { Default, Vista }
 
     /// <summary>Settings of the time part shown under the calendar.</summary>
     public class RepositoryItemTimeEdit : ISupportInitialize

@@ -13,7 +13,7 @@ using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraReports.UserDesigner
 {
-    public enum CommandVisibility { None, All }
+    public enum CommandVisibility { None }
 
     /// <summary>Designer commands; the program names a few and hides others by number (1 to 6).</summary>
     public enum ReportCommand { SaveFile = 10, SaveFileAs = 11, Closing = 12 }

@@ -175,7 +175,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret }
+    public enum MaskType { None, DateTimeAdvancingCaret }
 
     public class MaskProperties
     {

@@ -69,7 +69,7 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum FixedStyle { None, Left, Right }
+    public enum FixedStyle { None, Left }
 
     public class OptionsColumn
     {
@@ -146,7 +146,6 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(ColumnView view) { this.view = view; }
 
         public int Count { get { return items.Count; } }
-        public GridColumn this[int index] { get { return items[index]; } }
         /// <summary>The column bound to the field, or null.</summary>
         public GridColumn this[string fieldName] { get { return items.Find(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); } }
 

@@ -20,7 +20,7 @@ using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraPrinting
 {
-    public enum CommandVisibility { None, All }
+    public enum CommandVisibility { None }
 
     /// <summary>Commands of the preview window; the program names them by number only.</summary>
     public enum PrintingSystemCommand { }

@@ -138,12 +138,6 @@ namespace DevExpress.Xpo
     {
         private static Session session;
 
-        /// <summary>The SQL Server provider over the connection.</summary>
-        public static MSSqlConnectionProvider GetConnectionProvider(IDbConnection connection, AutoCreateOption autoCreateOption)
-        {
-            return new MSSqlConnectionProvider(connection, autoCreateOption);
-        }
-
         public static SimpleDataLayer DataLayer { get; set; }
 
         /// <summary>The default session, created over DataLayer when first asked for.</summary>
@@ -248,7 +242,7 @@ namespace DevExpress.Xpo
 
 namespace DevExpress.Xpo.DB
 {
-    public enum AutoCreateOption { None, SchemaAlreadyExists }
+    public enum AutoCreateOption { None }
 
     /// <summary>Builds the SELECT statements for SQL Server and holds the connection they run on.</summary>
     public class MSSqlConnectionProvider

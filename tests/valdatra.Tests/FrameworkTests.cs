@@ -34,7 +34,7 @@ public class FrameworkTests
     public void NewRecordIsInsertedWithAllPersistedColumnsAsParameters()
     {
         var record = new FrameworkTestRecord { Kod = "A1", Flag = KomentarFlagTypeEnum.Green };
-        using (SqlCommand command = BusinessObject.BuildSaveCommand(record))
+        using (SqlCommand command = BusinessObject.BuildSaveCommand(record, new List<string>()))
         {
             Assert.StartsWith("INSERT INTO [Zkouska] ([Id], [Kod], [TextPred], [Flag], [Datum]) VALUES (@Id", command.CommandText);
             Assert.DoesNotContain("A1", command.CommandText);

@@ -25,9 +25,6 @@ internal sealed partial class SettingsContainer
 		/// <summary>The SqlCommand default, in seconds.</summary>
 		public static int GetDefaultCommandTimeout() { return 30; }
 
-		public static int lrm() { return GetDefaultConnectionTimeout(); }
-		public static int lrn() { return GetDefaultCommandTimeout(); }
-
 		/// <summary>ISO 8601, which SQL Server and filter expressions read alike whatever the language.</summary>
 		public static string GetSqlDateFormat() { return "yyyy-MM-ddTHH:mm:ss"; }
 		public static string SqlDateFormat() { return GetSqlDateFormat(); }
@@ -228,7 +225,6 @@ internal sealed partial class SettingsContainer
 		public static List<Guid> ConvertStringToListGuids(string text) { return ParseGuidList(text); }
 		public static List<Guid> GetGuidsFromIniString(string text) { return ParseGuidList(text); }
 		public static List<Guid> mhs(string text) { return ParseGuidList(text); }
-		public static List<Guid> mhs(List<Guid> ids) { return new List<Guid>(ids); }
 
 		/// <summary>The list with the ID added at its end when it is not in it yet.</summary>
 		public static string lrm(string idList, Guid id)
