@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -292,6 +294,29 @@ public class DocumentTests
             application.CurrentUser.AllowNakupniCena = false;
             panel.RefreshSummary();
             Assert.False(profit.Visible);
+        }
+    }
+
+    /// <summary>
+    /// The offer list's print step (list print, no selected rows) builds its data through
+    /// ReportBuilder's header table. With the hidden texts as their keys, the numbered custom-field
+    /// columns of that table all get one name, so the step stops there (README, known limits);
+    /// without the step the print would get an empty data set.
+    /// </summary>
+    [Fact]
+    public void OfferListPrintDataIsBuiltByTheReportBuilder()
+    {
+        MainApplication application = Application();
+        application.CurrentUser = new UserRecord(application);
+        using (AgendaListModule3 offers = new AgendaListModule3(application) { SupportGroupsAndSheets = false })
+        using (OfferListForm2 form = new OfferListForm2())
+        {
+            form.BaseObject = offers;
+            object[] arguments = { new List<Guid>(), PrintSourceTypeEnum.List, PrintReportTypeEnum.SeznamNabidek, null, null, PrintSheetTypeEnum.OnlyActiveSheet, new List<Guid>(), null };
+            MethodInfo buildPrintData = typeof(OfferListForm2).GetMethod("BuildPrintData", BindingFlags.NonPublic | BindingFlags.Instance);
+            TargetInvocationException stopped = Assert.Throws<TargetInvocationException>(() => buildPrintData.Invoke(form, arguments));
+            Assert.IsType<DuplicateNameException>(stopped.InnerException);
+            Assert.Contains("ReportBuilder.AddHeaderTable", stopped.InnerException.StackTrace);
         }
     }
 }

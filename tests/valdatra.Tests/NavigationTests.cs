@@ -95,13 +95,15 @@ public class NavigationTests : IDisposable
     }
 
     /// <summary>
-    /// A user without the right to a module gets the program's message and no list is hosted.
+    /// A user without the right to a module gets the program's message; no list is hosted and the
+    /// dashboard shown before stays.
     /// </summary>
     [Fact]
-    public void ModuleWithoutAccessRightIsRefused()
+    public void ModuleWithoutAccessRightIsRefusedAndDashboardStays()
     {
+        Click(b => b.Name == "settingsButton");
         Click(b => b.Tag is ProgramModuleEnum && (ProgramModuleEnum)b.Tag == ProgramModuleEnum.Adresar);
         Assert.Equal(new[] { "MessageBoxForm" }, dialogs);
-        Assert.Null(Hosted);
+        Assert.IsType<MainForm2>(Hosted);
     }
 }

@@ -257,14 +257,14 @@ internal sealed class MainWindow : Form
 
     /// <summary>
     /// Shows the list of the given program module in the content panel, in place of the module
-    /// shown so far. Used by the module buttons and by modules that open other modules.
+    /// shown so far (which stays when the new one is refused). Used by the module buttons and by
+    /// modules that open other modules.
     /// </summary>
     public void OpenModule(ProgramModuleEnum module)
     {
         ObjectListForm list = CreateListModule(module);
         if (list == null)
             return;
-        CloseModule();
         if (!list.Open(contentPanel))
         {
             if (!string.IsNullOrEmpty(list.ErrorMessage))
@@ -272,6 +272,7 @@ internal sealed class MainWindow : Form
             list.Dispose();
             return;
         }
+        CloseModule();
         activeModule = list;
     }
 

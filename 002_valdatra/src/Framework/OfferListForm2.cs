@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -192,6 +194,61 @@ internal sealed class OfferListForm2 : BaseDetailForm
                 RefreshAndSelect(document.ID);
         }
         Cursor = Cursors.Default;
+    }
+
+    /// <summary>
+    /// Print data of the offers: the report tables of ReportBuilder (all of them for a card print,
+    /// the header table for a list), one row per offer, by sheet for a list print.
+    /// </summary>
+    protected override bool BuildPrintData(ref List<Guid> ids, PrintSourceTypeEnum sourceType, PrintReportTypeEnum reportType, out DataSet dataSet, out string errorMessage, PrintSheetTypeEnum sheetType, ref List<Guid> sheetIds, out ReportMailSettings mailSettings)
+    {
+        if (!base.BuildPrintData(ref ids, sourceType, reportType, out dataSet, out errorMessage, sheetType, ref sheetIds, out mailSettings))
+            return false;
+        string tableName = StringResources.GetString(-1775803949);
+        mailSettings.TableNameForRecordCount = tableName;
+        using (ReportBuilder builder = new ReportBuilder(Offers.BaseApplication, ObjRalsalioPopDokladTypeEnum.Nabidka, sourceType, dataSet))
+        {
+            if (sourceType == PrintSourceTypeEnum.Card)
+            {
+                builder.FillReportExternDocumentsList = true;
+                builder.AddReportTablesAndRelations();
+            }
+            else
+            {
+                builder.AddHeaderTable();
+            }
+            DataTable table = dataSet.Tables[tableName];
+            if (BaseObject.SupportGroupsAndSheets && sourceType == PrintSourceTypeEnum.List)
+            {
+                foreach (DataRow sheetRow in dataSet.Tables[StringResources.GetString(-1775797925)].Rows)
+                {
+                    foreach (Guid id in GetGroupRecordIds(sheetRow, dataSet, tableName, sheetType))
+                    {
+                        if (!builder.AppendDocumentRows(table, id, (Guid)sheetRow[StringResources.GetString(-1775816048)], ref errorMessage))
+                            return false;
+                    }
+                }
+            }
+            else
+            {
+                foreach (Guid id in ids)
+                {
+                    if (!builder.AppendDocumentRows(table, id, Guid.Empty, ref errorMessage))
+                        return false;
+                }
+            }
+            mailSettings.BaseNameForEmailAttach = builder.BaseNameForEmailAttach;
+            if (sourceType == PrintSourceTypeEnum.Card)
+            {
+                mailSettings.ReportEmailAdress = builder.GetLastCustomerName();
+                if (builder.LastOdberatel_ID != Guid.Empty && !mailSettings.AdresaListForNextEmailSelect.ContainsKey(builder.LastOdberatel_ID))
+                    mailSettings.AdresaListForNextEmailSelect.Add(builder.LastOdberatel_ID, string.Format(StringResources.GetString(-1775969941), builder.LastOdberatel_Nazev));
+                if (builder.LastKonPrij_ID != Guid.Empty && !mailSettings.AdresaListForNextEmailSelect.ContainsKey(builder.LastKonPrij_ID))
+                    mailSettings.AdresaListForNextEmailSelect.Add(builder.LastKonPrij_ID, string.Format(StringResources.GetString(-1775970028), builder.LastKonPrij_Nazev));
+            }
+            mailSettings.ReportExternDocumentsList = builder.ReportExternDocumentsList.ToList();
+        }
+        return true;
     }
 
     /// <summary>Deletes the offers in order; the first failure stops and is shown.</summary>
