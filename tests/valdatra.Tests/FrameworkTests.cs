@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using valdatra;
 using Xunit;
@@ -48,11 +51,11 @@ public class FrameworkTests
     [Fact]
     public void LoadedRecordIsUpdatedByIdAndKeepsItsCreator()
     {
-        var record = new FrameworkTestRecord { Kod = "B2", IsNew = false };
+        var record = new FrameworkTestRecord { Kod = "B2", IsNew = false, ObjectName = "dbo.Zkouska" };
         var common = new List<string> { "CreateUser_ID", "CreateUser_Jmeno", "LastModifyDate", "UserLock" };
         using (SqlCommand command = BusinessObject.BuildSaveCommand(record, common))
         {
-            Assert.StartsWith("UPDATE [Zkouska] SET [Kod] = @p0", command.CommandText);
+            Assert.StartsWith("UPDATE [dbo].[Zkouska] SET [Kod] = @p0", command.CommandText);
             Assert.EndsWith("WHERE [Id] = @Id", command.CommandText);
             Assert.Contains("[LastModifyDate] = ", command.CommandText);
             Assert.DoesNotContain("CreateUser", command.CommandText);
@@ -93,6 +96,67 @@ public class FrameworkTests
         Assert.False(table.Columns.Contains("TextPred"));
         Assert.Equal(KomentarFlagTypeEnum.Red, (KomentarFlagTypeEnum)row["Flag"]);
         Assert.Equal(record.Id, (Guid)row["Id"]);
+    }
+
+    /// <summary>
+    /// A row style edited from its row of the row-style list lives in that row: its card reads it
+    /// from the row and the save writes it back there, with no table behind it.
+    /// </summary>
+    [Fact]
+    public void RowStyleEditedFromItsListRowComesBackIntoTheRow()
+    {
+        MainApplication application = new MainApplication();
+        string styles = "<CustomFormatStyles><CustomFormatStyle><Id>" + Guid.NewGuid() + "</Id></CustomFormatStyle></CustomFormatStyles>";
+        using (Form host = new Form())
+        using (XmlItemCollection list = new XmlItemCollection(application, styles, 5, ProgramModuleEnum.Zakazky))
+        using (Timer closer = new Timer { Interval = 200 })
+        {
+            list.LoadTable();
+            Assert.True(list.ShowEditDialog(host));
+            int changes = 0;
+            list.AddChangedHandler(delegate { changes++; });
+            list.InnerObjectDataTable.Rows[0]["Color1"] = Color.Red;
+            string other = null;
+            closer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.TopLevel && f.Visible && f != host).ToList())
+                {
+                    if (!(dialog is ColumnStyleEditorForm))
+                    {
+                        other = dialog.GetType().Name;
+                        dialog.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    ((TextBox)typeof(ColumnStyleEditorForm).GetField("nameTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = "Late";
+                    typeof(BaseEditForm).GetMethod("AcceptAndClose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+                }
+            };
+            closer.Start();
+            CustomFormatStyleListForm form = host.Controls.OfType<CustomFormatStyleListForm>().Single();
+            ((ToolStripButton)typeof(ListForm2).GetField("SecondButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+
+            Assert.Null(other);
+            Assert.Equal(1, changes);
+            DataRow row = list.InnerObjectDataTable.Rows[0];
+            Assert.Equal("Late", row["Nazev"]);
+            Assert.Equal(Color.Red.ToArgb(), ((Color)row["Color1"]).ToArgb());
+        }
+    }
+
+    /// <summary>A copy made from a list row (a new Id) leaves that row as it was; its caller adds the copy's own row.</summary>
+    [Fact]
+    public void CopyOfARowRecordLeavesTheOriginalRow()
+    {
+        var original = new FrameworkTestRecord { Kod = "O" };
+        DataRow row = original.CreateInnerObjectDataRow(new object[] { original });
+        var copy = new FrameworkTestRecord { InnerObjectDataRow = row };
+        Assert.True(copy.LoadObject(original.Id, copy));
+        Assert.Equal("O", copy.Kod);
+        copy.Id = Guid.NewGuid();
+        copy.Kod = "C";
+        Assert.True(copy.SaveObject(copy));
+        Assert.Equal("O", row["Kod"]);
+        Assert.Equal(original.Id, row["Id"]);
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using valdatra;
 using Xunit;
@@ -43,6 +44,12 @@ public class NavigationTests : IDisposable
         ToolStrip toolbar = (ToolStrip)main.Controls.Find("moduleToolStrip", false)[0];
         ToolStripItem button = toolbar.Items.Cast<ToolStripItem>().Single(which);
         Assert.True(button.Enabled, button.Name);
+        Run(button.PerformClick);
+    }
+
+    /// <summary>Runs the action; a modal dialog it opens is recorded and cancelled.</summary>
+    private void Run(Action action)
+    {
         using (Timer closer = new Timer())
         {
             closer.Interval = 200;
@@ -55,7 +62,7 @@ public class NavigationTests : IDisposable
                 }
             };
             closer.Start();
-            button.PerformClick();
+            action();
         }
     }
 
@@ -105,5 +112,34 @@ public class NavigationTests : IDisposable
         Click(b => b.Tag is ProgramModuleEnum && (ProgramModuleEnum)b.Tag == ProgramModuleEnum.Adresar);
         Assert.Equal(new[] { "MessageBoxForm" }, dialogs);
         Assert.IsType<MainForm2>(Hosted);
+    }
+
+    /// <summary>
+    /// The dashboard's agenda-exchange tile opens the exchange window of a record that lives in its
+    /// own data row (no table behind it). With no database the window's load stops where it reads
+    /// the stored exchange type; that error goes to the thread-exception handler (on a desktop, the
+    /// exception dialog) and the window opens.
+    /// </summary>
+    [Fact]
+    public void AgendaExchangeTileOpensExchangeWindow()
+    {
+        Click(b => b.Name == "settingsButton");
+        MenuTile tile = (MenuTile)Hosted.Controls.Find("LbpnLbas", true)[0];
+        MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+        System.Threading.ThreadExceptionEventHandler shown = delegate { };
+        Application.ThreadException += shown;
+        try
+        {
+            Run(delegate
+            {
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { press });
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { press });
+            });
+        }
+        finally
+        {
+            Application.ThreadException -= shown;
+        }
+        Assert.Equal(new[] { "DataExchangeSettingsForm" }, dialogs);
     }
 }
