@@ -153,11 +153,12 @@ internal sealed class DataStore
 		GetRow().AcceptChanges();
 		try
 		{
-			// A failed write is swallowed and the method still returns true.
+			// A failed write makes the method return false.
 			GetDataSet().WriteXml(GetFilePath(), XmlWriteMode.WriteSchema);
 		}
 		catch
 		{
+			return result;
 		}
 		return result = true;
 	}
