@@ -1418,9 +1418,14 @@ internal sealed class ImportTask
             if (wait)
             {
                 // WaitForInputIdle throws for a process without a message loop. That exception
-                // lands in the catch below and is reported as a start failure even though the
-                // process may be running.
-                process.WaitForInputIdle();
+                // is ignored here, and WaitForExit still waits for the process to end.
+                try
+                {
+                    process.WaitForInputIdle();
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 process.WaitForExit();
             }
         }
