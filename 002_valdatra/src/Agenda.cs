@@ -658,6 +658,7 @@ internal sealed class Agenda : BusinessObject
         commandAgendaDelete.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
         commandAgendaDelete.Transaction = iInternalTr;
         commandAgendaDelete.CommandText = @"PRC_AGENDA_DelIns_LOGO_UPD";
+        commandAgendaDelete.CommandType = System.Data.CommandType.StoredProcedure;
         commandAgendaDelete.Parameters.Clear();
         commandAgendaDelete.Parameters.AddWithValue(@"@AgendaID", Id);
         try
