@@ -242,13 +242,13 @@ internal sealed class AgendaConfig : BusinessObject
         using (SqlCommand lcCmd = this.BaseApplication.SQLServer.AgendaConnection.CreateCommand())
         {
             lcCmd.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
-            // The row is matched by its current Name, and ObjectNameForConfig is passed as that
+            // The row is matched by its current Name, and ConfigName is passed as that
             // old name. Every undeleted row with that name is renamed, and if no row matches,
             // nothing changes.
             lcCmd.CommandText = "Update Configs set Name = @Name where Deleted = 0 and Name = @NameT";
 
             lcCmd.Parameters.Clear();
-            lcCmd.Parameters.AddWithValue("@NameT", this.ObjectNameForConfig);
+            lcCmd.Parameters.AddWithValue("@NameT", this.ConfigName);
             lcCmd.Parameters.AddWithValue("@Name", prConfigName);
             lcCmd.ExecuteNonQuery();
         }
