@@ -290,12 +290,12 @@ internal sealed class AgendaGroup : BusinessObject
         Guid Result = new Guid();
 
         // Selects the row in GroupTableName whose ID has bit 0 set and whose Sheet_ID is this
-        // agenda, meaning its default group. The second format argument is not used; @ID is a
-        // parameter name in the text.
+        // agenda, meaning its default group. The second format argument is not used; @ID is
+        // supplied as a parameter.
         string CommandText = string.Format("SELECT ID FROM [{0}] ax (nolock) WHERE (ax.<#dbname#>.<#dbschema#>.fs_GetBit(ax.[ID], 0) = 1) AND (ax.[Sheet_ID] = @ID)", this.GroupTableName, this.ID.ToString());
 
         object Value =
-            SettingsContainer.DatabaseSettings.ExecuteScalarCommand(CommandText, this.GetConnection(), this.transaction);
+            SettingsContainer.DatabaseSettings.ExecuteScalarCommand(CommandText, this.GetConnection(), this.transaction, "@ID", this.ID);
 
         // When no row is found, Guid.Empty is returned.
         if (Value != null) Result = (Guid)Value;
@@ -359,11 +359,11 @@ internal sealed class AgendaGroup : BusinessObject
 
     private int GetMaxPoradi(SqlTransaction SqlTransaction)
     {
-        // MAX over an empty table gives DBNull, and that is not null, so the null branch returning
-        // 1 covers only a missing result. The value is also incremented twice here: with a current
+        // MAX over an empty table gives DBNull, so both a missing result and DBNull return 1.
+        // The value is also incremented twice here: with a current
         // maximum of 4 this returns 6.
         Object TempObject = SettingsContainer.DatabaseSettings.ExecuteScalarCommand(string.Format("SELECT MAX([Poradi]) + 1 FROM [{0}] ax (nolock)", this.ObjectName), this.GetConnection(), SqlTransaction);
-        if (TempObject == null) return 1;
+        if ((TempObject == null) || (TempObject == DBNull.Value)) return 1;
         else return ((int)TempObject) + 1;
     }
 
