@@ -236,7 +236,7 @@ internal sealed class AuditLog : IDisposable
 		using (SqlCommand commandToDbServer = this.CurrentConnection.CreateCommand())
 		{
 			commandToDbServer.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
-			commandToDbServer.CommandText = "update jho_History set Deleted = 1 where jho_History_ID = @ID ";
+			commandToDbServer.CommandText = "update jhf_History set Deleted = 1 where jhf_History_ID = @ID ";
 			commandToDbServer.Parameters.Clear();
 			commandToDbServer.Parameters.AddWithValue("@ID", operationID);
 			commandToDbServer.ExecuteNonQuery();
