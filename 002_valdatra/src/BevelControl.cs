@@ -24,6 +24,7 @@ public sealed class BevelControl : Control {
     #region Constructors
 
     public BevelControl() {
+        SetStyle(ControlStyles.ResizeRedraw, true);
 
     }
     #endregion
