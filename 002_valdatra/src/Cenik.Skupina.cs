@@ -548,7 +548,7 @@ sealed class PriceGroup : BusinessObject
         {
             _mdCenoveHladiny.LoadTable();
 
-            foreach (XmlNode _record in node.SelectNodes("CenikCenovaHladinaRecords/CenikCenovaHladinaRecord"))
+            foreach (XmlNode _record in node.SelectNodes("CenikCenovaHladinaRecord"))
             {
                 _xnId = _record.SelectSingleNode("ID");
                 if (_xnId == null)
