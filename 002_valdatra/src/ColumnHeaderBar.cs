@@ -23,7 +23,7 @@ sealed class ColumnHeaderBar : UserControl
 
     /// <summary>
     /// These labels are reachable from outside the control so their texts can be set there. Their
-    /// grid cell comes from the order in which they are added to the layout panel, not from the
+    /// grid cell is given by the column passed when they are added to the layout panel, not by the
     /// name.
     /// </summary>
     internal Label ColumnFiveLabel;
@@ -77,12 +77,12 @@ sealed class ColumnHeaderBar : UserControl
         layoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
         layoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
         layoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-        layoutPanel.Controls.Add(this.ColumnFourLabel, 0, 0);
-        layoutPanel.Controls.Add(this.ColumnFiveLabel, 0, 0);
-        layoutPanel.Controls.Add(this.ColumnSixLabel, 0, 0);
+        layoutPanel.Controls.Add(this.ColumnFourLabel, 3, 0);
+        layoutPanel.Controls.Add(this.ColumnFiveLabel, 4, 0);
+        layoutPanel.Controls.Add(this.ColumnSixLabel, 5, 0);
         layoutPanel.Controls.Add(this.ColumnOneLabel, 0, 0);
-        layoutPanel.Controls.Add(this.ColumnTwoLabel, 0, 0);
-        layoutPanel.Controls.Add(this.ColumnThreeLabel, 0, 0);
+        layoutPanel.Controls.Add(this.ColumnTwoLabel, 1, 0);
+        layoutPanel.Controls.Add(this.ColumnThreeLabel, 2, 0);
         layoutPanel.Dock = DockStyle.Fill;
         layoutPanel.Location = new Point(0, 0);
         layoutPanel.Margin = new Padding(0);
