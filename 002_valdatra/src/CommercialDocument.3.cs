@@ -87,7 +87,7 @@ internal partial class CommercialDocument : BusinessObject
 
                         //test, zda nabidka nema jine varianty, ktere nejsou v tabulce SeznamPrevzatychDokladuTable
                         DataTable dtVarianty = SettingsContainer.DatabaseSettings.lrm(String.Format(
-                                "Select ObjRalsalioPop_Varianty.Section_ID from ObjRalsalioPop_Varianty where Section_ID ='{0}' and Master_ID='{1}' and ISNULL(DatumVyrizeni,'{2}') = '{2}'",
+                                "Select ObjRalsalioPop_Varianty.Section_ID from ObjRalsalioPop_Varianty where Section_ID <>'{0}' and Master_ID='{1}' and ISNULL(DatumVyrizeni,'{2}') = '{2}'",
                                 nabidka.Varianta_ID.ToString(),
                                 nabidka.Id.ToString(),
                                 SettingsContainer.DatabaseSettings.MinDate.ToString(SettingsContainer.DatabaseSettings.mhn())), lxj(), tr);
