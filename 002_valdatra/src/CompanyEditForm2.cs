@@ -174,7 +174,11 @@ internal sealed class CompanyEditForm2 : BaseEditForm
             using (MemoryStream stream = new MemoryStream())
             {
                 stream.Write(logoData, 0, logoData.Length);
-                logo = Image.FromStream(stream);
+                stream.Position = 0;
+                using (Image decoded = Image.FromStream(stream))
+                {
+                    logo = new Bitmap(decoded);
+                }
             }
         }
         catch
