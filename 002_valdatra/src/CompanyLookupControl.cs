@@ -395,6 +395,8 @@ internal sealed class CompanyLookupControl : UserControl
                     // IsFound, and the dialog is shown only when neither applies. Closing it
                     // without confirming leaves the status at None, but it still counts as
                     // success.
+                    this.Invoke((System.Windows.Forms.MethodInvoker)delegate
+                    {
                     using (SettingsEditor editor = new SettingsEditor(this.Source(), this))
                     {
                         if ((editor.IsUnchanged() == true))
@@ -414,6 +416,7 @@ internal sealed class CompanyLookupControl : UserControl
                             this.CurrentStatus(valdatra.AresResponseStatusEnum.None);
                         }
                     }
+                    });
                 }
                 else
                 {
@@ -537,7 +540,8 @@ internal sealed class CompanyLookupControl : UserControl
                 if ((xNode != null))
                 {
                     // Each entry costs one extra synchronous download. Its failure is swallowed,
-                    // and the row then falls back to the entry's own text.
+                    // and the row then falls back to the entry's own text. A cancel ends the list
+                    // there, without a row for the aborted entry.
                     foreach (XmlNode node in xNode.SelectNodes(StringResources.hic(-1775999865)))
                     {
                         string f = node.InnerText;
@@ -554,6 +558,11 @@ internal sealed class CompanyLookupControl : UserControl
                         }
                         catch
                         {
+                        }
+
+                        if ((this.IsCancelRequested() == true))
+                        {
+                            break;
                         }
 
                         DataRow row;
