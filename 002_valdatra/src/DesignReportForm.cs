@@ -169,8 +169,9 @@ internal sealed class DesignReportForm : Form
             if (of.ShowDialog() != DialogResult.OK) return;
 
             DataRow dr;
-            // bs.Current is the grid's current row; this assumes the table has at least one row,
-            // since the cast to DataRowView needs a current item.
+            // bs.Current is the grid's current row; with an empty table there is no current item
+            // and nothing is loaded.
+            if (this.bs.Current == null) return;
             dr = ((DataRowView)this.bs.Current).Row;
             // The chosen file is loaded into that single existing row, and the success message
             // names the row from one of its columns.
