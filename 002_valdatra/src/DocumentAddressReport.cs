@@ -430,7 +430,7 @@ internal sealed class DocumentAddressReport : BusinessObject
                         }
                         // Skips a document that is already in the table, so no document or its
                         // items are added twice.
-                        DataRow[] SearchDokladRows = DokladTable.Select(String.Format("Doklad_ID = {0}", SourceDokladRow["ID"].ToString()));
+                        DataRow[] SearchDokladRows = DokladTable.Select(String.Format("Doklad_ID = '{0}'", SourceDokladRow["ID"].ToString()));
                         if (SearchDokladRows.Length == 0)
                         {
                             DataRow DokladRow = DokladTable.NewRow();
