@@ -163,9 +163,10 @@ internal class DocumentAttachment : BusinessObject
 				if (IsInSharedFolder(Location))
 				{
 					SharedFolder = true;
-					// Strips the archive prefix, e.g. archive "\\srv\arch\" and "\\srv\arch\a.pdf"
-					// give "a.pdf"; GetFullPath adds it back.
-					Location = Location.Substring(BaseApplication.DocumentSharedFolderPath.Length);
+					// Strips the archive prefix from the resolved path that IsInSharedFolder compared,
+					// e.g. archive "\\srv\arch\" and "\\srv\arch\a.pdf" give "a.pdf"; GetFullPath
+					// adds it back.
+					Location = Path.GetFullPath(SettingsContainer.DatabaseSettings.ResolvePath(Location)).Substring(BaseApplication.DocumentSharedFolderPath.Length);
 				}
 			}
 			FileActionCompleted = true;
