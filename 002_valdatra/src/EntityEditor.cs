@@ -36,14 +36,21 @@ internal sealed class EntityEditor : IdListSelector
         LoadSelection();
         using (var frm = new ItemSelectionForm())
         {
-            // Kept only while the dialog is open; the using block disposes it, so SetSelectedIds
-            // after closing acts on a disposed form.
+            // Kept only while the dialog is open; the using block disposes it, so the field is
+            // cleared once the dialog closes.
             _frmBrowser = frm;
 
             frm.BaseObject = this;
-            if (frm.ShowDialog() == DialogResult.OK)
+            try
             {
-                nResult = true;
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    nResult = true;
+                }
+            }
+            finally
+            {
+                _frmBrowser = null;
             }
         }
 
