@@ -303,13 +303,13 @@ internal sealed class EntityPicker : UserControl {
         clearRequested(this, null);
     }
     
-    public void LoadFromDatabase(SqlConnection con, string field, string table, Guid id) {
+    public void LoadFromDatabase(SqlConnection con, string table, string field, Guid id) {
         if (id == Guid.Empty) {
             this.SetHasValue(false);
             return;
         }
 
-        string sql = string.Format("SELECT {1}.ID AS TID, {0}.{1} FROM {0} WHERE {0}.[ID] = '{2}'", table, field, id.ToString());
+        string sql = string.Format("SELECT {0}.ID AS TID, {0}.{1} FROM {0} WHERE {0}.[ID] = '{2}'", table, field, id.ToString());
 
         SqlDataAdapter a = new SqlDataAdapter(sql, con);
         try {
@@ -318,7 +318,7 @@ internal sealed class EntityPicker : UserControl {
             if (t.Rows.Count > 0)
             {
                 this.SetSelectedId((Guid)t.Rows[0]["TID"]);
-                this.SetDisplayText((String)t.Rows[0][table]);
+                this.SetDisplayText((String)t.Rows[0][field]);
                 this.SetHasValue(true);
             }
             else
