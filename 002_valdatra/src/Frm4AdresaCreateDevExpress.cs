@@ -219,8 +219,8 @@ internal sealed class ReportEmailForm : BaseDetailForm
             this.Cursor = System.Windows.Forms.Cursors.Default;
             return false;
         }
-        // Both paths return false; the wait cursor is reset only on the base-rejection path and
-        // stays set otherwise.
+        // Both paths return false, which no caller reads; when the base step passes it has already
+        // reset the wait cursor.
         return false;
     }
 
