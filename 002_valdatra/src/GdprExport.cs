@@ -825,7 +825,7 @@ internal sealed partial class GdprExport : BusinessObject
             switch (this.FindFilterAdresaType)
             {
                 // The link filter searches a single chosen id. With the default Guid.Empty,
-                // AddRecordsByIds reads Rows[0] from an empty result.
+                // AddRecordsByIds finds no row and adds nothing for it.
                 case valdatra.FindFilterGDPRTypeEnum.Vazba:
                     array = new System.Collections.Generic.List<Guid>();
                     array.Add(this.FindFilterAdresaVazba_ID);
@@ -1776,9 +1776,9 @@ internal sealed partial class GdprExport : BusinessObject
     }
 
     /// <summary>
-    /// Adds one grid row per id, followed by its linked documents and jobs. Each id must return at
-    /// least one row, because Rows[0] is read without a check. Returns false as soon as a linked
-    /// lookup fails, and rows already added stay in the table.
+    /// Adds one grid row per id, followed by its linked documents and jobs; an id that finds no
+    /// row is skipped. Returns false as soon as a linked lookup fails, and rows already added
+    /// stay in the table.
     /// </summary>
     private bool AddRecordsByIds(System.Collections.Generic.List<Guid> objectIds, valdatra.FindFilterGDPRTypeEnum filterType, bool isAdresa)
     {
@@ -1803,6 +1803,10 @@ internal sealed partial class GdprExport : BusinessObject
                 cmdText = string.Format(StringResources.GetString(-1775922323), id.ToString());
             }
             table = SettingsContainer.DatabaseSettings.GetDataTable(cmdText, this.BaseApplication.SQLServer.AgendaConnection, null, new object[0]);
+            if (table.Rows.Count == 0)
+            {
+                continue;
+            }
             row = this.ObjectDataTable.NewRow();
             // Every grid row gets a fresh key of its own. The object id goes in a separate column,
             // so the same object found twice still gives two distinct rows.
