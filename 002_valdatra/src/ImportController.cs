@@ -771,9 +771,15 @@ internal sealed class ImportController : BusinessObject
         {
             tmpAppProcess = Process.Start(tmpPSI);
             // WaitForInputIdle waits until the started program's message loop is idle. For a
-            // program without a graphical message loop it throws, which lands in the catch and
-            // counts as a failed start.
-            tmpAppProcess.WaitForInputIdle();
+            // program without a graphical message loop it throws, which is ignored here and the
+            // wait for exit follows.
+            try
+            {
+                tmpAppProcess.WaitForInputIdle();
+            }
+            catch (InvalidOperationException)
+            {
+            }
 
             // Blocks the calling UI thread until the external program exits. There is no timeout.
             tmpAppProcess.WaitForExit();
