@@ -377,12 +377,12 @@ internal sealed class ItemListGrid : DataObjectList
 
 		if (focused)
 		{
-			// When focused, a failed Save still reports success with addDataRow set, and the item
-			// is disposed without a row.
+			// When focused, a failed Save reports failure, and the item is disposed without a row.
 			if (!item.Save())
 			{
-				addDataRow = true;
-				issetSuccess = true;
+				addDataRow = false;
+				issetSuccess = false;
+				this.ErrorMessage = item.ErrorMessage;
 
 				item.Dispose();
 
