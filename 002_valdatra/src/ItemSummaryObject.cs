@@ -91,6 +91,7 @@ sealed class ItemSummaryObject : BusinessObject
         if (!this.djy(objectID, this)) return result;
 
         //Naplnění DataTable pro prezentační vrstvu
+        ObjectDataTable.Clear();
         if (!this.FillObjectDataTable()) return result;
 
         result = true;
@@ -190,7 +191,7 @@ sealed class ItemSummaryObject : BusinessObject
         string currentIdentifikatory;
 
         // Optional items are always left out; hidden items are left out only when
-        // IgnorovatSkrytePolozky is set. Rows are appended to the existing table, not cleared
+        // IgnorovatSkrytePolozky is set. Rows are appended to the table, which LoadRecord clears
         // first.
         foreach (OfferItem baseDokladItem in this.CurrentBaseDoklad.Polozky)
         {
