@@ -99,7 +99,8 @@ internal sealed class ListForm3 : BaseDetailForm
             this.Cursor = Cursors.Default;
             return retVal;
         }
-        // Returns false even when the base check passes, and the wait cursor is left set.
+        // Returns false even when the base check passes (no caller reads it); the base step has
+        // then already reset the cursor.
         return retVal;
     }
 
