@@ -287,7 +287,7 @@ internal sealed class LogImport : BusinessObject
                         // A file whose time text does not parse is skipped without adding a row.
                         try
                         {
-                            DateTime writeTime = Convert.ToDateTime(content.Substring(start, end - marker.Length), CultureInfo.InvariantCulture);
+                            DateTime writeTime = Convert.ToDateTime(content.Substring(start, end - start), CultureInfo.InvariantCulture);
                             DataRow row = this.LogTable.NewRow();
                             row["ID"] = Guid.NewGuid();
                             row["CasZapisu"] = writeTime;
