@@ -186,9 +186,9 @@ internal sealed class MainForm3 : Form
     private void FindText()
     {
         string searchText = findToolStripTextBox.Text;
-        // The search begins at the caret rather than the start of the text, so repeated clicks
-        // step forward through matches once the caret is past each one.
-        int start = commandTextBox.SelectionStart;
+        // The search begins after the current selection rather than the start of the text, so
+        // repeated clicks step forward through matches.
+        int start = commandTextBox.SelectionStart + commandTextBox.SelectionLength;
         // Case-insensitive ordinal match. With text "abc abc" and the caret at 1, searching "ABC"
         // selects index 4; when nothing follows the caret the message reports the start position
         // used.
