@@ -131,11 +131,10 @@ public sealed partial class NullableDateEdit : DevExpress.XtraEditors.DateEdit
         if (DesignMode)
             return base.ExtractParsedValue(e);
 
-        // A non-date value, null included, becomes today's date, so the editor never ends up
-        // holding an empty value.
+        // A null or DBNull value stays empty; any other non-date value becomes today's date.
         if (e.Value is DateTime)
             e.Value = (DateTimeMinMax((DateTime)(e.Value)));
-        else
+        else if (e.Value != null && !(e.Value is DBNull))
             e.Value = DateTime.Today;
 
         // Handled stops the base conversion from overriding the value set here.

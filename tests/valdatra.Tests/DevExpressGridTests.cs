@@ -14,13 +14,14 @@ public class DevExpressGridTests
     }
 
     [Fact]
-    public void ClearedDateEditHoldsToday()
+    public void ClearedDateEditHoldsNoDate()
     {
         using (var edit = new NullableDateEdit())
         {
             edit.DateValue = new DateTime(2021, 3, 15);
             Type(edit, string.Empty);
-            Assert.Equal(DateTime.Today, edit.EditValue);
+            Assert.Null(edit.EditValue);
+            Assert.Equal(NullableDateEdit.MinDate, edit.DateValue);
         }
     }
 
