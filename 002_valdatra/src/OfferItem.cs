@@ -487,7 +487,6 @@ internal sealed class OfferItem : BusinessObject
         XMLImportExcludePropertyList.Add("Cenik_ID");
         XMLImportExcludePropertyList.Add("CenovaHladina_ID");
         XMLImportExcludePropertyList.Add("CenovaHladina_Zkratka");
-        XMLImportExcludePropertyList.Add("ZbyvaMJ");
 
         if (CurrentBaseDoklad.TypDokladu != ObjRalsalioPopDokladTypeEnum.Objednavka)
         {
