@@ -83,7 +83,8 @@ internal sealed class PaymentTypeListForm : BaseDetailForm
     }
 
     /// <summary>
-    /// Always returns false. The wait cursor stays set when the base call succeeds.
+    /// Always returns false; no caller reads it. When the base call succeeds it has already reset
+    /// the wait cursor.
     /// </summary>
     protected override bool PrepareDelete()
     {
