@@ -170,6 +170,11 @@ internal sealed class PluginRunner : IDisposable
             // The library must contain a valdatra.ClassPlugin type implementing IPluginBase; a
             // wrong type makes the cast throw, and the message reports it.
             this.CurrentPlugin = (IPluginBase)assembly.CreateInstance("valdatra.ClassPlugin");
+            if (this.CurrentPlugin == null)
+            {
+                this.ErrorMessage = string.Format("V modulu pro dokument typu '{0}' nebyl nalezen typ pluginu.", pluginName);
+                return false;
+            }
         }
         catch (Exception ex)
         {
