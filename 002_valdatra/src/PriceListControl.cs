@@ -362,7 +362,9 @@ internal sealed class PriceListControl : UserControl
                 currencyTabs.SelectedTab = AddCurrencyTab(price);
                 UpdateButtons();
                 RecalculateCurrencyPrices(string.Empty, price.KodMeny);
+                isLoading = true;
                 ShowSelectedPrice();
+                isLoading = false;
             }
         }
         changedHandler.Invoke(this, null);
