@@ -769,7 +769,7 @@ internal sealed class PriceListImport : BusinessObject
 
                         #region Mnozstvi
                         case Consts.AgReceptGridColMnozstvi:
-                            if (!GetDataValue(dataDef, rownum, out logInfo, xls, Consts.StringEmpty))
+                            if (!GetDataValue(dataDef, rownum, out logInfo, xls, XmlConvert.ToString(decimal.One)))
                             {
                                 hasError = true;
                                 continue;
@@ -1366,8 +1366,8 @@ internal sealed class PriceListImport : BusinessObject
 
         data = defaultFixData;
         string invalidDataImportInfo = string.Empty;
-        // Errors that are ignored are logged as Info, so they do not change ImportResult.
-        // AppendLog sets the result only for other statuses.
+        // Errors that are ignored are logged as Info, so they raise ImportResult no higher than
+        // Info; AppendLog keeps the most severe status logged.
         ExportImportStatusTypeEnum errorType = this.IgnoreConversionErrors ? ExportImportStatusTypeEnum.Info : ExportImportStatusTypeEnum.Error;
         string errorText = this.IgnoreConversionErrors ? Translator.Generate(Consts.OA_AS_IgnoryConversion) : Translator.Generate(Consts.OA_AS_IsInFile);
         decimal tempDecData = decimal.Zero;
@@ -1491,9 +1491,12 @@ internal sealed class PriceListImport : BusinessObject
 
         this._logBuilder.AppendLine(rowText);
 
-        // ImportResult takes the status of the last warning or error logged. A warning logged
-        // after an error therefore lowers the result back to Warning.
-        this.ImportResult = importStatusType;
+        // ImportResult keeps the most severe status logged so far. A later warning or info entry
+        // does not lower an earlier error.
+        if (importStatusType == ExportImportStatusTypeEnum.Error || this.ImportResult == ExportImportStatusTypeEnum.OK || (importStatusType == ExportImportStatusTypeEnum.Warning && this.ImportResult == ExportImportStatusTypeEnum.Info))
+        {
+            this.ImportResult = importStatusType;
+        }
     }
 
 
