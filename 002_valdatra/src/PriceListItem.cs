@@ -1186,9 +1186,9 @@ internal sealed class PriceListItem : BusinessObject
 
     /// <summary>
     /// Writes the fixed price into the first slot (1..MaxPocetFixnichHladin) whose level id equals
-    /// the given id or is empty. A level that already has a slot keeps it only if no empty slot
-    /// comes before it. When every slot holds another level, false is returned with a message
-    /// naming the slot limit.
+    /// the given id or is empty. A level that already has a slot keeps that slot; otherwise the
+    /// first empty slot is used. When every slot holds another level, false is returned with a
+    /// message naming the slot limit.
     /// </summary>
     public bool SetFixedLevelPrice(ProductPrice objectItem, Guid cenovaSkupinaID, decimal prodejniCena)
     {
@@ -1196,12 +1196,13 @@ internal sealed class PriceListItem : BusinessObject
 
         string cenovaHladinaPropName = string.Empty;
         PropertyInfo property;
+        int existingIndex = objectItem.FindLevelIndex(cenovaSkupinaID);
         for (int i = 1; i <= PriceGroup.MaxPocetFixnichHladin; i++)
         {
             cenovaHladinaPropName = string.Format(StringResources.hic(-1775771808), i.ToString());
             property = objectItem.GetType().GetProperty(cenovaHladinaPropName);
             object objectCenovaHladinaID_temp = property.GetValue(objectItem, null);
-            if (((Guid)objectCenovaHladinaID_temp == cenovaSkupinaID) || ((Guid)objectCenovaHladinaID_temp == Guid.Empty))
+            if (((Guid)objectCenovaHladinaID_temp == cenovaSkupinaID) || (((Guid)objectCenovaHladinaID_temp == Guid.Empty) && (existingIndex == 0)))
             {
                 property.SetValue(objectItem, cenovaSkupinaID, null);
 
@@ -2228,9 +2229,9 @@ internal sealed class PriceListItem : BusinessObject
 
     /// <summary>
     /// Replaces the collection contents with the rows stored for this item, each loaded inside
-    /// userTransaction. The row with an empty currency code becomes ZakladniCena; if none is found,
-    /// ZakladniCena keeps its previous object. Stops at the first row that fails to load, leaving
-    /// the collection partly filled.
+    /// userTransaction. When loading into CenikoveCeny, the row with an empty currency code becomes
+    /// ZakladniCena; if none is found, ZakladniCena keeps its previous object. Stops at the first
+    /// row that fails to load, leaving the collection partly filled.
     /// </summary>
     private bool LoadPrices(List<ProductPrice> objectItemCollection, bool inner, SqlTransaction userTransaction)
     {
@@ -2256,7 +2257,7 @@ internal sealed class PriceListItem : BusinessObject
             objectItemCollection.Add(objectItem);
 
             // If several rows have an empty code, the last one read becomes the base price.
-            if (string.IsNullOrEmpty(objectItem.KodMeny))
+            if ((objectItemCollection == CenikoveCeny) && string.IsNullOrEmpty(objectItem.KodMeny))
             {
                 ZakladniCena = objectItem;
             }
@@ -2517,7 +2518,7 @@ internal sealed class PriceListItem : BusinessObject
 
     /// <summary>
     /// Replaces the fee list with the XML content. Every fee id must parse and exist in the
-    /// database. The quantity defaults to 1 when the first element gives none. The editor builds
+    /// database. The quantity defaults to 1 when an element gives none. The editor builds
     /// the rows and then lists their ids back into Poplatky.
     /// </summary>
     private bool ImportFees(XmlNode poplatekCollection)
@@ -2535,6 +2536,7 @@ internal sealed class PriceListItem : BusinessObject
             string ErrorMessage_pom = string.Empty;
             foreach (XmlNode __PoplatekXmlNode in poplatekCollection.SelectNodes(StringResources.hic(-1775776800)))
             {
+                pocetMJ = 1;
                 XmlNode __PoplatekXmlNode_PoplatekID = __PoplatekXmlNode.SelectSingleNode(StringResources.hic(-1775776805));
 
                 //  Poplatek_ID
@@ -2598,7 +2600,7 @@ internal sealed class PriceListItem : BusinessObject
 
     /// <summary>
     /// Replaces the accessory list like ImportFees. Quantity, query and optional flags default to
-    /// 1, true and false before the first element.
+    /// 1, true and false when an element gives none.
     /// </summary>
     private bool ImportAccessories(XmlNode prislusenstviCollection)
     {
@@ -2618,6 +2620,9 @@ internal sealed class PriceListItem : BusinessObject
             string errorMessage = string.Empty;
             foreach (XmlNode __PrislusenstviXmlNode in prislusenstviCollection.SelectNodes(StringResources.hic(-1775776686)))
             {
+                pocetMJ = 1;
+                dotaz = true;
+                volitelna = false;
                 XmlNode __PrislusenstviXmlNode_PrislusenstviID = __PrislusenstviXmlNode.SelectSingleNode(StringResources.hic(-1775776714));
 
                 //  Prislusenstvi_ID
