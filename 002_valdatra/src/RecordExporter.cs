@@ -685,10 +685,11 @@ internal sealed class RecordExporter : BusinessObject
 					}
 				}
 				break;
+			default:
+				continue;
 			}
 			// This point is reached only after the entity's ExportXml succeeded and filled
-			// xmlNode3. An unmatched module falls through with the node from the previous record,
-			// or null.
+			// xmlNode3. An unmatched module skips the record without appending anything.
 			xmlNode2.AppendChild(xmlNode3);
 			this.SuccessfulNumberRecords++;
 		}
