@@ -102,7 +102,7 @@ internal sealed class RelatedDocumentsEditor : DataObjectList
         switch (ProgramModule)
         {
             case valdatra.ProgramModuleEnum.Adresar:
-                module = " JOIN cs.zakazky Z WITH(NOLOCK) ON (A.Zakazka_ID=Z.ID) WHERE (Z.ID = A.Zakazka_ID)";
+                module = " JOIN cs.zakazky Z WITH(NOLOCK) ON (A.Zakazka_ID=Z.ID) AND (Z.ID = A.Zakazka_ID)";
                 break;
             case valdatra.ProgramModuleEnum.Zakazky:
                 module = "";
