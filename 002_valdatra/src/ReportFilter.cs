@@ -342,17 +342,17 @@ internal sealed class ReportFilter : SettingsBase
         {
             if (this.OrderId == Guid.Empty)
             {
-                this.ExpressionList.Add(string.Format("upper(`Zakazka_ID`) {0} = upper('{1}')", this.ZakazkaNegace ? "<>" : string.Empty, Guid.Empty.ToString()));
+                this.ExpressionList.Add(string.Format("upper(`Zakazka_ID`) {0} upper('{1}')", this.ZakazkaNegace ? "<>" : "=", Guid.Empty.ToString()));
             }
             else
             {
-                this.ExpressionList.Add(string.Format("upper(`Zakazka_ID`) {0} = upper('{1}') {2}", this.ZakazkaNegace ? "<>" : "=", this.OrderId.ToString(), this.ZakazkaNegace ? "OR (`Zakazka_ID` IS NULL)" : string.Empty));
+                this.ExpressionList.Add(string.Format("upper(`Zakazka_ID`) {0} upper('{1}') {2}", this.ZakazkaNegace ? "<>" : "=", this.OrderId.ToString(), this.ZakazkaNegace ? "OR (`Zakazka_ID` IS NULL)" : string.Empty));
             }
         }
 
         if (this.UseStav)
         {
-            this.ExpressionList.Add(string.Format("`Stav` {0} = {1}", this.StavNegace ? "<>" : "=", (int)this.Stav));
+            this.ExpressionList.Add(string.Format("`Stav` {0} {1}", this.StavNegace ? "<>" : "=", (int)this.Stav));
         }
 
         if (this.UseUserLock)
@@ -362,7 +362,7 @@ internal sealed class ReportFilter : SettingsBase
 
         if (this.UseKomentarFlag)
         {
-            this.ExpressionList.Add(string.Format("`Komentar` {0} LIKE '%FLAG:{1}%'", this.KomentarFlagNegace ? "<>" : "=", this.KomentarFlag));
+            this.ExpressionList.Add(string.Format("`Komentar` {0}LIKE '%FLAG:{1}%'", this.KomentarFlagNegace ? "NOT " : string.Empty, this.KomentarFlag));
         }
     }
 
