@@ -1061,14 +1061,15 @@ internal sealed class SalesDefaultsSettings : BusinessObject
 
             cmd.Parameters.AddWithValue(StringResources.GetString(-1775895286), newRate);
             cmd.Parameters.AddWithValue(StringResources.GetString(-1775895047), oldRate);
-            // Any database error while replacing a rate is swallowed, so a failed update leaves
-            // old rates in place with no message.
+            // A database error while replacing a rate is shown as a message; a failed update
+            // leaves old rates in place.
             try
             {
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                BaseApplication.ShowErrorMessage(ex.Message);
             }
         }
     }
