@@ -76,6 +76,10 @@ sealed class TakenOverDocumentsForm : BaseEditForm
     private void ToggleFlag()
     {
         DataRow row = this.grid.GetFocusedDataRow();
+        if (row == null)
+        {
+            return;
+        }
         row.BeginEdit();
         // Convert.ToBoolean throws InvalidCastException on DBNull, so the flag must be filled for
         // the focused row.
