@@ -69,7 +69,7 @@ sealed class GuidTabControl : TabControl
       this.TabPages.Add(TabPage);
     }
     //synchron positionieren wenn im BindigSource was steht sonst wie im TabControl
-    Guid selectedGuid = guid == System.Guid.Empty ? (Guid) ((DataRowView) (this.GetBindingSource().Current)).Row[c.DATA_TOMID] : guid;
+    Guid selectedGuid = guid == System.Guid.Empty && this.GetBindingSource().Current != null ? (Guid) ((DataRowView) (this.GetBindingSource().Current)).Row[c.DATA_TOMID] : guid;
     // Reselects the tab for the given row while isLoading is still true, so the
     // SelectedIndexChanged raised by this assignment does not write the position back into the
     // BindingSource.
