@@ -8,6 +8,7 @@ internal sealed class ValidityPeriodEditor : DataObjectList
     private System.Collections.Generic.List<ValidityRecord> items;
     private string itemsXml;
     private System.Guid parentId;
+    private string loadError;
     public ValidityPeriodEditor(MainApplication application, System.Guid parentId, string itemsXml)
     {
         BaseApplication = application;
@@ -65,6 +66,11 @@ internal sealed class ValidityPeriodEditor : DataObjectList
     {
         bool result = false;
         xml = string.Empty;
+        if (this.loadError != null)
+        {
+            this.ErrorMessage = this.loadError;
+            return result;
+        }
         // Only export validates; ApplyValidity skips validation when it rebuilds the XML.
         if (validate)
         {
@@ -225,8 +231,12 @@ internal sealed class ValidityPeriodEditor : DataObjectList
     private void LoadItems()
     {
         string errorMessage = null;
-        // The parse result and error are ignored, so a failed parse leaves a partial list.
-        ValidityPeriodEditor.ParseItems(this.itemsXml, base.BaseApplication, out this.items, out errorMessage);
+        // A failed parse leaves a partial list, so building XML is refused until a successful reload.
+        this.loadError = ValidityPeriodEditor.ParseItems(this.itemsXml, base.BaseApplication, out this.items, out errorMessage) ? null : (errorMessage ?? string.Empty);
+        if (this.loadError != null)
+        {
+            this.ErrorMessage = this.loadError;
+        }
     }
     protected override void ReleaseManagedResources(bool disposing)
     {
