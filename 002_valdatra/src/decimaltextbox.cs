@@ -237,9 +237,10 @@ public sealed class DecimalTextBox : TextBox
         int oldlength = this.Text.Length;
         try
         {
-            // The pattern always renders two fraction digits with group separators, so 1234567.5
-            // shows as "1.234.567,50".
-            string tmp = this._prevvalue.ToString("#,###0.00", nfi);
+            // The pattern renders the configured number of fraction digits with group separators,
+            // so with two digits 1234567.5 shows as "1.234.567,50".
+            string pattern = this.GetDecimalDigits() > 0 ? "#,###0." + new string('0', this.GetDecimalDigits()) : "#,###0";
+            string tmp = this._prevvalue.ToString(pattern, nfi);
             this.editing = true;
             this.Text = tmp;
             this.editing = false;
@@ -343,7 +344,7 @@ public sealed class DecimalTextBox : TextBox
             {
                 if (this.SelectionStart == 0)
                 {
-                    if (char.IsDigit(this.Text[0]))
+                    if (this.Text.Length == 0 || char.IsDigit(this.Text[0]))
                     {
                         // With text selected from the start, only the integer part stays selected
                         // so the fraction digits are kept.
@@ -515,9 +516,8 @@ public sealed class DecimalTextBox : TextBox
     }
     protected override void OnMouseUp(MouseEventArgs e)
     {
-        // This forwards to OnMouseDown, so MouseUp listeners are never raised and MouseDown
-        // handlers run a second time.
-        base.OnMouseDown(e);
+        // This forwards to the base OnMouseUp so MouseUp listeners are raised.
+        base.OnMouseUp(e);
         SelectionStart = 0;
         SelectionLength = Text.Length;
     }
