@@ -154,7 +154,7 @@ internal sealed class DatabaseInfoForm : Form
     {
         // Moves by 100 pixels per click. The scroll bar's Value setter throws when the result
         // leaves its Minimum to Maximum range.
-        this.scrollableControl.VerticalScroll.Value = this.scrollableControl.VerticalScroll.Value + 100;
+        this.scrollableControl.VerticalScroll.Value = Math.Min(this.scrollableControl.VerticalScroll.Value + 100, this.scrollableControl.VerticalScroll.Maximum);
     }
 
     private void ScrollUpButton_Click(object sender, System.EventArgs e)
@@ -164,7 +164,7 @@ internal sealed class DatabaseInfoForm : Form
 
     private void ScrollUp()
     {
-        this.scrollableControl.VerticalScroll.Value = this.scrollableControl.VerticalScroll.Value - 100;
+        this.scrollableControl.VerticalScroll.Value = Math.Max(this.scrollableControl.VerticalScroll.Value - 100, this.scrollableControl.VerticalScroll.Minimum);
     }
 
     /// <summary>
