@@ -282,6 +282,11 @@ namespace valdatra
             if (xmlNode1 != null)
             {
                 String strValue1 = xmlNode1.InnerText;
+                XmlNode xmlNodeR = xmlNode1.SelectSingleNode("R");
+                if (xmlNodeR != null)
+                {
+                    strValue1 = xmlNodeR.InnerText + ";" + xmlNode1.SelectSingleNode("G").InnerText + ";" + xmlNode1.SelectSingleNode("B").InnerText;
+                }
                 String[] strArray = strValue1.Split(new char[] { ';' });
                 Color1 = Color.FromArgb(Convert.ToInt32(strArray[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(strArray[1], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(strArray[2], System.Globalization.CultureInfo.InvariantCulture));
             }
@@ -341,7 +346,7 @@ namespace valdatra
                         strFilter = String.Format("Expression1='{0}' AND ID<>'{1}'", (this.Expression1 ?? "").Replace("'", "''"), this.Id);
                         break;
                 }
-                DataRow[] drs = this.InnerObjectDataTable.Select(strFilter);
+                DataRow[] drs = strFilter.Length > 0 ? this.InnerObjectDataTable.Select(strFilter) : new DataRow[0];
                 // Any matching row rejects the style and reports the duplicate condition in
                 // ErrorMessage.
                 if (drs.Length > 0)
