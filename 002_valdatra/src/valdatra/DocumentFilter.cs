@@ -248,8 +248,8 @@ namespace valdatra
 
             if (this.UsePlatba)
             {
-                // Any nonzero Platba selects the same "ano" text, so 1 (unpaid) and 2 (paid)
-                // produce an identical condition here. Only 0 yields "all".
+                // Platba is the index of DocumentSettingsEditor2's two-item payment combo, so 0
+                // yields "all" and 1 yields "ano".
                 ExpressionList.Add(
                     string.Format(
                         LangStr.parametry_objnabavk__VALUE_X,
