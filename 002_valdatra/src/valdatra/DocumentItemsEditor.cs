@@ -590,10 +590,10 @@ namespace valdatra
 
         /// <summary>
         /// Recalculates every visible item for the document currency. An empty currency code means
-        /// domestic currency, so the stored _DM values are copied back. Otherwise the current
-        /// prices are converted with the document rate and amount, rounded to 4 places. A failing
-        /// item does not stop the loop. It only makes the result false and leaves the last error in
-        /// ErrorMessage.
+        /// domestic currency, so the stored _DM values are copied back. Otherwise the stored _DM
+        /// values are converted to the document currency with its rate and amount, rounded to 4
+        /// places. A failing item does not stop the loop. It only makes the result false and leaves
+        /// the last error in ErrorMessage.
         /// </summary>
         public bool RecalculatePrices()
         {
@@ -618,9 +618,9 @@ namespace valdatra
                 }
                 else
                 {
-                    item.NakupniCenaBDPH = SettingsContainer.DatabaseSettings.ConvertCurrency(item.NakupniCenaBDPH, CurrentBaseDoklad.MenaKurz, CurrentBaseDoklad.MenaMnozstvi, 4);
-                    item.ProdejniCenaPredSlevou = SettingsContainer.DatabaseSettings.ConvertCurrency(item.ProdejniCenaPredSlevou, CurrentBaseDoklad.MenaKurz, CurrentBaseDoklad.MenaMnozstvi, 4);
-                    item.ProdejniCena = SettingsContainer.DatabaseSettings.ConvertCurrency(item.ProdejniCena, CurrentBaseDoklad.MenaKurz, CurrentBaseDoklad.MenaMnozstvi, 4);
+                    item.NakupniCenaBDPH = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(item.NakupniCenaBDPH_DM, CurrentBaseDoklad.MenaKurz, CurrentBaseDoklad.MenaMnozstvi, 4);
+                    item.ProdejniCenaPredSlevou = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(item.ProdejniCenaPredSlevou_DM, CurrentBaseDoklad.MenaKurz, CurrentBaseDoklad.MenaMnozstvi, 4);
+                    item.ProdejniCena = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(item.ProdejniCena_DM, CurrentBaseDoklad.MenaKurz, CurrentBaseDoklad.MenaMnozstvi, 4);
                 }
 
                 item.CalculatePrices();
