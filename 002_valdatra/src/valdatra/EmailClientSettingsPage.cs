@@ -171,15 +171,26 @@ namespace valdatra
         {
             // Only the first matching process is used; if several instances run, which one is
             // taken depends on the order the process list is returned in. Reading MainModule of a
-            // process in another bitness or session can throw, and nothing here catches that.
+            // process in another bitness or session can throw; the message then goes to the status label.
             Process[] processes = Process.GetProcessesByName(StringResources.hic(-1776132148));
             if (processes.Length > 0)
             {
                 // The path is taken from a running instance, so the client must be open when Auto
                 // is pressed; otherwise only the status label changes and the text box keeps its
                 // previous value.
-                TextBox_Thunderbird.Text = processes[0].MainModule.FileName;
-                label_status_Thunderbird.Text = StringResources.hic(-1776132166);
+                try
+                {
+                    TextBox_Thunderbird.Text = processes[0].MainModule.FileName;
+                    label_status_Thunderbird.Text = StringResources.hic(-1776132166);
+                }
+                catch (Win32Exception ex)
+                {
+                    label_status_Thunderbird.Text = ex.Message;
+                }
+                catch (InvalidOperationException ex)
+                {
+                    label_status_Thunderbird.Text = ex.Message;
+                }
             }
             else
             {
