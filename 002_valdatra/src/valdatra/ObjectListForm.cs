@@ -666,7 +666,8 @@ namespace valdatra {
                         return rv;
                     }
 
-                    this.BaseApplication.Automatic.GetLogWriter().WriteLog(string.Format(StringResources.GetString(-1775765580), definition.Nazev, definition.ID.ToString()));
+                    if (this.BaseApplication.Automatic != null)
+                        this.BaseApplication.Automatic.GetLogWriter().WriteLog(string.Format(StringResources.GetString(-1775765580), definition.Nazev, definition.ID.ToString()));
 
                     if (importer.Import(definition, (string.IsNullOrEmpty(SourceFileName) ? definition.SourceFileName : SourceFileName)))
                     {
@@ -768,7 +769,10 @@ namespace valdatra {
 
             IniFile results = null;
             if (!ImportXmlBatch(runner, Document, out results))
+            {
+                ErrorMessage = results.ReadString(StringResources.GetString(-1775764681), StringResources.GetString(-1775764623), string.Empty);
                 return rv;
+            }
 
             StringBuilder report = new StringBuilder();
             bool AllSucceeded = true;
@@ -796,6 +800,7 @@ namespace valdatra {
         {
             IniFile source = new IniFile(Runner.CurrentPlugin.OutputSettings, false);
             Results = new IniFile(Runner.CurrentPlugin.OutputSettings, false);
+            bool rv = true;
 
             for (int index = 1; index < 999999; index++)
             {
@@ -828,18 +833,21 @@ namespace valdatra {
                         {
                             Results.WriteValue(StringResources.GetString(-1775764681), StringResources.GetString(-1775764623), string.Format(StringResources.GetString(-1775764700), definition.ErrorMessage), false);
                             Results.WriteValue(section, StringResources.GetString(-1775764628), importer.GetProtocolText(), false);
+                            rv = false;
                             break;
                         }
                         if (definition.ImportSourceType != ImportSourceTypeEnum.XML)
                         {
                             Results.WriteValue(StringResources.GetString(-1775764681), StringResources.GetString(-1775764623), string.Format(StringResources.GetString(-1775764531), definition.Nazev), false);
                             Results.WriteValue(section, StringResources.GetString(-1775764628), importer.GetProtocolText(), false);
+                            rv = false;
                             break;
                         }
                         if (!importer.Import(definition, Document))
                         {
                             Results.WriteValue(StringResources.GetString(-1775764681), StringResources.GetString(-1775764623), importer.ErrorMessage, false);
                             Results.WriteValue(section, StringResources.GetString(-1775764628), importer.GetProtocolText(), false);
+                            rv = false;
                             break;
                         }
                     }
@@ -859,7 +867,7 @@ namespace valdatra {
                 }
             }
             Results.Save();
-            return true;
+            return rv;
         }
 
         public bool ExportSelectedObjects(Guid DefinitionID, string TargetFileName, bool UseFilter, SettingsBase UserFilter, bool UseFirstCondition, string FirstValue, bool FirstOption, bool UseSecondCondition, string SecondValue, bool SecondOption, out string Protocol, bool UseDate, DateTime Date)
@@ -1220,20 +1228,22 @@ namespace valdatra {
                 ol += SettingsBase.JoinExpressions(PreFilterExpressionList);
             }
 
+            List<string> conditions = new List<string>(RealTimeFilterExpressionList);
+
             if (UseFirstCondition)
-                RealTimeFilterExpressionList.Add(string.Format(StringResources.GetString(-1775764440), (FirstOption ? StringResources.GetString(-1775764234) : StringResources.GetString(-1775764479)), FirstValue));
+                conditions.Add(string.Format(StringResources.GetString(-1775764440), (FirstOption ? StringResources.GetString(-1775764234) : StringResources.GetString(-1775764479)), FirstValue));
 
             if (UseSecondCondition)
-                RealTimeFilterExpressionList.Add(string.Format(StringResources.GetString(-1775764229), (SecondOption ? StringResources.GetString(-1775764234) : StringResources.GetString(-1775764479)), SecondValue));
+                conditions.Add(string.Format(StringResources.GetString(-1775764229), (SecondOption ? StringResources.GetString(-1775764234) : StringResources.GetString(-1775764479)), SecondValue));
 
             if (UseDate)
-                RealTimeFilterExpressionList.Add(string.Format(StringResources.GetString(-1775764272), Date.ToString(SettingsContainer.DatabaseSettings.GetDateFormat())));
+                conditions.Add(string.Format(StringResources.GetString(-1775764272), Date.ToString(SettingsContainer.DatabaseSettings.GetDateFormat())));
 
-            if (RealTimeFilterExpressionList.Count > 0)
+            if (conditions.Count > 0)
             {
                 if (!string.IsNullOrEmpty(ol))
                     ol += StringResources.GetString(-1775799631);
-                ol += SettingsBase.JoinExpressions(RealTimeFilterExpressionList);
+                ol += SettingsBase.JoinExpressions(conditions);
             }
 
             if (UseFilter)
