@@ -178,7 +178,7 @@ namespace valdatra
                 // after a backslash when the condition holds and the name is not empty, giving for
                 // example MACHINE\NAME.
                 string sHodnota = System.Environment.MachineName;
-                if (stcpPorts[iI] == "sqlexpress" || ssqlServerNames[iI] != "1433")
+                if (ssqlServerNames[iI] == "sqlexpress" || stcpPorts[iI] != "1433")
                 {
                     if (!string.IsNullOrEmpty(ssqlServerNames[iI]))
                     {
