@@ -99,11 +99,13 @@ namespace valdatra {
         /// </summary>
         public bool ClearHighlighted() {
             highlighted = false;
+            Invalidate();
             return false;
         }
 
         public void SetHighlighted(bool value) {
             highlighted = value;
+            Invalidate();
         }
 
         public int GetWidth() {
