@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
+using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Core;
 
 namespace valdatra
@@ -73,7 +74,7 @@ namespace valdatra
                     // between alternatives.
                     if (fileFilter.Length > 0)
                         fileFilter.Append('|');
-                    fileFilter.Append(StringResources.hic(-1775815254) + fileName + StringResources.hic(-1775815277));
+                    fileFilter.Append(StringResources.hic(-1775815254) + Regex.Escape(fileName) + StringResources.hic(-1775815277));
                 }
             }
             FastZipEvents eventHandler = new FastZipEvents();
@@ -114,6 +115,7 @@ namespace valdatra
         public bool ExtractArchive()
         {
             bool result = false;
+            this.cancelled = false;
             FastZipEvents eventHandler = new FastZipEvents();
             eventHandler.FileFailure = new FileFailureHandler(this.OnExtractFailure);
             eventHandler.ProcessFile = new ProcessFileHandler(this.OnExtractFile);
