@@ -727,8 +727,9 @@ internal sealed class RecordExporter : BusinessObject
 	}
 
 	/// <summary>
-	/// Blocks the UI thread until the launched program exits. A process without a message loop
-	/// makes WaitForInputIdle throw. That is caught and logged as an Error, and false is returned.
+	/// Blocks the UI thread until the launched program exits. For a process without a message loop
+	/// WaitForInputIdle throws; that is ignored and the wait for exit follows. A failed start is
+	/// logged as an Error, and false is returned.
 	/// </summary>
 	private bool RunExternalApplication()
 	{
@@ -740,7 +741,13 @@ internal sealed class RecordExporter : BusinessObject
 		try
 		{
 			process = Process.Start(processStartInfo);
-			process.WaitForInputIdle();
+			try
+			{
+				process.WaitForInputIdle();
+			}
+			catch (InvalidOperationException)
+			{
+			}
 			process.WaitForExit();
 		}
 		catch (Exception ex)
