@@ -385,15 +385,15 @@ internal sealed partial class DocumentForm : BaseEditForm
 		// read-only, so only the paid amount is converted.
 		if (!checkBoxFooterPaid.Checked)
 		{
-			// With no currency code left, amounts are converted with the previous rate and
-			// quantity (lrm). Otherwise the new rate and quantity on the document are used (lrn).
+			// Amounts are brought to home currency with the previous rate and quantity (lrm); with
+			// a currency code they are then converted with the document's new rate and quantity (lrn).
 			if (noCurrency)
 			{
 				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.lrm(footerRateEditor.ltl(), rate, quantity, 4));
 			}
 			else
 			{
-				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.lrn(footerRateEditor.ltl(), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
+				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.lrn(SettingsContainer.DatabaseSettings.lrm(footerRateEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
 			}
 		}
 		if (noCurrency)
@@ -402,7 +402,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		}
 		else
 		{
-			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.lrn(footerSumEditor.ltl(), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
+			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.lrn(SettingsContainer.DatabaseSettings.lrm(footerSumEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
 		}
 		// An item recalculation failure is only reported. The preview flags and totals below are
 		// still reset.
