@@ -200,13 +200,24 @@ namespace valdatra
         //
         private void Button_Outlook_Click(object sender, System.EventArgs e)
         {
-            // Same lookup as the Thunderbird button: the client must be running, and the first
-            // process found supplies the path.
+            // Same lookup as the Thunderbird button: the client must be running, the first
+            // process found supplies the path, and a path that cannot be read goes to the status label.
             Process[] processes = Process.GetProcessesByName(StringResources.hic(-1776132431));
             if (processes.Length > 0)
             {
-                TextBox_Outlook.Text = processes[0].MainModule.FileName;
-                label_outlook_status.Text = StringResources.hic(-1776132166);
+                try
+                {
+                    TextBox_Outlook.Text = processes[0].MainModule.FileName;
+                    label_outlook_status.Text = StringResources.hic(-1776132166);
+                }
+                catch (Win32Exception ex)
+                {
+                    label_outlook_status.Text = ex.Message;
+                }
+                catch (InvalidOperationException ex)
+                {
+                    label_outlook_status.Text = ex.Message;
+                }
             }
             else
             {
