@@ -202,6 +202,7 @@ public sealed class BevelControl2 : System.Windows.Forms.Control
   public BevelControl2()
     : base()
   {
+    SetStyle(ControlStyles.ResizeRedraw, true);
     shadowColor = System.Drawing.SystemColors.ButtonShadow;
     highlightColor = System.Drawing.SystemColors.ButtonHighlight;
   }
