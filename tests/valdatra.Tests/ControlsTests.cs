@@ -113,4 +113,61 @@ public class ControlsTests
             Assert.Equal(SystemColors.ControlText, label.ForeColor);
         }
     }
+
+    [Fact]
+    public void PriceHeaderShowsColumnsOneToSixInTheirOrderAndWidths()
+    {
+        using (ColumnHeaderBar bar = new ColumnHeaderBar())
+        {
+            bar.PerformLayout();
+            Label[] labels = { bar.ColumnOneLabel, bar.ColumnTwoLabel, bar.ColumnThreeLabel, bar.ColumnFourLabel, bar.ColumnFiveLabel, bar.ColumnSixLabel };
+            Assert.Equal(new[] { 0, 80, 285, 425, 495, 595 }, Array.ConvertAll(labels, l => l.Left));
+        }
+    }
+
+    [Fact]
+    public void DecimalBoxShowsAndReadsTheDecimalDigitsItIsGiven()
+    {
+        using (DecimalTextBox box = new DecimalTextBox())
+        {
+            box.SetDecimalDigits(4);
+            box.SetValue(1.2345m);
+            Assert.Equal("1,2345", box.Text);
+            Assert.Equal(1.2345m, box.GetValue());
+
+            box.SetDecimalDigits(0);
+            box.SetValue(30m);
+            Assert.Equal("30", box.Text);
+        }
+    }
+
+    [Fact]
+    public void DecimalBoxTakesMinusAfterItsTextWasCut()
+    {
+        using (DecimalTextBox box = new DecimalTextBox())
+        {
+            box.Text = string.Empty;
+            KeyPressEventArgs minus = new KeyPressEventArgs('-');
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(box, new object[] { minus });
+            Assert.False(minus.Handled);
+        }
+    }
+
+    [Fact]
+    public void DatabaseInfoScrollButtonsStopAtTheEnds()
+    {
+        using (DatabaseInfoForm form = new DatabaseInfoForm())
+        {
+            form.Show();
+            Button up = (Button)form.Controls.Find("iat", true)[0];
+            Button down = (Button)form.Controls.Find("iax", true)[0];
+            ScrollableControl view = (ScrollableControl)form.Controls.Find("iaq", true)[0];
+            up.PerformClick();
+            Assert.Equal(0, view.VerticalScroll.Value);
+            for (int i = 0; i < 10; i++)
+                down.PerformClick();
+            Assert.Equal(view.VerticalScroll.Maximum, view.VerticalScroll.Value);
+        }
+    }
 }

@@ -319,4 +319,96 @@ public class DocumentTests
             Assert.Contains("ReportBuilder.AddHeaderTable", stopped.InnerException.StackTrace);
         }
     }
+
+    /// <summary>
+    /// A file attached from the document archive, its path written with an environment variable,
+    /// is stored relative to the archive and opens from there.
+    /// </summary>
+    [Fact]
+    public void AttachmentInTheArchiveIsStoredRelativeToIt()
+    {
+        string archive = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "archiv-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("VALDATRA_TEST_ARCHIV", archive);
+        MainApplication application = new MainApplication();
+        application.DocumentSharedFolderPath = SettingsContainer.DatabaseSettings.NormalizePath(archive);
+        DocumentAttachment attachment = new DocumentAttachment(application);
+        attachment.IsInnerObject = true;
+        attachment.InnerObjectDataRow = attachment.CreateInnerObjectDataRow(new object[] { attachment });
+        // As the attachment card fills it before saving.
+        attachment.Description = "Smlouva";
+        attachment.Location = System.IO.Path.Combine("%VALDATRA_TEST_ARCHIV%", "smlouva.pdf");
+        attachment.FileActionCompleted = false;
+
+        Assert.True(attachment.Save(), attachment.ErrorMessage);
+
+        Assert.True(attachment.SharedFolder);
+        Assert.Equal("smlouva.pdf", attachment.Location);
+        Assert.Equal(System.IO.Path.Combine(archive, "smlouva.pdf"), attachment.GetFullPath());
+    }
+
+    /// <summary>
+    /// After the document's currency is changed, the items are recalculated from their home
+    /// currency (_DM) amounts at the new rate per quantity: 2500 Kč is 100 EUR at 25 Kč per 1 EUR
+    /// and then 125 USD at 2000 Kč per 100 USD, and the home amounts stay 2500 Kč.
+    /// </summary>
+    [Fact]
+    public void ItemsFollowADocumentCurrencyChangeFromTheirHomeAmounts()
+    {
+        CommercialDocument document = Order();
+        OfferItem item = AddItem(document, 2500m, 21m);
+        using (DocumentItemsEditor items = new DocumentItemsEditor(document.BaseApplication, document.Polozky.ToArray(), document.PolozkaObjectName, document.ObjectLocation, document))
+        {
+            items.LoadTable();
+            items.MainGrid = new AddressGrid();
+            items.MainGrid.GridControl.DataSource = items.InnerObjectDataTable;
+
+            document.MenaKod = "EUR";
+            document.MenaKurz = 25m;
+            items.RecalculatePrices();
+            Assert.Equal(100m, item.ProdejniCena);
+            Assert.Equal(2500m, item.ProdejniCena_DM);
+
+            document.MenaKod = "USD";
+            document.MenaKurz = 2000m;
+            document.MenaMnozstvi = 100;
+            items.RecalculatePrices();
+            Assert.Equal(125m, item.ProdejniCena);
+            Assert.Equal(2500m, item.ProdejniCenaBDPHCelkem_DM);
+        }
+    }
+
+    /// <summary>
+    /// The offer list filter's state and comment-flag conditions, plain and negated, are valid
+    /// filter expressions that pick the right rows.
+    /// </summary>
+    [Fact]
+    public void OfferFilterStateAndCommentFlagConditionsSelectTheirRows()
+    {
+        DataTable offers = new DataTable();
+        offers.Columns.Add("Stav", typeof(int));
+        offers.Columns.Add("Komentar", typeof(string));
+        offers.Rows.Add((int)ObjRalsalioPopStavTypeEnum.Odeslana, "FLAG:3");
+        offers.Rows.Add((int)ObjRalsalioPopStavTypeEnum.Prijata, string.Empty);
+        ReportFilter filter = new ReportFilter(Application(), string.Empty);
+        filter.ResetProperties();
+        filter.UseStav = true;
+        filter.Stav = ObjRalsalioPopStavTypeEnum.Odeslana;
+        filter.UseKomentarFlag = true;
+        filter.KomentarFlag = 3;
+
+        foreach (bool negated in new[] { false, true })
+        {
+            filter.StavNegace = negated;
+            filter.KomentarFlagNegace = negated;
+            filter.SaveToXml();
+
+            Assert.Equal(2, filter.ExpressionList.Count);
+            foreach (string condition in filter.ExpressionList)
+            {
+                DataRow[] rows = offers.Select(condition);
+                Assert.Single(rows);
+                Assert.Equal(negated ? string.Empty : "FLAG:3", rows[0]["Komentar"]);
+            }
+        }
+    }
 }

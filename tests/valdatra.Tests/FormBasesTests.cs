@@ -202,4 +202,30 @@ public class FormBasesTests
             Assert.Equal("Beta", card.BaseObject);
         }
     }
+
+    [Fact]
+    public void SheetTabsOfAnEmptySheetTableLoadAndFollowLaterSheets()
+    {
+        DataTable sheets = new DataTable("Sheets");
+        sheets.Columns.Add("ID", typeof(Guid));
+        sheets.Columns.Add("DATA_NAME", typeof(string));
+        sheets.Columns.Add("DATA_TOMSORT", typeof(int));
+        BindingSource source = new BindingSource { DataSource = sheets };
+        using (Form host = new Form())
+        {
+            GuidTabControl tabs = new GuidTabControl();
+            host.Controls.Add(tabs);
+            host.Show();
+            tabs.SetBindingSource(source);
+
+            tabs.ReloadTabs();
+            Assert.Equal(0, tabs.TabCount);
+
+            sheets.Rows.Add(Guid.NewGuid(), "A", 1);
+            sheets.Rows.Add(Guid.NewGuid(), "B", 2);
+            tabs.ReloadTabs();
+            tabs.SelectedIndex = 1;
+            Assert.Equal(1, source.Position);
+        }
+    }
 }

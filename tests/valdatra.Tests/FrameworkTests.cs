@@ -226,6 +226,27 @@ public class FrameworkTests
             Assert.Equal("Abcdef1!", user.LoginPwdPlainText);
         }
     }
+
+    /// <summary>
+    /// A row style written by its own export (the colour as R, G and B) is read back by the
+    /// settings' style list with its colour.
+    /// </summary>
+    [Fact]
+    public void ExportedRowStyleComesBackWithItsColour()
+    {
+        MainApplication application = new MainApplication();
+        ColumnStyleObject style = new ColumnStyleObject(application, null, ProgramModuleEnum.Zakazky);
+        style.Color1 = Color.Red;
+        XmlDocument document = new XmlDocument();
+        XmlNode node;
+        Assert.True(style.ExportToXml(document, out node), style.ErrorMessage);
+        string stored = "<CustomFormatStyles><CustomFormatStyle>" + node.InnerXml + "</CustomFormatStyle></CustomFormatStyles>";
+
+        List<ColumnStyleObject> read;
+        string error;
+        Assert.True(XmlItemCollection.ParseXml(stored, application, out read, out error, ProgramModuleEnum.Zakazky), error);
+        Assert.Equal(Color.Red.ToArgb(), read.Single().Color1.ToArgb());
+    }
 }
 
 internal sealed class FrameworkTestRecord : BusinessObject

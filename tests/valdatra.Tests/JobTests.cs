@@ -192,4 +192,24 @@ public class JobTests : IDisposable
         Assert.Equal("localhost", loaded.ServerName);
         Assert.Equal(SQLSrvAuthentication.Windows, loaded.Authentication);
     }
+
+    /// <summary>
+    /// The log viewer reads a log file's write time between "Microsoft Windows" and "[Version]",
+    /// also where other text stands before the marker.
+    /// </summary>
+    [Fact]
+    public void LogViewerReadsTheWriteTimeAfterLeadingText()
+    {
+        File.WriteAllText(Path.Combine(folder, "run.log"), "Export\r\nMicrosoft Windows 2020-01-02 03:04:05[Version]\r\nDone");
+
+        using (LogImport logs = new LogImport(new MainApplication()))
+        {
+            logs.LogPath = folder;
+            logs.SearchPattern = "*.log";
+            Assert.True(logs.ImportLogFiles());
+
+            Assert.Equal(1, logs.LogTable.Rows.Count);
+            Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), logs.LogTable.Rows[0]["CasZapisu"]);
+        }
+    }
 }
