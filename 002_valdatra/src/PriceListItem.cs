@@ -753,7 +753,7 @@ internal sealed class PriceListItem : BusinessObject
             return __returnValue;
         }
 
-        using (ng __fZobrazCernik = new ng())
+        using (PriceListItemForm __fZobrazCernik = new PriceListItemForm())
         {
             __fZobrazCernik.BaseObject = this;
             if (__fZobrazCernik.ShowDialog() == DialogResult.OK)

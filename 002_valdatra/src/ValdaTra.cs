@@ -46,21 +46,21 @@ sealed class GuidTabControl : TabControl
     // Tabs are created in DATA_TOMSORT order, not in the BindingSource's order. The tab index
     // therefore says nothing about the row position, and rows are always matched by the guid in
     // Tag.
-    DataRow[] dataRows = (this.GetBindingSource().DataSource as DataTable).Select(String.Empty, c.DATA_TOMSORT);
+    DataRow[] dataRows = (this.GetBindingSource().DataSource as DataTable).Select(String.Empty, TabColumnNames.DATA_TOMSORT);
     //sortiert alle anlegen
     foreach (DataRow dataRow in dataRows)
     {
       TabPage TabPage = new TabPage();
       // Tag carries the row key. FindTab and OnSelectedIndexChanged cast it back to Guid, so every
       // tab must be created here.
-      TabPage.Tag = (Guid) dataRow[c.DATA_TOMID];
-      TabPage.Text = dataRow[c.DATA_NAME].ToString();
-      TabPage.Name = dataRow[c.DATA_TOMID].ToString();
+      TabPage.Tag = (Guid) dataRow[TabColumnNames.DATA_TOMID];
+      TabPage.Text = dataRow[TabColumnNames.DATA_NAME].ToString();
+      TabPage.Name = dataRow[TabColumnNames.DATA_TOMID].ToString();
       if (useImages)
       {
         // The image column is read only when an ImageList is assigned. A negative value leaves the
         // tab without an image.
-        imageIndex = (int) dataRow[c.DATA_IMAGEINDEX];
+        imageIndex = (int) dataRow[TabColumnNames.DATA_IMAGEINDEX];
         if (imageIndex >= 0)
         {
           TabPage.ImageIndex = imageIndex;
@@ -69,7 +69,7 @@ sealed class GuidTabControl : TabControl
       this.TabPages.Add(TabPage);
     }
     //synchron positionieren wenn im BindigSource was steht sonst wie im TabControl
-    Guid selectedGuid = guid == System.Guid.Empty && this.GetBindingSource().Current != null ? (Guid) ((DataRowView) (this.GetBindingSource().Current)).Row[c.DATA_TOMID] : guid;
+    Guid selectedGuid = guid == System.Guid.Empty && this.GetBindingSource().Current != null ? (Guid) ((DataRowView) (this.GetBindingSource().Current)).Row[TabColumnNames.DATA_TOMID] : guid;
     // Reselects the tab for the given row while isLoading is still true, so the
     // SelectedIndexChanged raised by this assignment does not write the position back into the
     // BindingSource.
@@ -80,7 +80,7 @@ sealed class GuidTabControl : TabControl
   {
     bool retValue = false;
     //zum im BindigSource zur sprechenden Zeile springen
-    int position = this.GetBindingSource().Find(c.DATA_TOMID, guid);
+    int position = this.GetBindingSource().Find(TabColumnNames.DATA_TOMID, guid);
     if (position >= 0)
     {
       this.GetBindingSource().Position = position;
@@ -125,7 +125,7 @@ sealed class GuidTabControl : TabControl
     {
       return;
     }
-    Guid position = (Guid) ((DataRowView) (this.GetBindingSource().Current)).Row[c.DATA_TOMID];
+    Guid position = (Guid) ((DataRowView) (this.GetBindingSource().Current)).Row[TabColumnNames.DATA_TOMID];
     OnBindingSourceChanged(position);
   }
   /// <summary>
@@ -416,11 +416,11 @@ sealed partial class AgendaListForm3 : BaseDetailForm
     // DeleteButton is relabelled here for switching agendas, while DeleteSelected still carries out
     // the deletion.
     this.DeleteButton.Text = "Agenda wechseln...";
-    this.groupGridController.SetDefaultColumn(c.DATA_AGENDANAME, "Agenda-Name", true, 300);
-    this.groupGridController.SetDefaultColumn(c.DATA_AGENDABESCHREIBUNG, "Beschreibung", true, 150);
+    this.groupGridController.SetDefaultColumn(TabColumnNames.DATA_AGENDANAME, "Agenda-Name", true, 300);
+    this.groupGridController.SetDefaultColumn(TabColumnNames.DATA_AGENDABESCHREIBUNG, "Beschreibung", true, 150);
     this.groupGridController.Grid_View.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
     // The agenda list opens sorted by name ascending.
-    this.SetSortColumn(c.DATA_AGENDANAME, DevExpress.Data.ColumnSortOrder.Ascending);
+    this.SetSortColumn(TabColumnNames.DATA_AGENDANAME, DevExpress.Data.ColumnSortOrder.Ascending);
     retValue = true;
     return retValue;
   }
@@ -456,7 +456,7 @@ sealed partial class AgendaListForm3 : BaseDetailForm
         RefreshAndSelect(npAgenda.ID);
         if ((this.BaseObject as AgendaListModule).ShowInfoMessageAfterAddNewAgenda)
         {
-          (this.BaseObject as AgendaListModule).BaseApplication.ShowMessage(string.Format(c.MSG_AGENDA_NEW, npAgenda.Name));
+          (this.BaseObject as AgendaListModule).BaseApplication.ShowMessage(string.Format(TabColumnNames.MSG_AGENDA_NEW, npAgenda.Name));
         }
       }
     }
@@ -533,7 +533,7 @@ sealed partial class AgendaListForm3 : BaseDetailForm
     }
     if (errorOccured)
     {
-      (this.BaseObject as AgendaListModule).BaseApplication.ShowWarning(string.Format(c.ERROR_PARAMETER_IS, errorMessage));
+      (this.BaseObject as AgendaListModule).BaseApplication.ShowWarning(string.Format(TabColumnNames.ERROR_PARAMETER_IS, errorMessage));
     }
     else
     {

@@ -5,7 +5,7 @@ using Xunit;
 public class Reach2Tests
 {
     /// <summary>
-    /// The price item card (ng) writes its fee page back through FeeRecordEditor.ListIds: the
+    /// The price item card (PriceListItemForm) writes its fee page back through FeeRecordEditor.ListIds: the
     /// item's fee list then holds the fee objects of the page's rows.
     /// </summary>
     [Fact]

@@ -1,7 +1,7 @@
 namespace erpexchange {
 
     /// <summary>
-    /// Stand-in for the hidden resource strings (the rest of this class is in ResourceStrings.Designer.cs):
+    /// Stand-in for the hidden resource strings (the rest of this class is in Resource.Designer.cs):
     /// each member returns its own name as text; nothing is decoded.
     /// </summary>
     internal sealed partial class Resource {

@@ -61,7 +61,7 @@ internal static class CeniHladZadanyKlient
 }
 
 /// <summary>Columns of the sheet tabs (GuidTabControl) and of the agenda list (Agenda2), and two message keys.</summary>
-internal static class c
+internal static class TabColumnNames
 {
     public const string DATA_TOMID = "ID";
     public const string DATA_NAME = nameof(DATA_NAME);

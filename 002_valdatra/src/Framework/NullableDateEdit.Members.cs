@@ -1,5 +1,5 @@
 // NullableDateEdit's members under the other names its callers use (the designer code of several
-// forms); each one hands on to the member of NullableDateEdit.cs / NullableDateEdit.2.cs.
+// forms); each one hands on to the member of NullableDateEdit.cs / NullableDateEdit.Values.cs.
 using System;
 using DevExpress.XtraEditors.Repository;
 

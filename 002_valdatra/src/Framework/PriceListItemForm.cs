@@ -11,7 +11,7 @@ using valdatra;
 /// (FeeRecordEditor) and accessories (AccessoryListObject). Saving writes everything back and saves
 /// the item.
 /// </summary>
-internal sealed class ng : BaseEditForm
+internal sealed class PriceListItemForm : BaseEditForm
 {
     private TabControl tabControl;
     private TabPage generalPage;
@@ -38,7 +38,7 @@ internal sealed class ng : BaseEditForm
     private FeeRecordEditor feesEditor;
     private AccessoryListObject accessoriesEditor;
 
-    public ng()
+    public PriceListItemForm()
     {
         InitializeComponent();
     }
@@ -210,7 +210,7 @@ internal sealed class ng : BaseEditForm
         ClientSize = new Size(760, 600);
         Controls.Add(tabControl);
         Controls.SetChildIndex(tabControl, 0);
-        Name = "ng";
+        Name = "PriceListItemForm";
         ResumeLayout(false);
         PerformLayout();
     }

@@ -1,4 +1,4 @@
-// The rest of ValueEditorControl (ValueEditorControl_DevValueEdit.cs holds its fields, constructor
+// The rest of ValueEditorControl (ValueEditorControl.cs holds its fields, constructor
 // and FixValueTypeEnum), written from its callers: the import-definition screens and the pricing
 // plug-in control. One row per target field: the check box (caption) turns the field on, the mode
 // combo chooses between a source column (right picker) and a fixed value (text, number, choice or
