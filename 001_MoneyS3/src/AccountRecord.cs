@@ -114,10 +114,10 @@ internal sealed class AccountRecord
 	/// Opens the session of company <c>name</c> in data folder <c>code</c>: the company folder must
 	/// exist, and the access rights come from its session file (INI or DAT, through IniFileLoader):
 	/// section Rights, keys Items and PriceList (a S3AccessRightsStatus name or number; missing means
-	/// None), and section Prices, key SecondPrice ("1" uses the second price). On failure bo() tells
+	/// None), and section Prices, key SecondPrice ("1" uses the second price). On failure GetErrorText() tells
 	/// what was missing.
 	/// </summary>
-	public bool jl()
+	public bool OpenSession()
 	{
 		text1 = string.Empty;
 		string folder = Path.Combine(code, name);
@@ -127,17 +127,17 @@ internal sealed class AccountRecord
 			return false;
 		}
 		IniFileLoader loader = new IniFileLoader(Path.Combine(folder, "Session.ini"));
-		right1 = ParseRight(loader.__nf7483eaab141109c730c915f("Rights", "Items", string.Empty));
-		right2 = ParseRight(loader.__nf7483eaab141109c730c915f("Rights", "PriceList", string.Empty));
-		flag1 = loader.__nf7483eaab141109c730c915f("Prices", "SecondPrice", "0") == "1";
-		loader.dr();
+		right1 = ParseRight(loader.ReadString("Rights", "Items", string.Empty));
+		right2 = ParseRight(loader.ReadString("Rights", "PriceList", string.Empty));
+		flag1 = loader.ReadString("Prices", "SecondPrice", "0") == "1";
+		loader.Close();
 		return true;
 	}
 
 	/// <summary>
 	/// Why the session did not open.
 	/// </summary>
-	public string bo()
+	public string GetErrorText()
 	{
 		return text1;
 	}
@@ -145,7 +145,7 @@ internal sealed class AccountRecord
 	/// <summary>
 	/// Access right to the items (0 = none).
 	/// </summary>
-	public int bu()
+	public int GetItemsRight()
 	{
 		return (int)right1;
 	}
@@ -153,7 +153,7 @@ internal sealed class AccountRecord
 	/// <summary>
 	/// Access right to the price list (0 = none).
 	/// </summary>
-	public int cl()
+	public int GetPriceListRight()
 	{
 		return (int)right2;
 	}
@@ -161,7 +161,7 @@ internal sealed class AccountRecord
 	/// <summary>
 	/// Whether the second price is used.
 	/// </summary>
-	public bool jg()
+	public bool UsesSecondPrice()
 	{
 		return flag1;
 	}

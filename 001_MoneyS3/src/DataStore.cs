@@ -179,7 +179,7 @@ internal sealed class DataStore
 		{
 			return result;
 		}
-		SqlConfig.Defaults.ln(GetFilePath());
+		SqlConfig.Defaults.SetDataFilePath(GetFilePath());
 		return result = true;
 	}
 }

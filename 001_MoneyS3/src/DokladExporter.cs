@@ -597,7 +597,7 @@ internal sealed class DokladExporter
                                 xmlElement = document.CreateElement(StringDecoder.DecodeString(1675572985));
                                 // The same io(..., 6) conversion is used in PrepareItemsTable, so
                                 // the exported PLU matches the key that was looked up.
-                                xmlElement.InnerText = SqlConfig.Defaults.io(xmlNode2.InnerText, 6);
+                                xmlElement.InnerText = SqlConfig.Defaults.PadWithZeros(xmlNode2.InnerText, 6);
                                 xmlElement2.AppendChild(xmlElement);
                             }
                         }
@@ -703,7 +703,7 @@ internal sealed class DokladExporter
                     if (xmlNode2 != null)
                     {
                         xmlElement = document.CreateElement(StringDecoder.DecodeString(1675572985));
-                        xmlElement.InnerText = SqlConfig.Defaults.io(xmlNode2.InnerText, 6);
+                        xmlElement.InnerText = SqlConfig.Defaults.PadWithZeros(xmlNode2.InnerText, 6);
                         parentNode.AppendChild(xmlElement);
                     }
                 }
@@ -857,7 +857,7 @@ internal sealed class DokladExporter
             if (xmlNode != null)
             {
                 xmlElement3 = document.CreateElement(StringDecoder.DecodeString(1675572985));
-                xmlElement3.InnerText = SqlConfig.Defaults.io(xmlNode.InnerText, 6);
+                xmlElement3.InnerText = SqlConfig.Defaults.PadWithZeros(xmlNode.InnerText, 6);
                 xmlElement2.AppendChild(xmlElement3);
             }
         }
@@ -1194,7 +1194,7 @@ internal sealed class DokladExporter
                             // The PLU key goes through the same io(..., 6) call as in ExportItems
                             // and ExportPriceListItem. Keys stored here then compare equal to the
                             // keys written to the output.
-                            skladMluvCislo = ((xmlNode == null) ? string.Empty : SqlConfig.Defaults.io(xmlNode.InnerText, 6));
+                            skladMluvCislo = ((xmlNode == null) ? string.Empty : SqlConfig.Defaults.PadWithZeros(xmlNode.InnerText, 6));
                             break;
                         case erpexchange.ImportCenikPrimaryKeyTypeEnum.Katalog:
                             xmlNode = xmlNode3.SelectSingleNode(StringDecoder.DecodeString(1675587595));

@@ -306,7 +306,7 @@ internal sealed class ImportTask
         this.SourcePath(row[StringDecoder.DecodeString(1675568155)].ToString());
         if (!string.IsNullOrEmpty(this.SourcePath()))
         {
-            this.SourcePath(SqlConfig.Defaults.im(this.SourcePath()));
+            this.SourcePath(SqlConfig.Defaults.AddTrailingSeparator(this.SourcePath()));
         }
         this.ImportFolder(row[StringDecoder.DecodeString(1675568178)].ToString());
         // The folder's existence is checked on the raw row value, and the value is normalised
@@ -316,7 +316,7 @@ internal sealed class ImportTask
             this.Context().SaveValue(string.Format(StringDecoder.DecodeString(1675568068), this.ImportFolder()));
             return result;
         }
-        this.ImportFolder(SqlConfig.Defaults.im(this.ImportFolder()));
+        this.ImportFolder(SqlConfig.Defaults.AddTrailingSeparator(this.ImportFolder()));
         this.Company(row[StringDecoder.DecodeString(1675567913)].ToString());
         // When checkFolders is false, DatabasePath and DatabaseCode keep whatever values they held
         // before, so the import methods that format table paths from them need a prior call with
@@ -392,10 +392,10 @@ internal sealed class ImportTask
             return result;
         }
         this.Session(new AccountRecord(this.ImportFolder(), this.Company(), 0M));
-        result = this.Session().jl();
+        result = this.Session().OpenSession();
         if (!result)
         {
-            this.Context().SaveValue(string.Format(StringDecoder.DecodeString(1675574932), this.Session().bo()));
+            this.Context().SaveValue(string.Format(StringDecoder.DecodeString(1675574932), this.Session().GetErrorText()));
         }
         return result;
     }
@@ -429,29 +429,29 @@ internal sealed class ImportTask
             {
                 return result;
             }
-            profileFolder = SqlConfig.Defaults.im(folder);
+            profileFolder = SqlConfig.Defaults.AddTrailingSeparator(folder);
             iniPath = profileFolder + StringDecoder.DecodeString(1675574754);
             // Either of two file names is accepted, but the loader always opens the first path,
             // even when only the second file exists.
             if (File.Exists(iniPath) || File.Exists(profileFolder + StringDecoder.DecodeString(1675574769)))
             {
                 loader = new IniFileLoader(iniPath);
-                profileName = loader.__nf7483eaab141109c730c915f(StringDecoder.DecodeString(1675574656), StringDecoder.DecodeString(1675574695), string.Empty);
-                profileCode = SqlConfig.Defaults.it(SqlConfig.Defaults.io(profileFolder)).Replace(StringDecoder.DecodeString(1675574714), string.Empty);
+                profileName = loader.ReadString(StringDecoder.DecodeString(1675574656), StringDecoder.DecodeString(1675574695), string.Empty);
+                profileCode = SqlConfig.Defaults.GetLastPathPart(SqlConfig.Defaults.RemoveTrailingSeparator(profileFolder)).Replace(StringDecoder.DecodeString(1675574714), string.Empty);
                 // dr() is called on each loader right after its value is read, before the next
                 // loader is created.
-                loader.dr();
+                loader.Close();
                 string[] companyFolders = Directory.GetDirectories(profileFolder, StringDecoder.DecodeString(1675574594));
                 foreach (string subfolderPath in companyFolders)
                 {
-                    companyFolder = SqlConfig.Defaults.im(subfolderPath);
+                    companyFolder = SqlConfig.Defaults.AddTrailingSeparator(subfolderPath);
                     iniPath = companyFolder + StringDecoder.DecodeString(1675574606);
                     if (File.Exists(iniPath) || File.Exists(companyFolder + StringDecoder.DecodeString(1675574616)))
                     {
                         loader = new IniFileLoader(iniPath);
-                        companyName = loader.__nf7483eaab141109c730c915f(StringDecoder.DecodeString(1675574634), StringDecoder.DecodeString(1675574645), string.Empty);
-                        companyCode = SqlConfig.Defaults.it(SqlConfig.Defaults.io(companyFolder)).Replace(StringDecoder.DecodeString(1675574714), string.Empty);
-                        loader.dr();
+                        companyName = loader.ReadString(StringDecoder.DecodeString(1675574634), StringDecoder.DecodeString(1675574645), string.Empty);
+                        companyCode = SqlConfig.Defaults.GetLastPathPart(SqlConfig.Defaults.RemoveTrailingSeparator(companyFolder)).Replace(StringDecoder.DecodeString(1675574714), string.Empty);
+                        loader.Close();
                         DataRow row = table.NewRow();
                         // Each company row gets a new Guid key, so importing twice adds duplicate
                         // rows instead of replacing the old ones.
@@ -507,12 +507,12 @@ internal sealed class ImportTask
                 {
                     break;
                 }
-                if (RecordHelper.jm(dbTable, StringDecoder.DecodeString(1675574417)) != -1)
+                if (RecordHelper.GetInt(dbTable, StringDecoder.DecodeString(1675574417)) != -1)
                 {
                     DataRow row = table.NewRow();
                     row[StringDecoder.DecodeString(1675571122)] = Guid.NewGuid();
-                    row[StringDecoder.DecodeString(1675574435)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574435));
-                    row[StringDecoder.DecodeString(1675574447)] = RecordHelper.jm(dbTable, StringDecoder.DecodeString(1675574417));
+                    row[StringDecoder.DecodeString(1675574435)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574435));
+                    row[StringDecoder.DecodeString(1675574447)] = RecordHelper.GetInt(dbTable, StringDecoder.DecodeString(1675574417));
                     table.Rows.Add(row);
                 }
                 // A result of 1 from Next() ends the walk, and every loop over a database table in
@@ -554,7 +554,7 @@ internal sealed class ImportTask
             return result;
         }
         // A zero from the session's bu() stops the import before any table is opened.
-        if (this.Session().bu() == 0)
+        if (this.Session().GetItemsRight() == 0)
         {
             this.Context().SaveValue(StringDecoder.DecodeString(1675574460));
             return result;
@@ -609,33 +609,33 @@ internal sealed class ImportTask
                         break;
                     }
                 }
-                if (RecordHelper.jm(dbTable, StringDecoder.DecodeString(1675574417)) != -1)
+                if (RecordHelper.GetInt(dbTable, StringDecoder.DecodeString(1675574417)) != -1)
                 {
-                    if (this.IncludeAll() || codes.ContainsKey(RecordHelper.jm(dbTable, StringDecoder.DecodeString(1675574417))))
+                    if (this.IncludeAll() || codes.ContainsKey(RecordHelper.GetInt(dbTable, StringDecoder.DecodeString(1675574417))))
                     {
                         DataRow row = table.NewRow();
                         // The row key is the item's own GUID read from the table, unlike the other
                         // tables, which get a new Guid, so rows here stay traceable to their
                         // source record.
                         row[StringDecoder.DecodeString(1675571122)] = dbTable.get_ValueAsGUID(StringDecoder.DecodeString(1675574180));
-                        row[StringDecoder.DecodeString(1675574435)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574193));
-                        row[StringDecoder.DecodeString(1675574081)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574093));
-                        row[StringDecoder.DecodeString(1675574109)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574123));
-                        row[StringDecoder.DecodeString(1675574133)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574017));
-                        row[StringDecoder.DecodeString(1675574033)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574046));
-                        row[StringDecoder.DecodeString(1675574063)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574063));
-                        row[StringDecoder.DecodeString(1675574069)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574069));
-                        row[StringDecoder.DecodeString(1675573955)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573955));
-                        row[StringDecoder.DecodeString(1675573966)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573976));
-                        row[StringDecoder.DecodeString(1675573993)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574007));
-                        row[StringDecoder.DecodeString(1675573888)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573900));
-                        row[StringDecoder.DecodeString(1675573912)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573912));
-                        row[StringDecoder.DecodeString(1675570786)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675570786));
-                        row[StringDecoder.DecodeString(1675573926)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573942));
+                        row[StringDecoder.DecodeString(1675574435)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574193));
+                        row[StringDecoder.DecodeString(1675574081)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574093));
+                        row[StringDecoder.DecodeString(1675574109)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574123));
+                        row[StringDecoder.DecodeString(1675574133)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574017));
+                        row[StringDecoder.DecodeString(1675574033)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574046));
+                        row[StringDecoder.DecodeString(1675574063)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574063));
+                        row[StringDecoder.DecodeString(1675574069)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574069));
+                        row[StringDecoder.DecodeString(1675573955)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573955));
+                        row[StringDecoder.DecodeString(1675573966)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573976));
+                        row[StringDecoder.DecodeString(1675573993)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574007));
+                        row[StringDecoder.DecodeString(1675573888)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573900));
+                        row[StringDecoder.DecodeString(1675573912)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573912));
+                        row[StringDecoder.DecodeString(1675570786)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675570786));
+                        row[StringDecoder.DecodeString(1675573926)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573942));
                         // This column is read from the same source field that filled the first
                         // name column. When it comes back empty it is set to the value already
                         // stored in the first name column.
-                        row[StringDecoder.DecodeString(1675573831)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574435));
+                        row[StringDecoder.DecodeString(1675573831)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574435));
                         if (string.IsNullOrEmpty(row[StringDecoder.DecodeString(1675573831)].ToString()))
                         {
                             row[StringDecoder.DecodeString(1675573831)] = row[StringDecoder.DecodeString(1675574435)];
@@ -643,10 +643,10 @@ internal sealed class ImportTask
                         // The next four columns re-read fields into a second set of columns. They
                         // are read by the target column names above, not by the source names,
                         // which lets the check below compare the two readings.
-                        row[StringDecoder.DecodeString(1675573849)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574081));
-                        row[StringDecoder.DecodeString(1675573875)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574109));
-                        row[StringDecoder.DecodeString(1675573767)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574133));
-                        row[StringDecoder.DecodeString(1675573785)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675574033));
+                        row[StringDecoder.DecodeString(1675573849)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574081));
+                        row[StringDecoder.DecodeString(1675573875)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574109));
+                        row[StringDecoder.DecodeString(1675573767)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574133));
+                        row[StringDecoder.DecodeString(1675573785)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675574033));
                         // changed is true when any of the four column pairs differ as text. Both
                         // sides go through ToString, so a null and an empty string compare equal.
                         bool changed = false;
@@ -724,10 +724,10 @@ internal sealed class ImportTask
                 }
                 DataRow row = table.NewRow();
                 row[StringDecoder.DecodeString(1675571122)] = Guid.NewGuid();
-                row[StringDecoder.DecodeString(1675574435)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573757));
-                row[StringDecoder.DecodeString(1675573641)] = RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573641));
-                row[StringDecoder.DecodeString(1675573657)] = RecordHelper.jm(dbTable, StringDecoder.DecodeString(1675573742));
-                row[StringDecoder.DecodeString(1675573679)] = RecordHelper.jn(dbTable, StringDecoder.DecodeString(1675573689));
+                row[StringDecoder.DecodeString(1675574435)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573757));
+                row[StringDecoder.DecodeString(1675573641)] = RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573641));
+                row[StringDecoder.DecodeString(1675573657)] = RecordHelper.GetInt(dbTable, StringDecoder.DecodeString(1675573742));
+                row[StringDecoder.DecodeString(1675573679)] = RecordHelper.GetBool(dbTable, StringDecoder.DecodeString(1675573689));
                 table.Rows.Add(row);
                 if (dbTable.Next() == 1)
                 {
@@ -802,16 +802,16 @@ internal sealed class ImportTask
                 }
                 // A link is kept only when its key is not -1 and Seek on the contact table returns
                 // 7; any other Seek result drops the link silently.
-                if ((RecordHelper.jm(linkTable, StringDecoder.DecodeString(1675573742)) != -1) && (contactTable.Seek(RecordHelper.jm(linkTable, StringDecoder.DecodeString(1675573525))) == 7))
+                if ((RecordHelper.GetInt(linkTable, StringDecoder.DecodeString(1675573742)) != -1) && (contactTable.Seek(RecordHelper.GetInt(linkTable, StringDecoder.DecodeString(1675573525))) == 7))
                 {
-                    contactName = RecordHelper.cx(contactTable, StringDecoder.DecodeString(1675573757));
+                    contactName = RecordHelper.GetString(contactTable, StringDecoder.DecodeString(1675573757));
                     DataRow row = table.NewRow();
                     row[StringDecoder.DecodeString(1675571122)] = Guid.NewGuid();
-                    row[StringDecoder.DecodeString(1675574435)] = string.Format(StringDecoder.DecodeString(1675573537), contactName, RecordHelper.cx(linkTable, StringDecoder.DecodeString(1675573757)));
+                    row[StringDecoder.DecodeString(1675574435)] = string.Format(StringDecoder.DecodeString(1675573537), contactName, RecordHelper.GetString(linkTable, StringDecoder.DecodeString(1675573757)));
                     // The composite key is built from two numeric keys with the same format that
                     // ImportPriceList uses to match name filter entries, so the two must stay in
                     // step.
-                    row[StringDecoder.DecodeString(1675573553)] = string.Format(StringDecoder.DecodeString(1675573448), RecordHelper.jm(linkTable, StringDecoder.DecodeString(1675573525)).ToString(), RecordHelper.jm(linkTable, StringDecoder.DecodeString(1675573742)).ToString());
+                    row[StringDecoder.DecodeString(1675573553)] = string.Format(StringDecoder.DecodeString(1675573448), RecordHelper.GetInt(linkTable, StringDecoder.DecodeString(1675573525)).ToString(), RecordHelper.GetInt(linkTable, StringDecoder.DecodeString(1675573742)).ToString());
                     table.Rows.Add(row);
                 }
                 if (linkTable.Next() == 1)
@@ -898,26 +898,26 @@ internal sealed class ImportTask
                 {
                     // For invoices, a record with an empty marker field is always kept. A set
                     // marker keeps the record only when it matches the requested invoice type.
-                    if (!string.IsNullOrEmpty(RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573368))))
+                    if (!string.IsNullOrEmpty(RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573368))))
                     {
-                        if (((RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573368)) == StringDecoder.DecodeString(1675573253)) || (RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573368)) == StringDecoder.DecodeString(1675573261))) && (((erpexchange.DataExchangeDokladTypeEnum) this.Context().GetRow()[StringDecoder.DecodeString(1675573399)]) != erpexchange.DataExchangeDokladTypeEnum.ZalohovaFakturaVystavena))
+                        if (((RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573368)) == StringDecoder.DecodeString(1675573253)) || (RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573368)) == StringDecoder.DecodeString(1675573261))) && (((erpexchange.DataExchangeDokladTypeEnum) this.Context().GetRow()[StringDecoder.DecodeString(1675573399)]) != erpexchange.DataExchangeDokladTypeEnum.ZalohovaFakturaVystavena))
                         {
                             continue;
                         }
-                        if ((RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573368)) == StringDecoder.DecodeString(1675573360)) && (((erpexchange.DataExchangeDokladTypeEnum) this.Context().GetRow()[StringDecoder.DecodeString(1675573399)]) != erpexchange.DataExchangeDokladTypeEnum.FakturaVystavena))
+                        if ((RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573368)) == StringDecoder.DecodeString(1675573360)) && (((erpexchange.DataExchangeDokladTypeEnum) this.Context().GetRow()[StringDecoder.DecodeString(1675573399)]) != erpexchange.DataExchangeDokladTypeEnum.FakturaVystavena))
                         {
                             continue;
                         }
                     }
                 }
-                else if (RecordHelper.cx(dbTable, StringDecoder.DecodeString(1675573269)) != documentType)
+                else if (RecordHelper.GetString(dbTable, StringDecoder.DecodeString(1675573269)) != documentType)
                 {
                     continue;
                 }
                 DataRow row = table.NewRow();
                 row[StringDecoder.DecodeString(1675571122)] = Guid.NewGuid();
-                row[StringDecoder.DecodeString(1675573315)] = RecordHelper.cx(dbTable, numberField);
-                row[StringDecoder.DecodeString(1675573284)] = string.Format(StringDecoder.DecodeString(1675574570), RecordHelper.cx(dbTable, numberField), RecordHelper.cx(dbTable, nameField));
+                row[StringDecoder.DecodeString(1675573315)] = RecordHelper.GetString(dbTable, numberField);
+                row[StringDecoder.DecodeString(1675573284)] = string.Format(StringDecoder.DecodeString(1675574570), RecordHelper.GetString(dbTable, numberField), RecordHelper.GetString(dbTable, nameField));
                 table.Rows.Add(row);
             }
             while (dbTable.Next() != 1);
@@ -948,7 +948,7 @@ internal sealed class ImportTask
         {
             return result;
         }
-        if (this.Session().cl() == 0)
+        if (this.Session().GetPriceListRight() == 0)
         {
             this.Context().SaveValue(StringDecoder.DecodeString(1675573305));
             return result;
@@ -1019,7 +1019,7 @@ internal sealed class ImportTask
         }
         // When jg() is false, the second price column is written as 0 instead of being read from
         // the record.
-        bool useSecondPrice = this.Session().jg();
+        bool useSecondPrice = this.Session().UsesSecondPrice();
         if (priceTable.RecCount > 0)
         {
             int index = 0;
@@ -1038,11 +1038,11 @@ internal sealed class ImportTask
                         break;
                     }
                 }
-                if ((RecordHelper.jm(priceTable, StringDecoder.DecodeString(1675574417)) != -1) && (this.FilterByCode() || codes.ContainsKey(RecordHelper.jm(priceTable, StringDecoder.DecodeString(1675573525)))))
+                if ((RecordHelper.GetInt(priceTable, StringDecoder.DecodeString(1675574417)) != -1) && (this.FilterByCode() || codes.ContainsKey(RecordHelper.GetInt(priceTable, StringDecoder.DecodeString(1675573525)))))
                 {
                     if (!this.FilterByName())
                     {
-                        if (!names.ContainsKey(string.Format(StringDecoder.DecodeString(1675573448), RecordHelper.jm(priceTable, StringDecoder.DecodeString(1675573525)).ToString(), RecordHelper.jm(priceTable, StringDecoder.DecodeString(1675574417)).ToString())))
+                        if (!names.ContainsKey(string.Format(StringDecoder.DecodeString(1675573448), RecordHelper.GetInt(priceTable, StringDecoder.DecodeString(1675573525)).ToString(), RecordHelper.GetInt(priceTable, StringDecoder.DecodeString(1675574417)).ToString())))
                         {
                             // continue inside a do-while still runs the Next() test in the while
                             // clause, so filtered-out records advance the cursor.
@@ -1051,27 +1051,27 @@ internal sealed class ImportTask
                     }
                     // The record needs a non-empty value in this field and a matching item (Seek
                     // returns 7). Records without an item are dropped silently.
-                    if (!string.IsNullOrEmpty(RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675573325))) && (itemTable.Seek(RecordHelper.jm(priceTable, StringDecoder.DecodeString(1675574168))) == 7))
+                    if (!string.IsNullOrEmpty(RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675573325))) && (itemTable.Seek(RecordHelper.GetInt(priceTable, StringDecoder.DecodeString(1675574168))) == 7))
                     {
                         // The row is added when the first item flag is false or any of the other
                         // four flags is true.
-                        if (!RecordHelper.jn(itemTable, StringDecoder.DecodeString(1675573020)) || RecordHelper.jn(itemTable, StringDecoder.DecodeString(1675573033)) || RecordHelper.jn(itemTable, StringDecoder.DecodeString(1675573045)) || RecordHelper.jn(itemTable, StringDecoder.DecodeString(1675572934)) || RecordHelper.jn(itemTable, StringDecoder.DecodeString(1675572944)))
+                        if (!RecordHelper.GetBool(itemTable, StringDecoder.DecodeString(1675573020)) || RecordHelper.GetBool(itemTable, StringDecoder.DecodeString(1675573033)) || RecordHelper.GetBool(itemTable, StringDecoder.DecodeString(1675573045)) || RecordHelper.GetBool(itemTable, StringDecoder.DecodeString(1675572934)) || RecordHelper.GetBool(itemTable, StringDecoder.DecodeString(1675572944)))
                         {
                             DataRow row = table.NewRow();
                             // The row key comes from the item record, so two price records for one
                             // item give rows with the same key.
                             row[StringDecoder.DecodeString(1675571122)] = itemTable.get_ValueAsGUID(StringDecoder.DecodeString(1675574180));
-                            row[StringDecoder.DecodeString(1675572961)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675572961));
-                            row[StringDecoder.DecodeString(1675572979)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675572985));
-                            row[StringDecoder.DecodeString(1675573315)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675572874));
-                            row[StringDecoder.DecodeString(1675572886)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675572902));
-                            row[StringDecoder.DecodeString(1675570786)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675572912));
-                            row[StringDecoder.DecodeString(1675572925)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675572808));
-                            row[StringDecoder.DecodeString(1675572823)] = RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572840));
-                            row[StringDecoder.DecodeString(1675573325)] = RecordHelper.cx(priceTable, StringDecoder.DecodeString(1675573325));
-                            row[StringDecoder.DecodeString(1675572859)] = RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572750));
-                            row[StringDecoder.DecodeString(1675572760)] = useSecondPrice ? RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572791)) : 0M;
-                            bool priceIncludesTax = RecordHelper.jn(priceTable, StringDecoder.DecodeString(1675572678));
+                            row[StringDecoder.DecodeString(1675572961)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675572961));
+                            row[StringDecoder.DecodeString(1675572979)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675572985));
+                            row[StringDecoder.DecodeString(1675573315)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675572874));
+                            row[StringDecoder.DecodeString(1675572886)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675572902));
+                            row[StringDecoder.DecodeString(1675570786)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675572912));
+                            row[StringDecoder.DecodeString(1675572925)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675572808));
+                            row[StringDecoder.DecodeString(1675572823)] = RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572840));
+                            row[StringDecoder.DecodeString(1675573325)] = RecordHelper.GetString(priceTable, StringDecoder.DecodeString(1675573325));
+                            row[StringDecoder.DecodeString(1675572859)] = RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572750));
+                            row[StringDecoder.DecodeString(1675572760)] = useSecondPrice ? RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572791)) : 0M;
+                            bool priceIncludesTax = RecordHelper.GetBool(priceTable, StringDecoder.DecodeString(1675572678));
                             // The tax flag is also stored as 1 or 0 so the output column holds a
                             // number rather than a bool.
                             row[StringDecoder.DecodeString(1675572690)] = priceIncludesTax ? 1 : 0;
@@ -1081,13 +1081,13 @@ internal sealed class ImportTask
                             // does not.
                             if (priceIncludesTax)
                             {
-                                row[StringDecoder.DecodeString(1675572708)] = SqlConfig.Defaults.io(RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572610)), RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572750)), 2);
-                                row[StringDecoder.DecodeString(1675572621)] = RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572610));
+                                row[StringDecoder.DecodeString(1675572708)] = SqlConfig.Defaults.RemoveVat(RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572610)), RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572750)), 2);
+                                row[StringDecoder.DecodeString(1675572621)] = RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572610));
                             }
                             else
                             {
-                                row[StringDecoder.DecodeString(1675572708)] = RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572610));
-                                row[StringDecoder.DecodeString(1675572621)] = SqlConfig.Defaults.im(RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572610)), RecordHelper.jo(priceTable, StringDecoder.DecodeString(1675572750)), 2);
+                                row[StringDecoder.DecodeString(1675572708)] = RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572610));
+                                row[StringDecoder.DecodeString(1675572621)] = SqlConfig.Defaults.AddVat(RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572610)), RecordHelper.GetDecimal(priceTable, StringDecoder.DecodeString(1675572750)), 2);
                             }
                             table.Rows.Add(row);
                         }
@@ -1300,10 +1300,10 @@ internal sealed class ImportTask
         try
         {
             settings = new XmlSettings(this.Context().GetRow()[StringDecoder.DecodeString(1675564903)].ToString(), false);
-            this.HasDatabase(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564809), false));
+            this.HasDatabase(settings.ReadBool(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564809), false));
             // dl() releases the settings object. It is skipped when an exception is thrown between
             // the constructor and this call.
-            settings.dl();
+            settings.Release();
             settings = null;
         }
         catch (Exception ex)
@@ -1321,28 +1321,28 @@ internal sealed class ImportTask
         try
         {
             settings = new XmlSettings(this.Context().GetRow()[StringDecoder.DecodeString(1675564683)].ToString(), false);
-            this.UpdateOnly(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564704), false));
-            this.IsLocal(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564615), false));
-            this.HostName(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564637), string.Empty));
+            this.UpdateOnly(settings.ReadBool(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564704), false));
+            this.IsLocal(settings.ReadBool(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564615), false));
+            this.HostName(settings.ReadString(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564637), string.Empty));
             // Host names are formatted only when they are not empty, and they are lowercased
             // first, so the stored setting is not case-sensitive.
             if (!string.IsNullOrEmpty(this.HostName()))
             {
                 this.HostName(string.Format(StringDecoder.DecodeString(1675564665), this.HostName().ToLower()));
             }
-            this.SecondaryHost(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564549), string.Empty));
+            this.SecondaryHost(settings.ReadString(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564549), string.Empty));
             if (!string.IsNullOrEmpty(this.SecondaryHost()))
             {
                 this.SecondaryHost(string.Format(StringDecoder.DecodeString(1675564665), this.SecondaryHost().ToLower()));
             }
-            this.HasDatabase(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564809), false));
-            this.UseAlternateSource(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564578), false));
+            this.HasDatabase(settings.ReadBool(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564809), false));
+            this.UseAlternateSource(settings.ReadBool(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564578), false));
             // The version is parsed with XmlConvert, so it must use the invariant '.' decimal
             // point whatever the culture. A bad value throws and is reported by the catch below.
-            this.Version(XmlConvert.ToDecimal(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564603), StringDecoder.DecodeString(1675570076))));
-            this.CommandTemplate(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564502), string.Empty));
-            this.CommandArguments(settings.dk(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564517), string.Empty));
-            settings.dl();
+            this.Version(XmlConvert.ToDecimal(settings.ReadString(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564603), StringDecoder.DecodeString(1675570076))));
+            this.CommandTemplate(settings.ReadString(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564502), string.Empty));
+            this.CommandArguments(settings.ReadString(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564517), string.Empty));
+            settings.Release();
             settings = null;
         }
         catch (Exception ex)
@@ -1452,7 +1452,7 @@ internal sealed class ImportTask
             return result;
         }
         IniFile ini = new IniFile(iniPath);
-        string versionText = ini.__nf7483eaab141109c730c915f(StringDecoder.DecodeString(1675563801), StringDecoder.DecodeString(1675563819), StringDecoder.DecodeString(1675570076));
+        string versionText = ini.ReadString(StringDecoder.DecodeString(1675563801), StringDecoder.DecodeString(1675563819), StringDecoder.DecodeString(1675570076));
         decimal programVersion = 0M;
         try
         {
@@ -1563,16 +1563,16 @@ internal sealed class ImportTask
     private string FindInstallationFolder()
     {
         string folder = string.Empty;
-        string iniPath = string.Format(StringDecoder.DecodeString(1675591194), SqlConfig.Defaults.im(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles)));
+        string iniPath = string.Format(StringDecoder.DecodeString(1675591194), SqlConfig.Defaults.AddTrailingSeparator(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles)));
         if (!File.Exists(iniPath))
         {
             return folder;
         }
         IniFile ini = new IniFile(iniPath);
-        folder = ini.__nf7483eaab141109c730c915f(StringDecoder.DecodeString(1675591110), StringDecoder.DecodeString(1675591124), string.Empty);
+        folder = ini.ReadString(StringDecoder.DecodeString(1675591110), StringDecoder.DecodeString(1675591124), string.Empty);
         if (!string.IsNullOrEmpty(folder))
         {
-            folder = SqlConfig.Defaults.im(folder);
+            folder = SqlConfig.Defaults.AddTrailingSeparator(folder);
         }
         return folder;
     }
@@ -1580,16 +1580,16 @@ internal sealed class ImportTask
     public string FindDataFolder(string installFolder)
     {
         string folder = string.Empty;
-        string iniPath = string.Format(StringDecoder.DecodeString(1675591146), SqlConfig.Defaults.im(installFolder));
+        string iniPath = string.Format(StringDecoder.DecodeString(1675591146), SqlConfig.Defaults.AddTrailingSeparator(installFolder));
         if (!File.Exists(iniPath))
         {
             return folder;
         }
         IniFile ini = new IniFile(iniPath);
-        folder = ini.__nf7483eaab141109c730c915f(StringDecoder.DecodeString(1675591167), StringDecoder.DecodeString(1675591055), string.Empty);
+        folder = ini.ReadString(StringDecoder.DecodeString(1675591167), StringDecoder.DecodeString(1675591055), string.Empty);
         if (!string.IsNullOrEmpty(folder))
         {
-            folder = SqlConfig.Defaults.im(folder);
+            folder = SqlConfig.Defaults.AddTrailingSeparator(folder);
         }
         return folder;
     }
@@ -1707,7 +1707,7 @@ internal sealed class ImportTask
             }
             // An item that is not found, or a pair with no price record, is not an error. That row
             // is just left unflagged.
-            if ((itemTable.Seek(itemKey) == 7) && (priceTable.MultiSeek2(RecordHelper.jm(contactTable, StringDecoder.DecodeString(1675573742)), RecordHelper.jm(itemTable, StringDecoder.DecodeString(1675574168))) == 7))
+            if ((itemTable.Seek(itemKey) == 7) && (priceTable.MultiSeek2(RecordHelper.GetInt(contactTable, StringDecoder.DecodeString(1675573742)), RecordHelper.GetInt(itemTable, StringDecoder.DecodeString(1675574168))) == 7))
             {
                 row.BeginEdit();
                 row[StringDecoder.DecodeString(1675590549)] = true;

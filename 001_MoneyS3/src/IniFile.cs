@@ -23,12 +23,12 @@ internal class IniFile
 		this.path = path;
 	}
 
-	public string cz()
+	public string GetPath()
 	{
 		return path;
 	}
 
-	public void cz(string value)
+	public void SetPath(string value)
 	{
 		path = value;
 	}
@@ -37,7 +37,7 @@ internal class IniFile
 	/// Reads one key of one section, or the default when the file, section or key is missing.
 	/// Where kernel32 is missing (Mono), its stand-in in stubs/Kernel32Profile reads the file.
 	/// </summary>
-	public virtual string __nf7483eaab141109c730c915f(string section, string key, string defaultValue)
+	public virtual string ReadString(string section, string key, string defaultValue)
 	{
 		StringBuilder result = new StringBuilder(255);
 		try

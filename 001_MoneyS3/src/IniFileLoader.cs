@@ -15,11 +15,11 @@ internal sealed partial class IniFileLoader : IniFile
 	public IniFileLoader(string path)
 		: base(path)
 	{
-		string text = Path.ChangeExtension(cz(), StringDecoder.DecodeString(1675570092));
+		string text = Path.ChangeExtension(GetPath(), StringDecoder.DecodeString(1675570092));
 		if (File.Exists(text))
 		{
 			fileType = MoneyS3INIFileType.DAT;
-			cz(text);
+			SetPath(text);
 		}
 		else
 		{
@@ -28,7 +28,7 @@ internal sealed partial class IniFileLoader : IniFile
 		// Only the DAT format needs the extra load step.
 		if (fileType == MoneyS3INIFileType.DAT)
 		{
-			jr();
+			OpenTable();
 		}
 	}
 
@@ -36,10 +36,10 @@ internal sealed partial class IniFileLoader : IniFile
 	/// Opens the DAT file as a table of settings, one record per key; a file that does not open
 	/// leaves no table, and every key then reads as its default.
 	/// </summary>
-	private void jr()
+	private void OpenTable()
 	{
 		table = new BFTableClass();
-		if (table.Open(cz()) != 0)
+		if (table.Open(GetPath()) != 0)
 		{
 			table = null;
 		}
@@ -49,11 +49,11 @@ internal sealed partial class IniFileLoader : IniFile
 	/// INI: the base read. DAT: the value of the first record whose section and key match, without
 	/// regard to case.
 	/// </summary>
-	public override string __nf7483eaab141109c730c915f(string section, string key, string defaultValue)
+	public override string ReadString(string section, string key, string defaultValue)
 	{
 		if (fileType == MoneyS3INIFileType.INI)
 		{
-			return base.__nf7483eaab141109c730c915f(section, key, defaultValue);
+			return base.ReadString(section, key, defaultValue);
 		}
 		if (table == null || table.RecCount == 0)
 		{
@@ -62,9 +62,9 @@ internal sealed partial class IniFileLoader : IniFile
 		table.Top();
 		do
 		{
-			if (string.Equals(RecordHelper.cx(table, "Section"), section, System.StringComparison.OrdinalIgnoreCase) && string.Equals(RecordHelper.cx(table, "Key"), key, System.StringComparison.OrdinalIgnoreCase))
+			if (string.Equals(RecordHelper.GetString(table, "Section"), section, System.StringComparison.OrdinalIgnoreCase) && string.Equals(RecordHelper.GetString(table, "Key"), key, System.StringComparison.OrdinalIgnoreCase))
 			{
-				return RecordHelper.cx(table, "Value");
+				return RecordHelper.GetString(table, "Value");
 			}
 		}
 		while (table.Next() != 1);
@@ -74,7 +74,7 @@ internal sealed partial class IniFileLoader : IniFile
 	/// <summary>
 	/// Closes the DAT table; an INI loader holds nothing open.
 	/// </summary>
-	public void dr()
+	public void Close()
 	{
 		if (table != null)
 		{

@@ -8,32 +8,27 @@ using mon2kdbe;
 /// </summary>
 internal static class RecordHelper
 {
-	public static string cx(BFTableClass table, string field)
+	public static string GetString(BFTableClass table, string field)
 	{
 		object value = table.get_Value(field);
 		return value == null ? string.Empty : Convert.ToString(value, CultureInfo.InvariantCulture);
 	}
 
-	public static int jm(BFTableClass table, string field)
+	public static int GetInt(BFTableClass table, string field)
 	{
 		object value = table.get_Value(field);
 		return value == null ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
 	}
 
-	public static bool jn(BFTableClass table, string field)
+	public static bool GetBool(BFTableClass table, string field)
 	{
 		object value = table.get_Value(field);
 		return value != null && Convert.ToBoolean(value, CultureInfo.InvariantCulture);
 	}
 
-	public static decimal jo(BFTableClass table, string field)
+	public static decimal GetDecimal(BFTableClass table, string field)
 	{
 		object value = table.get_Value(field);
 		return value == null ? 0M : Convert.ToDecimal(value, CultureInfo.InvariantCulture);
-	}
-
-	public static int GetInt(BFTableClass table, string field)
-	{
-		return jm(table, field);
 	}
 }

@@ -45,14 +45,14 @@ sealed class SqlConfig {
         /// <summary>
         /// Zapamatuje cestu k datovemu souboru
         /// </summary>
-        public static void ln(string path) {
+        public static void SetDataFilePath(string path) {
             Defaults.m_dataFilePath = path;
         }
 
         /// <summary>
         /// Cesta se zakoncenim oddelovacem adresaru
         /// </summary>
-        public static string im(string path) {
+        public static string AddTrailingSeparator(string path) {
             if (path.EndsWith("\\") || path.EndsWith("/")) {
                 return path;
             }
@@ -62,35 +62,35 @@ sealed class SqlConfig {
         /// <summary>
         /// Cesta bez koncoveho oddelovace adresaru
         /// </summary>
-        public static string io(string path) {
+        public static string RemoveTrailingSeparator(string path) {
             return path.TrimEnd('\\', '/');
         }
 
         /// <summary>
         /// Posledni cast cesty (nazev souboru nebo adresare)
         /// </summary>
-        public static string it(string path) {
+        public static string GetLastPathPart(string path) {
             return System.IO.Path.GetFileName(path);
         }
 
         /// <summary>
         /// Text doplneny zleva nulami na danou delku
         /// </summary>
-        public static string io(string text, int length) {
+        public static string PadWithZeros(string text, int length) {
             return text.PadLeft(length, '0');
         }
 
         /// <summary>
         /// Cena s DPH z ceny bez DPH a sazby v procentech, zaokrouhlena na dany pocet mist
         /// </summary>
-        public static decimal im(decimal price, decimal rate, int decimals) {
+        public static decimal AddVat(decimal price, decimal rate, int decimals) {
             return Math.Round(price * (100M + rate) / 100M, decimals, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
         /// Cena bez DPH z ceny s DPH a sazby v procentech, zaokrouhlena na dany pocet mist
         /// </summary>
-        public static decimal io(decimal price, decimal rate, int decimals) {
+        public static decimal RemoveVat(decimal price, decimal rate, int decimals) {
             return Math.Round(price * 100M / (100M + rate), decimals, MidpointRounding.AwayFromZero);
         }
     }

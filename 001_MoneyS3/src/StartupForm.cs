@@ -25,11 +25,11 @@ internal sealed partial class StartupForm : Form
 
 	public StartupForm()
 	{
-		ed();
+		InitializeComponent();
 		dataStore = new DataStore(statusLabel);
 		// If startup checks fail the process exits at once, before the timer is enabled, so no
 		// timed work ever runs.
-		if (!js())
+		if (!CheckStartArguments())
 		{
 			Environment.Exit(0);
 		}
@@ -52,7 +52,7 @@ internal sealed partial class StartupForm : Form
 	/// Builds the form: a status label for the progress texts, a link that cancels the job and the
 	/// timer that starts it once the form is shown.
 	/// </summary>
-	private void ed()
+	private void InitializeComponent()
 	{
 		components = new System.ComponentModel.Container();
 		timer = new Timer(components);
@@ -86,7 +86,7 @@ internal sealed partial class StartupForm : Form
 	/// Start checks: the command line gives the data file and the prefix for temporary files, and
 	/// the data file must load.
 	/// </summary>
-	private bool js()
+	private bool CheckStartArguments()
 	{
 		string[] args = Environment.GetCommandLineArgs();
 		if (args.Length < 3)

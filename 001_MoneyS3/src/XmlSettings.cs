@@ -41,10 +41,10 @@ internal sealed partial class XmlSettings
 		{
 			rootName = rootName.ToLower();
 		}
-		dk(string.Empty);
+		SelectSection(string.Empty);
 		fileName = sINIFile;
 		substituteSpecialChars = substitute_special_chars;
-		dm();
+		LoadDocument();
 	}
 
 	/// <summary>
@@ -60,15 +60,15 @@ internal sealed partial class XmlSettings
 		{
 			rootName = rootName.ToLower();
 		}
-		dk(string.Empty);
+		SelectSection(string.Empty);
 		fileName = xml;
-		dm();
+		LoadDocument();
 	}
 
 	/// <summary>
 	/// Selects the current section.
 	/// </summary>
-	public void dk(string sectionName)
+	public void SelectSection(string sectionName)
 	{
 		section = forceLowerCase ? sectionName.ToLower() : sectionName;
 	}
@@ -77,7 +77,7 @@ internal sealed partial class XmlSettings
 	/// Loads the document: from the text when the settings were given as text, else from the file,
 	/// or a new document holding only the root element when the file does not exist.
 	/// </summary>
-	private void dm()
+	private void LoadDocument()
 	{
 		document = new XmlDocument();
 		if (flag)
@@ -101,9 +101,9 @@ internal sealed partial class XmlSettings
 	/// Element names are compared decoded (XmlConvert), so names that are not valid XML names can
 	/// be stored encoded.
 	/// </summary>
-	public string dk(string sectionName, string key, string defaultValue)
+	public string ReadString(string sectionName, string key, string defaultValue)
 	{
-		dk(sectionName);
+		SelectSection(sectionName);
 		parentNode = FindChild(rootElement, section);
 		currentNode = parentNode == null ? null : FindChild(parentNode, forceLowerCase ? key.ToLower() : key);
 		return currentNode == null ? defaultValue : currentNode.InnerText;
@@ -112,9 +112,9 @@ internal sealed partial class XmlSettings
 	/// <summary>
 	/// A flag: "1" or "true" (any case) is true, any other stored text false.
 	/// </summary>
-	public bool dk(string sectionName, string key, bool defaultValue)
+	public bool ReadBool(string sectionName, string key, bool defaultValue)
 	{
-		string value = dk(sectionName, key, (string)null);
+		string value = ReadString(sectionName, key, (string)null);
 		if (value == null)
 		{
 			return defaultValue;
@@ -126,7 +126,7 @@ internal sealed partial class XmlSettings
 	/// <summary>
 	/// Releases the document.
 	/// </summary>
-	public void dl()
+	public void Release()
 	{
 		currentNode = null;
 		parentNode = null;
