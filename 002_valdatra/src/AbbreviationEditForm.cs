@@ -38,7 +38,7 @@ internal sealed class AbbreviationEditForm : BaseEditForm
     	// optional, so any failure is ignored.
     	try { this.abbreviationTextBox.Select(); } catch {}
     	
-    	this.jgn(this.Controls);
+    	this.RegisterControls(this.Controls);
     }
     
     protected override bool SaveToObject()
@@ -48,15 +48,15 @@ internal sealed class AbbreviationEditForm : BaseEditForm
     	
     	if (string.IsNullOrEmpty(this.abbreviationTextBox.Text))        	
 		{
-			(this.BaseObject as AbbreviationObject).BaseApplication.glb(StringResources.hic(-1775852324));
+			(this.BaseObject as AbbreviationObject).BaseApplication.ShowErrorMessage(StringResources.hic(-1775852324));
 			return result;
 		}
 		
 		// Zkratka is only assigned after the uniqueness check passes, so a rejected value never
 		// reaches the object.
-		if (!SettingsContainer.DatabaseSettings.lrm(this.abbreviationTextBox.Text, StringResources.hic(-1775852413)))
+		if (!SettingsContainer.DatabaseSettings.ContainsOnly(this.abbreviationTextBox.Text, StringResources.hic(-1775852413)))
 		{
-			(this.BaseObject as AbbreviationObject).BaseApplication.glb(StringResources.hic(-1775851690));
+			(this.BaseObject as AbbreviationObject).BaseApplication.ShowErrorMessage(StringResources.hic(-1775851690));
 			return result;	        			
 		}
 		

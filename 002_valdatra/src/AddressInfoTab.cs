@@ -33,17 +33,17 @@ internal sealed class AddressInfoTab : BaseDetailForm
             infoLabel.Text = (BaseObject as AutomaticActionList).InfoText;
             summaryPanel.Visible = true;
         }
-        groupGridController.kqs(StringResources.hic(-1775799348), StringResources.hic(-1775808324), true, 115);
-        groupGridController.kqq(StringResources.hic(-1775801966), StringResources.hic(-1775808367), true, 150);
-        groupGridController.kqq(StringResources.hic(-1775808386), StringResources.hic(-1775796994), true, 500);
+        groupGridController.AddDateColumn(StringResources.hic(-1775799348), StringResources.hic(-1775808324), true, 115);
+        groupGridController.AddColumn(StringResources.hic(-1775801966), StringResources.hic(-1775808367), true, 150);
+        groupGridController.AddColumn(StringResources.hic(-1775808386), StringResources.hic(-1775796994), true, 500);
         // Existing sorting is cleared first so the descending sort on the first added column is
         // the only sort in effect.
-        groupGridController.kqk.SortInfo.ClearSorting();
+        groupGridController.GridView.SortInfo.ClearSorting();
         string sortColumnName = StringResources.hic(-1775799348);
         ColumnSortOrder sortOrder = ColumnSortOrder.Descending;
-        groupGridController.kqk.SortInfo.Add(groupGridController.kqk.Columns[sortColumnName], sortOrder);
+        groupGridController.GridView.SortInfo.Add(groupGridController.GridView.Columns[sortColumnName], sortOrder);
         // After re-sorting, the first row is selected so the detail tabs start on the top entry.
-        groupGridController.kqk.MoveFirst();
+        groupGridController.GridView.MoveFirst();
         result = true;
         return result;
     }
@@ -67,21 +67,21 @@ internal sealed class AddressInfoTab : BaseDetailForm
 
     private void ShowAddressPanel()
     {
-        System.Guid selectedId = groupGridController.mgl();
+        System.Guid selectedId = groupGridController.GetFocusedId();
         if (addressPanel == null)
         {
             addressPanel = new AddressPanel();
-            addressPanel.hzg(BaseObject.BaseApplication);
+            addressPanel.SetApplication(BaseObject.BaseApplication);
             addressTab.Controls.Add(addressPanel);
             addressPanel.Dock = DockStyle.Fill;
-            addressPanel.hzg(selectedId);
+            addressPanel.ShowAction(selectedId);
             // Focus goes back to the grid after the panel is added, so keyboard navigation stays
             // on the list.
             groupGridController.Focus();
         }
         else
         {
-            addressPanel.hzg(selectedId);
+            addressPanel.ShowAction(selectedId);
         }
     }
 

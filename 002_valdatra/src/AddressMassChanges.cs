@@ -430,7 +430,7 @@ internal sealed class AddressMassChanges : BusinessObject
 		{
 			return result;
 		}
-		if (!this.djy(id, this))
+		if (!this.LoadObject(id, this))
 		{
 			return result;
 		}
@@ -445,7 +445,7 @@ internal sealed class AddressMassChanges : BusinessObject
 		{
 			return result;
 		}
-		if (!lxg(this))
+		if (!SaveObject(this))
 		{
 			return result;
 		}
@@ -467,7 +467,7 @@ internal sealed class AddressMassChanges : BusinessObject
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return result;
 		}
-		result = djz(id, this);
+		result = DeleteObject(id, this);
 		return result;
 	}
 
@@ -489,7 +489,7 @@ internal sealed class AddressMassChanges : BusinessObject
 			}
 		}
 		// Runs after the dialog is closed and disposed, whatever the dialog result was.
-		lxh();
+		ReleaseLock();
 		return result;
 	}
 

@@ -430,7 +430,7 @@ internal sealed class Agenda : BusinessObject
             {
                 // The info message is shown only when the count query returns a non-null value
                 // after the flag changed.
-                if (SettingsContainer.DatabaseSettings.mic(@"COUNT_ES_CO_UCET_PSANIxACTIVE_RECORD", lxj(), transaction) != null)
+                if (SettingsContainer.DatabaseSettings.ExecuteScalar(@"COUNT_ES_CO_UCET_PSANIxACTIVE_RECORD", GetConnection(), transaction) != null)
                 {
                     BaseApplication.ShowInfoMessage(@"V Rozúčtovacích položkách portálu došlo ke změně typu agendy - plátce DPH");
                 }
@@ -480,7 +480,7 @@ internal sealed class Agenda : BusinessObject
 
         // The logo is loaded only after the record itself loads, because LoadLogo depends on Id
         // and the Logo flag.
-        if (!djy(id, this))
+        if (!LoadObject(id, this))
         {
             return result;
         }
@@ -501,7 +501,7 @@ internal sealed class Agenda : BusinessObject
     /// </summary>
     public Guid NextAgendaId()
     {
-        object value = SettingsContainer.DatabaseSettings.mic(@"PRC_MOJE_AGENDA_VYTVORITxCOMMAND", BaseApplication.SQLServer.AgendaConnection, (SqlTransaction)null);
+        object value = SettingsContainer.DatabaseSettings.ExecuteScalar(@"PRC_MOJE_AGENDA_VYTVORITxCOMMAND", BaseApplication.SQLServer.AgendaConnection, (SqlTransaction)null);
 
         return (Guid)value;
     }
@@ -532,7 +532,7 @@ internal sealed class Agenda : BusinessObject
         if (BaseApplication.CurrentGlobalniNastaveni != null)
         {
             //Kontrola
-            if (!BaseApplication.CurrentGlobalniNastaveni.LoadRecord(BaseApplication.CurrentGlobalniNastaveni.hoa()))
+            if (!BaseApplication.CurrentGlobalniNastaveni.LoadRecord(BaseApplication.CurrentGlobalniNastaveni.NextGuidFromDb()))
             {
                 ErrorMessage = string.Format(@"Při ukládání globálního nastavení kanceláře došlo k chybě. {0}", BaseApplication.CurrentGlobalniNastaveni.ErrorMessage);
                 return result;
@@ -548,22 +548,22 @@ internal sealed class Agenda : BusinessObject
         // Only a transaction opened here is committed or rolled back here; a caller's transaction
         // is left for the caller to finish.
         bool transactionIsNull = transaction == null;
-        SqlTransaction _transactionInternal = lxi();
+        SqlTransaction _transactionInternal = BeginTransaction();
 
         if (!base.Save())
         {
             return result;
         }
 
-        __n5c78440e490f54d09cad0dbb(_transactionInternal);
+        SetTransaction(_transactionInternal);
 
         // Each failure after the transaction starts rolls back only when this method owns the
         // transaction.
-        if (!lxg(this))
+        if (!SaveObject(this))
         {
             if (transactionIsNull)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
 
             return result;
@@ -573,7 +573,7 @@ internal sealed class Agenda : BusinessObject
         {
             if (transactionIsNull)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
 
             return result;
@@ -584,7 +584,7 @@ internal sealed class Agenda : BusinessObject
         {
             if (transactionIsNull)
             {
-                lxq(true);
+                CommitTransaction(true);
             }
         }
 
@@ -608,7 +608,7 @@ internal sealed class Agenda : BusinessObject
             return result;
         }
 
-        result = djz(id, this);
+        result = DeleteObject(id, this);
 
         return result;
     }
@@ -636,7 +636,7 @@ internal sealed class Agenda : BusinessObject
             }
         }
 
-        lxh();
+        ReleaseLock();
 
         return result;
     }
@@ -652,7 +652,7 @@ internal sealed class Agenda : BusinessObject
         SqlCommand commandLogoInsert;
         bool result = false;
 
-        SqlConnection myConnection = lxj();
+        SqlConnection myConnection = GetConnection();
 
         commandAgendaDelete = myConnection.CreateCommand();
         commandAgendaDelete.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
@@ -711,7 +711,7 @@ internal sealed class Agenda : BusinessObject
             string sql = @"SELECT [Data] FROM [CNF_AGENDA_LOGO] WHERE [AgendaID] = '{0}'";
             Guid idData = Id;
 
-            object value = SettingsContainer.DatabaseSettings.mic(string.Format(sql, idData.ToString()), lxj(), transaction);
+            object value = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(sql, idData.ToString()), GetConnection(), transaction);
 
             LogoData = (byte[])value;
         }

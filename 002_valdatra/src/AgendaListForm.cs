@@ -34,8 +34,8 @@ internal sealed class AgendaListForm : BaseDetailForm
 
     // List.
 
-    groupGridController.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775868906), true, 300);
-    groupGridController.kqq(StringResources.hic(-1775863294), StringResources.hic(-1775863294), true, 150);
+    groupGridController.AddColumn(StringResources.hic(-1775815170), StringResources.hic(-1775868906), true, 300);
+    groupGridController.AddColumn(StringResources.hic(-1775863294), StringResources.hic(-1775863294), true, 150);
 
     // Final.
     SetSortColumn(StringResources.hic(-1775863294), ColumnSortOrder.Ascending);

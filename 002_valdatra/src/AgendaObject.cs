@@ -96,13 +96,13 @@ internal sealed class AgendaObject : BusinessObject
   public override bool LoadRecord(Guid id)
   {
     if (!base.LoadRecord(id)) return false;
-    if (!djy(id, this)) return false;
+    if (!LoadObject(id, this)) return false;
 
     // Each flag defaults to true when no stored setting exists, so every document type is in use
     // until turned off.
-    UsePoptavky = BaseApplication.UserSettings.jjo(ObjectNameForUserSettings, StringResources.hic(-1775802408), true, valdatra.DBObjectLocationEnum.Agenda);
-    UseNabidky = BaseApplication.UserSettings.jjo(ObjectNameForUserSettings, StringResources.hic(-1775802442), true, valdatra.DBObjectLocationEnum.Agenda);
-    UseObjednavky = BaseApplication.UserSettings.jjo(ObjectNameForUserSettings, StringResources.hic(-1775802457), true, valdatra.DBObjectLocationEnum.Agenda);
+    UsePoptavky = BaseApplication.UserSettings.ReadSetting(ObjectNameForUserSettings, StringResources.hic(-1775802408), true, valdatra.DBObjectLocationEnum.Agenda);
+    UseNabidky = BaseApplication.UserSettings.ReadSetting(ObjectNameForUserSettings, StringResources.hic(-1775802442), true, valdatra.DBObjectLocationEnum.Agenda);
+    UseObjednavky = BaseApplication.UserSettings.ReadSetting(ObjectNameForUserSettings, StringResources.hic(-1775802457), true, valdatra.DBObjectLocationEnum.Agenda);
     return true;
   }
 
@@ -112,11 +112,11 @@ internal sealed class AgendaObject : BusinessObject
 
     // The three flags are written only after lxg succeeds; the keys match those read during
     // loading.
-    if (!lxg(this)) return false;
+    if (!SaveObject(this)) return false;
 
-    BaseApplication.UserSettings.mer(ObjectNameForUserSettings, StringResources.hic(-1775802408), UsePoptavky, valdatra.DBObjectLocationEnum.Agenda);
-    BaseApplication.UserSettings.mer(ObjectNameForUserSettings, StringResources.hic(-1775802442), UseNabidky, valdatra.DBObjectLocationEnum.Agenda);
-    BaseApplication.UserSettings.mer(ObjectNameForUserSettings, StringResources.hic(-1775802457), UseObjednavky, valdatra.DBObjectLocationEnum.Agenda);
+    BaseApplication.UserSettings.WriteUserBool(ObjectNameForUserSettings, StringResources.hic(-1775802408), UsePoptavky, valdatra.DBObjectLocationEnum.Agenda);
+    BaseApplication.UserSettings.WriteUserBool(ObjectNameForUserSettings, StringResources.hic(-1775802442), UseNabidky, valdatra.DBObjectLocationEnum.Agenda);
+    BaseApplication.UserSettings.WriteUserBool(ObjectNameForUserSettings, StringResources.hic(-1775802457), UseObjednavky, valdatra.DBObjectLocationEnum.Agenda);
 
     return true;
   }
@@ -128,7 +128,7 @@ internal sealed class AgendaObject : BusinessObject
     if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
     // Deletion is allowed only if the record loads and djz accepts it.
-    return djz(id, this);
+    return DeleteObject(id, this);
   }
 
   public override bool ShowEditForm()
@@ -145,7 +145,7 @@ internal sealed class AgendaObject : BusinessObject
       dpDialogResult = body.ShowDialog();
     }
 
-    lxh();
+    ReleaseLock();
 
     return dpDialogResult == DialogResult.OK;
   }
@@ -156,7 +156,7 @@ internal sealed class AgendaObject : BusinessObject
   public bool EditAsInner()
   {
     IsInnerObject = true;
-    InnerObjectDataRow = djy(new AgendaObject[] { this });
+    InnerObjectDataRow = CreateDataRow(new AgendaObject[] { this });
 
     if (!LoadRecord(Id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
@@ -169,7 +169,7 @@ internal sealed class AgendaObject : BusinessObject
   public bool LoadAsInner()
   {
     IsInnerObject = true;
-    InnerObjectDataRow = djy(new AgendaObject[] { this });
+    InnerObjectDataRow = CreateDataRow(new AgendaObject[] { this });
 
     if (!LoadRecord(Id)) return false;
     return true;

@@ -79,7 +79,7 @@ internal sealed class AgendaPicker: BusinessObject
 	{
 		bool n_Result=false; 
 		if (!base.LoadRecord(as_Id)) return n_Result; 
-		if (!djy(as_Id,this)) return n_Result;
+		if (!LoadObject(as_Id,this)) return n_Result;
 		n_Result=true;
 		return n_Result; 
 	}
@@ -87,7 +87,7 @@ internal sealed class AgendaPicker: BusinessObject
 	{
 		bool n_Result=false; 
 		if (!base.Save()) return n_Result; 
-		if (!lxg(this)) return n_Result;
+		if (!SaveObject(this)) return n_Result;
 		n_Result=true;
 		return n_Result; 
 	}
@@ -101,7 +101,7 @@ internal sealed class AgendaPicker: BusinessObject
 			return n_Result; 
 		}
 		// Unlike the other Add overloads, this one completes through djz rather than the dialog.
-		n_Result=djz(as_Id,this); 
+		n_Result=DeleteObject(as_Id,this); 
 		return n_Result;
 	}
 	public override bool ShowEditForm() 
@@ -115,14 +115,14 @@ internal sealed class AgendaPicker: BusinessObject
 			if (frm_Editor.ShowDialog()==DialogResult.OK) n_Result=true;
 		}
 		// Runs whether or not the dialog was confirmed.
-		lxh();
+		ReleaseLock();
 		return n_Result; 
 	}
 	public bool EditAsInnerObject()
 	{
 		IsInnerObject=true;
 		// Must be set before ShowEditForm, which reads this object through the dialog.
-		InnerObjectDataRow=djy(new object[]{this});
+		InnerObjectDataRow=CreateDataRow(new object[]{this});
 		bool n_Result=ShowEditForm(); 
 		return n_Result; 
 	}

@@ -150,7 +150,7 @@ internal sealed class AuditLog : IDisposable
 		// literal early. With nolock the read may also see uncommitted rows.
 		string strServerSqlCommand = String.Format("select top 1 {0}_ID from {0}_History with(nolock) where Record_ID = '{1}' and Deleted = 0 order by DateTimeBegin desc", tableName, recordID.ToString());
 
-		object objResponse = SettingsContainer.DatabaseSettings.mic(strServerSqlCommand, this.CurrentConnection, null, new object[0]);
+		object objResponse = SettingsContainer.DatabaseSettings.ExecuteScalar(strServerSqlCommand, this.CurrentConnection, null, new object[0]);
 
 		if (objResponse == null)
 		{
@@ -188,7 +188,7 @@ internal sealed class AuditLog : IDisposable
 	public void LoadRecord(Guid idHistory)
 	{
 		string sql = string.Format("Select top 1 * from jhf_History with(nolock) where Deleted = 0 and jhf_History_ID = '{0}'", idHistory.ToString());
-		using (DataTable dt = SettingsContainer.DatabaseSettings.lrm(sql, CurrentConnection, null, new object[0]))
+		using (DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(sql, CurrentConnection, null, new object[0]))
 		{
 			if (dt.Rows.Count < 1)
 			{

@@ -15,7 +15,7 @@ while (textNode!=null)
 {
 // The text nodes are optional. Each loop runs at most once and acts like an if. An invalid text
 // aborts before the property is set.
-if (SettingsContainer.DatabaseSettings.mhx(textNode.InnerText) == false)
+if (SettingsContainer.DatabaseSettings.IsValidRichText(textNode.InnerText) == false)
 {
 ErrorMessage = "Nesprávně zadaný textový povinný popis před.";
 return false;
@@ -30,7 +30,7 @@ textNode= node.SelectSingleNode("TextZa");
 
 while (textNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.mhx(textNode.InnerText) == false)
+if (SettingsContainer.DatabaseSettings.IsValidRichText(textNode.InnerText) == false)
 {
 ErrorMessage = "Nesprávně zadaný textový povinný popis za.";
 return false;
@@ -55,7 +55,7 @@ valueNode= node.SelectSingleNode("MenaKod");
 
 if (valueNode!=null && String.IsNullOrEmpty(valueNode.InnerText) == false)
 {
-object currencyId = SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776077601), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Kod", valueNode.InnerText });
+object currencyId = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776077601), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Kod", valueNode.InnerText });
 
 if (currencyId == null)
 {
@@ -67,7 +67,7 @@ return false;
 CurrencyRecord currency = new CurrencyRecord(BaseApplication);
 try
 {
-if (currency.__nbf0c4cccedbce3dfceb51572((Guid) currencyId) == false)
+if (currency.LoadRecord((Guid) currencyId) == false)
 {
 ErrorMessage = currency.ErrorMessage;
 return false;
@@ -96,7 +96,7 @@ valueNode= node.SelectSingleNode("MenaKurz");
 
 if (valueNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.lrm (valueNode, out rate, out message)==false)
+if (SettingsContainer.DatabaseSettings.TryReadXmlValue (valueNode, out rate, out message)==false)
 {
 ErrorMessage = message;
 return false;
@@ -119,7 +119,7 @@ ErrorMessage = "Není zadáno množství pro zadanou kurzy cizí měny.";
 return false;
 }
 
-if (SettingsContainer.DatabaseSettings.lrm (valueNode, out amount, out message)==false)
+if (SettingsContainer.DatabaseSettings.TryReadXmlValue (valueNode, out amount, out message)==false)
 {
 ErrorMessage = message;
 return false;
@@ -144,7 +144,7 @@ XmlNode valueNode= node.SelectSingleNode("Zakazka_ID");
 
 if (valueNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.mib(valueNode.InnerText) == false)
+if (SettingsContainer.DatabaseSettings.IsGuid(valueNode.InnerText) == false)
 {
 ErrorMessage = "Nesprávně zadaný identifikátor záznamu v agendě Zakázky.";
 return false;
@@ -162,7 +162,7 @@ return true;
 
 // The GUID was validated and parsed just before this, so only its own string form goes into the
 // query text.
-object abbreviation = SettingsContainer.DatabaseSettings.mic("SELECT [Zkratka] FROM dbo.Zakazka WHERE [ID]='" + jobId.ToString() + "'", this.BaseApplication.SQLServer.AgendaConnection, this.transaction, new object[0]);
+object abbreviation = SettingsContainer.DatabaseSettings.ExecuteScalar("SELECT [Zkratka] FROM dbo.Zakazka WHERE [ID]='" + jobId.ToString() + "'", this.BaseApplication.SQLServer.AgendaConnection, this.transaction, new object[0]);
 
 if (abbreviation == null)
 {
@@ -186,7 +186,7 @@ JobAbbreviation = String.Empty;
 return true;
 }
 
-object foundId= SettingsContainer.DatabaseSettings.mic ("SELECT [ID] FROM dbo.Zakazka WHERE [Zkratka]=@Zkratka", BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Zkratka", valueNode.InnerText });
+object foundId= SettingsContainer.DatabaseSettings.ExecuteScalar ("SELECT [ID] FROM dbo.Zakazka WHERE [Zkratka]=@Zkratka", BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Zkratka", valueNode.InnerText });
 
 if (foundId == null)
 {
@@ -195,7 +195,7 @@ return false;
 }
 
 JobId = (Guid) foundId;
-JobAbbreviation = SettingsContainer.DatabaseSettings.mic ("SELECT [Zkratka] FROM dbo.Zakazka WHERE [ID]='" + JobId.ToString() + "'", BaseApplication.SQLServer.AgendaConnection, transaction, new object[0]).ToString();
+JobAbbreviation = SettingsContainer.DatabaseSettings.ExecuteScalar ("SELECT [Zkratka] FROM dbo.Zakazka WHERE [ID]='" + JobId.ToString() + "'", BaseApplication.SQLServer.AgendaConnection, transaction, new object[0]).ToString();
 }
 }
 return true;
@@ -210,7 +210,7 @@ valueNode= node.SelectSingleNode("BankovniUcet_ID");
 // number is an error.
 if (valueNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.mib(valueNode.InnerText) == false)
+if (SettingsContainer.DatabaseSettings.IsGuid(valueNode.InnerText) == false)
 {
 ErrorMessage = "Nesprávně zadaný identifikátor záznamu u bankovního účtu.";
 return false;
@@ -219,7 +219,7 @@ return false;
 
 Guid accountId= new Guid(valueNode.InnerText);
 
-if (SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776076545), accountId.ToString()), BaseApplication.SQLServer.AgendaConnection, transaction, new object[0]) == null)
+if (SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776076545), accountId.ToString()), BaseApplication.SQLServer.AgendaConnection, transaction, new object[0]) == null)
 {
 ErrorMessage = "V agendě Bankovní účty nebyl nalezen záznam s identifikátorem " + accountId.ToString() + ".";
 return false;
@@ -238,7 +238,7 @@ if (String.IsNullOrEmpty(valueNode.InnerText) == true)
 ErrorMessage = "Není zadáno povinné číslo bankovního účtu.";
 return false;
 }
-object foundId= SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776075842), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Cislo", valueNode.InnerText });
+object foundId= SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776075842), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Cislo", valueNode.InnerText });
 
 if (foundId == null)
 {
@@ -349,7 +349,7 @@ break;
 
 case ImportDataModeTypeEnum.OnlyNew:
 
-if (SettingsContainer.DatabaseSettings.mic (string.Format(StringResources.hic(-1776075712), keyField.SQLFieldName), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@" + keyField.SQLFieldName, keyValue.ToString() }) != null)
+if (SettingsContainer.DatabaseSettings.ExecuteScalar (string.Format(StringResources.hic(-1776075712), keyField.SQLFieldName), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@" + keyField.SQLFieldName, keyValue.ToString() }) != null)
 {
 if (ImportPriceListItem(record,keyField.SQLFieldName,keyValue,enforceItemNumber,details)== false)
 {
@@ -368,7 +368,7 @@ break;
 
 case ImportDataModeTypeEnum.OnlyUpdate:
 
-if (SettingsContainer.DatabaseSettings.mic (string.Format(StringResources.hic(-1776075712), keyField.SQLFieldName), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@" + keyField.SQLFieldName, keyValue.ToString() }) != null)
+if (SettingsContainer.DatabaseSettings.ExecuteScalar (string.Format(StringResources.hic(-1776075712), keyField.SQLFieldName), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@" + keyField.SQLFieldName, keyValue.ToString() }) != null)
 {
 addItem = true;
 }
@@ -416,42 +416,42 @@ return false;
 foreach (DataRow detailRow in details.Rows)
 {
 RowContext context= new RowContext();
-context.jwr = detailRow;
+context.Row = detailRow;
 
-if ((Guid) context.jwr["Detail_TPV_ID"]!= System.Guid.Empty)
+if ((Guid) context.Row["Detail_TPV_ID"]!= System.Guid.Empty)
 {
 // The referenced row is found by its Detail_ID. A TPV link to an ID that no record declared stops
 // the whole import.
-DataRow[] parentRows= details.Select("Detail_ID='" + ((Guid) context.jwr["Detail_TPV_ID"]).ToString() + "'");
+DataRow[] parentRows= details.Select("Detail_ID='" + ((Guid) context.Row["Detail_TPV_ID"]).ToString() + "'");
 
 if (parentRows.Length == 0)
 {
-ErrorMessage = "Nebyl nalezen řádek s identifikátorem " + context.jwr["Detail_TPV_ID"].ToString() + ".";
+ErrorMessage = "Nebyl nalezen řádek s identifikátorem " + context.Row["Detail_TPV_ID"].ToString() + ".";
 return false;
 }
 
-if (parentRows[0]["Parent_ID"]== context.jwr["Parent_ID"])
+if (parentRows[0]["Parent_ID"]== context.Row["Parent_ID"])
 {
-ErrorMessage = "Jeden z řádků má zadán jako řádek TPV sám sebe, to není přípustné. Zadaný identifikátor " + context.jwr["Detail_TPV_ID"].ToString() + ".";
+ErrorMessage = "Jeden z řádků má zadán jako řádek TPV sám sebe, to není přípustné. Zadaný identifikátor " + context.Row["Detail_TPV_ID"].ToString() + ".";
 return false;
 }
 
 // A zero or negative unit count is rejected only for rows that have a TPV link. Rows without one
 // may keep the default of zero.
-if ((Decimal) context.jwr["Detail_PocetMJ"]<= 0)
+if ((Decimal) context.Row["Detail_PocetMJ"]<= 0)
 {
-ErrorMessage = "Je nutné zadat kladný počet jednotek TPV - řádek s identifikátorem " + context.jwr["Detail_TPV_ID"].ToString() + ".";
+ErrorMessage = "Je nutné zadat kladný počet jednotek TPV - řádek s identifikátorem " + context.Row["Detail_TPV_ID"].ToString() + ".";
 return false;
 }
 
 
 List<OfferItem> items= this.Polozky;
-OfferItem item = items.Find(context.jws);
+OfferItem item = items.Find(context.IsItemOfRow);
 
 // The item's Detail_ID is overwritten with the TPV target, so after import it holds the linked
 // component row, not the row's own detail ID.
-item.Detail_ID = (Guid) context.jwr["Detail_TPV_ID"];
-item.Detail_PocetMJ  = (Decimal) context.jwr["Detail_PocetMJ"];
+item.Detail_ID = (Guid) context.Row["Detail_TPV_ID"];
+item.Detail_PocetMJ  = (Decimal) context.Row["Detail_PocetMJ"];
 }
 }
 }
@@ -573,7 +573,7 @@ return keyValue;
 // fields are returned as raw text.
 if (field.SQLFieldName == "Detail_ID")
 {
-if (SettingsContainer.DatabaseSettings.mib(valueNode.InnerText) == false)
+if (SettingsContainer.DatabaseSettings.IsGuid(valueNode.InnerText) == false)
 {
 return keyValue;
 }
@@ -602,7 +602,7 @@ return false;
 }
 
 
-DataTable foundRows= SettingsContainer.DatabaseSettings.lrm(string.Format(StringResources.hic(-1776075712), fieldName), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@" + fieldName, keyValue.ToString() });
+DataTable foundRows= SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.hic(-1776075712), fieldName), BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@" + fieldName, keyValue.ToString() });
 try
 {
 
@@ -676,7 +676,7 @@ priceLevelNode = record.SelectSingleNode("CenovaHladina_ID");
 // name clears the price level instead of failing.
 if (priceLevelNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.mib(priceLevelNode.InnerText) == false)
+if (SettingsContainer.DatabaseSettings.IsGuid(priceLevelNode.InnerText) == false)
 {
 ErrorMessage = "Nesprávně zadaný identifikátor záznamu cenové hladiny.";
 item.Dispose();
@@ -692,7 +692,7 @@ item.CenovaHladina_ID = System.Guid.Empty;
 }
 else
 {
-object foundId= SettingsContainer.DatabaseSettings.mic (string.Format(StringResources.hic(-1776081521), priceLevelId.ToString()), BaseApplication.SQLServer.AgendaConnection, transaction, new object[0]);
+object foundId= SettingsContainer.DatabaseSettings.ExecuteScalar (string.Format(StringResources.hic(-1776081521), priceLevelId.ToString()), BaseApplication.SQLServer.AgendaConnection, transaction, new object[0]);
 if (foundId == null)
 {
 ErrorMessage = "V agendě Cenové hladiny nebyl nalezen záznam s identifikátorem " + priceLevelNode.InnerText + ".";
@@ -715,7 +715,7 @@ item.CenovaHladina_ID = System.Guid.Empty;
 }
 else
 {
-object foundId= SettingsContainer.DatabaseSettings.mic ("SELECT [ID] FROM dbo.CenovaHladina WHERE [Nazev] =@Nazev", BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Nazev", priceLevelNode.InnerText });
+object foundId= SettingsContainer.DatabaseSettings.ExecuteScalar ("SELECT [ID] FROM dbo.CenovaHladina WHERE [Nazev] =@Nazev", BaseApplication.SQLServer.AgendaConnection, transaction, new object[] { "@Nazev", priceLevelNode.InnerText });
 if (foundId == null)
 {
 ErrorMessage = "V agendě Cenové hladiny nebyl nalezen záznam s názvem" + priceLevelNode.InnerText + ".";
@@ -807,7 +807,7 @@ valueNode = record.SelectSingleNode("Detail_ID");
 
 if (valueNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.lrm(valueNode, out detailId,out message)==false)
+if (SettingsContainer.DatabaseSettings.TryReadXmlValue(valueNode, out detailId,out message)==false)
 {
 ErrorMessage = message;
 return result;
@@ -835,7 +835,7 @@ valueNode= record.SelectSingleNode("Detail_TPV_ID");
 
 if (valueNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.lrm(valueNode, out tpvId,out message)==false)
+if (SettingsContainer.DatabaseSettings.TryReadXmlValue(valueNode, out tpvId,out message)==false)
 {
 ErrorMessage = message;
 return result;
@@ -853,7 +853,7 @@ valueNode= record.SelectSingleNode("Detail_PocetMJ");
 
 if (valueNode!=null)
 {
-if (SettingsContainer.DatabaseSettings.lrm(valueNode, out unitCount,out message)==false)
+if (SettingsContainer.DatabaseSettings.TryReadXmlValue(valueNode, out unitCount,out message)==false)
 {
 ErrorMessage = message;
 return result;
@@ -881,15 +881,15 @@ Guid parentId;
 items.Clear();
 parentId= Id;
 
-DataTable rows= SettingsContainer.DatabaseSettings.lrm("SELECT " + PolozkaObjectName + ".[ID]" + Environment.NewLine + 
+DataTable rows= SettingsContainer.DatabaseSettings.GetDataTable("SELECT " + PolozkaObjectName + ".[ID]" + Environment.NewLine + 
 "FROM " + PolozkaObjectName + Environment.NewLine + 
-"WHERE " + PolozkaObjectName + ".[Parent_ID]='" + parentId.ToString() + "'", lxj(), sqlTransaction, new object[0]);
+"WHERE " + PolozkaObjectName + ".[Parent_ID]='" + parentId.ToString() + "'", GetConnection(), sqlTransaction, new object[0]);
 try
 {
 foreach (DataRow row in rows.Rows)
 {
 OfferItem item= new OfferItem(BaseApplication, PolozkaObjectName, PolozkaModuleCaption, this);
-item.__n5c78440e490f54d09cad0dbb(sqlTransaction);
+item.SetTransaction(sqlTransaction);
 
 if (item.LoadRecord((Guid) row["ID"])==false)
 {
@@ -949,7 +949,7 @@ if (item.TypPolozky == ObjRalsalioPopPolozkaTypeEnum.Cenikova && item.Cenik_ID !
 
 // Items whose price-list record no longer exists are saved as free lines, with their price-list
 // and price-level links cleared.
-if (SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776080625), item.Cenik_ID.ToString()), lxj(), sqlTransaction, new object[0]) == null)
+if (SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776080625), item.Cenik_ID.ToString()), GetConnection(), sqlTransaction, new object[0]) == null)
 {
 item.TypPolozky = ObjRalsalioPopPolozkaTypeEnum.Volna;
 item.Cenik_ID = System.Guid.Empty;
@@ -958,7 +958,7 @@ item.CenovaHladina_ID = System.Guid.Empty;
 }
 
 }
-if (this.djy(Polozky.ToArray(), existingItems.ToArray(), sqlTransaction, "SpecPozKRalsalio_Code")==false)
+if (this.SaveChildren(Polozky.ToArray(), existingItems.ToArray(), sqlTransaction, "SpecPozKRalsalio_Code")==false)
 {
 return false;
 }
@@ -970,13 +970,13 @@ bool LoadInfoLinks(List<InformationLink> links, bool innerObject, SqlTransaction
 {
 links.Clear();
 
-DataTable rows= SettingsContainer.DatabaseSettings.lrm(string.Format(StringResources.hic(-1776080448), Id.ToString(), Id.ToString()), lxj(), sqlTransaction, new object[0]);
+DataTable rows= SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.hic(-1776080448), Id.ToString(), Id.ToString()), GetConnection(), sqlTransaction, new object[0]);
 try
 {
 foreach (DataRow row in rows.Rows)
 {
 InformationLink link= new InformationLink(BaseApplication, Id);
-link.__n5c78440e490f54d09cad0dbb(sqlTransaction);
+link.SetTransaction(sqlTransaction);
 
 if (link.LoadRecord((Guid) row["ID"])==false)
 {
@@ -1013,7 +1013,7 @@ return false;
 }
 }
 
-if (this.djy(InformacniVazby.ToArray(), existingLinks.ToArray(), sqlTransaction, "[Code]")==false)
+if (this.SaveChildren(InformacniVazby.ToArray(), existingLinks.ToArray(), sqlTransaction, "[Code]")==false)
 {
 return false;
 }

@@ -135,7 +135,7 @@ internal partial class CommercialDocument : BusinessObject
     /// DIC stored on the document. A missing block or element leaves the document's value as it
     /// is; an Id that is not a Guid stops the import.
     /// </summary>
-    private bool jwk(XmlNode node)
+    private bool ImportAddressesFromXml(XmlNode node)
     {
         for (int pass = 1; pass <= 2; pass++)
         {
@@ -148,7 +148,7 @@ internal partial class CommercialDocument : BusinessObject
             XmlNode idNode = address["Id"];
             if (idNode != null && idNode.InnerText.Length > 0)
             {
-                if (!SettingsContainer.DatabaseSettings.mib(idNode.InnerText))
+                if (!SettingsContainer.DatabaseSettings.IsGuid(idNode.InnerText))
                 {
                     ErrorMessage = StringResources.GetString("CommercialDocument_InvalidAddressId");
                     return false;
@@ -195,11 +195,11 @@ internal partial class CommercialDocument : BusinessObject
 /// </summary>
 internal sealed class RowContext
 {
-    public DataRow jwr;
+    public DataRow Row;
 
     /// <summary>True for the item that the row was made for.</summary>
-    public bool jws(OfferItem item)
+    public bool IsItemOfRow(OfferItem item)
     {
-        return item.Id == (Guid)jwr["Parent_ID"];
+        return item.Id == (Guid)Row["Parent_ID"];
     }
 }

@@ -206,7 +206,7 @@ using System.Data;
             // Only the gross grand total is rounded. The difference is then spread out under
             // RozpZaokrouhleni. Example: a total of 1234.56 rounded to whole units gives 1235, so
             // VyseZaokrouhleni is 0.44.
-            decimal tsdph = SettingsContainer.DatabaseSettings.lrm(sdph, Zaokrouhleni);
+            decimal tsdph = SettingsContainer.DatabaseSettings.RoundPrice(sdph, Zaokrouhleni);
             VyseZaokrouhleni = tsdph - sdph;
 
             bool znZaokrMinDoChybPor = false;
@@ -231,15 +231,15 @@ using System.Data;
                         {
                             case SazbaDPHTypeEnum.Zakladni:
                                 CelkemSDPH_ZakladniSazba += VyseZaokrouhleni;
-                                CelkemBDPH_ZakladniSazba = SettingsContainer.DatabaseSettings.lrn(CelkemSDPH_ZakladniSazba, SazbaDPHZakladni, 2, PouzitDPHKoeficient);
+                                CelkemBDPH_ZakladniSazba = SettingsContainer.DatabaseSettings.RemoveVat(CelkemSDPH_ZakladniSazba, SazbaDPHZakladni, 2, PouzitDPHKoeficient);
                                 break;
                             case SazbaDPHTypeEnum.Snizena:
                                 CelkemSDPH_SnizenaSazba += VyseZaokrouhleni;
-                                CelkemBDPH_SnizenaSazba = SettingsContainer.DatabaseSettings.lrn(CelkemSDPH_SnizenaSazba, SazbaDPHSnizena, 2, PouzitDPHKoeficient);
+                                CelkemBDPH_SnizenaSazba = SettingsContainer.DatabaseSettings.RemoveVat(CelkemSDPH_SnizenaSazba, SazbaDPHSnizena, 2, PouzitDPHKoeficient);
                                 break;
                             case SazbaDPHTypeEnum.Dalsi1:
                                 CelkemSDPH_Dalsi1Sazba += VyseZaokrouhleni;
-                                CelkemBDPH_Dalsi1Sazba = SettingsContainer.DatabaseSettings.lrn(CelkemSDPH_Dalsi1Sazba, SazbaDPHDalsi1, 2, PouzitDPHKoeficient);
+                                CelkemBDPH_Dalsi1Sazba = SettingsContainer.DatabaseSettings.RemoveVat(CelkemSDPH_Dalsi1Sazba, SazbaDPHDalsi1, 2, PouzitDPHKoeficient);
                                 break;
                             case SazbaDPHTypeEnum.Nulova:
                                 Celkem_NulovaSazba += VyseZaokrouhleni;
@@ -279,30 +279,30 @@ using System.Data;
             // Each domestic-currency amount is converted from its own document-currency total. The
             // converted parts are not added back up, so after rounding to 2 places they need not
             // match the converted totals.
-            NakupniCenaBDPHCelkem_DM = SettingsContainer.DatabaseSettings.lrm(NakupniCenaBDPHCelkem, MenaKurz, MenaMnozstvi, 2);
-            ZiskCelkem_DM = SettingsContainer.DatabaseSettings.lrm(ZiskCelkem, MenaKurz, MenaMnozstvi, 2);
+            NakupniCenaBDPHCelkem_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(NakupniCenaBDPHCelkem, MenaKurz, MenaMnozstvi, 2);
+            ZiskCelkem_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(ZiskCelkem, MenaKurz, MenaMnozstvi, 2);
 
-            Celkem_NulovaSazba_DM = SettingsContainer.DatabaseSettings.lrm(Celkem_NulovaSazba, MenaKurz, MenaMnozstvi, 2);
+            Celkem_NulovaSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(Celkem_NulovaSazba, MenaKurz, MenaMnozstvi, 2);
 
-            CelkemBDPH_SnizenaSazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemBDPH_SnizenaSazba, MenaKurz, MenaMnozstvi, 2);
-            CelkemBDPH_ZakladniSazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemBDPH_ZakladniSazba, MenaKurz, MenaMnozstvi, 2);
-            CelkemBDPH_Dalsi1Sazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemBDPH_Dalsi1Sazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemBDPH_SnizenaSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemBDPH_SnizenaSazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemBDPH_ZakladniSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemBDPH_ZakladniSazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemBDPH_Dalsi1Sazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemBDPH_Dalsi1Sazba, MenaKurz, MenaMnozstvi, 2);
 
-            CelkemDPH_SnizenaSazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemDPH_SnizenaSazba, MenaKurz, MenaMnozstvi, 2);
-            CelkemDPH_ZakladniSazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemDPH_ZakladniSazba, MenaKurz, MenaMnozstvi, 2);
-            CelkemDPH_Dalsi1Sazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemDPH_Dalsi1Sazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemDPH_SnizenaSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemDPH_SnizenaSazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemDPH_ZakladniSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemDPH_ZakladniSazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemDPH_Dalsi1Sazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemDPH_Dalsi1Sazba, MenaKurz, MenaMnozstvi, 2);
 
-            CelkemSDPH_SnizenaSazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemSDPH_SnizenaSazba, MenaKurz, MenaMnozstvi, 2);
-            CelkemSDPH_ZakladniSazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemSDPH_ZakladniSazba, MenaKurz, MenaMnozstvi, 2);
-            CelkemSDPH_Dalsi1Sazba_DM = SettingsContainer.DatabaseSettings.lrm(CelkemSDPH_Dalsi1Sazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemSDPH_SnizenaSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemSDPH_SnizenaSazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemSDPH_ZakladniSazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemSDPH_ZakladniSazba, MenaKurz, MenaMnozstvi, 2);
+            CelkemSDPH_Dalsi1Sazba_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemSDPH_Dalsi1Sazba, MenaKurz, MenaMnozstvi, 2);
 
-            CelkemBDPH_DM = SettingsContainer.DatabaseSettings.lrm(CelkemBDPH, MenaKurz, MenaMnozstvi, 2);
-            CelkemSDPH_DM = SettingsContainer.DatabaseSettings.lrm(CelkemSDPH, MenaKurz, MenaMnozstvi, 2);
+            CelkemBDPH_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemBDPH, MenaKurz, MenaMnozstvi, 2);
+            CelkemSDPH_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(CelkemSDPH, MenaKurz, MenaMnozstvi, 2);
 
-            ProdejniCenaBDPHCelkemPredSlevou_DM = SettingsContainer.DatabaseSettings.lrm(ProdejniCenaBDPHCelkemPredSlevou, MenaKurz, MenaMnozstvi, 2);
-            ProdejniCenaSDPHCelkemPredSlevou_DM = SettingsContainer.DatabaseSettings.lrm(ProdejniCenaSDPHCelkemPredSlevou, MenaKurz, MenaMnozstvi, 2);
-            VyseSlevyBDPHCelkem_DM = SettingsContainer.DatabaseSettings.lrm(VyseSlevyBDPHCelkem, MenaKurz, MenaMnozstvi, 2);
-            VyseSlevySDPHCelkem_DM = SettingsContainer.DatabaseSettings.lrm(VyseSlevySDPHCelkem, MenaKurz, MenaMnozstvi, 2);
+            ProdejniCenaBDPHCelkemPredSlevou_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(ProdejniCenaBDPHCelkemPredSlevou, MenaKurz, MenaMnozstvi, 2);
+            ProdejniCenaSDPHCelkemPredSlevou_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(ProdejniCenaSDPHCelkemPredSlevou, MenaKurz, MenaMnozstvi, 2);
+            VyseSlevyBDPHCelkem_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(VyseSlevyBDPHCelkem, MenaKurz, MenaMnozstvi, 2);
+            VyseSlevySDPHCelkem_DM = SettingsContainer.DatabaseSettings.ConvertCurrency(VyseSlevySDPHCelkem, MenaKurz, MenaMnozstvi, 2);
 
             // The percentage payment is worked out from the final gross total, including rounding,
             // and is rounded the same way as the document.
@@ -357,7 +357,7 @@ using System.Data;
         public decimal ComputeRoundedPercent(decimal zaklad, decimal sazba, ZaokrouhleniTypeEnum zaokrouhleni)
         {
             decimal zakl = zaklad;
-            decimal s = SettingsContainer.DatabaseSettings.lrm((zakl / 100) * sazba, zaokrouhleni);
+            decimal s = SettingsContainer.DatabaseSettings.RoundPrice((zakl / 100) * sazba, zaokrouhleni);
             return s;
         }
 
@@ -499,11 +499,11 @@ using System.Data;
                     this.CenHladina_ID = doklad.CenHladina_ID;
                     this.CenHladinaZAdresy = doklad.CenHladinaZAdresy;
                 }
-                if (SettingsContainer.DatabaseSettings.mhw(this.TextPred))
+                if (SettingsContainer.DatabaseSettings.IsEmpty(this.TextPred))
                 {
                     this.TextPred = doklad.TextPred;
                 }
-                if (SettingsContainer.DatabaseSettings.mhw(this.TextZa))
+                if (SettingsContainer.DatabaseSettings.IsEmpty(this.TextZa))
                 {
                     this.TextZa = doklad.TextZa;
                 }

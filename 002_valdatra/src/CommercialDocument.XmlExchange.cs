@@ -86,11 +86,11 @@ internal partial class CommercialDocument : BusinessObject
                         }
 
                         //test, zda nabidka nema jine varianty, ktere nejsou v tabulce SeznamPrevzatychDokladuTable
-                        DataTable dtVarianty = SettingsContainer.DatabaseSettings.lrm(String.Format(
+                        DataTable dtVarianty = SettingsContainer.DatabaseSettings.GetDataTable(String.Format(
                                 "Select ObjRalsalioPop_Varianty.Section_ID from ObjRalsalioPop_Varianty where Section_ID <>'{0}' and Master_ID='{1}' and ISNULL(DatumVyrizeni,'{2}') = '{2}'",
                                 nabidka.Varianta_ID.ToString(),
                                 nabidka.Id.ToString(),
-                                SettingsContainer.DatabaseSettings.MinDate.ToString(SettingsContainer.DatabaseSettings.mhn())), lxj(), tr);
+                                SettingsContainer.DatabaseSettings.MinDate.ToString(SettingsContainer.DatabaseSettings.GetSqlDateFormat())), GetConnection(), tr);
 
                         // Every open variant returned by the query whose Section_ID is not listed
                         // in ProhoziVariantu_ID among the taken-over rows counts as not chosen. It
@@ -202,9 +202,9 @@ internal partial class CommercialDocument : BusinessObject
         int iReturn = 0;
         String sSQL = String.Format(StringResources.hic(-1775976215), ObjectName, gVarianta.ToString(), gID.ToString());
 
-        using (System.Data.DataTable dt = SettingsContainer.DatabaseSettings.lrm(
+        using (System.Data.DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(
             sSQL,
-            lxj(),
+            GetConnection(),
             null))
         {
             foreach (DataRow row in dt.Rows)
@@ -225,9 +225,9 @@ internal partial class CommercialDocument : BusinessObject
     {
         Guid gVarianta = Varianta_ID;
         Guid gID = Id;
-        DataTable dtReturn = SettingsContainer.DatabaseSettings.lrm(
+        DataTable dtReturn = SettingsContainer.DatabaseSettings.GetDataTable(
             String.Format(StringResources.hic(-1775975569), ObjectName, gVarianta.ToString(), gID.ToString()),
-            lxj(),
+            GetConnection(),
             null);
 
         return dtReturn;
@@ -245,7 +245,7 @@ internal partial class CommercialDocument : BusinessObject
         ItemSummaryObject item = new ItemSummaryObject(this.BaseApplication, this);
 
         item.IsInnerObject = true;
-        item.InnerObjectDataRow = item.djy(new ItemSummaryObject[] { item });
+        item.InnerObjectDataRow = item.CreateDataRow(new ItemSummaryObject[] { item });
 
         return item;
     }
@@ -365,18 +365,18 @@ internal partial class CommercialDocument : BusinessObject
         XMLExportPropertyList.Add(StringResources.hic(-1775818707));
         XMLExportPropertyList.Add(StringResources.hic(-1775818725));
 
-        if (!this.djy(this, doc, out returnNode))
+        if (!this.ExportObjectToXml(this, doc, out returnNode))
             return bReturn;
 
         // An empty text is written only when AllwaysExportXMLEmptyValues asks for empty elements.
-        if (!SettingsContainer.DatabaseSettings.mhw(TextPred) || AllwaysExportXMLEmptyValues)
+        if (!SettingsContainer.DatabaseSettings.IsEmpty(TextPred) || AllwaysExportXMLEmptyValues)
         {
             XmlNode textPredNode = doc.CreateElement(StringResources.hic(-1775975259));
             textPredNode.InnerText = TextPred;
             returnNode.AppendChild(textPredNode);
         }
 
-        if (!SettingsContainer.DatabaseSettings.mhw(TextZa) || AllwaysExportXMLEmptyValues)
+        if (!SettingsContainer.DatabaseSettings.IsEmpty(TextZa) || AllwaysExportXMLEmptyValues)
         {
             XmlNode textZaNode = doc.CreateElement(StringResources.hic(-1775975280));
             textZaNode.InnerText = TextZa;
@@ -654,7 +654,7 @@ internal partial class CommercialDocument : BusinessObject
 
         Boolean bNovyDoklad;
         // Decides from the XML whether this is a new document or an update of an existing one.
-        if (!this.djy(node, out bNovyDoklad))
+        if (!this.ReadUseXmlIds(node, out bNovyDoklad))
             return returnValue;
 
         if (bNovyDoklad)
@@ -663,7 +663,7 @@ internal partial class CommercialDocument : BusinessObject
             Guid tmpGroupID = Guid.Empty;
 
             //nacteni ObjRalsalioPop_Sheets.Section_ID
-            if (!this.djy(node, out tmpSheetID, out tmpGroupID))
+            if (!this.ReadSheetAndGroup(node, out tmpSheetID, out tmpGroupID))
                 return returnValue;
 
             // Sheet and group ids read from the file replace the current ones only when they are
@@ -680,7 +680,7 @@ internal partial class CommercialDocument : BusinessObject
             {
                 // The value is validated first because XmlConvert.ToGuid throws on text that is
                 // not a GUID. The user gets a message instead of an exception.
-                if (!SettingsContainer.DatabaseSettings.mib(subNode.InnerText))
+                if (!SettingsContainer.DatabaseSettings.IsGuid(subNode.InnerText))
                 {
                     ErrorMessage = "Hodnota veličiny CisloDokladuRada_ID ve vstupním xml souboru není vstup. ID GUID.";
                     return returnValue;
@@ -729,7 +729,7 @@ internal partial class CommercialDocument : BusinessObject
 
             // An existing document is taken over only if it can be locked for editing in its
             // program module. A type that maps to no module passes None.
-            if (!SettingsContainer.DatabaseSettings.lrm(Id, programModule, BaseApplication.SQLServer.AgendaConnection, transaction, BaseApplication))
+            if (!SettingsContainer.DatabaseSettings.CanLockRecord(Id, programModule, BaseApplication.SQLServer.AgendaConnection, transaction, BaseApplication))
             {
                 ErrorMessage = String.Format("Nelze prevzit doklad č.{0}, protoze byl v nejake jine casti programu otevren pro editaci!", CisloDokladu);
                 return returnValue;
@@ -743,13 +743,13 @@ internal partial class CommercialDocument : BusinessObject
             }
         }
 
-        if (!this.djy(this, node))
+        if (!this.ImportObjectFromXml(this, node))
             return returnValue;
 
         if (!ReadTextFields(node))
             return returnValue;
 
-        if (!jwk(node))
+        if (!ImportAddressesFromXml(node))
             return returnValue;
 
         if (!ReadCurrency(node))

@@ -58,15 +58,15 @@ internal sealed class CompanyEditForm2 : BaseEditForm
     protected override void LoadFromObject()
     {
         base.LoadFromObject();
-        jgd.Text = StringResources.hic(-1775881388);
+        SaveButton.Text = StringResources.hic(-1775881388);
         // The label changes only for a demo agenda whose licence is not Registered. Both
         // conditions must hold.
         if ((BaseObject as Agenda).DEMOAgenda)
         {
             if ((BaseObject as Agenda).BaseApplication.LicenceInfo.LicenceStatus != valdatra.LicenceStatusType.Registered)
             {
-                jgd.Visible = false;
-                jge.Text = StringResources.hic(-1775875266);
+                SaveButton.Visible = false;
+                CloseButton.Text = StringResources.hic(-1775875266);
             }
         }
         textBoxName.Text = (BaseObject as Agenda).Nazev;
@@ -95,7 +95,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
         // The display-name checkbox has no stored flag of its own. It is derived from the loaded
         // text, so this must run after textBoxDisplayName is filled.
         checkBoxDisplayName.Checked = !string.IsNullOrEmpty(textBoxDisplayName.Text);
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
     }
     protected override bool SaveToObject()
     {
@@ -149,7 +149,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
         // already hold the edited values set above.
         if (!(BaseObject as Agenda).Save())
         {
-            (BaseObject as Agenda).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((Agenda)BaseObject).ErrorMessage));
+            (BaseObject as Agenda).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((Agenda)BaseObject).ErrorMessage));
             return result;
         }
         result = true;
@@ -230,7 +230,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
             }
             catch
             {
-                (BaseObject as Agenda).BaseApplication.glb(StringResources.hic(-1775918916));
+                (BaseObject as Agenda).BaseApplication.ShowErrorMessage(StringResources.hic(-1775918916));
             }
         }
         finally
@@ -244,7 +244,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
     private void CheckBoxStretchLogo_CheckedChanged(object sender, EventArgs e)
     {
         // Runs only when jfy is false.
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         };
@@ -269,7 +269,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
     private void CheckBoxDisplayName_CheckedChanged(object sender, EventArgs e)
     {
         // Runs only when jfy is false, the same guard as the stretch checkbox.
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         };

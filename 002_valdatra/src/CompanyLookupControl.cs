@@ -350,12 +350,12 @@ internal sealed class CompanyLookupControl : UserControl
             this.ErrorMessage(StringResources.hic(-1776000080));
             return result;
         }
-        if ((SettingsContainer.DatabaseSettings.mhz(this.CompanyId()) == false))
+        if ((SettingsContainer.DatabaseSettings.IsCompanyIdFormat(this.CompanyId()) == false))
         {
             this.ErrorMessage(StringResources.hic(-1776000119));
             return result;
         }
-        if ((SettingsContainer.DatabaseSettings.mia(this.CompanyId()) == false))
+        if ((SettingsContainer.DatabaseSettings.IsValidCompanyId(this.CompanyId()) == false))
         {
             this.ErrorMessage(StringResources.hic(-1776000476));
             return result;
@@ -611,8 +611,8 @@ internal sealed class CompanyLookupControl : UserControl
 
         // Both substrings are removed from the street. This also runs when no street node was
         // found, so it acts on the empty value that ClearValues left.
-        this.Street(SettingsContainer.DatabaseSettings.lrm(this.Street(), StringResources.hic(-1775999221), string.Empty));
-        this.Street(SettingsContainer.DatabaseSettings.lrm(this.Street(), StringResources.hic(-1775999024), string.Empty));
+        this.Street(SettingsContainer.DatabaseSettings.ReplaceText(this.Street(), StringResources.hic(-1775999221), string.Empty));
+        this.Street(SettingsContainer.DatabaseSettings.ReplaceText(this.Street(), StringResources.hic(-1775999024), string.Empty));
     }
 
     private void ParseRegistrationNumber(XmlNode xso)

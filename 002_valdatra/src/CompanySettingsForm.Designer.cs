@@ -44,7 +44,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOptionFiveChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -53,7 +53,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOptionEightChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -62,7 +62,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOptionTenChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -155,7 +155,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOptionNineChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -164,7 +164,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOptionSevenChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -173,7 +173,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionOneChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -182,7 +182,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionTwoChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -191,7 +191,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionThreeChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -200,7 +200,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionFourChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -209,7 +209,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionSixChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -218,7 +218,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionFiveChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -227,7 +227,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionEightChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -236,7 +236,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionSevenChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -245,7 +245,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionTenChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -254,7 +254,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnCheckOptionNineChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -307,7 +307,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     {
         if (!((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.CurrentUser.IsAdministrator)
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775900429));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775900429));
             return;
         }
 
@@ -316,7 +316,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void SetAdvancedMode(bool advanced)
     {
-        this.ExtraSettingsPanel.lsk = DateTime.Now.Date;
+        this.ExtraSettingsPanel.DateValue = DateTime.Now.Date;
         this.CustomFormatOptionTwo.Checked = true;
         this.CustomFormatOptionOne.Checked = false;
         this.TableLayoutTop.Visible = advanced;
@@ -330,35 +330,35 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void SaveDeadline()
     {
-        if (this.ExtraSettingsPanel.lsk.Date == SettingsContainer.DatabaseSettings.MinDate)
+        if (this.ExtraSettingsPanel.DateValue.Date == SettingsContainer.DatabaseSettings.MinDate)
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775899814));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775899814));
             return;
         }
 
         if (!(this.CustomFormatOptionTwo.Checked || this.CustomFormatOptionOne.Checked))
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775899867));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775899867));
             return;
         }
 
-        if (((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775899663), StringResources.hic(-1775814564), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
+        if (((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775899663), StringResources.hic(-1775814564), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
         {
             return;
         }
 
         ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.CancelFlag = false;
-        ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775900046), true);
-        if (((SalesDefaultsSettings)(this.BaseObject)).ProcessEntitiesSince(this.ExtraSettingsPanel.lsk.Date, this.CustomFormatOptionTwo.Checked, this.CustomFormatOptionOne.Checked))
+        ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowProgressWindow(StringResources.hic(-1775900046), true);
+        if (((SalesDefaultsSettings)(this.BaseObject)).ProcessEntitiesSince(this.ExtraSettingsPanel.DateValue.Date, this.CustomFormatOptionTwo.Checked, this.CustomFormatOptionOne.Checked))
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775900119));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775900119));
         }
         else
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.glb(((SalesDefaultsSettings)(this.BaseObject)).ErrorMessage);
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowErrorMessage(((SalesDefaultsSettings)(this.BaseObject)).ErrorMessage);
         }
 
-        ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.maq();
+        ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.HideProgressWindow();
     }
 
     private void OnShowPluginsLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -373,12 +373,12 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         this.FormatStyleEditor.LoadTable();
         this.FormatStyleEditor.ShowEditDialog(this.CustomFormatGroup);
         this.FormatStyleEditor.AddChangedHandler(new System.EventHandler(MarkAddressChanged));
-        this.jfz.Add(StringResources.hic(-1775856269), 0);
+        this.ComponentPages.Add(StringResources.hic(-1775856269), 0);
     }
 
     private void OnCheckOptionElevenChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -387,7 +387,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnDeadlineFieldChanged(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             this.WasChangeInComponent = true;
@@ -407,18 +407,18 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
             System.Collections.Generic.List<string> names = runner.ListPluginFiles();
             if (names.Count == 0)
             {
-                ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775899932));
+                ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775899932));
                 return;
             }
 
-            this.jfy = true;
+            this.IsLoading = true;
             this.PluginCombo.Items.Clear();
             foreach (string name in names)
             {
                 this.PluginCombo.Items.Add(name);
             }
 
-            this.jfy = false;
+            this.IsLoading = false;
             this.PluginCombo.Visible = true;
             this.PluginLabel.Visible = true;
         }
@@ -430,7 +430,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnPluginNameChosen(object sender, System.EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             string name = this.PluginCombo.Items[this.PluginCombo.SelectedIndex].ToString();
             if (((SalesDefaultsSettings)(this.BaseObject)).PluginListTable.Select(string.Format(StringResources.hic(-1775902642), name)).Length == 0)
@@ -483,7 +483,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         System.Data.DataRow row = ((System.Data.DataRowView)(((System.Windows.Forms.BindingSource)(this.PluginGrid.DataSource)).Current)).Row;
         if (string.IsNullOrEmpty(row[StringResources.hic(-1775895419)].ToString()))
         {
-            if (((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(string.Format(StringResources.hic(-1775900005), System.Environment.NewLine), StringResources.hic(-1775814564), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) != System.Windows.Forms.DialogResult.Yes)
+            if (((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(string.Format(StringResources.hic(-1775900005), System.Environment.NewLine), StringResources.hic(-1775814564), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
             }
@@ -495,7 +495,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         try
         {
             item.IsInnerObject = true;
-            item.InnerObjectDataRow = item.djy(new object[] { item });
+            item.InnerObjectDataRow = item.CreateDataRow(new object[] { item });
             item.Zkratka = abbreviation;
             if (item.Edit(item.Id))
             {
@@ -518,7 +518,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         {
             if (part.ToUpper() == abbreviation.ToUpper())
             {
-                ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.glb(string.Format(StringResources.hic(-1775899403), abbreviation));
+                ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775899403), abbreviation));
                 return;
             }
         }
@@ -529,7 +529,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         row.AcceptChanges();
         ((SalesDefaultsSettings)(this.BaseObject)).PluginListTable.AcceptChanges();
         this.WasChangeInComponent = true;
-        ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(string.Format(StringResources.hic(-1775898754), abbreviation));
+        ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(string.Format(StringResources.hic(-1775898754), abbreviation));
     }
 
     private bool HasPluginRows()
@@ -538,7 +538,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         System.Windows.Forms.BindingSource source = ((System.Windows.Forms.BindingSource)(this.PluginGrid.DataSource));
         if (source.Count == 0)
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775898857));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775898857));
             return result;
         }
 
@@ -563,7 +563,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         row = ((System.Data.DataRowView)(((System.Windows.Forms.BindingSource)(this.PluginGrid.DataSource)).Current)).Row;
         if (string.IsNullOrEmpty(row[StringResources.hic(-1775895419)].ToString()))
         {
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(StringResources.hic(-1775898658));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(StringResources.hic(-1775898658));
             return;
         }
 
@@ -617,7 +617,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
             row.AcceptChanges();
             ((SalesDefaultsSettings)(this.BaseObject)).PluginListTable.AcceptChanges();
             this.WasChangeInComponent = true;
-            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.gla(string.Format(StringResources.hic(-1775899086), tag));
+            ((SalesDefaultsSettings)(this.BaseObject)).BaseApplication.ShowMessage(string.Format(StringResources.hic(-1775899086), tag));
         }
     }
 

@@ -383,16 +383,16 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         // The three VAT rates are checked together before anything is written to the settings
         // object, so a rejected combination leaves it untouched. A disabled third rate is passed
         // as 0, the same value that is stored for it below.
-        if (!SettingsContainer.DatabaseSettings.lrm(VatBasicRate.GetValue(), VatReducedRate.GetValue(), VatThirdRateEnabled.Checked ? VatThirdRate.GetValue() : 0, out err))
+        if (!SettingsContainer.DatabaseSettings.CheckVatRates(VatBasicRate.GetValue(), VatReducedRate.GetValue(), VatThirdRateEnabled.Checked ? VatThirdRate.GetValue() : 0, out err))
         {
-            ((SalesDefaultsSettings)BaseObject).BaseApplication.glb(err);
+            ((SalesDefaultsSettings)BaseObject).BaseApplication.ShowErrorMessage(err);
             return xret;
         }
 
         // pokud neni dalsi sazba povolena, nesmi byt nastavena jako vychozi
         if (!VatThirdRateEnabled.Checked && DefaultVatTypeCombo.SelectedIndex == 3)
         {
-            ((SalesDefaultsSettings)BaseObject).BaseApplication.glb(StringResources.hic(-1775901739));
+            ((SalesDefaultsSettings)BaseObject).BaseApplication.ShowErrorMessage(StringResources.hic(-1775901739));
             return xret;
         }
 
@@ -488,7 +488,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
             // settings object has already been changed in memory by the assignments above, though.
             if (!FormatStyleEditor.ExportXml(out xstyle))
             {
-                ((SalesDefaultsSettings)BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775902206), FormatStyleEditor.ErrorMessage));
+                ((SalesDefaultsSettings)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775902206), FormatStyleEditor.ErrorMessage));
                 return xret;
             }
 
@@ -499,7 +499,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         // ulož pole
         if (!UserFieldsEditor.TrySerialize(out xstyle))
         {
-            ((SalesDefaultsSettings)BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775901341), UserFieldsEditor.ErrorMessage));
+            ((SalesDefaultsSettings)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775901341), UserFieldsEditor.ErrorMessage));
             return xret;
         }
         ((SalesDefaultsSettings)BaseObject).UzivatelskePoleSet = xstyle;
@@ -508,7 +508,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         // every earlier failure path returns false.
         if (!(((SalesDefaultsSettings)BaseObject).Save()))
         {
-            ((SalesDefaultsSettings)BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((SalesDefaultsSettings)BaseObject).ErrorMessage));
+            ((SalesDefaultsSettings)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((SalesDefaultsSettings)BaseObject).ErrorMessage));
             return xret;
         }
         xret = true;
@@ -617,7 +617,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     /// </summary>
     private void OnPriceChecked(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             WasChangeInComponent = true;
@@ -626,7 +626,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnPriceTextChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             WasChangeInComponent = true;
@@ -686,7 +686,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOfferChecked(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             WasChangeInComponent = true;
@@ -695,7 +695,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnOfferTextChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             WasChangeInComponent = true;
@@ -729,7 +729,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     private void OnRequestChecked(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             WasChangeInComponent = true;

@@ -37,7 +37,7 @@ internal sealed class ConfigNameForm : BaseEditForm
             config.BaseApplication.ShowErrorMessage(ex.Message);
         }
         nameComboBox.Text = config.ConfigName;
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
     }
 
     protected override bool SaveToObject()

@@ -29,7 +29,7 @@ internal sealed class ContactEditForm : BaseEditForm
 			this.Top = (BaseObject as CommentObject).FormLocation_Y;
 		}
 		this.Text = StringResources.hic(-1775993917);
-		jgd.Text = StringResources.hic(-1775993932);
+		SaveButton.Text = StringResources.hic(-1775993932);
 		this.xafOkno.AssignApplication((BaseObject as CommentObject).BaseApplication);
 		this.xafOkno.caption.Text = (BaseObject as CommentObject).Caption;
 		this.xafOkno.caption.Visible = true;
@@ -60,7 +60,7 @@ internal sealed class ContactEditForm : BaseEditForm
 		catch
 		{
 		}
-		this.jgn(this.Controls);
+		this.RegisterControls(this.Controls);
 	}
 
 	protected override bool SaveToObject()

@@ -54,15 +54,15 @@ internal sealed class ContactListForm : BaseDetailForm
 		// BaseObject must be an AgendaModule here and in the handlers below. Otherwise the "as"
 		// cast yields null and the call throws NullReferenceException.
 		this.toolStripOpenAdresar.Visible = (BaseObject as AgendaModule).CanUseOpenModule;
-		this.groupGridController.kqq("jRe_Jmeno", "Jméno a příjmení", true, 150);
-		this.groupGridController.kqq("Function", "Funkce", true, 150);
-		this.groupGridController.kqq("XtraNoteID", "ID poznámky", true, 80);
-		this.groupGridController.kqq(StringResources.hic(-1775802349), StringResources.hic(-1775802349), true, 150);
-		this.groupGridController.kqq("DateModified", "Datum Zm.", true, 150);
-		this.groupGridController.kqq(StringResources.hic(-1775819471), StringResources.hic(-1775819471), true, 150);
-		this.groupGridController.kqq("UserCreatedid", "Uživatel id", true, 150);
-		this.groupGridController.kqq(StringResources.hic(-1775819266), StringResources.hic(-1775819266), true, 120);
-		this.groupGridController.kqq(StringResources.hic(-1775802321), StringResources.hic(-1775802321), true, 120);
+		this.groupGridController.AddColumn("jRe_Jmeno", "Jméno a příjmení", true, 150);
+		this.groupGridController.AddColumn("Function", "Funkce", true, 150);
+		this.groupGridController.AddColumn("XtraNoteID", "ID poznámky", true, 80);
+		this.groupGridController.AddColumn(StringResources.hic(-1775802349), StringResources.hic(-1775802349), true, 150);
+		this.groupGridController.AddColumn("DateModified", "Datum Zm.", true, 150);
+		this.groupGridController.AddColumn(StringResources.hic(-1775819471), StringResources.hic(-1775819471), true, 150);
+		this.groupGridController.AddColumn("UserCreatedid", "Uživatel id", true, 150);
+		this.groupGridController.AddColumn(StringResources.hic(-1775819266), StringResources.hic(-1775819266), true, 120);
+		this.groupGridController.AddColumn(StringResources.hic(-1775802321), StringResources.hic(-1775802321), true, 120);
 		// Sorts the grid by name once all the columns exist.
 		this.SetSortColumn("jRe_Jmeno", ColumnSortOrder.Ascending);
 		return true;

@@ -109,7 +109,7 @@ internal sealed class CurrencyRate: BusinessObject
         if (!base.LoadRecord(id))
             return result;
 
-        if (!djy(id, this))
+        if (!LoadObject(id, this))
             return result;
 
         result = true;
@@ -128,7 +128,7 @@ internal sealed class CurrencyRate: BusinessObject
         if (!base.Save())
             return result;
 
-        if (!lxg(this))
+        if (!SaveObject(this))
             return result;
 
         result = true;
@@ -150,7 +150,7 @@ internal sealed class CurrencyRate: BusinessObject
         }
 
         // The check result, not the load, becomes the result.
-        result = djz(id, this);
+        result = DeleteObject(id, this);
 
         return result;
     }
@@ -174,7 +174,7 @@ internal sealed class CurrencyRate: BusinessObject
                 result = true;
         }
         // Runs after the dialog is disposed, whatever the user chose.
-        lxh();
+        ReleaseLock();
 
         return result;
     }

@@ -33,15 +33,15 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     	// The third button is hidden, leaving only the actions this list handles.
     	this.ThirdButton.Visible = false;
     	
-    	Grid.kqq(StringResources.hic(-1775815155));                
-        Grid.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775856860), true, 350);
+    	Grid.AddColumn(StringResources.hic(-1775815155));                
+        Grid.AddColumn(StringResources.hic(-1775815170), StringResources.hic(-1775856860), true, 350);
         
-        Grid.kqj.DataSource = this.BaseObject.InnerObjectDataTable;     
+        Grid.GridControl.DataSource = this.BaseObject.InnerObjectDataTable;     
         
         Grid.AllowSearch = false;
         Grid.AllowMultiSelect = false;
         
-		Grid.kqk.MoveFirst();
+		Grid.GridView.MoveFirst();
         	
     	UpdateButtonStates();
     	
@@ -57,7 +57,7 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     	// a cap of 20, the user gets a message and no new row is made.
     	if (this.BaseObject.InnerObjectDataTable.Rows.Count >= (this.BaseObject as XmlItemCollection).CustomFormatStyleMaxCount)
     	{
-    		this.BaseObject.BaseApplication.glb(string.Format(StringResources.hic(-1775857118), (this.BaseObject as XmlItemCollection).CustomFormatStyleMaxCount));
+    		this.BaseObject.BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775857118), (this.BaseObject as XmlItemCollection).CustomFormatStyleMaxCount));
     		return;
     	}
     				    	    
@@ -69,7 +69,7 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     		// the table.
     		this.BaseObject.CreateRowFromObject(ie);
     		
-    		Grid.kqq(ie.Id);
+    		Grid.FocusRow(ie.Id);
     	}
     }
     
@@ -79,16 +79,16 @@ internal sealed class CustomFormatStyleListForm : ListForm2
 		   
 		// The edited object wraps the currently selected row, and FillRowFromObject writes the
 		// changes back into that same row.
-		DataRow ij = Grid.mgj();  
+		DataRow ij = Grid.GetFocusedDataRow();  
     				    	    
     	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
     	ie.IsInnerObject = true;
     	ie.InnerObjectDataRow = ij;
-    	if (ie.Edit(Grid.mgl()))
+    	if (ie.Edit(Grid.GetFocusedId()))
     	{
     		this.BaseObject.FillRowFromObject(ie, ij);
     		
-    		Grid.kqq(ie.Id);
+    		Grid.FocusRow(ie.Id);
     	}
     }
     

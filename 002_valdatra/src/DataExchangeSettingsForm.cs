@@ -40,17 +40,17 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     {
     	base.LoadFromObject();
     	
-    	this.jgd.Enabled = false;
-    	this.jgc.Visible = false;
+    	this.SaveButton.Enabled = false;
+    	this.MainToolStrip.Visible = false;
     	
-    	(this.BaseObject as AgendaExchangeObject).DataExchangeType = (DataExchangeTypeEnum)(this.BaseObject as AgendaExchangeObject).BaseApplication.UserSettings.jjo(this.ObjectNameForUserSettings, StringResources.hic(-1775861251), 0, DBObjectLocationEnum.Agenda);
+    	(this.BaseObject as AgendaExchangeObject).DataExchangeType = (DataExchangeTypeEnum)(this.BaseObject as AgendaExchangeObject).BaseApplication.UserSettings.ReadSetting(this.ObjectNameForUserSettings, StringResources.hic(-1775861251), 0, DBObjectLocationEnum.Agenda);
     	  
     	// Only the client type is mapped to the radio button; any other stored value leaves it
     	// unchecked.
     	DataExchangeTypeEnum ain = (this.BaseObject as AgendaExchangeObject).DataExchangeType;
     	if (ain == DataExchangeTypeEnum.Client) { this.clientRadioButton.Checked = true; }
     	
-		this.jgn(this.Controls);
+		this.RegisterControls(this.Controls);
     	
     	// The OK and Cancel handlers close the form themselves, so the base save prompt on close
     	// is turned off.
@@ -66,7 +66,7 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
 		// error message is passed into the formatted message text.
 		if (!(this.BaseObject as AgendaExchangeObject).Save())
 		{
-			(this.BaseObject as AgendaExchangeObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((AgendaExchangeObject)this.BaseObject).ErrorMessage));
+			(this.BaseObject as AgendaExchangeObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((AgendaExchangeObject)this.BaseObject).ErrorMessage));
 			return result;
 		}    	
     	
@@ -84,7 +84,7 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     	// what gets written back.
     	if (clientRadioButton.Checked) { (this.BaseObject as AgendaExchangeObject).DataExchangeType = DataExchangeTypeEnum.Client; }
     	   	                    	             
-		(this.BaseObject as AgendaExchangeObject).BaseApplication.UserSettings.mex(this.ObjectNameForUserSettings, StringResources.hic(-1775861251), (int)(this.BaseObject as AgendaExchangeObject).DataExchangeType, DBObjectLocationEnum.Agenda);
+		(this.BaseObject as AgendaExchangeObject).BaseApplication.UserSettings.WriteUserInt(this.ObjectNameForUserSettings, StringResources.hic(-1775861251), (int)(this.BaseObject as AgendaExchangeObject).DataExchangeType, DBObjectLocationEnum.Agenda);
 
     	(this.BaseObject as AgendaExchangeObject).MakeAction = true;
     	

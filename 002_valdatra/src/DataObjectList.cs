@@ -120,13 +120,13 @@ internal class DataObjectList : IDisposable
         // is filled.
         changed(this, null);
         PropertyInfo[] properties = dataObject.GetType().GetProperties();
-        return BusinessObject.djy(properties, InnerObjectDataTable, dataObject);
+        return BusinessObject.AddDataRow(properties, InnerObjectDataTable, dataObject);
     }
 
     public virtual void FillRowFromObject(object dataObject, DataRow row)
     {
         PropertyInfo[] properties = dataObject.GetType().GetProperties();
-        BusinessObject.djy(properties, InnerObjectDataTable, dataObject, row);
+        BusinessObject.FillDataRow(properties, InnerObjectDataTable, dataObject, row);
         changed(this, null);
     }
 
@@ -145,7 +145,7 @@ internal class DataObjectList : IDisposable
         {
             // The table is built from InnerObject only once; later calls reuse it and only refill
             // the rows.
-            InnerObjectDataTable = BusinessObject.djy((object)InnerObject);
+            InnerObjectDataTable = BusinessObject.CreateDataTable((object)InnerObject);
         }
         RefillTable();
         return true;
@@ -229,7 +229,7 @@ internal class DataObjectList : IDisposable
         {
             foreach (object item in InnerObject)
             {
-                BusinessObject.djy(properties, InnerObjectDataTable, item);
+                BusinessObject.AddDataRow(properties, InnerObjectDataTable, item);
             }
         }
     }

@@ -95,7 +95,7 @@ internal sealed class DatabaseInfoForm : Form
         {
             case "copy":
                 // LocalDBVersion 0 looks up the string for 2012; any other value looks up 2022.
-                string dbVersion = SettingsContainer.DatabaseSettings.lrn(this._baseObject.BaseApplication.SQLServer.LocalDBVersion == 0 ? 2012 : 2022);
+                string dbVersion = SettingsContainer.DatabaseSettings.GetLocalDbVersionName(this._baseObject.BaseApplication.SQLServer.LocalDBVersion == 0 ? 2012 : 2022);
                 // The format string has no placeholders, so the new line and version arguments
                 // never show in the question.
                 if (this._baseObject.BaseApplication.ShowMessage(string.Format("Opravdu chcete celý text Globálních parametrù vložit do schránky?", System.Environment.NewLine, dbVersion), "{646781D8-E8FB-4C8B-88AA-2F70C4C8E516}", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)

@@ -65,12 +65,12 @@ internal sealed class DatabaseInstaller : System.IDisposable
 		bool result = false;
 		// The folder passes through lrm before the file name is appended, so backupFolder may be
 		// given with or without a trailing separator as lrm produces it.
-		string backupPath = SettingsContainer.DatabaseSettings.lrm(backupFolder) + backupFileName;
+		string backupPath = SettingsContainer.DatabaseSettings.AddTrailingSeparator(backupFolder) + backupFileName;
 		string backupName = string.Empty;
 		System.Data.DataTable dataTable;
 		try
 		{
-			using (dataTable = SettingsContainer.DatabaseSettings.lrm(StringResources.hic(-1776155919), connection, null, new object[]
+			using (dataTable = SettingsContainer.DatabaseSettings.GetDataTable(StringResources.hic(-1776155919), connection, null, new object[]
 			{
 				StringResources.hic(-1776155978),
 				backupPath
@@ -113,7 +113,7 @@ internal sealed class DatabaseInstaller : System.IDisposable
 		string logLogicalName = string.Empty;
 		try
 		{
-			using (dataTable = SettingsContainer.DatabaseSettings.lrm(StringResources.hic(-1776154328), connection, null, new object[]
+			using (dataTable = SettingsContainer.DatabaseSettings.GetDataTable(StringResources.hic(-1776154328), connection, null, new object[]
 			{
 				StringResources.hic(-1776155978),
 				backupPath
@@ -210,7 +210,7 @@ internal sealed class DatabaseInstaller : System.IDisposable
 				sqlCommand2.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
 				try
 				{
-					SettingsContainer.DatabaseSettings.lrm(sqlCommand2);
+					SettingsContainer.DatabaseSettings.ExecuteNonQuery(sqlCommand2);
 				}
 				catch (System.Exception ex4)
 				{
@@ -273,7 +273,7 @@ internal sealed class DatabaseInstaller : System.IDisposable
 					bool result2 = result;
 					return result2;
 				}
-				System.Data.DataTable infoTable = SettingsContainer.DatabaseSettings.lrm(StringResources.hic(-1776153138), sqlConnection, null, new object[0]);
+				System.Data.DataTable infoTable = SettingsContainer.DatabaseSettings.GetDataTable(StringResources.hic(-1776153138), sqlConnection, null, new object[0]);
 				// A database without an info row cannot be catalogued, and it stops the whole sync
 				// rather than being skipped.
 				if (infoTable.Rows.Count < 1)
@@ -286,9 +286,9 @@ internal sealed class DatabaseInstaller : System.IDisposable
 				string displayName = string.Empty;
 				// The display name is read only when this check passes. Otherwise, or when the
 				// value read is empty, the name from the info row is used.
-				if (SettingsContainer.DatabaseSettings.lrm(StringResources.hic(-1775912421), StringResources.hic(-1776153585), sqlConnection, null))
+				if (SettingsContainer.DatabaseSettings.ColumnExists(StringResources.hic(-1775912421), StringResources.hic(-1776153585), sqlConnection, null))
 				{
-					displayName = SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776153370), sqlConnection, null, new object[0]).ToString();
+					displayName = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776153370), sqlConnection, null, new object[0]).ToString();
 				}
 				using (System.Data.SqlClient.SqlCommand sqlCommand2 = catalogConnection.CreateCommand())
 				{
@@ -329,7 +329,7 @@ internal sealed class DatabaseInstaller : System.IDisposable
 	public bool RegisterDatabase(System.Data.SqlClient.SqlConnection systemConnection, System.Data.SqlClient.SqlConnection databaseConnection, string databaseName)
 	{
 		bool result = false;
-		object databaseId = SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776153048), systemConnection, null, new object[]
+		object databaseId = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776153048), systemConnection, null, new object[]
 		{
 			StringResources.hic(-1776152891),
 			databaseName
@@ -358,7 +358,7 @@ internal sealed class DatabaseInstaller : System.IDisposable
 				return result2;
 			}
 		}
-		System.Data.DataTable dataTable = SettingsContainer.DatabaseSettings.lrm(StringResources.hic(-1776127571), databaseConnection, null, new object[0]);
+		System.Data.DataTable dataTable = SettingsContainer.DatabaseSettings.GetDataTable(StringResources.hic(-1776127571), databaseConnection, null, new object[0]);
 		// The id has already been written into the database at this point, so this failure leaves
 		// that write in place.
 		if (dataTable.Rows.Count < 1)
@@ -367,9 +367,9 @@ internal sealed class DatabaseInstaller : System.IDisposable
 			return result;
 		}
 		string displayName = string.Empty;
-		if (SettingsContainer.DatabaseSettings.lrm(StringResources.hic(-1775912421), StringResources.hic(-1776153585), databaseConnection, null))
+		if (SettingsContainer.DatabaseSettings.ColumnExists(StringResources.hic(-1775912421), StringResources.hic(-1776153585), databaseConnection, null))
 		{
-			displayName = SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776153370), databaseConnection, null, new object[0]).ToString();
+			displayName = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776153370), databaseConnection, null, new object[0]).ToString();
 		}
 		using (System.Data.SqlClient.SqlCommand sqlCommand2 = systemConnection.CreateCommand())
 		{

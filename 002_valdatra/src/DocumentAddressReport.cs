@@ -209,7 +209,7 @@ internal sealed class DocumentAddressReport : BusinessObject
             return Result;
         }
 
-        Result = this.djz(pEditingRecord_ID, this);
+        Result = this.DeleteObject(pEditingRecord_ID, this);
 
         return Result;
     }
@@ -223,7 +223,7 @@ internal sealed class DocumentAddressReport : BusinessObject
             return Result;
         }
 
-        if (!this.lxg(this))
+        if (!this.SaveObject(this))
         {
             return Result;
         }
@@ -242,7 +242,7 @@ internal sealed class DocumentAddressReport : BusinessObject
         // A single-element array because the inner-object routine takes a list of objects.
         DocumentAddressReport[] InnerObjects = { this };
 
-        this.InnerObjectDataRow = this.djy(InnerObjects);
+        this.InnerObjectDataRow = this.CreateDataRow(InnerObjects);
         return this.ShowEditForm();
     }
 
@@ -257,7 +257,7 @@ internal sealed class DocumentAddressReport : BusinessObject
         // A fresh filter is built on every run; if its setup fails, its own error message is shown
         // and nothing is loaded.
         this.Filter = new FilterSettings(this.BaseApplication);
-        if (!this.Filter.imz())
+        if (!this.Filter.LoadStored())
         {
             this.BaseApplication.ShowErrorMessage(this.Filter.ErrorMessage);
             return Result;
@@ -308,7 +308,7 @@ internal sealed class DocumentAddressReport : BusinessObject
         foreach (Guid AdresaID in this.AdresyIDs)
         {
             SqlWhere = String.Format("Adresa.ID = '{0}'", AdresaID.ToString());
-            using (DataTable AdresaSourceTable = SettingsContainer.DatabaseSettings.lrm(SqlWhere, this.lxj(), this.transaction, new object[0]))
+            using (DataTable AdresaSourceTable = SettingsContainer.DatabaseSettings.GetDataTable(SqlWhere, this.GetConnection(), this.transaction, new object[0]))
             {
                 // An address with no source row adds no Adresa row, but its documents are still
                 // searched and added below.
@@ -407,7 +407,7 @@ internal sealed class DocumentAddressReport : BusinessObject
                 {
                     SqlWhere += String.Format(" AND {0}", FilterSqlWhere);
                 }
-                using (DataTable DokladSourceTable = SettingsContainer.DatabaseSettings.lrm(SqlWhere, this.lxj(), this.transaction, new object[0]))
+                using (DataTable DokladSourceTable = SettingsContainer.DatabaseSettings.GetDataTable(SqlWhere, this.GetConnection(), this.transaction, new object[0]))
                 {
                     int RecordNumbers = DokladSourceTable.Rows.Count;
                     int RecordNumber = 0;
@@ -452,7 +452,7 @@ internal sealed class DocumentAddressReport : BusinessObject
                             DokladRow["Celkem"] = UseNakupniCena ? SourceDokladRow["Celkem"] : new Decimal(0);
                             DokladRow["SlevaPercent"] = SourceDokladRow["SlevaPercent"];
                             DokladRow["SlevaHodnota"] = SourceDokladRow["SlevaHodnota"];
-                            DokladRow["Stav"] = SettingsContainer.DatabaseSettings.lrm(DokladTypeEnum, (ObjRalsalioPopStavTypeEnum)SourceDokladRow["StavType"]);
+                            DokladRow["Stav"] = SettingsContainer.DatabaseSettings.GetStateName(DokladTypeEnum, (ObjRalsalioPopStavTypeEnum)SourceDokladRow["StavType"]);
                             DokladTable.Rows.Add(DokladRow);
                             DokladTable.AcceptChanges();
 
@@ -466,7 +466,7 @@ internal sealed class DocumentAddressReport : BusinessObject
                                 CechaName = String.Format("{0}, {1}", CechaName, 0.ToString());
                             }
                             SqlWhere = String.Format("{0}.Doklad_ID = '{1}' AND {0}.ShowPol IN ({2})", PolozkaName, SourceDokladRow["ID"].ToString(), CechaName);
-                            using (DataTable PolozkaSourceTable = SettingsContainer.DatabaseSettings.lrm(SqlWhere, this.lxj(), this.transaction, new object[0]))
+                            using (DataTable PolozkaSourceTable = SettingsContainer.DatabaseSettings.GetDataTable(SqlWhere, this.GetConnection(), this.transaction, new object[0]))
                             {
                                 foreach (DataRow SourcePolozkaRow in PolozkaSourceTable.Rows)
                                 {
@@ -501,7 +501,7 @@ internal sealed class DocumentAddressReport : BusinessObject
 
                                     // The status is worked out again from the source document's
                                     // state, just as it was for the document row.
-                                    PolozkaRow["Stav"] = SettingsContainer.DatabaseSettings.lrm(DokladTypeEnum, (ObjRalsalioPopStavTypeEnum)SourceDokladRow["StavType"]);
+                                    PolozkaRow["Stav"] = SettingsContainer.DatabaseSettings.GetStateName(DokladTypeEnum, (ObjRalsalioPopStavTypeEnum)SourceDokladRow["StavType"]);
                                     PolozkaTable.Rows.Add(PolozkaRow);
                                     PolozkaTable.AcceptChanges();
                                 }
@@ -667,7 +667,7 @@ internal sealed class DocumentAddressReport : BusinessObject
             return Result;
         }
 
-        if (!this.djy(pReportDefinition_ID, this))
+        if (!this.LoadObject(pReportDefinition_ID, this))
         {
             return Result;
         }
@@ -702,7 +702,7 @@ internal sealed class DocumentAddressReport : BusinessObject
                 Result = true;
             }
         }
-        this.lxh();
+        this.ReleaseLock();
 
         return Result;
     }

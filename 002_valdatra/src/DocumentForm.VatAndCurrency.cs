@@ -21,10 +21,10 @@ internal sealed partial class DocumentForm : BaseEditForm
 		comboBoxPaymentType.Text = (BaseObject as CommercialDocument).Doprava;
 		textBoxCustomerNote.Text = (BaseObject as CommercialDocument).PrijatyDokladNadpis;
 		textBoxExchangeRate.Text = (BaseObject as CommercialDocument).PrijatyDoklad;
-		vatBox4.lsk = (BaseObject as CommercialDocument).PrijatyDokladDatum;
-		vatBox1.lsk = (BaseObject as CommercialDocument).DatumVystaveni;
-		vatBox3.lsk = (BaseObject as CommercialDocument).DatumVyrizeni;
-		vatBox2.lsk = (BaseObject as CommercialDocument).DatumPlatnosti;
+		vatBox4.DateValue = (BaseObject as CommercialDocument).PrijatyDokladDatum;
+		vatBox1.DateValue = (BaseObject as CommercialDocument).DatumVystaveni;
+		vatBox3.DateValue = (BaseObject as CommercialDocument).DatumVyrizeni;
+		vatBox2.DateValue = (BaseObject as CommercialDocument).DatumPlatnosti;
 		vatSummaryControlA.editor.Rtf = (BaseObject as CommercialDocument).TextPred;
 		vatSummaryControlB.editor.Rtf = (BaseObject as CommercialDocument).TextZa;
 		customerPicker.outputBox.Text = (BaseObject as CommercialDocument).Poznamka;
@@ -37,7 +37,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		textBoxAddressZip.Text = (BaseObject as CommercialDocument).Odberatel_PSC;
 		cityBox.Text = (BaseObject as CommercialDocument).Odberatel_Misto;
 		textBoxAddressCountry.Text = (BaseObject as CommercialDocument).Odberatel_Stat;
-		totalsPanel.kry((BaseObject as CommercialDocument).Odberatel_ICO);
+		totalsPanel.SetPath((BaseObject as CommercialDocument).Odberatel_ICO);
 		textBoxAddressName.Text = (BaseObject as CommercialDocument).Odberatel_DIC;
 		secondaryPartnerEditor.SetValue((BaseObject as CommercialDocument).KonPrij_ID, (BaseObject as CommercialDocument).KonPrij_Nazev);
 		partnerEditor.SetValue((BaseObject as CommercialDocument).KonPrijKontakt_ID, (BaseObject as CommercialDocument).KonPrijKontakt_JmenoPrijmeni);
@@ -45,7 +45,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		textBoxVariableSymbol.Text = (BaseObject as CommercialDocument).KonPrij_PSC;
 		textBoxBankAccount.Text = (BaseObject as CommercialDocument).KonPrij_Misto;
 		textBoxDueDays.Text = (BaseObject as CommercialDocument).KonPrij_Stat;
-		totalsPanelTwo.kry((BaseObject as CommercialDocument).KonPrij_ICO);
+		totalsPanelTwo.SetPath((BaseObject as CommercialDocument).KonPrij_ICO);
 		textBoxNote.Text = (BaseObject as CommercialDocument).KonPrij_DIC;
 		// Address selection runs after both address blocks are filled. Both the customer and the
 		// secondary partner are passed, with true marking the customer.
@@ -68,9 +68,9 @@ internal sealed partial class DocumentForm : BaseEditForm
 		footerRateEditor.ahg((BaseObject as CommercialDocument).PlatbaCelkem);
 		checkBoxFooterPaid.Checked = (BaseObject as CommercialDocument).PlatbaPodleProcent;
 		footerAmountEditor.ahg((BaseObject as CommercialDocument).PlatbaProcento);
-		vatBox5.lsk = (BaseObject as CommercialDocument).PlatbaDatumSplatnosti;
+		vatBox5.DateValue = (BaseObject as CommercialDocument).PlatbaDatumSplatnosti;
 		footerSumEditor.ahg((BaseObject as CommercialDocument).PlatbaUhrazeno);
-		vatBox6.lsk = (BaseObject as CommercialDocument).PlatbaDatumUhrady;
+		vatBox6.DateValue = (BaseObject as CommercialDocument).PlatbaDatumUhrady;
 		footerTotalEditor.ahg((BaseObject as CommercialDocument).PlatbaZbyvaUhradit);
 		checkBoxOrderConfirmed.Checked = (BaseObject as CommercialDocument).ZalohovaFaktura;
 		// Ten global and ten per-document user fields map to indices 0–9. The items panel is
@@ -154,7 +154,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		try
 		{
 			settings.IsInnerObject = true;
-			settings.InnerObjectDataRow = settings.djy(new object[]
+			settings.InnerObjectDataRow = settings.CreateDataRow(new object[]
 			{
 				settings
 			});
@@ -224,7 +224,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		try
 		{
 			vatRates.IsInnerObject = true;
-			vatRates.InnerObjectDataRow = vatRates.djy(new object[]
+			vatRates.InnerObjectDataRow = vatRates.CreateDataRow(new object[]
 			{
 				vatRates
 			});
@@ -250,13 +250,13 @@ internal sealed partial class DocumentForm : BaseEditForm
 					// The return skips the Cursor reset after the finally block, so the cursor is
 					// reset here first. The finally block still disposes vatRates.
 					Cursor = Cursors.Default;
-					(BaseObject as CommercialDocument).BaseApplication.glb(itemList.ErrorMessage);
+					(BaseObject as CommercialDocument).BaseApplication.ShowErrorMessage(itemList.ErrorMessage);
 					return;
 				}
 				if (!itemList.ApplyMassChange(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, vatRates.SazbaDPHZakladniDoklad, vatRates.Old_SazbaDPHZakladniDoklad, false, out changed, out errorMessage, true))
 				{
 					Cursor = Cursors.Default;
-					(BaseObject as CommercialDocument).BaseApplication.glb(itemList.ErrorMessage);
+					(BaseObject as CommercialDocument).BaseApplication.ShowErrorMessage(itemList.ErrorMessage);
 					return;
 				}
 				// The additional rate is remapped only when the document had one before. A
@@ -279,7 +279,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 						stringBuilder.AppendLine(StringResources.hic(-1776086264));
 						stringBuilder.AppendLine(StringResources.hic(-1776086447));
 						stringBuilder.AppendLine(StringResources.hic(-1776086344));
-						switch ((BaseObject as CommercialDocument).BaseApplication.gla(stringBuilder.ToString(), StringResources.hic(-1775814564), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+						switch ((BaseObject as CommercialDocument).BaseApplication.ShowMessage(stringBuilder.ToString(), StringResources.hic(-1775814564), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
 						{
 						case DialogResult.Yes:
 							sazbaDPHZakladni = vatRates.SazbaDPHZakladniDoklad;
@@ -295,7 +295,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 					if (!itemList.ApplyMassChange(ObjRalsalioPopPolozkaMassChangesTypeEnum.ZmenaSazbyDPH, sazbaDPHZakladni, vatRates.Old_SazbaDPHDalsi1Doklad, false, out changed, out errorMessage, true))
 					{
 						Cursor = Cursors.Default;
-						(BaseObject as CommercialDocument).BaseApplication.glb(itemList.ErrorMessage);
+						(BaseObject as CommercialDocument).BaseApplication.ShowErrorMessage(itemList.ErrorMessage);
 						return;
 					}
 				}
@@ -346,7 +346,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		try
 		{
 			currencyRate.IsInnerObject = true;
-			currencyRate.InnerObjectDataRow = currencyRate.djy(new object[]
+			currencyRate.InnerObjectDataRow = currencyRate.CreateDataRow(new object[]
 			{
 				currencyRate
 			});
@@ -389,26 +389,26 @@ internal sealed partial class DocumentForm : BaseEditForm
 			// a currency code they are then converted with the document's new rate and quantity (lrn).
 			if (noCurrency)
 			{
-				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.lrm(footerRateEditor.ltl(), rate, quantity, 4));
+				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.ConvertCurrency(footerRateEditor.ltl(), rate, quantity, 4));
 			}
 			else
 			{
-				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.lrn(SettingsContainer.DatabaseSettings.lrm(footerRateEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
+				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(SettingsContainer.DatabaseSettings.ConvertCurrency(footerRateEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
 			}
 		}
 		if (noCurrency)
 		{
-			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.lrm(footerSumEditor.ltl(), rate, quantity, 4));
+			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.ConvertCurrency(footerSumEditor.ltl(), rate, quantity, 4));
 		}
 		else
 		{
-			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.lrn(SettingsContainer.DatabaseSettings.lrm(footerSumEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
+			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(SettingsContainer.DatabaseSettings.ConvertCurrency(footerSumEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
 		}
 		// An item recalculation failure is only reported. The preview flags and totals below are
 		// still reset.
 		if (!itemList.RecalculatePrices())
 		{
-			(BaseObject as CommercialDocument).BaseApplication.glb(string.Format(StringResources.hic(-1776085747), itemList.ErrorMessage));
+			(BaseObject as CommercialDocument).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1776085747), itemList.ErrorMessage));
 		}
 		// The foreign-currency preview is switched off on both binder and presenter, so the
 		// refreshed totals show the document currency again.
@@ -457,7 +457,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		textBoxAddressZip.ReadOnly = isLinked;
 		cityBox.ReadOnly = isLinked;
 		textBoxAddressCountry.ReadOnly = isLinked;
-		totalsPanel.krv.ReadOnly = isLinked;
+		totalsPanel.PathTextBox.ReadOnly = isLinked;
 		textBoxAddressName.ReadOnly = isLinked;
 		contactPicker.BrowseButton.Enabled = isLinked;
 		isLinked = (secondaryPartnerEditor.SelectedId() != Guid.Empty);
@@ -465,12 +465,12 @@ internal sealed partial class DocumentForm : BaseEditForm
 		textBoxVariableSymbol.ReadOnly = isLinked;
 		textBoxBankAccount.ReadOnly = isLinked;
 		textBoxDueDays.ReadOnly = isLinked;
-		totalsPanelTwo.krv.ReadOnly = isLinked;
+		totalsPanelTwo.PathTextBox.ReadOnly = isLinked;
 		textBoxNote.ReadOnly = isLinked;
 		partnerEditor.BrowseButton.Enabled = isLinked;
 		(BaseObject as CommercialDocument).CurrentStateOnForm_Odberatel_ID = companyPicker.SelectedId();
 		(BaseObject as CommercialDocument).CurrentStateOnForm_KonPrij_ID = secondaryPartnerEditor.SelectedId();
-		(BaseObject as CommercialDocument).CurrentStateOnForm_TabOdberatelIsSelected = (tabControlDetails.mde() == TabPageAddress);
+		(BaseObject as CommercialDocument).CurrentStateOnForm_TabOdberatelIsSelected = (tabControlDetails.GetSelectedTab() == TabPageAddress);
 		priceLevelPicker.BrowseButton.Visible = !checkBoxPrintDetails.Checked;
 		// The currency toggle button appears only when the document has a foreign currency code.
 		ButtonPrint.Visible = !string.IsNullOrEmpty((BaseObject as CommercialDocument).MenaKod);
@@ -485,7 +485,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			{
 			case ObjRalsalioPopStavTypeEnum.Prijata:
 			case ObjRalsalioPopStavTypeEnum.Neuplna:
-				vatBox3.lsk = SettingsContainer.DatabaseSettings.MinDate;
+				vatBox3.DateValue = SettingsContainer.DatabaseSettings.MinDate;
 				((Control)vatBox3).Enabled = false;
 				break;
 			default:
@@ -499,7 +499,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			case ObjRalsalioPopStavTypeEnum.Rozpracovana:
 			case ObjRalsalioPopStavTypeEnum.Odeslana:
 			case ObjRalsalioPopStavTypeEnum.Korekce:
-				vatBox3.lsk = SettingsContainer.DatabaseSettings.MinDate;
+				vatBox3.DateValue = SettingsContainer.DatabaseSettings.MinDate;
 				((Control)vatBox3).Enabled = false;
 				break;
 			default:
@@ -515,7 +515,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 			case ObjRalsalioPopStavTypeEnum.Potvrzena:
 			case ObjRalsalioPopStavTypeEnum.VyrizujeSe:
 			case ObjRalsalioPopStavTypeEnum.CastecneVyrizena:
-				vatBox3.lsk = SettingsContainer.DatabaseSettings.MinDate;
+				vatBox3.DateValue = SettingsContainer.DatabaseSettings.MinDate;
 				((Control)vatBox3).Enabled = false;
 				break;
 			default:
@@ -594,7 +594,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 				';'
 			}))
 			{
-				comboBoxCurrency.Items.Add(SettingsContainer.DatabaseSettings.lrm(value, comboBoxCurrency.MaxLength));
+				comboBoxCurrency.Items.Add(SettingsContainer.DatabaseSettings.Truncate(value, comboBoxCurrency.MaxLength));
 			}
 			return;
 		}

@@ -37,7 +37,7 @@ sealed class DocumentItemsGridControl : UserControl {
         CurrentBaseDoklad = polDokl;
         // Added before RebuildColumns clears the column list, so this column does not survive into
         // the final layout.
-        gridControl.kqq(StringResources.hic(-1775815155));
+        gridControl.AddColumn(StringResources.hic(-1775815155));
         gridControl.AllowMultiSelect = false;
         gridControl.AllowSearch = false;
 
@@ -45,10 +45,10 @@ sealed class DocumentItemsGridControl : UserControl {
 
         // Each call subscribes again, so loading a second document draws each cell with the
         // handler attached twice.
-        gridControl.kqk.CustomDrawCell += new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
+        gridControl.GridView.CustomDrawCell += new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
         bindingSource = new BindingSource();
         bindingSource.DataSource = CurrentBaseDoklad.RozpisNadpisovychPolozekTable;
-        gridControl.kqj.DataSource = bindingSource;
+        gridControl.GridControl.DataSource = bindingSource;
     }
 
     public void MoveToFirstRow() {
@@ -62,22 +62,22 @@ sealed class DocumentItemsGridControl : UserControl {
         bool platceDph = CurrentBaseDoklad.BaseApplication.CurrentFirma.PlatceDPH;
         // Clearing first lets a change of currency preview or rights produce a fresh column set
         // without duplicates.
-        gridControl.kqk.Columns.Clear();
-        gridControl.kqq(StringResources.hic(-1775796994), StringResources.hic(-1775822378), true, 150);
+        gridControl.GridView.Columns.Clear();
+        gridControl.AddColumn(StringResources.hic(-1775796994), StringResources.hic(-1775822378), true, 150);
 
         // Cost and margin columns appear only for users allowed to see purchase prices; the VAT
         // column only for VAT payers.
         if (CurrentBaseDoklad.BaseApplication.CurrentUser.AllowNakupniCena) {
-            gridControl.kqq(domaciMenaPreview ? StringResources.hic(-1775968491) : StringResources.hic(-1775797090), platceDph ? StringResources.hic(-1776121666) : StringResources.hic(-1775803991), true, 80, StringResources.hic(-1775804292));
+            gridControl.SetColumnInfo(domaciMenaPreview ? StringResources.hic(-1775968491) : StringResources.hic(-1775797090), platceDph ? StringResources.hic(-1776121666) : StringResources.hic(-1775803991), true, 80, StringResources.hic(-1775804292));
         }
         if (platceDph) {
-            gridControl.kqq(domaciMenaPreview ? StringResources.hic(-1775968268) : StringResources.hic(-1775803628), StringResources.hic(-1776121683), true, 80, StringResources.hic(-1775804292));
+            gridControl.SetColumnInfo(domaciMenaPreview ? StringResources.hic(-1775968268) : StringResources.hic(-1775803628), StringResources.hic(-1776121683), true, 80, StringResources.hic(-1775804292));
         }
 
-        gridControl.kqq(domaciMenaPreview ? StringResources.hic(-1775968300) : StringResources.hic(-1775968464), platceDph ? StringResources.hic(-1776121703) : StringResources.hic(-1776126588), true, 80, StringResources.hic(-1775804292));
+        gridControl.SetColumnInfo(domaciMenaPreview ? StringResources.hic(-1775968300) : StringResources.hic(-1775968464), platceDph ? StringResources.hic(-1776121703) : StringResources.hic(-1776126588), true, 80, StringResources.hic(-1775804292));
 
         if (CurrentBaseDoklad.BaseApplication.CurrentUser.AllowNakupniCena) {
-            gridControl.kqq(domaciMenaPreview ? StringResources.hic(-1775968332) : StringResources.hic(-1775797087), StringResources.hic(-1776049168), true, 80, StringResources.hic(-1775804292));
+            gridControl.SetColumnInfo(domaciMenaPreview ? StringResources.hic(-1775968332) : StringResources.hic(-1775797087), StringResources.hic(-1776049168), true, 80, StringResources.hic(-1775804292));
         }
     }
 
@@ -86,7 +86,7 @@ sealed class DocumentItemsGridControl : UserControl {
         if (e.Column.FieldName == StringResources.hic(-1775797087) || e.Column.FieldName == StringResources.hic(-1775968332)) {
             // The cast assumes the margin cell holds a decimal; DBNull or another type throws
             // while drawing. Zero counts as a loss and turns red.
-            if ((decimal)gridControl.kqk.GetDataRow(e.RowHandle)[e.Column.FieldName] > 0m) {
+            if ((decimal)gridControl.GridView.GetDataRow(e.RowHandle)[e.Column.FieldName] > 0m) {
                 e.Appearance.ForeColor = Color.Green;
             } else {
                 e.Appearance.ForeColor = Color.Red;
@@ -97,7 +97,7 @@ sealed class DocumentItemsGridControl : UserControl {
     protected override void Dispose(bool disposing) {
         if (disposing && (gridControl != null)) {
             // Detaching the handler keeps the grid view from holding this control after disposal.
-            gridControl.kqk.CustomDrawCell -= new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
+            gridControl.GridView.CustomDrawCell -= new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
         }
         if (disposing && (components != null)) {
             components.Dispose();

@@ -81,8 +81,8 @@ sealed class DocumentStateManager : IDisposable
 
         //Pokud je zvoleno více záznamů, které se mají změnit, upozorní uživatele, že se to bude dít 
         if (AGridSelection.Count == 1)
-            VMessageStr = string.Format(StringResources.hic(-1776058941), SettingsContainer.DatabaseSettings.lrm(CurrentDokladType, ACurrentStav), Environment.NewLine);
-        else VMessageStr = string.Format(StringResources.hic(-1776059207), SettingsContainer.DatabaseSettings.lrm(CurrentDokladType, ACurrentStav));
+            VMessageStr = string.Format(StringResources.hic(-1776058941), SettingsContainer.DatabaseSettings.GetStateName(CurrentDokladType, ACurrentStav), Environment.NewLine);
+        else VMessageStr = string.Format(StringResources.hic(-1776059207), SettingsContainer.DatabaseSettings.GetStateName(CurrentDokladType, ACurrentStav));
 
         if (BaseApplication.ShowMessage(VMessageStr, StringResources.hic(-1775814564), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             return Result;

@@ -249,7 +249,7 @@ internal sealed class ExportImportForm : BusinessObject
             return IsOk;
         }
 
-        if (!djy(ID, this))
+        if (!LoadObject(ID, this))
         {
             return IsOk;
         }
@@ -267,7 +267,7 @@ internal sealed class ExportImportForm : BusinessObject
             return IsOk;
         }
 
-        if (!lxg(this))
+        if (!SaveObject(this))
         {
             return IsOk;
         }
@@ -292,7 +292,7 @@ internal sealed class ExportImportForm : BusinessObject
         }
 
         // The result of djz decides the return value only after the reload succeeded.
-        IsOk = djz(ID, this);
+        IsOk = DeleteObject(ID, this);
 
         return IsOk;
     }
@@ -317,7 +317,7 @@ internal sealed class ExportImportForm : BusinessObject
         }
 
         // lxh runs whether the wizard was confirmed or cancelled.
-        lxh();
+        ReleaseLock();
 
         return IsOk;
     }
@@ -444,7 +444,7 @@ internal sealed class ExportImportForm : BusinessObject
 
         // A missing key yields an empty string, which means the package carries no address book
         // file.
-        string importAdresarFile = camDoc.chr(StringResources.hic(-1775806108), "ExportAdresarFileName", string.Empty);
+        string importAdresarFile = camDoc.ReadValue(StringResources.hic(-1775806108), "ExportAdresarFileName", string.Empty);
         if (!string.IsNullOrEmpty(importAdresarFile))
         {
             // File names come from the package header and are joined to TempPath. Only a bare file
@@ -462,7 +462,7 @@ internal sealed class ExportImportForm : BusinessObject
             }
         }
 
-        string importCenikFile = camDoc.chr(StringResources.hic(-1775806108), "ExportCenikFileName", string.Empty);
+        string importCenikFile = camDoc.ReadValue(StringResources.hic(-1775806108), "ExportCenikFileName", string.Empty);
         if (!string.IsNullOrEmpty(importCenikFile))
         {
             if (!IsPlainFileName(importCenikFile))
@@ -480,7 +480,7 @@ internal sealed class ExportImportForm : BusinessObject
 
         // The header is released before any data import runs. Only the two file names are needed
         // from it.
-        camDoc.chs();
+        camDoc.Close();
         camDoc = null;
 
         // The price list is imported before the address book. Each step runs only if nothing
@@ -569,7 +569,7 @@ internal sealed class ExportImportForm : BusinessObject
 
         string camFileName = StringResources.hic(-1775867536);
         string camDocTempFile = string.Format(@"{0}\{1}", BaseApplication.TempPath, camFileName);
-        if (!SettingsContainer.DatabaseSettings.mhr(camDocTempFile))
+        if (!SettingsContainer.DatabaseSettings.CanCreateFile(camDocTempFile))
         {
             ErrorMessage = string.Format("... Export dat: Nelze otevřít soubor {0}", camDocTempFile);
             return _Status;
@@ -595,7 +595,7 @@ internal sealed class ExportImportForm : BusinessObject
         }
 
         camDoc = new IniFile(camDocTempFile, true);
-        string programVersion = camDoc.chr(StringResources.hic(-1775806108), "ProgramVersion", string.Empty);
+        string programVersion = camDoc.ReadValue(StringResources.hic(-1775806108), "ProgramVersion", string.Empty);
         // The header's program version must equal the running version exactly. Any difference,
         // including an empty value from a missing key, rejects the archive.
         if (programVersion != BaseApplication.ProgramVersion)
@@ -660,7 +660,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlSheetCommand += string.Format(StringResources.hic(-1775792446), this.ExportAdresarSheetIDs);
         }
-        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.lrm(sqlSheetCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlSheetCommand, GetConnection(), (SqlTransaction)null, new object[0]);
         foreach (DataRow sqlSheetRow in sqlSheetTable.Rows)
         {
             Guid sheet_ID = (Guid)sqlSheetRow[StringResources.hic(-1775816048)];
@@ -716,7 +716,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlGroupCommand += string.Format(StringResources.hic(-1775767054), this.ExportAdresarSheetIDs);
         }
-        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.lrm(sqlGroupCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlGroupCommand, GetConnection(), (SqlTransaction)null, new object[0]);
         foreach (DataRow sqlGroupRow in sqlGroupTable.Rows)
         {
             Guid group_ID = (Guid)sqlGroupRow[StringResources.hic(-1775816048)];
@@ -760,7 +760,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             qry += string.Format(StringResources.hic(-1775767054), this.ExportAdresarSheetIDs);
         }
-        DataTable dt = SettingsContainer.DatabaseSettings.lrm(qry, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(qry, GetConnection(), (SqlTransaction)null, new object[0]);
 
         if (ExpImpProgress != null)
         {
@@ -880,7 +880,7 @@ internal sealed class ExportImportForm : BusinessObject
         string sqlPriceLevelsCommand = StringResources.hic(-1775873788);
         // Price levels and price groups are always exported in full. The sheet filter applies only
         // to sheets, groups and items below.
-        DataTable sqlPriceLevelsTable = SettingsContainer.DatabaseSettings.lrm(sqlPriceLevelsCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable sqlPriceLevelsTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlPriceLevelsCommand, GetConnection(), (SqlTransaction)null, new object[0]);
         foreach (DataRow sqlPriceLevelsRow in sqlPriceLevelsTable.Rows)
         {
             Guid priceLevel_ID = (Guid)sqlPriceLevelsRow[StringResources.hic(-1775816048)];
@@ -910,7 +910,7 @@ internal sealed class ExportImportForm : BusinessObject
 
         // čtení režimů dopravy
         string sqlPriceGroupsCommand = StringResources.hic(-1775873866);
-        DataTable sqlPriceGroupsTable = SettingsContainer.DatabaseSettings.lrm(sqlPriceGroupsCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable sqlPriceGroupsTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlPriceGroupsCommand, GetConnection(), (SqlTransaction)null, new object[0]);
         foreach (DataRow sqlPriceGroupsRow in sqlPriceGroupsTable.Rows)
         {
             Guid priceGroup_ID = (Guid)sqlPriceGroupsRow[StringResources.hic(-1775816048)];
@@ -951,7 +951,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlSheetCommand += string.Format(StringResources.hic(-1775792446), this.ExportCenikSheetIDs);
         }
-        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.lrm(sqlSheetCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlSheetCommand, GetConnection(), (SqlTransaction)null, new object[0]);
         foreach (DataRow sqlSheetRow in sqlSheetTable.Rows)
         {
             Guid sheet_ID = (Guid)sqlSheetRow[StringResources.hic(-1775816048)];
@@ -1003,7 +1003,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlGroupCommand += string.Format(StringResources.hic(-1775767054), this.ExportCenikSheetIDs);
         }
-        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.lrm(sqlGroupCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlGroupCommand, GetConnection(), (SqlTransaction)null, new object[0]);
         foreach (DataRow sqlGroupRow in sqlGroupTable.Rows)
         {
             Guid group_ID = (Guid)sqlGroupRow[StringResources.hic(-1775816048)];
@@ -1050,7 +1050,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlCenikCommand += string.Format(StringResources.hic(-1775767054), this.ExportCenikSheetIDs);
         }
-        DataTable dt = SettingsContainer.DatabaseSettings.lrm(sqlCenikCommand, lxj(), (SqlTransaction)null, new object[0]);
+        DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(sqlCenikCommand, GetConnection(), (SqlTransaction)null, new object[0]);
 
         if (ExpImpProgress != null)
         {
@@ -1172,7 +1172,7 @@ internal sealed class ExportImportForm : BusinessObject
         // zápis informací o balíčku
         string camFileName = StringResources.hic(-1775867536);
         string camDocTempFile = string.Format(@"{0}\{1}", BaseApplication.TempPath, camFileName);
-        if (!SettingsContainer.DatabaseSettings.mhr(camDocTempFile))
+        if (!SettingsContainer.DatabaseSettings.CanCreateFile(camDocTempFile))
         {
             AppendProtocol(string.Format("... Export dat: Nelze otevřít soubor {0}", camDocTempFile), ExportImportStatusTypeEnum.Error);
             return _Status;
@@ -1181,25 +1181,25 @@ internal sealed class ExportImportForm : BusinessObject
         BaseApplication.FilesToDeletedOnExit.Add(camDocTempFile);
 
         IniFile camDoc = new IniFile(camDocTempFile, true);
-        camDoc.chr(StringResources.hic(-1775806108), "ExportDateTime", DateTime.Now.ToString(), false);
-        camDoc.chr(StringResources.hic(-1775806108), "ProgramVersion", BaseApplication.ProgramVersion, false);
-        camDoc.chr(StringResources.hic(-1775806108), "CurrentUser", BaseApplication.CurrentUser.Jmeno, false);
-        camDoc.chr(StringResources.hic(-1775806108), "CurrentFirma", BaseApplication.CurrentFirma.Nazev, false);
-        camDoc.chr(StringResources.hic(-1775806108), "AgendaDatabase", BaseApplication.CurrentAgenda.DatabaseName, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "ExportDateTime", DateTime.Now.ToString(), false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "ProgramVersion", BaseApplication.ProgramVersion, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "CurrentUser", BaseApplication.CurrentUser.Jmeno, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "CurrentFirma", BaseApplication.CurrentFirma.Nazev, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "AgendaDatabase", BaseApplication.CurrentAgenda.DatabaseName, false);
         // The flags and file names are written even when a part is not exported. The importer
         // decides from its own Use flags what to load.
-        camDoc.chr(StringResources.hic(-1775806108), "UseExportAdresar", UseExportAdresar, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "UseExportAdresar", UseExportAdresar, false);
         // Only the bare file name is stored. The import joins it back to its own TempPath and
         // rejects anything that is not a plain file name.
-        camDoc.chr(StringResources.hic(-1775806108), "ExportAdresarFileName", exportAdresarTempFileName, false);
-        camDoc.chr(StringResources.hic(-1775806108), "UseExportCenik", UseExportCenik, false);
-        camDoc.chr(StringResources.hic(-1775806108), "ExportCenikFileName", exportCenikTempFileName, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "ExportAdresarFileName", exportAdresarTempFileName, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "UseExportCenik", UseExportCenik, false);
+        camDoc.WriteValue(StringResources.hic(-1775806108), "ExportCenikFileName", exportCenikTempFileName, false);
 
         // zápis dokumentu
-        camDoc.lvt();
+        camDoc.Commit();
         // The header is written to disk before it is closed, so the zip step below packs the
         // complete file.
-        camDoc.chs();
+        camDoc.Close();
         camDoc = null;
 
         // vytvoření ZIP souboru pro přenos
@@ -1390,13 +1390,13 @@ internal sealed class ExportImportForm : BusinessObject
             // An address can point to a parent address (Katedr_ID). If that ID is not in the
             // target database, the parent is looked up by name. If the name is not found either,
             // the link is cleared to Guid.Empty with a warning, so the record still imports.
-            if (katedr_ID != Guid.Empty && SettingsContainer.DatabaseSettings.mic("SELECT Adresar_ID FROM dbo.Adresar WHERE (Adresar_ID = @Adresar_ID)", lxj(), transaction, new object[] { "@Adresar_ID", katedr_ID }) == null)
+            if (katedr_ID != Guid.Empty && SettingsContainer.DatabaseSettings.ExecuteScalar("SELECT Adresar_ID FROM dbo.Adresar WHERE (Adresar_ID = @Adresar_ID)", GetConnection(), transaction, new object[] { "@Adresar_ID", katedr_ID }) == null)
             {
                 // název
                 string katedrName = adresarItem.SelectSingleNode("KATEDR_NAZEV").InnerText;
                 // If more than one address has the same name, the scalar query returns only one of
                 // them.
-                object foundID = SettingsContainer.DatabaseSettings.mic("SELECT Adresar_ID FROM dbo.vwAdresar WHERE (Nazev = @Nazev)", lxj(), transaction, new object[] { "@Nazev", katedrName });
+                object foundID = SettingsContainer.DatabaseSettings.ExecuteScalar("SELECT Adresar_ID FROM dbo.vwAdresar WHERE (Nazev = @Nazev)", GetConnection(), transaction, new object[] { "@Nazev", katedrName });
                 if (foundID == null)
                 {
                     AppendProtocol(string.Format(StringResources.hic(-1775870765), record_ID.ToString(), katedrName), ExportImportStatusTypeEnum.Warning);

@@ -43,7 +43,6 @@ public sealed class GuardedTabControl : System.Windows.Forms.TabControl
 	}
 
 	public System.Windows.Forms.TabPage GetSelectedPage() { return GetSelectedTab(); }
-	public System.Windows.Forms.TabPage mde() { return GetSelectedTab(); }
 
 	public void SetSelectedTab(System.Windows.Forms.TabPage tabPage)
 	{

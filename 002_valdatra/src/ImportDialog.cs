@@ -25,7 +25,7 @@ internal sealed class ImportDialog : BaseEditForm
         itemsCheckBox.Checked = options.ImportovatPolozky;
         textBeforeCheckBox.Checked = options.ImportovatTextPred;
         textAfterCheckBox.Checked = options.ImportovatTextZa;
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
     }
 
     protected override bool SaveToObject()

@@ -146,7 +146,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // before this class writes into them.
         base.LoadFromObject();
 
-        jgd.Text = StringResources.hic(-1775860516);
+        SaveButton.Text = StringResources.hic(-1775860516);
         headerTextField.SetText(String.Format(StringResources.hic(-1775831491), GetModuleName()));
 
         // The button is created in the field initialiser but only added to the toolbar here, so it
@@ -157,7 +157,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         showDefinitionButton.Image = ImageResources.GetBitmapResource17();
         showDefinitionButton.Click += onUkazatExportniDefiniciEvent;
         showDefinitionButton.Alignment = ToolStripItemAlignment.Right;
-        jgc.Items.Add(showDefinitionButton);
+        MainToolStrip.Items.Add(showDefinitionButton);
 
         // In embedded XML mode the definition cannot be shown on its own, so the button stays
         // hidden.
@@ -179,8 +179,8 @@ internal sealed class ImportSettingsForm : BaseEditForm
                     descriptionLabel.Text = StringResources.hic(-1775830657);
                     // Only the document modules show jgi. For the address book and the price list
                     // it keeps whatever state the base form gave it.
-                    jgi.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    jgi.Visible = true;
+                    HelpToolButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+                    HelpToolButton.Visible = true;
                     break;
             }
         }
@@ -248,7 +248,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // focus is only a convenience here.
         try { nameTextBox.Select(); }
         catch { }
-        jgn(this.Controls);
+        RegisterControls(this.Controls);
     }
 
     /// <summary>
@@ -268,11 +268,11 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // source type 3 and for data mode 2 (see UpdateControlStates).
         if (targetPanel.Visible)
         {
-            if (sheetField.hit())
+            if (sheetField.GetFieldEnabled())
             {
                 // Reset for each field, because the same flag is reused for the group check below.
                 zadanoNeco = false;
-                if (sheetField.his())
+                if (sheetField.GetUseFixValue())
                 {
                     // Fixed mode needs a chosen sheet id, and an empty Guid means nothing was
                     // picked. Column mode needs a non-empty column instead.
@@ -284,17 +284,17 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
                 if (zadanoNeco)
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775830163));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775830163));
                     return false;
                 }
             }
         }
         // The group follows the same rule as the sheet: a fixed value needs a non-empty id, and a
         // column needs a name.
-        if (targetPanel.Visible && groupField.hit())
+        if (targetPanel.Visible && groupField.GetFieldEnabled())
         {
             zadanoNeco = false;
-            if (groupField.his())
+            if (groupField.GetUseFixValue())
             {
                 if ((Guid)groupField.leftValuePicker.Tag == Guid.Empty)
                     zadanoNeco = true;
@@ -304,7 +304,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
             if (zadanoNeco)
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775830028));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775830028));
                 return false;
             }
         }
@@ -313,7 +313,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // adds, and it means no key was chosen.
         if ((BaseObject as ImportDefinitionCard).EmbeddedXMLDefMode && primaryKeyComboBox.SelectedIndex == 0)
         {
-            (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775830115));
+            (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775830115));
             return false;
         }
 
@@ -325,13 +325,13 @@ internal sealed class ImportSettingsForm : BaseEditForm
             // Checked value on a hidden box never blocks saving.
             if (useSubDef1CheckBox.Visible && useSubDef1CheckBox.Checked && subDef1Picker.SelectedId() == Guid.Empty)
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775830292), useSubDef1CheckBox.Text));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775830292), useSubDef1CheckBox.Text));
                 return false;
             }
 
             if (useSubDef2CheckBox.Visible && useSubDef2CheckBox.Checked && subDef2Picker.SelectedId() == Guid.Empty)
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775830292), useSubDef2CheckBox.Text));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775830292), useSubDef2CheckBox.Text));
                 return false;
             }
         }
@@ -340,7 +340,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // other answer cancels the save.
         if (primaryKeyComboBox.SelectedIndex == 0)
         {
-            if ((BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775830340), StringResources.hic(-1775808001), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+            if ((BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775830340), StringResources.hic(-1775808001), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                 return false;
         }
 
@@ -388,7 +388,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // card.
         if (!(BaseObject as ImportDefinitionCard).Save())
         {
-            (BaseObject as ImportDefinitionCard).BaseApplication.glb(String.Format(StringResources.hic(-1775824133), (BaseObject as ImportDefinitionCard).ErrorMessage));
+            (BaseObject as ImportDefinitionCard).BaseApplication.ShowErrorMessage(String.Format(StringResources.hic(-1775824133), (BaseObject as ImportDefinitionCard).ErrorMessage));
             return false;
         }
 
@@ -812,9 +812,9 @@ internal sealed class ImportSettingsForm : BaseEditForm
         // A name column or value is required only while the target panel is shown.
         if (targetPanel.Visible)
         {
-            if (!addressNameField.hit())
+            if (!addressNameField.GetFieldEnabled())
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775834654));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775834654));
                 return false;
             }
         }
@@ -860,23 +860,23 @@ internal sealed class ImportSettingsForm : BaseEditForm
             // A key field that is hidden is not checked.
             if (fullName.Visible)
             {
-                if (!fullName.hit())
+                if (!fullName.GetFieldEnabled())
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775834905), fullName.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775834905), fullName.enableCheckBox.Text));
                     return false;
                 }
 
-                if (fullName.his())
+                if (fullName.GetUseFixValue())
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775834172), fullName.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775834172), fullName.enableCheckBox.Text));
                     return false;
                 }
 
                 // When the key is not the last list entry, an enabled ID field is rejected. The ID
                 // may only be mapped when it is itself the key.
-                if (primaryKeyComboBox.SelectedIndex != 7 && addressIdField.Visible && addressIdField.hit())
+                if (primaryKeyComboBox.SelectedIndex != 7 && addressIdField.Visible && addressIdField.GetFieldEnabled())
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775834461), addressIdField.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775834461), addressIdField.enableCheckBox.Text));
                     return false;
                 }
             }
@@ -954,9 +954,9 @@ internal sealed class ImportSettingsForm : BaseEditForm
         {
             // The first description is the one field that must always be mapped while the target
             // panel is shown.
-            if (!descriptionField.hit())
+            if (!descriptionField.GetFieldEnabled())
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775833652));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775833652));
                 return false;
             }
         }
@@ -1008,23 +1008,23 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
             if (fullName.Visible)
             {
-                if (!fullName.hit())
+                if (!fullName.GetFieldEnabled())
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775834905), fullName.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775834905), fullName.enableCheckBox.Text));
                     return false;
                 }
 
-                if (fullName.his())
+                if (fullName.GetUseFixValue())
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775834172), fullName.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775834172), fullName.enableCheckBox.Text));
                     return false;
                 }
 
                 // As for addresses: an enabled ID field is allowed only when the ID is the key,
                 // which is the last entry, index 12.
-                if (primaryKeyComboBox.SelectedIndex != 12 && priceIdField.Visible && priceIdField.hit())
+                if (primaryKeyComboBox.SelectedIndex != 12 && priceIdField.Visible && priceIdField.GetFieldEnabled())
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775834461), priceIdField.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775834461), priceIdField.enableCheckBox.Text));
                     return false;
                 }
             }
@@ -1038,7 +1038,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
             // ticked. The domestic block is not checked here.
             if (((foreignPricing.DomesticCurrencyCheckBox.Checked && string.IsNullOrEmpty(foreignPricing.codePicker.GetPath())) || (outputPricing.DomesticCurrencyCheckBox.Checked && string.IsNullOrEmpty(outputPricing.codePicker.GetPath()))))
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775833921));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775833921));
                 return false;
             }
 
@@ -1056,7 +1056,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
             if (zem > 1)
             {
-                (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775833140), domesticPricing.optionCheckBox.Text));
+                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775833140), domesticPricing.optionCheckBox.Text));
                 return false;
             }
         }
@@ -1363,9 +1363,9 @@ internal sealed class ImportSettingsForm : BaseEditForm
     /// <summary>Vybere sídlo adresáře, předpokládá, že je vybrán adresář. </summary>
     void SelectGroup()
     {
-        if (!sheetField.hit() || !sheetField.his() || (Guid)sheetField.leftValuePicker.Tag == Guid.Empty)
+        if (!sheetField.GetFieldEnabled() || !sheetField.GetUseFixValue() || (Guid)sheetField.leftValuePicker.Tag == Guid.Empty)
         {
-            (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775833576));
+            (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775833576));
             return;
         }
 
@@ -1434,12 +1434,12 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
         // The enable state goes first, so the editor's own state updates see it before the values
         // arrive.
-        tb.hit(defFromList.FieldEnabled);
+        tb.SetFieldEnabled(defFromList.FieldEnabled);
 
         tb.rightValuePicker.SetPath(defFromList.ColumnName);
 
-        tb.his(defFromList.UseFixValue);
-        if (tb.mci() == ValueEditorControl.FixValueTypeEnum.ButtonText)
+        tb.SetUseFixValue(defFromList.UseFixValue);
+        if (tb.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.ButtonText)
         {
             // Id pickers keep the Guid in Tag and show a name that the caller looks up separately.
             // Other button pickers store plain text.
@@ -1448,9 +1448,9 @@ internal sealed class ImportSettingsForm : BaseEditForm
             else
                 tb.leftValuePicker.SetPath(defFromList.FixValue.ToString());
         }
-        else if (tb.mci() == ValueEditorControl.FixValueTypeEnum.Number)
+        else if (tb.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Number)
             tb.numberBox.ahg((decimal)defFromList.FixValue);
-        else if (tb.mci() == ValueEditorControl.FixValueTypeEnum.Combo)
+        else if (tb.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Combo)
             tb.choiceComboBox.SelectedIndex = (int)defFromList.FixValue;
         else
             tb.valueTextBox.Text = defFromList.FixValue.ToString();
@@ -1465,17 +1465,17 @@ internal sealed class ImportSettingsForm : BaseEditForm
     {
         bool uspech = false;
 
-        if (textControl.hit())
+        if (textControl.GetFieldEnabled())
         {
             if (textControl.Visible)
             {
-                if (!textControl.his())
+                if (!textControl.GetUseFixValue())
                 {
                     // A column mapping needs a column. Blanks are trimmed, so a name of only
                     // spaces counts as empty.
                     if (string.IsNullOrEmpty(textControl.rightValuePicker.GetPath().Trim()))
                     {
-                        (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775840865), textControl.enableCheckBox.Text));
+                        (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775840865), textControl.enableCheckBox.Text));
                         return uspech;
                     }
 
@@ -1487,22 +1487,22 @@ internal sealed class ImportSettingsForm : BaseEditForm
                         int idValue;
                         if (!Int32.TryParse(textControl.rightValuePicker.GetPath(), out idValue))
                         {
-                            (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775841110), textControl.enableCheckBox.Text));
+                            (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775841110), textControl.enableCheckBox.Text));
                             return uspech;
                         }
                         else
                         {
                             if (idValue <= 0)
                             {
-                                (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775840363), textControl.enableCheckBox.Text));
+                                (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775840363), textControl.enableCheckBox.Text));
                                 return uspech;
                             }
                         }
                     }
                 }
-                else if (defFromList.FixValueType == typeof(Guid) && textControl.mci() == ValueEditorControl.FixValueTypeEnum.ButtonText && (Guid)textControl.leftValuePicker.Tag == Guid.Empty)
+                else if (defFromList.FixValueType == typeof(Guid) && textControl.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.ButtonText && (Guid)textControl.leftValuePicker.Tag == Guid.Empty)
                 {
-                    (BaseObject as ImportDefinitionCard).BaseApplication.gla(String.Format(StringResources.hic(-1775840632), textControl.enableCheckBox.Text));
+                    (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775840632), textControl.enableCheckBox.Text));
                     return uspech;
                 }
             }
@@ -1510,24 +1510,24 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
         // Visibility counts here, so a field hidden by module or state is stored as not enabled
         // even if its box is ticked.
-        defFromList.FieldEnabled = textControl.hit() && textControl.Visible;
+        defFromList.FieldEnabled = textControl.GetFieldEnabled() && textControl.Visible;
 
         // The column and the fixed value are both stored whichever mode is active, so switching
         // modes later keeps the other value.
         defFromList.ColumnName = textControl.rightValuePicker.GetPath();
 
-        defFromList.UseFixValue = textControl.his();
+        defFromList.UseFixValue = textControl.GetUseFixValue();
 
-        if (textControl.mci() == ValueEditorControl.FixValueTypeEnum.ButtonText)
+        if (textControl.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.ButtonText)
         {
             if (defFromList.FixValueType == typeof(Guid))
                 defFromList.FixValue = textControl.leftValuePicker.Tag;
             else
                 defFromList.FixValue = textControl.leftValuePicker.GetPath();
         }
-        else if (textControl.mci() == ValueEditorControl.FixValueTypeEnum.Number)
+        else if (textControl.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Number)
             defFromList.FixValue = textControl.numberBox.ltl();
-        else if (textControl.mci() == ValueEditorControl.FixValueTypeEnum.Combo)
+        else if (textControl.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Combo)
             defFromList.FixValue = textControl.choiceComboBox.SelectedIndex;
         else
             defFromList.FixValue = textControl.valueTextBox.Text;
@@ -1546,7 +1546,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         string queryFormat = StringResources.hic(-1775840133);
         string entityName = (BaseObject as ImportDefinitionCard).EntityName;
         string columnPart = is1 ? StringResources.hic(-1775840175) : StringResources.hic(-1775840147);
-        return SettingsContainer.DatabaseSettings.lrm((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, string.Format(queryFormat, entityName, columnPart), StringResources.hic(-1775815170), tabLidiTag);
+        return SettingsContainer.DatabaseSettings.GetDescription((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, string.Format(queryFormat, entityName, columnPart), StringResources.hic(-1775815170), tabLidiTag);
     }
 
     void raiseOnObtainFilePath(object sender, EventArgs ev)
@@ -1570,7 +1570,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
             {
                 string initialDirectory = string.Empty;
                 if (!string.IsNullOrEmpty(sourceFileBox.GetPath()))
-                    initialDirectory = SettingsContainer.DatabaseSettings.lrs(sourceFileBox.GetPath());
+                    initialDirectory = SettingsContainer.DatabaseSettings.GetDirectoryName(sourceFileBox.GetPath());
                 if (Directory.Exists(initialDirectory))
                     dialog.InitialDirectory = initialDirectory;
             }
@@ -1630,7 +1630,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         catch (Exception ex)
         {
             this.Cursor = Cursors.Default;
-            (BaseObject as ImportDefinitionCard).BaseApplication.glb(string.Format(StringResources.hic(-1775845640), sourceFileBox.GetPath(), ex.Message));
+            (BaseObject as ImportDefinitionCard).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775845640), sourceFileBox.GetPath(), ex.Message));
             return;
         }
         this.Cursor = Cursors.Default;
@@ -1643,13 +1643,13 @@ internal sealed class ImportSettingsForm : BaseEditForm
     {
         if (string.IsNullOrEmpty(sourceFileBox.GetPath()))
         {
-            (BaseObject as ImportDefinitionCard).BaseApplication.gla(StringResources.hic(-1775840066));
+            (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(StringResources.hic(-1775840066));
             return false;
         }
 
         if (!File.Exists(sourceFileBox.GetPath()))
         {
-            (BaseObject as ImportDefinitionCard).BaseApplication.glb(string.Format(StringResources.hic(-1775839319), sourceFileBox.GetPath()));
+            (BaseObject as ImportDefinitionCard).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775839319), sourceFileBox.GetPath()));
             return false;
         }
 
@@ -1716,7 +1716,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     string GetCategoryName(Guid categoryId)
     {
         string cmdText = string.Format(StringResources.hic(-1775795853), (BaseObject as ImportDefinitionCard).EntityName);
-        return SettingsContainer.DatabaseSettings.lrm((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, cmdText, StringResources.hic(-1775815170), categoryId);
+        return SettingsContainer.DatabaseSettings.GetDescription((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, cmdText, StringResources.hic(-1775815170), categoryId);
     }
 
     #region adr
@@ -1726,105 +1726,105 @@ internal sealed class ImportSettingsForm : BaseEditForm
     /// </summary>
     void onListAdr(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(addressNameField.mcj());
+        string sourcePath = selectSourceColumn(addressNameField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             addressNameField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onAdrLocations(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(addressPositionField.mcj());
+        string sourcePath = selectSourceColumn(addressPositionField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             addressPositionField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListOboryCinnosti(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(activityField.mcj());
+        string sourcePath = selectSourceColumn(activityField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             activityField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onAdrInfoTexts(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(addressInfoField.mcj());
+        string sourcePath = selectSourceColumn(addressInfoField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             addressInfoField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListAdressTypes(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(addressTypeField.mcj());
+        string sourcePath = selectSourceColumn(addressTypeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             addressTypeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListICs(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(companyIdField.mcj());
+        string sourcePath = selectSourceColumn(companyIdField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             companyIdField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListDICs(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(vatIdField.mcj());
+        string sourcePath = selectSourceColumn(vatIdField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             vatIdField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListCreditCoritiaData(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(creditDataField.mcj());
+        string sourcePath = selectSourceColumn(creditDataField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             creditDataField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListTelsEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(phoneField.mcj());
+        string sourcePath = selectSourceColumn(phoneField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             phoneField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListTelsAgendaEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(mobileField.mcj());
+        string sourcePath = selectSourceColumn(mobileField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             mobileField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListEMails(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(emailField.mcj());
+        string sourcePath = selectSourceColumn(emailField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             emailField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListWWWs(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(webField.mcj());
+        string sourcePath = selectSourceColumn(webField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             webField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListFTPs(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(ftpField.mcj());
+        string sourcePath = selectSourceColumn(ftpField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             ftpField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKodAdres(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(addressCodeField.mcj());
+        string sourcePath = selectSourceColumn(addressCodeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             addressCodeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListSalesmen1Event(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(salesRuleField.mcj());
+        string sourcePath = selectSourceColumn(salesRuleField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             salesRuleField.rightValuePicker.SetPath(sourcePath);
     }
@@ -1859,67 +1859,67 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
     string GetSalesRuleName(Guid tagValue)
     {
-        return SettingsContainer.DatabaseSettings.lrm((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775816736), StringResources.hic(-1775816740), tagValue);
+        return SettingsContainer.DatabaseSettings.GetDescription((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775816736), StringResources.hic(-1775816740), tagValue);
     }
 
     /// <summary>Vrací text podle Guidu, konkrétně název objektu. </summary>
     string GetLinkedRecordName(Guid obdobi_ID)
     {
-        return SettingsContainer.DatabaseSettings.lrm((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775881239), StringResources.hic(-1775816740), obdobi_ID);
+        return SettingsContainer.DatabaseSettings.GetDescription((BaseObject as ImportDefinitionCard).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775881239), StringResources.hic(-1775816740), obdobi_ID);
     }
 
     void onListTaxSystemTypes(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(taxSystemField.mcj());
+        string sourcePath = selectSourceColumn(taxSystemField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             taxSystemField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListIBANsEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(ibanField.mcj());
+        string sourcePath = selectSourceColumn(ibanField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             ibanField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListUCETEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(accountField.mcj());
+        string sourcePath = selectSourceColumn(accountField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             accountField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListSSymbolsEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(symbolField.mcj());
+        string sourcePath = selectSourceColumn(symbolField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             symbolField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListBankConnectEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(bankField.mcj());
+        string sourcePath = selectSourceColumn(bankField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             bankField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListBankCEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(infoField.mcj());
+        string sourcePath = selectSourceColumn(infoField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             infoField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListMimoradnaNabidkaTextEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(specialOfferField.mcj());
+        string sourcePath = selectSourceColumn(specialOfferField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             specialOfferField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onPartnerca_IDEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(addressIdField.mcj());
+        string sourcePath = selectSourceColumn(addressIdField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             addressIdField.rightValuePicker.SetPath(sourcePath);
     }
@@ -1931,7 +1931,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     /// </summary>
     void onCheckButtonsStateEvent(object sender, EventArgs ev)
     {
-        if (!jfy)
+        if (!IsLoading)
             UpdateControlStates();
     }
 
@@ -1943,168 +1943,168 @@ internal sealed class ImportSettingsForm : BaseEditForm
     #region cen
     void onListCenik(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(descriptionField.mcj());
+        string sourcePath = selectSourceColumn(descriptionField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             descriptionField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListCenik2(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(description2Field.mcj());
+        string sourcePath = selectSourceColumn(description2Field.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             description2Field.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListCenik3(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(description3Field.mcj());
+        string sourcePath = selectSourceColumn(description3Field.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             description3Field.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListCenik4(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(description4Field.mcj());
+        string sourcePath = selectSourceColumn(description4Field.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             description4Field.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKatalog(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(catalogField.mcj());
+        string sourcePath = selectSourceColumn(catalogField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             catalogField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKatalog2(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(catalog2Field.mcj());
+        string sourcePath = selectSourceColumn(catalog2Field.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             catalog2Field.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKatalog3(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(catalog3Field.mcj());
+        string sourcePath = selectSourceColumn(catalog3Field.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             catalog3Field.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKatalog4(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(catalog4Field.mcj());
+        string sourcePath = selectSourceColumn(catalog4Field.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             catalog4Field.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListCarovyKod(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(barcodeField.mcj());
+        string sourcePath = selectSourceColumn(barcodeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             barcodeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListPLU(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(pluField.mcj());
+        string sourcePath = selectSourceColumn(pluField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             pluField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListZkratka(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(abbreviationField.mcj());
+        string sourcePath = selectSourceColumn(abbreviationField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             abbreviationField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListISONazev(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(isoNameField.mcj());
+        string sourcePath = selectSourceColumn(isoNameField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             isoNameField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListISOKatNazev(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(isoCategoryField.mcj());
+        string sourcePath = selectSourceColumn(isoCategoryField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             isoCategoryField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListRecyklPoplatek(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(recyclingFeeField.mcj());
+        string sourcePath = selectSourceColumn(recyclingFeeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             recyclingFeeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKategorieObjektu(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(objectCategoryField.mcj());
+        string sourcePath = selectSourceColumn(objectCategoryField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             objectCategoryField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListPOZ(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(positionField.mcj());
+        string sourcePath = selectSourceColumn(positionField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             positionField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(priceIdField.mcj());
+        string sourcePath = selectSourceColumn(priceIdField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             priceIdField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListKusu_SadaEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(setQuantityField.mcj());
+        string sourcePath = selectSourceColumn(setQuantityField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             setQuantityField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListDicField_8Event(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(vatRateField.mcj());
+        string sourcePath = selectSourceColumn(vatRateField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             vatRateField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListDicField_KzKgEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(unitField.mcj());
+        string sourcePath = selectSourceColumn(unitField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             unitField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListDicField_PrintPopisEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(printDescriptionField.mcj());
+        string sourcePath = selectSourceColumn(printDescriptionField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             printDescriptionField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListDicField_MenaCen(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(currencyField.mcj());
+        string sourcePath = selectSourceColumn(currencyField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             currencyField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListHmotnostEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(priceField.mcj());
+        string sourcePath = selectSourceColumn(priceField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             priceField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onDocument_IDEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(linkedRecordField.mcj());
+        string sourcePath = selectSourceColumn(linkedRecordField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             linkedRecordField.rightValuePicker.SetPath(sourcePath);
     }
@@ -2165,126 +2165,126 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
     void onListFixValueMeneDefaultEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(domesticPricing.firstValueField.mcj());
+        string sourcePath = selectSourceColumn(domesticPricing.firstValueField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             domesticPricing.firstValueField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListFixValueSazbaDPH(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(domesticPricing.secondValueField.mcj());
+        string sourcePath = selectSourceColumn(domesticPricing.secondValueField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             domesticPricing.secondValueField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onCenikObdobi_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(domesticPricing.priceTypeField.mcj());
+        string sourcePath = selectSourceColumn(domesticPricing.priceTypeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             domesticPricing.priceTypeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListFirma_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(domesticPricing.firstFieldValue.mcj());
+        string sourcePath = selectSourceColumn(domesticPricing.firstFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             domesticPricing.firstFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListSklad_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(domesticPricing.secondFieldValue.mcj());
+        string sourcePath = selectSourceColumn(domesticPricing.secondFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             domesticPricing.secondFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListSkladPoOdberu_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(domesticPricing.thirdFieldValue.mcj());
+        string sourcePath = selectSourceColumn(domesticPricing.thirdFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             domesticPricing.thirdFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListForeignFixValueMeneDefaultEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(foreignPricing.firstValueField.mcj());
+        string sourcePath = selectSourceColumn(foreignPricing.firstValueField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             foreignPricing.firstValueField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListForeignFixValueSazbaDPH(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(foreignPricing.secondValueField.mcj());
+        string sourcePath = selectSourceColumn(foreignPricing.secondValueField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             foreignPricing.secondValueField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onForeignCenikObdobi_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(foreignPricing.priceTypeField.mcj());
+        string sourcePath = selectSourceColumn(foreignPricing.priceTypeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             foreignPricing.priceTypeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListForeignFirma_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(foreignPricing.firstFieldValue.mcj());
+        string sourcePath = selectSourceColumn(foreignPricing.firstFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             foreignPricing.firstFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListForeignSklad_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(foreignPricing.secondFieldValue.mcj());
+        string sourcePath = selectSourceColumn(foreignPricing.secondFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             foreignPricing.secondFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListForeignSkladPoOdberu_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(foreignPricing.thirdFieldValue.mcj());
+        string sourcePath = selectSourceColumn(foreignPricing.thirdFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             foreignPricing.thirdFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListOutputFixValueMeneDefaultEvent(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(outputPricing.firstValueField.mcj());
+        string sourcePath = selectSourceColumn(outputPricing.firstValueField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             outputPricing.firstValueField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListOutputFixValueSazbaDPH(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(outputPricing.secondValueField.mcj());
+        string sourcePath = selectSourceColumn(outputPricing.secondValueField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             outputPricing.secondValueField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onOutputCenikObdobi_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(outputPricing.priceTypeField.mcj());
+        string sourcePath = selectSourceColumn(outputPricing.priceTypeField.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             outputPricing.priceTypeField.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListOutputFirma_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(outputPricing.firstFieldValue.mcj());
+        string sourcePath = selectSourceColumn(outputPricing.firstFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             outputPricing.firstFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListOutputSklad_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(outputPricing.secondFieldValue.mcj());
+        string sourcePath = selectSourceColumn(outputPricing.secondFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             outputPricing.secondFieldValue.rightValuePicker.SetPath(sourcePath);
     }
 
     void onListOutputSkladPoOdberu_MkrCiselna_ID(object sender, EventArgs ev)
     {
-        string sourcePath = selectSourceColumn(outputPricing.thirdFieldValue.mcj());
+        string sourcePath = selectSourceColumn(outputPricing.thirdFieldValue.GetDefinitionText());
         if (!string.IsNullOrEmpty(sourcePath))
             outputPricing.thirdFieldValue.rightValuePicker.SetPath(sourcePath);
     }
@@ -2296,7 +2296,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
     /// </summary>
     void onCheckButtonsState(object sender, EventArgs ev)
     {
-        if (!jfy)
+        if (!IsLoading)
             UpdateControlStates();
     }
 
@@ -2860,17 +2860,17 @@ internal sealed class ImportSettingsForm : BaseEditForm
         targetPanel.Size = new Size(1118, 135);
         targetPanel.TabIndex = 54;
         // categoryField
-        categoryField.hiu(false);
-        categoryField.hit(false);
-        categoryField.his(StringResources.hic(-1775838359));
-        categoryField.his(ValueEditorControl.FixValueTypeEnum.ButtonText);
-        categoryField.hiv(true);
+        categoryField.SetRequired(false);
+        categoryField.SetFieldEnabled(false);
+        categoryField.SetCaption(StringResources.hic(-1775838359));
+        categoryField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.ButtonText);
+        categoryField.SetPickerVisible(true);
         categoryField.Location = new Point(14, 85);
-        categoryField.his(32767);
+        categoryField.SetMaxLength(32767);
         categoryField.Name = StringResources.hic(-1775838420);
         categoryField.Size = new Size(520, 25);
         categoryField.TabIndex = 55;
-        categoryField.his(false);
+        categoryField.SetUseFixValue(false);
         // categoryHintLabel
         categoryHintLabel.AutoSize = true;
         categoryHintLabel.ForeColor = SystemColors.ControlText;
@@ -2886,29 +2886,29 @@ internal sealed class ImportSettingsForm : BaseEditForm
         targetTitleField.Size = new Size(1107, 21);
         targetTitleField.TabIndex = 4;
         // groupField
-        groupField.hiu(false);
-        groupField.hit(false);
-        groupField.his(StringResources.hic(-1775838553));
-        groupField.his(ValueEditorControl.FixValueTypeEnum.ButtonText);
-        groupField.hiv(true);
+        groupField.SetRequired(false);
+        groupField.SetFieldEnabled(false);
+        groupField.SetCaption(StringResources.hic(-1775838553));
+        groupField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.ButtonText);
+        groupField.SetPickerVisible(true);
         groupField.Location = new Point(591, 30);
-        groupField.his(32767);
+        groupField.SetMaxLength(32767);
         groupField.Name = StringResources.hic(-1775837834);
         groupField.Size = new Size(520, 25);
         groupField.TabIndex = 53;
-        groupField.his(true);
+        groupField.SetUseFixValue(true);
         // sheetField
-        sheetField.hiu(true);
-        sheetField.hit(true);
-        sheetField.his(StringResources.hic(-1775837852));
-        sheetField.his(ValueEditorControl.FixValueTypeEnum.ButtonText);
-        sheetField.hiv(true);
+        sheetField.SetRequired(true);
+        sheetField.SetFieldEnabled(true);
+        sheetField.SetCaption(StringResources.hic(-1775837852));
+        sheetField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.ButtonText);
+        sheetField.SetPickerVisible(true);
         sheetField.Location = new Point(14, 30);
-        sheetField.his(32767);
+        sheetField.SetMaxLength(32767);
         sheetField.Name = StringResources.hic(-1775837877);
         sheetField.Size = new Size(520, 25);
         sheetField.TabIndex = 51;
-        sheetField.his(false);
+        sheetField.SetUseFixValue(false);
         // sourceHintLabel
         sourceHintLabel.AutoSize = true;
         sourceHintLabel.ForeColor = SystemColors.ControlText;
@@ -3118,281 +3118,281 @@ internal sealed class ImportSettingsForm : BaseEditForm
         addressScrollPanel.Size = new Size(1104, 238);
         addressScrollPanel.TabIndex = 54;
         // addressIdField
-        addressIdField.hiu(false);
-        addressIdField.hit(false);
-        addressIdField.his(StringResources.hic(-1775845187));
-        addressIdField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        addressIdField.hiv(false);
+        addressIdField.SetRequired(false);
+        addressIdField.SetFieldEnabled(false);
+        addressIdField.SetCaption(StringResources.hic(-1775845187));
+        addressIdField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        addressIdField.SetPickerVisible(false);
         addressIdField.Location = new Point(552, 317);
-        addressIdField.his(0);
+        addressIdField.SetMaxLength(0);
         addressIdField.Name = StringResources.hic(-1775844482);
         addressIdField.Size = new Size(520, 25);
         addressIdField.TabIndex = 74;
-        addressIdField.his(false);
+        addressIdField.SetUseFixValue(false);
         // specialOfferField
-        specialOfferField.hiu(false);
-        specialOfferField.hit(false);
-        specialOfferField.his(StringResources.hic(-1775844499));
-        specialOfferField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        specialOfferField.hiv(false);
+        specialOfferField.SetRequired(false);
+        specialOfferField.SetFieldEnabled(false);
+        specialOfferField.SetCaption(StringResources.hic(-1775844499));
+        specialOfferField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        specialOfferField.SetPickerVisible(false);
         specialOfferField.Location = new Point(552, 288);
-        specialOfferField.his(0);
+        specialOfferField.SetMaxLength(0);
         specialOfferField.Name = StringResources.hic(-1775844531);
         specialOfferField.Size = new Size(520, 25);
         specialOfferField.TabIndex = 73;
-        specialOfferField.his(false);
+        specialOfferField.SetUseFixValue(false);
         // salesRuleField
-        salesRuleField.hiu(false);
-        salesRuleField.hit(false);
-        salesRuleField.his(StringResources.hic(-1775822301));
-        salesRuleField.his(ValueEditorControl.FixValueTypeEnum.ButtonText);
-        salesRuleField.hiv(true);
+        salesRuleField.SetRequired(false);
+        salesRuleField.SetFieldEnabled(false);
+        salesRuleField.SetCaption(StringResources.hic(-1775822301));
+        salesRuleField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.ButtonText);
+        salesRuleField.SetPickerVisible(true);
         salesRuleField.Location = new Point(552, 260);
-        salesRuleField.his(20);
+        salesRuleField.SetMaxLength(20);
         salesRuleField.Name = StringResources.hic(-1775844589);
         salesRuleField.Size = new Size(520, 25);
         salesRuleField.TabIndex = 72;
-        salesRuleField.his(false);
+        salesRuleField.SetUseFixValue(false);
         // addressCodeField
-        addressCodeField.hiu(false);
-        addressCodeField.hit(false);
-        addressCodeField.his(StringResources.hic(-1775817290));
-        addressCodeField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        addressCodeField.hiv(false);
+        addressCodeField.SetRequired(false);
+        addressCodeField.SetFieldEnabled(false);
+        addressCodeField.SetCaption(StringResources.hic(-1775817290));
+        addressCodeField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        addressCodeField.SetPickerVisible(false);
         addressCodeField.Location = new Point(552, 231);
-        addressCodeField.his(20);
+        addressCodeField.SetMaxLength(20);
         addressCodeField.Name = StringResources.hic(-1775844362);
         addressCodeField.Size = new Size(520, 25);
         addressCodeField.TabIndex = 71;
-        addressCodeField.his(false);
+        addressCodeField.SetUseFixValue(false);
         // ftpField
-        ftpField.hiu(false);
-        ftpField.hit(false);
-        ftpField.his(StringResources.hic(-1775821716));
-        ftpField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        ftpField.hiv(false);
+        ftpField.SetRequired(false);
+        ftpField.SetFieldEnabled(false);
+        ftpField.SetCaption(StringResources.hic(-1775821716));
+        ftpField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        ftpField.SetPickerVisible(false);
         ftpField.Location = new Point(552, 202);
-        ftpField.his(0);
+        ftpField.SetMaxLength(0);
         ftpField.Name = StringResources.hic(-1775844372);
         ftpField.Size = new Size(520, 25);
         ftpField.TabIndex = 70;
-        ftpField.his(false);
+        ftpField.SetUseFixValue(false);
         // webField
-        webField.hiu(false);
-        webField.hit(false);
-        webField.his(StringResources.hic(-1775821460));
-        webField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        webField.hiv(false);
+        webField.SetRequired(false);
+        webField.SetFieldEnabled(false);
+        webField.SetCaption(StringResources.hic(-1775821460));
+        webField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        webField.SetPickerVisible(false);
         webField.Location = new Point(552, 173);
-        webField.his(50);
+        webField.SetMaxLength(50);
         webField.Name = StringResources.hic(-1775844411);
         webField.Size = new Size(520, 25);
         webField.TabIndex = 69;
-        webField.his(false);
+        webField.SetUseFixValue(false);
         // emailField
-        emailField.hiu(false);
-        emailField.hit(false);
-        emailField.his(StringResources.hic(-1775821490));
-        emailField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        emailField.hiv(false);
+        emailField.SetRequired(false);
+        emailField.SetFieldEnabled(false);
+        emailField.SetCaption(StringResources.hic(-1775821490));
+        emailField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        emailField.SetPickerVisible(false);
         emailField.Location = new Point(552, 144);
-        emailField.his(50);
+        emailField.SetMaxLength(50);
         emailField.Name = StringResources.hic(-1775844431);
         emailField.Size = new Size(520, 25);
         emailField.TabIndex = 68;
-        emailField.his(false);
+        emailField.SetUseFixValue(false);
         // mobileField
-        mobileField.hiu(false);
-        mobileField.hit(false);
-        mobileField.his(StringResources.hic(-1775819296));
-        mobileField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        mobileField.hiv(false);
+        mobileField.SetRequired(false);
+        mobileField.SetFieldEnabled(false);
+        mobileField.SetCaption(StringResources.hic(-1775819296));
+        mobileField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        mobileField.SetPickerVisible(false);
         mobileField.Location = new Point(552, 115);
-        mobileField.his(30);
+        mobileField.SetMaxLength(30);
         mobileField.Name = StringResources.hic(-1775844437);
         mobileField.Size = new Size(520, 25);
         mobileField.TabIndex = 67;
-        mobileField.his(false);
+        mobileField.SetUseFixValue(false);
         // phoneField
-        phoneField.hiu(false);
-        phoneField.hit(false);
-        phoneField.his(StringResources.hic(-1775819266));
-        phoneField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        phoneField.hiv(false);
+        phoneField.SetRequired(false);
+        phoneField.SetFieldEnabled(false);
+        phoneField.SetCaption(StringResources.hic(-1775819266));
+        phoneField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        phoneField.SetPickerVisible(false);
         phoneField.Location = new Point(552, 87);
-        phoneField.his(30);
+        phoneField.SetMaxLength(30);
         phoneField.Name = StringResources.hic(-1775844473);
         phoneField.Size = new Size(520, 25);
         phoneField.TabIndex = 66;
-        phoneField.his(false);
+        phoneField.SetUseFixValue(false);
         // creditDataField
-        creditDataField.hiu(false);
-        creditDataField.hit(false);
-        creditDataField.his(StringResources.hic(-1775844737));
-        creditDataField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        creditDataField.hiv(false);
+        creditDataField.SetRequired(false);
+        creditDataField.SetFieldEnabled(false);
+        creditDataField.SetCaption(StringResources.hic(-1775844737));
+        creditDataField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        creditDataField.SetPickerVisible(false);
         creditDataField.Location = new Point(552, 58);
-        creditDataField.his(255);
+        creditDataField.SetMaxLength(255);
         creditDataField.Name = StringResources.hic(-1775844755);
         creditDataField.Size = new Size(520, 25);
         creditDataField.TabIndex = 65;
-        creditDataField.his(false);
+        creditDataField.SetUseFixValue(false);
         // vatIdField
-        vatIdField.hiu(false);
-        vatIdField.hit(false);
-        vatIdField.his(StringResources.hic(-1775821374));
-        vatIdField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        vatIdField.hiv(false);
+        vatIdField.SetRequired(false);
+        vatIdField.SetFieldEnabled(false);
+        vatIdField.SetCaption(StringResources.hic(-1775821374));
+        vatIdField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        vatIdField.SetPickerVisible(false);
         vatIdField.Location = new Point(552, 29);
-        vatIdField.his(20);
+        vatIdField.SetMaxLength(20);
         vatIdField.Name = StringResources.hic(-1775844796);
         vatIdField.Size = new Size(520, 25);
         vatIdField.TabIndex = 64;
-        vatIdField.his(false);
+        vatIdField.SetUseFixValue(false);
         // companyIdField
-        companyIdField.hiu(false);
-        companyIdField.hit(false);
-        companyIdField.his(StringResources.hic(-1775817275));
-        companyIdField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        companyIdField.hiv(false);
+        companyIdField.SetRequired(false);
+        companyIdField.SetFieldEnabled(false);
+        companyIdField.SetCaption(StringResources.hic(-1775817275));
+        companyIdField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        companyIdField.SetPickerVisible(false);
         companyIdField.Location = new Point(552, 0);
-        companyIdField.his(10);
+        companyIdField.SetMaxLength(10);
         companyIdField.Name = StringResources.hic(-1775844816);
         companyIdField.Size = new Size(520, 25);
         companyIdField.TabIndex = 63;
-        companyIdField.his(false);
+        companyIdField.SetUseFixValue(false);
         // infoField
-        infoField.hiu(false);
-        infoField.hit(false);
-        infoField.his(StringResources.hic(-1775798403));
-        infoField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        infoField.hiv(false);
+        infoField.SetRequired(false);
+        infoField.SetFieldEnabled(false);
+        infoField.SetCaption(StringResources.hic(-1775798403));
+        infoField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        infoField.SetPickerVisible(false);
         infoField.Location = new Point(14, 288);
-        infoField.his(50);
+        infoField.SetMaxLength(50);
         infoField.Name = StringResources.hic(-1775844820);
         infoField.Size = new Size(520, 25);
         infoField.TabIndex = 62;
-        infoField.his(false);
+        infoField.SetUseFixValue(false);
         // bankField
-        bankField.hiu(false);
-        bankField.hit(false);
-        bankField.his(StringResources.hic(-1775799164));
-        bankField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        bankField.hiv(false);
+        bankField.SetRequired(false);
+        bankField.SetFieldEnabled(false);
+        bankField.SetCaption(StringResources.hic(-1775799164));
+        bankField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        bankField.SetPickerVisible(false);
         bankField.Location = new Point(14, 260);
-        bankField.his(100);
+        bankField.SetMaxLength(100);
         bankField.Name = StringResources.hic(-1775844849);
         bankField.Size = new Size(520, 25);
         bankField.TabIndex = 61;
-        bankField.his(false);
+        bankField.SetUseFixValue(false);
         // symbolField
-        symbolField.hiu(false);
-        symbolField.hit(false);
-        symbolField.his(StringResources.hic(-1775799107));
-        symbolField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        symbolField.hiv(false);
+        symbolField.SetRequired(false);
+        symbolField.SetFieldEnabled(false);
+        symbolField.SetCaption(StringResources.hic(-1775799107));
+        symbolField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        symbolField.SetPickerVisible(false);
         symbolField.Location = new Point(14, 231);
-        symbolField.his(10);
+        symbolField.SetMaxLength(10);
         symbolField.Name = StringResources.hic(-1775844625);
         symbolField.Size = new Size(520, 25);
         symbolField.TabIndex = 60;
-        symbolField.his(false);
+        symbolField.SetUseFixValue(false);
         // accountField
-        accountField.hiu(false);
-        accountField.hit(false);
-        accountField.his(StringResources.hic(-1775799100));
-        accountField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        accountField.hiv(false);
+        accountField.SetRequired(false);
+        accountField.SetFieldEnabled(false);
+        accountField.SetCaption(StringResources.hic(-1775799100));
+        accountField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        accountField.SetPickerVisible(false);
         accountField.Location = new Point(14, 202);
-        accountField.his(100);
+        accountField.SetMaxLength(100);
         accountField.Name = StringResources.hic(-1775844671);
         accountField.Size = new Size(520, 25);
         accountField.TabIndex = 59;
-        accountField.his(false);
+        accountField.SetUseFixValue(false);
         // ibanField
-        ibanField.hiu(false);
-        ibanField.hit(false);
-        ibanField.his(StringResources.hic(-1775844703));
-        ibanField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        ibanField.hiv(false);
+        ibanField.SetRequired(false);
+        ibanField.SetFieldEnabled(false);
+        ibanField.SetCaption(StringResources.hic(-1775844703));
+        ibanField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        ibanField.SetPickerVisible(false);
         ibanField.Location = new Point(14, 173);
-        ibanField.his(255);
+        ibanField.SetMaxLength(255);
         ibanField.Name = StringResources.hic(-1775844730);
         ibanField.Size = new Size(520, 25);
         ibanField.TabIndex = 58;
-        ibanField.his(false);
+        ibanField.SetUseFixValue(false);
         // taxSystemField
-        taxSystemField.hiu(false);
-        taxSystemField.hit(false);
-        taxSystemField.his(StringResources.hic(-1775843994));
-        taxSystemField.his(ValueEditorControl.FixValueTypeEnum.Combo);
-        taxSystemField.hiv(false);
+        taxSystemField.SetRequired(false);
+        taxSystemField.SetFieldEnabled(false);
+        taxSystemField.SetCaption(StringResources.hic(-1775843994));
+        taxSystemField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Combo);
+        taxSystemField.SetPickerVisible(false);
         taxSystemField.Location = new Point(14, 144);
-        taxSystemField.his(0);
+        taxSystemField.SetMaxLength(0);
         taxSystemField.Name = StringResources.hic(-1775844019);
         taxSystemField.Size = new Size(520, 25);
         taxSystemField.TabIndex = 57;
-        taxSystemField.his(false);
+        taxSystemField.SetUseFixValue(false);
         // addressTypeField
-        addressTypeField.hiu(false);
-        addressTypeField.hit(false);
-        addressTypeField.his(StringResources.hic(-1775844053));
-        addressTypeField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        addressTypeField.hiv(false);
+        addressTypeField.SetRequired(false);
+        addressTypeField.SetFieldEnabled(false);
+        addressTypeField.SetCaption(StringResources.hic(-1775844053));
+        addressTypeField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        addressTypeField.SetPickerVisible(false);
         addressTypeField.Location = new Point(14, 115);
-        addressTypeField.his(50);
+        addressTypeField.SetMaxLength(50);
         addressTypeField.Name = StringResources.hic(-1775844091);
         addressTypeField.Size = new Size(520, 25);
         addressTypeField.TabIndex = 56;
-        addressTypeField.his(false);
+        addressTypeField.SetUseFixValue(false);
         // addressInfoField
-        addressInfoField.hiu(false);
-        addressInfoField.hit(false);
-        addressInfoField.his(StringResources.hic(-1775843842));
-        addressInfoField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        addressInfoField.hiv(false);
+        addressInfoField.SetRequired(false);
+        addressInfoField.SetFieldEnabled(false);
+        addressInfoField.SetCaption(StringResources.hic(-1775843842));
+        addressInfoField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        addressInfoField.SetPickerVisible(false);
         addressInfoField.Location = new Point(14, 87);
-        addressInfoField.his(100);
+        addressInfoField.SetMaxLength(100);
         addressInfoField.Name = StringResources.hic(-1775843863);
         addressInfoField.Size = new Size(520, 25);
         addressInfoField.TabIndex = 55;
-        addressInfoField.his(false);
+        addressInfoField.SetUseFixValue(false);
         // activityField
-        activityField.hiu(false);
-        activityField.hit(false);
-        activityField.his(StringResources.hic(-1775843901));
-        activityField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        activityField.hiv(false);
+        activityField.SetRequired(false);
+        activityField.SetFieldEnabled(false);
+        activityField.SetCaption(StringResources.hic(-1775843901));
+        activityField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        activityField.SetPickerVisible(false);
         activityField.Location = new Point(14, 58);
-        activityField.his(10);
+        activityField.SetMaxLength(10);
         activityField.Name = StringResources.hic(-1775843922);
         activityField.Size = new Size(520, 25);
         activityField.TabIndex = 54;
-        activityField.his(false);
+        activityField.SetUseFixValue(false);
         // addressNameField
-        addressNameField.hiu(false);
-        addressNameField.hit(false);
-        addressNameField.his(StringResources.hic(-1775843942));
-        addressNameField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        addressNameField.hiv(false);
+        addressNameField.SetRequired(false);
+        addressNameField.SetFieldEnabled(false);
+        addressNameField.SetCaption(StringResources.hic(-1775843942));
+        addressNameField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        addressNameField.SetPickerVisible(false);
         addressNameField.Location = new Point(14, 0);
-        addressNameField.his(255);
+        addressNameField.SetMaxLength(255);
         addressNameField.Name = StringResources.hic(-1775844228);
         addressNameField.Size = new Size(520, 25);
         addressNameField.TabIndex = 52;
-        addressNameField.his(false);
+        addressNameField.SetUseFixValue(false);
         // addressPositionField
-        addressPositionField.hiu(false);
-        addressPositionField.hit(false);
-        addressPositionField.his(StringResources.hic(-1775844266));
-        addressPositionField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        addressPositionField.hiv(false);
+        addressPositionField.SetRequired(false);
+        addressPositionField.SetFieldEnabled(false);
+        addressPositionField.SetCaption(StringResources.hic(-1775844266));
+        addressPositionField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        addressPositionField.SetPickerVisible(false);
         addressPositionField.Location = new Point(14, 29);
-        addressPositionField.his(100);
+        addressPositionField.SetMaxLength(100);
         addressPositionField.Name = StringResources.hic(-1775844287);
         addressPositionField.Size = new Size(520, 25);
         addressPositionField.TabIndex = 53;
-        addressPositionField.his(false);
+        addressPositionField.SetUseFixValue(false);
         // priceListTabPage
         priceListTabPage.BackColor = SystemColors.Control;
         priceListTabPage.Controls.Add(priceListScrollPanel);
@@ -3439,17 +3439,17 @@ internal sealed class ImportSettingsForm : BaseEditForm
         priceListScrollPanel.Size = new Size(1104, 238);
         priceListScrollPanel.TabIndex = 0;
         // setQuantityField
-        setQuantityField.hiu(false);
-        setQuantityField.hit(false);
-        setQuantityField.his(StringResources.hic(-1775879814));
-        setQuantityField.his(ValueEditorControl.FixValueTypeEnum.Number);
-        setQuantityField.hiv(false);
+        setQuantityField.SetRequired(false);
+        setQuantityField.SetFieldEnabled(false);
+        setQuantityField.SetCaption(StringResources.hic(-1775879814));
+        setQuantityField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Number);
+        setQuantityField.SetPickerVisible(false);
         setQuantityField.Location = new Point(14, 490);
-        setQuantityField.his(0);
+        setQuantityField.SetMaxLength(0);
         setQuantityField.Name = StringResources.hic(-1775844327);
         setQuantityField.Size = new Size(520, 25);
         setQuantityField.TabIndex = 89;
-        setQuantityField.his(false);
+        setQuantityField.SetUseFixValue(false);
         // domesticPricing
         domesticPricing.BaseApplication = null;
         domesticPricing.Font = new Font(StringResources.hic(-1775816343), 9f);
@@ -3505,281 +3505,281 @@ internal sealed class ImportSettingsForm : BaseEditForm
         domesticPricesLabel.TabIndex = 82;
         domesticPricesLabel.Text = StringResources.hic(-1775815831);
         // linkedRecordField
-        linkedRecordField.hiu(false);
-        linkedRecordField.hit(false);
-        linkedRecordField.his(StringResources.hic(-1775843420));
-        linkedRecordField.his(ValueEditorControl.FixValueTypeEnum.ButtonText);
-        linkedRecordField.hiv(true);
+        linkedRecordField.SetRequired(false);
+        linkedRecordField.SetFieldEnabled(false);
+        linkedRecordField.SetCaption(StringResources.hic(-1775843420));
+        linkedRecordField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.ButtonText);
+        linkedRecordField.SetPickerVisible(true);
         linkedRecordField.Location = new Point(552, 144);
-        linkedRecordField.his(20);
+        linkedRecordField.SetMaxLength(20);
         linkedRecordField.Name = StringResources.hic(-1775843437);
         linkedRecordField.Size = new Size(520, 25);
         linkedRecordField.TabIndex = 81;
-        linkedRecordField.his(false);
+        linkedRecordField.SetUseFixValue(false);
         // priceField
-        priceField.hiu(false);
-        priceField.hit(false);
-        priceField.his(StringResources.hic(-1775843447));
-        priceField.his(ValueEditorControl.FixValueTypeEnum.Number);
-        priceField.hiv(false);
+        priceField.SetRequired(false);
+        priceField.SetFieldEnabled(false);
+        priceField.SetCaption(StringResources.hic(-1775843447));
+        priceField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Number);
+        priceField.SetPickerVisible(false);
         priceField.Location = new Point(552, 115);
-        priceField.his(0);
+        priceField.SetMaxLength(0);
         priceField.Name = StringResources.hic(-1775843758);
         priceField.Size = new Size(520, 25);
         priceField.TabIndex = 80;
-        priceField.his(false);
+        priceField.SetUseFixValue(false);
         // currencyField
-        currencyField.hiu(false);
-        currencyField.hit(false);
-        currencyField.his(StringResources.hic(-1775843785));
-        currencyField.his(ValueEditorControl.FixValueTypeEnum.Number);
-        currencyField.hiv(false);
+        currencyField.SetRequired(false);
+        currencyField.SetFieldEnabled(false);
+        currencyField.SetCaption(StringResources.hic(-1775843785));
+        currencyField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Number);
+        currencyField.SetPickerVisible(false);
         currencyField.Location = new Point(552, 87);
-        currencyField.his(0);
+        currencyField.SetMaxLength(0);
         currencyField.Name = StringResources.hic(-1775843826);
         currencyField.Size = new Size(520, 25);
         currencyField.TabIndex = 79;
-        currencyField.his(false);
+        currencyField.SetUseFixValue(false);
         // printDescriptionField
-        printDescriptionField.hiu(false);
-        printDescriptionField.hit(false);
-        printDescriptionField.his(StringResources.hic(-1775843601));
-        printDescriptionField.his(ValueEditorControl.FixValueTypeEnum.Combo);
-        printDescriptionField.hiv(false);
+        printDescriptionField.SetRequired(false);
+        printDescriptionField.SetFieldEnabled(false);
+        printDescriptionField.SetCaption(StringResources.hic(-1775843601));
+        printDescriptionField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Combo);
+        printDescriptionField.SetPickerVisible(false);
         printDescriptionField.Location = new Point(552, 58);
-        printDescriptionField.his(0);
+        printDescriptionField.SetMaxLength(0);
         printDescriptionField.Name = StringResources.hic(-1775843660);
         printDescriptionField.Size = new Size(520, 25);
         printDescriptionField.TabIndex = 78;
-        printDescriptionField.his(false);
+        printDescriptionField.SetUseFixValue(false);
         // unitField
-        unitField.hiu(false);
-        unitField.hit(false);
-        unitField.his(StringResources.hic(-1775843689));
-        unitField.his(ValueEditorControl.FixValueTypeEnum.Combo);
-        unitField.hiv(false);
+        unitField.SetRequired(false);
+        unitField.SetFieldEnabled(false);
+        unitField.SetCaption(StringResources.hic(-1775843689));
+        unitField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Combo);
+        unitField.SetPickerVisible(false);
         unitField.Location = new Point(552, 29);
-        unitField.his(0);
+        unitField.SetMaxLength(0);
         unitField.Name = StringResources.hic(-1775842970);
         unitField.Size = new Size(520, 25);
         unitField.TabIndex = 77;
-        unitField.his(false);
+        unitField.SetUseFixValue(false);
         // vatRateField
-        vatRateField.hiu(false);
-        vatRateField.hit(false);
-        vatRateField.his(StringResources.hic(-1775842982));
-        vatRateField.his(ValueEditorControl.FixValueTypeEnum.Number);
-        vatRateField.hiv(false);
+        vatRateField.SetRequired(false);
+        vatRateField.SetFieldEnabled(false);
+        vatRateField.SetCaption(StringResources.hic(-1775842982));
+        vatRateField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Number);
+        vatRateField.SetPickerVisible(false);
         vatRateField.Location = new Point(552, 0);
-        vatRateField.his(0);
+        vatRateField.SetMaxLength(0);
         vatRateField.Name = StringResources.hic(-1775843011);
         vatRateField.Size = new Size(520, 25);
         vatRateField.TabIndex = 76;
-        vatRateField.his(false);
+        vatRateField.SetUseFixValue(false);
         // priceIdField
-        priceIdField.hiu(false);
-        priceIdField.hit(false);
-        priceIdField.his(StringResources.hic(-1775845187));
-        priceIdField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        priceIdField.hiv(false);
+        priceIdField.SetRequired(false);
+        priceIdField.SetFieldEnabled(false);
+        priceIdField.SetCaption(StringResources.hic(-1775845187));
+        priceIdField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        priceIdField.SetPickerVisible(false);
         priceIdField.Location = new Point(14, 462);
-        priceIdField.his(0);
+        priceIdField.SetMaxLength(0);
         priceIdField.Name = StringResources.hic(-1775843041);
         priceIdField.Size = new Size(520, 25);
         priceIdField.TabIndex = 75;
-        priceIdField.his(false);
+        priceIdField.SetUseFixValue(false);
         // positionField
-        positionField.hiu(false);
-        positionField.hit(false);
-        positionField.his(StringResources.hic(-1775844499));
-        positionField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        positionField.hiv(false);
+        positionField.SetRequired(false);
+        positionField.SetFieldEnabled(false);
+        positionField.SetCaption(StringResources.hic(-1775844499));
+        positionField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        positionField.SetPickerVisible(false);
         positionField.Location = new Point(14, 433);
-        positionField.his(0);
+        positionField.SetMaxLength(0);
         positionField.Name = StringResources.hic(-1775843059);
         positionField.Size = new Size(520, 25);
         positionField.TabIndex = 74;
-        positionField.his(false);
+        positionField.SetUseFixValue(false);
         // objectCategoryField
-        objectCategoryField.hiu(false);
-        objectCategoryField.hit(false);
-        objectCategoryField.his(StringResources.hic(-1775821716));
-        objectCategoryField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        objectCategoryField.hiv(false);
+        objectCategoryField.SetRequired(false);
+        objectCategoryField.SetFieldEnabled(false);
+        objectCategoryField.SetCaption(StringResources.hic(-1775821716));
+        objectCategoryField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        objectCategoryField.SetPickerVisible(false);
         objectCategoryField.Location = new Point(14, 404);
-        objectCategoryField.his(0);
+        objectCategoryField.SetMaxLength(0);
         objectCategoryField.Name = StringResources.hic(-1775842862);
         objectCategoryField.Size = new Size(520, 25);
         objectCategoryField.TabIndex = 67;
-        objectCategoryField.his(false);
+        objectCategoryField.SetUseFixValue(false);
         // recyclingFeeField
-        recyclingFeeField.hiu(false);
-        recyclingFeeField.hit(false);
-        recyclingFeeField.his(StringResources.hic(-1775772372));
-        recyclingFeeField.his(ValueEditorControl.FixValueTypeEnum.Combo);
-        recyclingFeeField.hiv(false);
+        recyclingFeeField.SetRequired(false);
+        recyclingFeeField.SetFieldEnabled(false);
+        recyclingFeeField.SetCaption(StringResources.hic(-1775772372));
+        recyclingFeeField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Combo);
+        recyclingFeeField.SetPickerVisible(false);
         recyclingFeeField.Location = new Point(14, 375);
-        recyclingFeeField.his(0);
+        recyclingFeeField.SetMaxLength(0);
         recyclingFeeField.Name = StringResources.hic(-1775842870);
         recyclingFeeField.Size = new Size(520, 25);
         recyclingFeeField.TabIndex = 66;
-        recyclingFeeField.his(false);
+        recyclingFeeField.SetUseFixValue(false);
         // isoCategoryField
-        isoCategoryField.hiu(false);
-        isoCategoryField.hit(false);
-        isoCategoryField.his(StringResources.hic(-1775880469));
-        isoCategoryField.his(ValueEditorControl.FixValueTypeEnum.ButtonText);
-        isoCategoryField.hiv(true);
+        isoCategoryField.SetRequired(false);
+        isoCategoryField.SetFieldEnabled(false);
+        isoCategoryField.SetCaption(StringResources.hic(-1775880469));
+        isoCategoryField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.ButtonText);
+        isoCategoryField.SetPickerVisible(true);
         isoCategoryField.Location = new Point(14, 346);
-        isoCategoryField.his(0);
+        isoCategoryField.SetMaxLength(0);
         isoCategoryField.Name = StringResources.hic(-1775842912);
         isoCategoryField.Size = new Size(520, 25);
         isoCategoryField.TabIndex = 65;
-        isoCategoryField.his(false);
+        isoCategoryField.SetUseFixValue(false);
         // isoNameField
-        isoNameField.hiu(false);
-        isoNameField.hit(false);
-        isoNameField.his(StringResources.hic(-1775842942));
-        isoNameField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        isoNameField.hiv(false);
+        isoNameField.SetRequired(false);
+        isoNameField.SetFieldEnabled(false);
+        isoNameField.SetCaption(StringResources.hic(-1775842942));
+        isoNameField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        isoNameField.SetPickerVisible(false);
         isoNameField.Location = new Point(14, 317);
-        isoNameField.his(10);
+        isoNameField.SetMaxLength(10);
         isoNameField.Name = StringResources.hic(-1775843245);
         isoNameField.Size = new Size(520, 25);
         isoNameField.TabIndex = 64;
-        isoNameField.his(false);
+        isoNameField.SetUseFixValue(false);
         // abbreviationField
-        abbreviationField.hiu(false);
-        abbreviationField.hit(false);
-        abbreviationField.his(StringResources.hic(-1775816740));
-        abbreviationField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        abbreviationField.hiv(false);
+        abbreviationField.SetRequired(false);
+        abbreviationField.SetFieldEnabled(false);
+        abbreviationField.SetCaption(StringResources.hic(-1775816740));
+        abbreviationField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        abbreviationField.SetPickerVisible(false);
         abbreviationField.Location = new Point(14, 288);
-        abbreviationField.his(20);
+        abbreviationField.SetMaxLength(20);
         abbreviationField.Name = StringResources.hic(-1775843251);
         abbreviationField.Size = new Size(520, 25);
         abbreviationField.TabIndex = 63;
-        abbreviationField.his(false);
+        abbreviationField.SetUseFixValue(false);
         // pluField
-        pluField.hiu(false);
-        pluField.hit(false);
-        pluField.his(StringResources.hic(-1775778238));
-        pluField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        pluField.hiv(false);
+        pluField.SetRequired(false);
+        pluField.SetFieldEnabled(false);
+        pluField.SetCaption(StringResources.hic(-1775778238));
+        pluField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        pluField.SetPickerVisible(false);
         pluField.Location = new Point(14, 260);
-        pluField.his(10);
+        pluField.SetMaxLength(10);
         pluField.Name = StringResources.hic(-1775843292);
         pluField.Size = new Size(520, 25);
         pluField.TabIndex = 62;
-        pluField.his(false);
+        pluField.SetUseFixValue(false);
         // barcodeField
-        barcodeField.hiu(false);
-        barcodeField.hit(false);
-        barcodeField.his(StringResources.hic(-1775778193));
-        barcodeField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        barcodeField.hiv(false);
+        barcodeField.SetRequired(false);
+        barcodeField.SetFieldEnabled(false);
+        barcodeField.SetCaption(StringResources.hic(-1775778193));
+        barcodeField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        barcodeField.SetPickerVisible(false);
         barcodeField.Location = new Point(14, 231);
-        barcodeField.his(20);
+        barcodeField.SetMaxLength(20);
         barcodeField.Name = StringResources.hic(-1775843309);
         barcodeField.Size = new Size(520, 25);
         barcodeField.TabIndex = 61;
-        barcodeField.his(false);
+        barcodeField.SetUseFixValue(false);
         // catalog4Field
-        catalog4Field.hiu(false);
-        catalog4Field.hit(false);
-        catalog4Field.his(StringResources.hic(-1775837025));
-        catalog4Field.his(ValueEditorControl.FixValueTypeEnum.Text);
-        catalog4Field.hiv(false);
+        catalog4Field.SetRequired(false);
+        catalog4Field.SetFieldEnabled(false);
+        catalog4Field.SetCaption(StringResources.hic(-1775837025));
+        catalog4Field.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        catalog4Field.SetPickerVisible(false);
         catalog4Field.Location = new Point(14, 202);
-        catalog4Field.his(20);
+        catalog4Field.SetMaxLength(20);
         catalog4Field.Name = StringResources.hic(-1775843320);
         catalog4Field.Size = new Size(520, 25);
         catalog4Field.TabIndex = 60;
-        catalog4Field.his(false);
+        catalog4Field.SetUseFixValue(false);
         // catalog3Field
-        catalog3Field.hiu(false);
-        catalog3Field.hit(false);
-        catalog3Field.his(StringResources.hic(-1775837010));
-        catalog3Field.his(ValueEditorControl.FixValueTypeEnum.Text);
-        catalog3Field.hiv(false);
+        catalog3Field.SetRequired(false);
+        catalog3Field.SetFieldEnabled(false);
+        catalog3Field.SetCaption(StringResources.hic(-1775837010));
+        catalog3Field.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        catalog3Field.SetPickerVisible(false);
         catalog3Field.Location = new Point(14, 173);
-        catalog3Field.his(20);
+        catalog3Field.SetMaxLength(20);
         catalog3Field.Name = StringResources.hic(-1775843104);
         catalog3Field.Size = new Size(520, 25);
         catalog3Field.TabIndex = 59;
-        catalog3Field.his(false);
+        catalog3Field.SetUseFixValue(false);
         // catalog2Field
-        catalog2Field.hiu(false);
-        catalog2Field.hit(false);
-        catalog2Field.his(StringResources.hic(-1775837007));
-        catalog2Field.his(ValueEditorControl.FixValueTypeEnum.Text);
-        catalog2Field.hiv(false);
+        catalog2Field.SetRequired(false);
+        catalog2Field.SetFieldEnabled(false);
+        catalog2Field.SetCaption(StringResources.hic(-1775837007));
+        catalog2Field.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        catalog2Field.SetPickerVisible(false);
         catalog2Field.Location = new Point(14, 144);
-        catalog2Field.his(20);
+        catalog2Field.SetMaxLength(20);
         catalog2Field.Name = StringResources.hic(-1775843112);
         catalog2Field.Size = new Size(520, 25);
         catalog2Field.TabIndex = 58;
-        catalog2Field.his(false);
+        catalog2Field.SetUseFixValue(false);
         // catalogField
-        catalogField.hiu(false);
-        catalogField.hit(false);
-        catalogField.his(StringResources.hic(-1775796694));
-        catalogField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        catalogField.hiv(false);
+        catalogField.SetRequired(false);
+        catalogField.SetFieldEnabled(false);
+        catalogField.SetCaption(StringResources.hic(-1775796694));
+        catalogField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        catalogField.SetPickerVisible(false);
         catalogField.Location = new Point(14, 115);
-        catalogField.his(20);
+        catalogField.SetMaxLength(20);
         catalogField.Name = StringResources.hic(-1775843152);
         catalogField.Size = new Size(520, 25);
         catalogField.TabIndex = 57;
-        catalogField.his(false);
+        catalogField.SetUseFixValue(false);
         // description4Field
-        description4Field.hiu(false);
-        description4Field.hit(false);
-        description4Field.his(StringResources.hic(-1775836336));
-        description4Field.his(ValueEditorControl.FixValueTypeEnum.Text);
-        description4Field.hiv(false);
+        description4Field.SetRequired(false);
+        description4Field.SetFieldEnabled(false);
+        description4Field.SetCaption(StringResources.hic(-1775836336));
+        description4Field.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        description4Field.SetPickerVisible(false);
         description4Field.Location = new Point(14, 87);
-        description4Field.his(100);
+        description4Field.SetMaxLength(100);
         description4Field.Name = StringResources.hic(-1775843157);
         description4Field.Size = new Size(520, 25);
         description4Field.TabIndex = 56;
-        description4Field.his(false);
+        description4Field.SetUseFixValue(false);
         // description3Field
-        description3Field.hiu(false);
-        description3Field.hit(false);
-        description3Field.his(StringResources.hic(-1775836319));
-        description3Field.his(ValueEditorControl.FixValueTypeEnum.Text);
-        description3Field.hiv(false);
+        description3Field.SetRequired(false);
+        description3Field.SetFieldEnabled(false);
+        description3Field.SetCaption(StringResources.hic(-1775836319));
+        description3Field.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        description3Field.SetPickerVisible(false);
         description3Field.Location = new Point(14, 58);
-        description3Field.his(100);
+        description3Field.SetMaxLength(100);
         description3Field.Name = StringResources.hic(-1775843195);
         description3Field.Size = new Size(520, 25);
         description3Field.TabIndex = 55;
-        description3Field.his(false);
+        description3Field.SetUseFixValue(false);
         // description2Field
-        description2Field.hiu(false);
-        description2Field.hit(false);
-        description2Field.his(StringResources.hic(-1775836290));
-        description2Field.his(ValueEditorControl.FixValueTypeEnum.Text);
-        description2Field.hiv(false);
+        description2Field.SetRequired(false);
+        description2Field.SetFieldEnabled(false);
+        description2Field.SetCaption(StringResources.hic(-1775836290));
+        description2Field.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        description2Field.SetPickerVisible(false);
         description2Field.Location = new Point(14, 29);
-        description2Field.his(100);
+        description2Field.SetMaxLength(100);
         description2Field.Name = StringResources.hic(-1775842433);
         description2Field.Size = new Size(520, 25);
         description2Field.TabIndex = 54;
-        description2Field.his(false);
+        description2Field.SetUseFixValue(false);
         // descriptionField
-        descriptionField.hiu(false);
-        descriptionField.hit(false);
-        descriptionField.his(StringResources.hic(-1775804206));
-        descriptionField.his(ValueEditorControl.FixValueTypeEnum.Text);
-        descriptionField.hiv(false);
+        descriptionField.SetRequired(false);
+        descriptionField.SetFieldEnabled(false);
+        descriptionField.SetCaption(StringResources.hic(-1775804206));
+        descriptionField.SetFixValueType(ValueEditorControl.FixValueTypeEnum.Text);
+        descriptionField.SetPickerVisible(false);
         descriptionField.Location = new Point(14, 0);
-        descriptionField.his(100);
+        descriptionField.SetMaxLength(100);
         descriptionField.Name = StringResources.hic(-1775842455);
         descriptionField.Size = new Size(520, 25);
         descriptionField.TabIndex = 53;
-        descriptionField.his(false);
+        descriptionField.SetUseFixValue(false);
         // fieldsHeaderPanel
         fieldsHeaderPanel.Controls.Add(fieldsHeaderLayout);
         fieldsHeaderPanel.Location = new Point(0, 305);

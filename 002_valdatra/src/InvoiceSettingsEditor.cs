@@ -50,10 +50,10 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         RoundingReleaseCombo.Visible = ((PaymentTypeCard)BaseObject).BaseApplication.CurrentFirma.PlatceDPH;
         m_lblRozpZaokrouhleni.Visible = ((PaymentTypeCard)BaseObject).BaseApplication.CurrentFirma.PlatceDPH;
         m_tbpopis.AssignSource(((PaymentTypeCard)BaseObject).BaseApplication);
-        m_tbpopis.SetEditorFont(SettingsContainer.DatabaseSettings.mho());
+        m_tbpopis.SetEditorFont(SettingsContainer.DatabaseSettings.GetEditorFont());
         m_tbpopis.editor.Rtf = ((PaymentTypeCard)BaseObject).TextPred;
         m_tbpPosilatZa.AssignSource(((PaymentTypeCard)BaseObject).BaseApplication);
-        m_tbpPosilatZa.SetEditorFont(SettingsContainer.DatabaseSettings.mho());
+        m_tbpPosilatZa.SetEditorFont(SettingsContainer.DatabaseSettings.GetEditorFont());
         m_tbpPosilatZa.editor.Rtf = ((PaymentTypeCard)BaseObject).TextZa;
 
         //nastavení focusu do prvního formulářového prvku
@@ -64,7 +64,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         catch
         {
         }
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()
@@ -245,7 +245,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
 
     private void m_chbPlatbaPodleProcent_CheckedChanged(object sender, EventArgs e)
     {
-        if (jfy) UpdateControlStates();
+        if (IsLoading) UpdateControlStates();
     }
     #endregion
 

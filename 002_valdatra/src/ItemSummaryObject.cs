@@ -88,7 +88,7 @@ sealed class ItemSummaryObject : BusinessObject
         bool result = false;
         if (!base.LoadRecord(objectID)) return result;
 
-        if (!this.djy(objectID, this)) return result;
+        if (!this.LoadObject(objectID, this)) return result;
 
         //Naplnění DataTable pro prezentační vrstvu
         ObjectDataTable.Clear();
@@ -102,7 +102,7 @@ sealed class ItemSummaryObject : BusinessObject
         bool result = false;
         if (!base.Save()) return result;
 
-        if (!lxg(this)) return result;
+        if (!SaveObject(this)) return result;
         result = true;
         return result;
     }
@@ -120,7 +120,7 @@ sealed class ItemSummaryObject : BusinessObject
             return result;
         }
 
-        result = djz(objectID, this);
+        result = DeleteObject(objectID, this);
         return result;
     }
     /// <summary>
@@ -141,7 +141,7 @@ sealed class ItemSummaryObject : BusinessObject
             }
         }
 
-        lxh();
+        ReleaseLock();
 
         return result;
     }
@@ -305,7 +305,7 @@ sealed class ItemSummaryObject : BusinessObject
         SqlTransaction sqlTransaction = null;
         param = new object[] { "@CurrentIdentifikatory", currentIdentifikatory };
 
-        using (DataTable dt = SettingsContainer.DatabaseSettings.lrm(query, primaryConnection, sqlTransaction, param))
+        using (DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(query, primaryConnection, sqlTransaction, param))
         {
             if (dt.Rows.Count > 0)
             {

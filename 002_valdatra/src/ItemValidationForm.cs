@@ -25,7 +25,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         }
         // The same column key is registered here and then sorted on below. The sort relies on that
         // column being set up first.
-        groupGridController.kqq(StringResources.hic(-1775815170), StringResources.hic(-1776135722), true, 300);
+        groupGridController.AddColumn(StringResources.hic(-1775815170), StringResources.hic(-1776135722), true, 300);
         SetSortColumn(StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
         @as = true;
         return @as;
@@ -122,7 +122,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         // base call gave it.
         if (@in)
         {
-            ((DocumentListForm)base.BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775798614), @is));
+            ((DocumentListForm)base.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775798614), @is));
         }
         else
         {

@@ -31,8 +31,8 @@ internal sealed class ListForm: BaseDetailForm
 
         // The first column uses the same string as both field and caption; it is also the default
         // sort key below, so renaming it means changing both places.
-        groupGridController.kqq(StringResources.hic(-1775816740), StringResources.hic(-1775816740), true, 150);
-        groupGridController.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775863543), true, 300);
+        groupGridController.AddColumn(StringResources.hic(-1775816740), StringResources.hic(-1775816740), true, 150);
+        groupGridController.AddColumn(StringResources.hic(-1775815170), StringResources.hic(-1775863543), true, 300);
 
         SetSortColumn(StringResources.hic(-1775816740), ColumnSortOrder.Ascending);
 

@@ -60,7 +60,7 @@ internal class ListForm2 : Form {
         }
         StatusBar.Visible = this.BaseObject.ShowInfoStatusStrip;
         this.BaseObject.InfoStatusStrip = StatusBar;
-        Grid.kqu(new EventHandler(OnGridSortChanged));
+        Grid.AddDoubleClickHandler(new EventHandler(OnGridSortChanged));
         this.BaseObject.MainGrid = Grid;
         return true;
     }
@@ -68,8 +68,8 @@ internal class ListForm2 : Form {
     protected virtual void SaveSortSettings() {
         // Sort settings are written only when at least one column is sorted; an unsorted grid
         // leaves the stored settings unchanged.
-        if (Grid.kqk.SortInfo.Count > 0) {
-            SettingsContainer.DatabaseSettings.lrm(Grid, this.BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), this.BaseObject.ListObjectLocation, Guid.Empty);
+        if (Grid.GridView.SortInfo.Count > 0) {
+            SettingsContainer.DatabaseSettings.SaveGridLayout(Grid, this.BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), this.BaseObject.ListObjectLocation, Guid.Empty);
         }
     }
 
@@ -81,7 +81,7 @@ internal class ListForm2 : Form {
     }
 
     protected virtual void SaveColumnSort(string lpo_MainColumnsFieldString, DevExpress.Data.ColumnSortOrder colSortOrder) {
-        SettingsContainer.DatabaseSettings.lrm(Grid, this.BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), lpo_MainColumnsFieldString, colSortOrder, this.BaseObject.ListObjectLocation, false);
+        SettingsContainer.DatabaseSettings.LoadGridLayout(Grid, this.BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), lpo_MainColumnsFieldString, colSortOrder, this.BaseObject.ListObjectLocation, false);
     }
 
     /// <summary>
@@ -141,15 +141,15 @@ internal class ListForm2 : Form {
             this.Grid.Select();
         } catch {
         }
-        Guid currentGuid = Grid.mgo();
-        DataRow currentRow = Grid.mgj();
+        Guid currentGuid = Grid.GetFocusedId();
+        DataRow currentRow = Grid.GetFocusedDataRow();
         this.BaseObject.RemoveRow(currentRow);
-        Grid.kqq(currentGuid);
+        Grid.FocusRow(currentGuid);
     }
 
     protected virtual void UpdateButtonStates() {
         // With no rows the last three buttons are disabled; the first stays enabled.
-        bool enabled = Grid.kqk.RowCount > 0;
+        bool enabled = Grid.GridView.RowCount > 0;
         SecondButton.Enabled = enabled;
         ThirdButton.Enabled = enabled;
         FourthButton.Enabled = enabled;
@@ -177,10 +177,10 @@ internal class ListForm2 : Form {
             Parent.SizeChanged -= new System.EventHandler(this.OnParentSizeChanged);
         }
         if (disposing && Grid != null) {
-            Grid.kqt(new EventHandler(OnRowEdit));
+            Grid.RemoveSelectionChangedHandler(new EventHandler(OnRowEdit));
         }
         if (disposing && Grid != null) {
-            Grid.kqv(new EventHandler(OnGridSortChanged));
+            Grid.RemoveDoubleClickHandler(new EventHandler(OnGridSortChanged));
         }
         if (disposing && FirstButton != null) {
             FirstButton.Click -= new EventHandler(OnFirstButtonClick);
@@ -239,7 +239,7 @@ internal class ListForm2 : Form {
         this.Grid.TabIndex = 1;
         this.Grid.VisibleSearchCloseText = true;
         this.Grid.VisibleSearchColumnCaption = true;
-        this.Grid.kqs(new System.EventHandler(this.OnRowEdit));
+        this.Grid.AddSelectionChangedHandler(new System.EventHandler(this.OnRowEdit));
         this.ToolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.FirstButton,
         this.SecondButton,

@@ -93,8 +93,8 @@ internal sealed class LogViewerForm : BaseEditForm
         // 
         // z kontroleru
         // 
-        this.jgd.Visible = false;
-        this.jge.Text = "&OK";
+        this.SaveButton.Visible = false;
+        this.CloseButton.Text = "&OK";
         // 
         // z databaze
         // 
@@ -112,7 +112,7 @@ internal sealed class LogViewerForm : BaseEditForm
         //-------------------
         //- universalni
         //-------------------
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
         this.DoNotUseSaveQuestionDialogBeforeClose = true;
     }
     protected override bool SaveToObject()

@@ -24,7 +24,7 @@ sealed partial class NameEditForm : BaseEditForm
             tb_Name.Select();
         }
         catch { }
-        this.jgn(Controls);
+        this.RegisterControls(Controls);
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ protected override void LoadFromObject()
 	// continues.
 	try { tbNazev.Select(); } catch {}
 	
-	this.jgn(this.Controls);
+	this.RegisterControls(this.Controls);
 }
 
 protected override bool SaveToObject()
@@ -43,7 +43,7 @@ protected override bool SaveToObject()
 	// ErrorMessage is shown and false keeps the dialog from treating the edit as saved.
 	if (!(base.BaseObject as NumberSeries2).Save())
 	{
-	  (base.BaseObject as NumberSeries2).BaseApplication.glb(String.Format(StringResources.hic(-1775824133), (base.BaseObject as NumberSeries2).ErrorMessage));
+	  (base.BaseObject as NumberSeries2).BaseApplication.ShowErrorMessage(String.Format(StringResources.hic(-1775824133), (base.BaseObject as NumberSeries2).ErrorMessage));
 	  return result;
 	}
 	

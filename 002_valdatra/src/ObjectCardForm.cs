@@ -56,7 +56,7 @@ internal sealed class ObjectCardForm : BaseEditForm
         }
         catch { }
 
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     /// <summary>

@@ -32,14 +32,14 @@ internal sealed class OfferFilterForm : BaseEditForm
 	{
 		base.LoadFromObject();
 
-        jgd.Text = StringResources.hic(-1775802482);
+        SaveButton.Text = StringResources.hic(-1775802482);
 
 		demandsCheckBox.Checked = ((FilterSettings)this.BaseObject).UsePoptavky;
 		offersCheckBox.Checked = ((FilterSettings)this.BaseObject).UseNabidky;
 		ordersCheckBox.Checked = ((FilterSettings)this.BaseObject).UseObjednavky;
 		onlyPriceListCheckBox.Checked = ((FilterSettings)this.BaseObject).OnlyCenikove;
 
-		this.jgn(this.Controls);
+		this.RegisterControls(this.Controls);
 		// Closing this dialog never asks whether to save changes.
 		DoNotUseSaveQuestionDialogBeforeClose = true;
     }
@@ -58,7 +58,7 @@ internal sealed class OfferFilterForm : BaseEditForm
 		// written back.
 		if (!demandsCheckBox.Checked && !offersCheckBox.Checked && !ordersCheckBox.Checked)
 		{
-            ((FilterSettings)this.BaseObject).BaseApplication.gla(StringResources.hic(-1775802755));
+            ((FilterSettings)this.BaseObject).BaseApplication.ShowMessage(StringResources.hic(-1775802755));
 			return result;
 		}
 
@@ -71,7 +71,7 @@ internal sealed class OfferFilterForm : BaseEditForm
 		// leaves them changed on the object.
 		if (!((FilterSettings)this.BaseObject).CanDelete())
 		{
-            ((FilterSettings)this.BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((FilterSettings)this.BaseObject).ErrorMessage));
+            ((FilterSettings)this.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((FilterSettings)this.BaseObject).ErrorMessage));
 			return result;
 		}
 

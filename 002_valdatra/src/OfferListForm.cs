@@ -45,23 +45,23 @@ internal sealed class OfferListForm : BaseDetailForm
         string tableNameForFormatedCisloTextField = StringResources.hic(-1775971732);
         // All five state items share one format with the same table name. Their colours here match
         // the grid colours and the legend labels, so a change to one should be made in all three.
-        this.stateReceivedMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.lrm(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Prijata));
+        this.stateReceivedMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.GetStateName(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Prijata));
         this.stateReceivedMenuItem.ForeColor = Color.Blue;
         this.stateReceivedMenuItem.Click += new EventHandler(this.StateReceivedMenuItem_Click);
         this.changeStateMenuItem.DropDown.Items.Add(this.stateReceivedMenuItem);
-        this.stateIncompleteMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.lrm(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Neuplna));
+        this.stateIncompleteMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.GetStateName(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Neuplna));
         this.stateIncompleteMenuItem.ForeColor = Color.Fuchsia;
         this.stateIncompleteMenuItem.Click += new EventHandler(this.StateIncompleteMenuItem_Click);
         this.changeStateMenuItem.DropDown.Items.Add(this.stateIncompleteMenuItem);
-        this.stateTakenOverMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.lrm(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Prevzata));
+        this.stateTakenOverMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.GetStateName(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Prevzata));
         this.stateTakenOverMenuItem.ForeColor = Color.Black;
         this.stateTakenOverMenuItem.Click += new EventHandler(this.StateTakenOverMenuItem_Click);
         this.changeStateMenuItem.DropDown.Items.Add(this.stateTakenOverMenuItem);
-        this.stateRejectedMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.lrm(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Zamitnuta));
+        this.stateRejectedMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.GetStateName(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Zamitnuta));
         this.stateRejectedMenuItem.ForeColor = Color.Red;
         this.stateRejectedMenuItem.Click += new EventHandler(this.StateRejectedMenuItem_Click);
         this.changeStateMenuItem.DropDown.Items.Add(this.stateRejectedMenuItem);
-        this.stateCancelledMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.lrm(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Stornovana));
+        this.stateCancelledMenuItem.Text = string.Format(StringResources.hic(-1775971765), tableNameForFormatedCisloTextField, SettingsContainer.DatabaseSettings.GetStateName(ObjRalsalioPopDokladTypeEnum.Poptavka, ObjRalsalioPopStavTypeEnum.Stornovana));
         this.stateCancelledMenuItem.ForeColor = Color.Red;
         this.stateCancelledMenuItem.Click += new EventHandler(this.StateCancelledMenuItem_Click);
         this.changeStateMenuItem.DropDown.Items.Add(this.stateCancelledMenuItem);
@@ -125,135 +125,135 @@ internal sealed class OfferListForm : BaseDetailForm
         bool allowNakupniCena = ((AgendaList2)base.BaseObject).BaseApplication.CurrentUser.AllowNakupniCena;
         string name = StringResources.hic(-1775799406);
         string text = StringResources.hic(-1775803949);
-        base.groupGridController.kqq(name, text, true, 85);
+        base.groupGridController.AddColumn(name, text, true, 85);
         name = StringResources.hic(-1775797022);
         text = StringResources.hic(-1775803984);
-        base.groupGridController.kqq(name, text, true, 200);
+        base.groupGridController.AddColumn(name, text, true, 200);
         name = StringResources.hic(-1775965011);
         text = StringResources.hic(-1775971004);
-        base.groupGridController.kqq(name, text, true, 120);
+        base.groupGridController.AddColumn(name, text, true, 120);
         name = StringResources.hic(-1775796994);
         text = StringResources.hic(-1775803964);
-        base.groupGridController.kqq(name, text, true, 200);
+        base.groupGridController.AddColumn(name, text, true, 200);
         name = StringResources.hic(-1775799341);
         text = StringResources.hic(-1775804149);
-        base.groupGridController.kqr(name, text, true, 105);
+        base.groupGridController.AddSortColumn(name, text, true, 105);
         name = StringResources.hic(-1775799367);
         text = StringResources.hic(-1775971054);
-        base.groupGridController.kqr(name, text, true, 105);
+        base.groupGridController.AddSortColumn(name, text, true, 105);
         // The extra price column is added only for a VAT payer. The caption at 132 also changes
         // with VAT status, so both must be kept in step.
         if (((AgendaList2)base.BaseObject).BaseApplication.CurrentFirma.PlatceDPH)
         {
             name = StringResources.hic(-1775796366);
             text = StringResources.hic(-1775804315);
-            base.groupGridController.kqq(name, text, true, 100, StringResources.hic(-1775804292));
+            base.groupGridController.SetColumnInfo(name, text, true, 100, StringResources.hic(-1775804292));
         }
         name = StringResources.hic(-1775796381);
         text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804349) : StringResources.hic(-1775804322);
-        base.groupGridController.kqq(name, text, true, 100, StringResources.hic(-1775804292));
+        base.groupGridController.SetColumnInfo(name, text, true, 100, StringResources.hic(-1775804292));
         // Purchase price columns, both here and at 209, appear only for users allowed to see them.
         if (allowNakupniCena)
         {
             name = StringResources.hic(-1775797087);
             text = StringResources.hic(-1775804354);
-            base.groupGridController.kqq(name, text, true, 100, StringResources.hic(-1775804292));
+            base.groupGridController.SetColumnInfo(name, text, true, 100, StringResources.hic(-1775804292));
         }
         name = StringResources.hic(-1775797057);
         text = StringResources.hic(-1775971072);
-        base.groupGridController.kqq(name, text, true, 80);
+        base.groupGridController.AddColumn(name, text, true, 80);
         name = StringResources.hic(-1775964937);
         text = StringResources.hic(-1775970847);
-        base.groupGridController.kqq(name, text, true, 150);
+        base.groupGridController.AddColumn(name, text, true, 150);
         name = StringResources.hic(-1775964747);
         text = StringResources.hic(-1775970853);
-        base.groupGridController.kqq(name, text, true, 100);
+        base.groupGridController.AddColumn(name, text, true, 100);
         name = StringResources.hic(-1775801966);
         text = StringResources.hic(-1775970908);
-        base.groupGridController.kqq(name, text, true, 150);
+        base.groupGridController.AddColumn(name, text, true, 150);
         name = StringResources.hic(-1775780135);
         text = StringResources.hic(-1775970921);
-        base.groupGridController.kqq(name, text, true, 45);
+        base.groupGridController.AddColumn(name, text, true, 45);
         name = StringResources.hic(-1775964853);
         text = StringResources.hic(-1775970917);
         // From here on the third argument is false, in contrast with true for the columns above.
-        base.groupGridController.kqq(name, text, false, 130);
+        base.groupGridController.AddColumn(name, text, false, 130);
         name = StringResources.hic(-1775964870);
         text = StringResources.hic(-1775964870);
-        base.groupGridController.kqq(name, text, false, 130);
+        base.groupGridController.AddColumn(name, text, false, 130);
         name = StringResources.hic(-1775964884);
         text = StringResources.hic(-1775971208);
-        base.groupGridController.kqr(name, text, false, 115);
+        base.groupGridController.AddSortColumn(name, text, false, 115);
         name = StringResources.hic(-1775964904);
         text = StringResources.hic(-1775971253);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775964686);
         text = StringResources.hic(-1775971312);
-        base.groupGridController.kqq(name, text, false, 100);
+        base.groupGridController.AddColumn(name, text, false, 100);
         name = StringResources.hic(-1775964690);
         text = StringResources.hic(-1775971075);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775964712);
         text = StringResources.hic(-1775971134);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775964767);
         text = StringResources.hic(-1775971155);
-        base.groupGridController.kqq(name, text, false, 100);
+        base.groupGridController.AddColumn(name, text, false, 100);
         name = StringResources.hic(-1775917512);
         text = StringResources.hic(-1775970442);
-        base.groupGridController.kqq(name, text, false, 150);
+        base.groupGridController.AddColumn(name, text, false, 150);
         name = StringResources.hic(-1775797028);
         text = StringResources.hic(-1775804388);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775964771);
         text = StringResources.hic(-1775970493);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775964791);
         text = StringResources.hic(-1775970544);
-        base.groupGridController.kqq(name, text, false, 100);
+        base.groupGridController.AddColumn(name, text, false, 100);
         name = StringResources.hic(-1775965081);
         text = StringResources.hic(-1775970331);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775965101);
         text = StringResources.hic(-1775970382);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         name = StringResources.hic(-1775965106);
         text = StringResources.hic(-1775970427);
-        base.groupGridController.kqq(name, text, false, 100);
+        base.groupGridController.AddColumn(name, text, false, 100);
         name = StringResources.hic(-1775965124);
         text = StringResources.hic(-1775970730);
-        base.groupGridController.kqq(name, text, false, 100);
+        base.groupGridController.AddColumn(name, text, false, 100);
         name = StringResources.hic(-1775917563);
         text = StringResources.hic(-1775970757);
-        base.groupGridController.kqq(name, text, false, 150);
+        base.groupGridController.AddColumn(name, text, false, 150);
         name = StringResources.hic(-1775965142);
         text = StringResources.hic(-1775970564);
-        base.groupGridController.kqq(name, text, false, 150);
+        base.groupGridController.AddColumn(name, text, false, 150);
         if (allowNakupniCena)
         {
             name = StringResources.hic(-1775797090);
             text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804028) : StringResources.hic(-1775803991);
-            base.groupGridController.kqq(name, text, false, 130, StringResources.hic(-1775804292));
+            base.groupGridController.SetColumnInfo(name, text, false, 130, StringResources.hic(-1775804292));
         }
         name = StringResources.hic(-1775964984);
         text = StringResources.hic(-1775970597);
-        base.groupGridController.kqq(name, text, false, 200);
+        base.groupGridController.AddColumn(name, text, false, 200);
         // User fields are numbered from 1 to UzivatelskePoleMaxCount inclusive, and a count of
         // zero adds no columns. For example, a count of 3 adds three global-document columns here
         // and three inquiry columns in the next loop.
         for (int i = 1; i <= ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.UzivatelskePoleMaxCount; i++)
         {
             name = string.Format(StringResources.hic(-1775970642), i);
-            text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.hoa(UzivatelskePoleEntityTypeEnum.DokladGlobalni, i);
-            base.groupGridController.kqq(name, text, false, 200);
+            text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.GetCustomFieldCaption(UzivatelskePoleEntityTypeEnum.DokladGlobalni, i);
+            base.groupGridController.AddColumn(name, text, false, 200);
         }
         for (int j = 1; j <= ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.UzivatelskePoleMaxCount; j++)
         {
             name = string.Format(StringResources.hic(-1775970682), j);
-            text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.hoa(UzivatelskePoleEntityTypeEnum.Poptavka, j);
-            base.groupGridController.kqq(name, text, false, 200);
+            text = ((AgendaList2)base.BaseObject).BaseApplication.CurrentGlobalniNastaveni.GetCustomFieldCaption(UzivatelskePoleEntityTypeEnum.Poptavka, j);
+            base.groupGridController.AddColumn(name, text, false, 200);
         }
-        base.groupGridController.kqk.CustomDrawCell += new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
+        base.groupGridController.GridView.CustomDrawCell += new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
         // The initial sort uses the same resource id as the first column added, so the list opens
         // ascending on that column.
         this.SetSortColumn(StringResources.hic(-1775799406), ColumnSortOrder.Ascending);
@@ -366,14 +366,14 @@ internal sealed class OfferListForm : BaseDetailForm
         base.OnRowCellCustomDraw(sender, e);
         // Each grid row must be an Inquiry. The cast yields null for any other row type, and
         // reading Stav then throws. Both GetRow calls in this method depend on this.
-        ObjRalsalioPopStavTypeEnum stav = (ObjRalsalioPopStavTypeEnum)(base.groupGridController.kqk.GetRow(e.RowHandle) as Inquiry).Stav;
+        ObjRalsalioPopStavTypeEnum stav = (ObjRalsalioPopStavTypeEnum)(base.groupGridController.GridView.GetRow(e.RowHandle) as Inquiry).Stav;
         if (stav == ObjRalsalioPopStavTypeEnum.Prijata || stav == ObjRalsalioPopStavTypeEnum.Neuplna)
         {
             DateTime now = DateTime.Now;
             // A row counts as overdue only while it is received or incomplete and today's date is
             // past DatumPlatnosti. Example: DatumPlatnosti of the 10th shows bold from the 11th,
             // not on the 10th itself, because the time of day is dropped from now.
-            if (now.Date > (base.groupGridController.kqk.GetRow(e.RowHandle) as Inquiry).DatumPlatnosti)
+            if (now.Date > (base.groupGridController.GridView.GetRow(e.RowHandle) as Inquiry).DatumPlatnosti)
             {
                 e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
             }
@@ -403,7 +403,7 @@ internal sealed class OfferListForm : BaseDetailForm
         }
         // This runs after the state colours, so the focused cell always draws white, whatever its
         // state. If it moved above the switch, the state colour would override it.
-        if ((e.RowHandle == base.groupGridController.kqk.FocusedRowHandle) && (e.Column == base.groupGridController.kqk.FocusedColumn))
+        if ((e.RowHandle == base.groupGridController.GridView.FocusedRowHandle) && (e.Column == base.groupGridController.GridView.FocusedColumn))
         {
             e.Appearance.ForeColor = Color.White;
         }
@@ -521,7 +521,7 @@ internal sealed class OfferListForm : BaseDetailForm
         // even when earlier documents went through.
         if (failed)
         {
-            ((AgendaList2)base.BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775798614), errorMessage));
+            ((AgendaList2)base.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775798614), errorMessage));
         }
         else
         {
@@ -673,7 +673,7 @@ internal sealed class OfferListForm : BaseDetailForm
             if (base.groupGridController != null)
             {
                 // This detaches the cell drawing handler attached at the end of setup.
-                base.groupGridController.kqk.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
+                base.groupGridController.GridView.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
             }
             if (this.stateReceivedMenuItem != null)
             {

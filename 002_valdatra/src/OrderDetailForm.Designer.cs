@@ -16,9 +16,9 @@ internal sealed class OrderDetailForm : BaseEditForm
         base.LoadFromObject();
         InquiryRecord order = BaseObject as InquiryRecord;
         bool useCustomFormatStyle = order.BaseApplication.CurrentGlobalniNastaveni.ZakazkaUseCustomFormatStyle;
-        jgd.Text = StringResources.hic(-1776105020);
-        jgi.Visible = true;
-        jgi.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+        SaveButton.Text = StringResources.hic(-1776105020);
+        HelpToolButton.Visible = true;
+        HelpToolButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
         if (useCustomFormatStyle)
         {
             styleLegendPanel.Configure(order.BaseApplication, valdatra.ProgramModuleEnum.Zakazky, this.FontHeight, true);
@@ -33,10 +33,10 @@ internal sealed class OrderDetailForm : BaseEditForm
         abbreviationPicker.SetValue(order.ZkratkaRada_ID, order.Zkratka);
         abbreviationPicker.Tag = order.ZkratkaRada_Cislo;
         nameBox.Text = order.Nazev;
-        plannedStartDateEdit.lsk = order.DatumPlanZahajeni;
-        startDateEdit.lsk = order.DatumZahajeni;
-        plannedHandoverDateEdit.lsk = order.DatumPlanPredani;
-        handoverDateEdit.lsk = order.DatumPredani;
+        plannedStartDateEdit.DateValue = order.DatumPlanZahajeni;
+        startDateEdit.DateValue = order.DatumZahajeni;
+        plannedHandoverDateEdit.DateValue = order.DatumPlanPredani;
+        handoverDateEdit.DateValue = order.DatumPredani;
         closedCheckBox.Checked = order.Uzavrena;
         companyPicker.SetValue(order.Firma_ID, order.Firma_Nazev);
         contactPicker.SetValue(order.FirmaKontakt_ID, order.FirmaKontakt_JmenoPrijmeni);
@@ -50,16 +50,16 @@ internal sealed class OrderDetailForm : BaseEditForm
         functionBox.Text = order.FirmaKontakt_Funkce;
         phoneBox.Text = order.FirmaKontakt_Telefon;
         emailBox.SetPath(order.FirmaKontakt_Email);
-        inquiryDateEdit.lsk = order.DatumPoptavky;
+        inquiryDateEdit.DateValue = order.DatumPoptavky;
         autoInquiryDateCheckBox.Checked = order.AutoDatumPoptavky;
-        processByDateEdit.lsk = order.DatumZpracovatDo;
-        offerDateEdit.lsk = order.DatumNabidky;
+        processByDateEdit.DateValue = order.DatumZpracovatDo;
+        offerDateEdit.DateValue = order.DatumNabidky;
         autoOfferDateCheckBox.Checked = order.AutoDatumNabidky;
-        orderDateEdit.lsk = order.DatumObjednavky;
+        orderDateEdit.DateValue = order.DatumObjednavky;
         autoOrderDateCheckBox.Checked = order.AutoDatumObjednavky;
         assignedPersonBox.Text = order.OsobaPoverena;
         responsiblePersonBox.Text = order.OsobaOdpovedna;
-        lastCheckDateEdit.lsk = order.DatumPoslOvereniStavu;
+        lastCheckDateEdit.DateValue = order.DatumPoslOvereniStavu;
 
         relatedDocumentsTabPage = new TabPage(StringResources.hic(-1776105053));
         relatedDocumentsTabPage.ImageIndex = 0;
@@ -73,7 +73,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         itemListGrid.ShowSelectionDialog(itemsTabPage);
         itemListGrid.AddChangedHandler(new EventHandler(OnItemsChanged));
         itemListGrid.AddChangedHandler2(new EventHandler(OnItemsRecalculationRequested));
-        jfz.Add(StringResources.hic(-1776105361), 0);
+        ComponentPages.Add(StringResources.hic(-1776105361), 0);
 
         attachmentsTabPage = new TabPage(StringResources.hic(-1775816795));
         attachmentsTabPage.ImageIndex = 0;
@@ -82,7 +82,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         attachmentsEditor.LoadTable();
         attachmentsEditor.ShowListEditor(attachmentsTabPage);
         attachmentsEditor.AddChangedHandler(new EventHandler(OnAttachmentsChanged));
-        jfz.Add(StringResources.hic(-1775817106), 0);
+        ComponentPages.Add(StringResources.hic(-1775817106), 0);
 
         ratingBox.SetValue(order.Hodnoceni);
         switch (order.BaseApplication.CurrentGlobalniNastaveni.ZakazkaZiskVypocetTyp)
@@ -146,7 +146,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         catch
         {
         }
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
     }
 
     protected override bool SaveToObject()
@@ -160,10 +160,10 @@ internal sealed class OrderDetailForm : BaseEditForm
         order.ZkratkaRada_ID = abbreviationPicker.SelectedId();
         order.ZkratkaRada_Cislo = (int)abbreviationPicker.Tag;
         order.Nazev = nameBox.Text;
-        order.DatumPlanZahajeni = plannedStartDateEdit.lsk.Date;
-        order.DatumZahajeni = startDateEdit.lsk.Date;
-        order.DatumPlanPredani = plannedHandoverDateEdit.lsk.Date;
-        order.DatumPredani = handoverDateEdit.lsk.Date;
+        order.DatumPlanZahajeni = plannedStartDateEdit.DateValue.Date;
+        order.DatumZahajeni = startDateEdit.DateValue.Date;
+        order.DatumPlanPredani = plannedHandoverDateEdit.DateValue.Date;
+        order.DatumPredani = handoverDateEdit.DateValue.Date;
         order.Hodnoceni = (int)ratingBox.GetValue();
         order.Uzavrena = closedCheckBox.Checked;
         order.Poznamka = notesEditor.outputBox.Text;
@@ -181,16 +181,16 @@ internal sealed class OrderDetailForm : BaseEditForm
         order.FirmaKontakt_Funkce = functionBox.Text;
         order.FirmaKontakt_Telefon = phoneBox.Text;
         order.FirmaKontakt_Email = emailBox.GetPath();
-        order.DatumPoptavky = inquiryDateEdit.lsk.Date;
+        order.DatumPoptavky = inquiryDateEdit.DateValue.Date;
         order.AutoDatumPoptavky = autoInquiryDateCheckBox.Checked;
-        order.DatumZpracovatDo = processByDateEdit.lsk.Date;
-        order.DatumNabidky = offerDateEdit.lsk.Date;
+        order.DatumZpracovatDo = processByDateEdit.DateValue.Date;
+        order.DatumNabidky = offerDateEdit.DateValue.Date;
         order.AutoDatumNabidky = autoOfferDateCheckBox.Checked;
-        order.DatumObjednavky = orderDateEdit.lsk.Date;
+        order.DatumObjednavky = orderDateEdit.DateValue.Date;
         order.AutoDatumObjednavky = autoOrderDateCheckBox.Checked;
         order.OsobaPoverena = assignedPersonBox.Text;
         order.OsobaOdpovedna = responsiblePersonBox.Text;
-        order.DatumPoslOvereniStavu = lastCheckDateEdit.lsk.Date;
+        order.DatumPoslOvereniStavu = lastCheckDateEdit.DateValue.Date;
         customFieldsPanel.SaveFieldValues();
         order.UzivPole1 = customFieldsPanel.UzivPoleValue[0];
         order.UzivPole2 = customFieldsPanel.UzivPoleValue[1];
@@ -204,17 +204,17 @@ internal sealed class OrderDetailForm : BaseEditForm
         order.UzivPole10 = customFieldsPanel.UzivPoleValue[9];
         if (!itemListGrid.ListIds(order.Polozky))
         {
-            order.BaseApplication.glb(string.Format(StringResources.hic(-1776085476), itemListGrid.ErrorMessage));
+            order.BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1776085476), itemListGrid.ErrorMessage));
             return false;
         }
         if (!attachmentsEditor.ListIds(order.PripojeneDokumenty))
         {
-            order.BaseApplication.glb(string.Format(StringResources.hic(-1775824714), attachmentsEditor.ErrorMessage));
+            order.BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824714), attachmentsEditor.ErrorMessage));
             return false;
         }
         if (!order.Save())
         {
-            order.BaseApplication.glb(string.Format(StringResources.hic(-1775824133), order.ErrorMessage));
+            order.BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), order.ErrorMessage));
             return false;
         }
         return true;
@@ -233,7 +233,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         {
             if (!itemListGrid.ListIds(order.Polozky))
             {
-                order.BaseApplication.glb(itemListGrid.ErrorMessage);
+                order.BaseApplication.ShowErrorMessage(itemListGrid.ErrorMessage);
                 return;
             }
             order.Recalculate();
@@ -291,7 +291,7 @@ internal sealed class OrderDetailForm : BaseEditForm
                     {
                         if (!series.BuildFinalNumber())
                         {
-                            order.BaseApplication.glb(series.ErrorMessage);
+                            order.BaseApplication.ShowErrorMessage(series.ErrorMessage);
                             return;
                         }
                         abbreviationPicker.SetValue(series.Id, series.FinalCiselnaRada);
@@ -320,9 +320,9 @@ internal sealed class OrderDetailForm : BaseEditForm
         relatedDocumentsEditor = new RelatedDocumentsEditor(order.BaseApplication, order.Id, valdatra.ProgramModuleEnum.Zakazky);
         relatedDocumentsEditor.LoadTable();
         relatedDocumentsEditor.ShowEditDialog(relatedDocumentsTabPage);
-        if (!jfz.ContainsKey(StringResources.hic(-1775822945)))
+        if (!ComponentPages.ContainsKey(StringResources.hic(-1775822945)))
         {
-            jfz.Add(StringResources.hic(-1775822945), 0);
+            ComponentPages.Add(StringResources.hic(-1775822945), 0);
         }
         this.Cursor = Cursors.Default;
     }
@@ -351,7 +351,7 @@ internal sealed class OrderDetailForm : BaseEditForm
                 if (!address.LoadRecord(module.SelectedID))
                 {
                     this.Cursor = Cursors.Default;
-                    order.BaseApplication.glb(address.ErrorMessage);
+                    order.BaseApplication.ShowErrorMessage(address.ErrorMessage);
                     return;
                 }
                 if (!ApplyCompany(address, true))
@@ -404,7 +404,7 @@ internal sealed class OrderDetailForm : BaseEditForm
         UpdateControlStates();
         if (!string.IsNullOrEmpty(address.Zprava))
         {
-            (BaseObject as InquiryRecord).BaseApplication.gla(string.Format(StringResources.hic(-1775987911), address.Nazev, address.Zprava));
+            (BaseObject as InquiryRecord).BaseApplication.ShowMessage(string.Format(StringResources.hic(-1775987911), address.Nazev, address.Zprava));
         }
         return true;
     }
@@ -507,23 +507,23 @@ internal sealed class OrderDetailForm : BaseEditForm
         {
             closedCheckBox.BackColor = Color.FromName(StringResources.hic(-1775769507));
             closedCheckBox.ForeColor = Color.FromName(StringResources.hic(-1775771141));
-            inquiryHeaderLabel.BackColor = inquiryDateEdit.lsk.Date == minDate ? inactiveColor : doneColor;
+            inquiryHeaderLabel.BackColor = inquiryDateEdit.DateValue.Date == minDate ? inactiveColor : doneColor;
             inquiryBadgeLabel.BackColor = inquiryHeaderLabel.BackColor;
-            if (processByDateEdit.lsk.Date == minDate)
+            if (processByDateEdit.DateValue.Date == minDate)
             {
                 processingHeaderLabel.BackColor = inactiveColor;
             }
             else
             {
-                processingHeaderLabel.BackColor = offerDateEdit.lsk.Date == minDate ? lateColor : doneColor;
+                processingHeaderLabel.BackColor = offerDateEdit.DateValue.Date == minDate ? lateColor : doneColor;
             }
             processingBadgeLabel.BackColor = processingHeaderLabel.BackColor;
             UpdateDeadlineStatus(Color.Black, doneColor, lateColor, inactiveColor);
-            offerHeaderLabel.BackColor = offerDateEdit.lsk.Date == minDate ? inactiveColor : doneColor;
+            offerHeaderLabel.BackColor = offerDateEdit.DateValue.Date == minDate ? inactiveColor : doneColor;
             offerBadgeLabel.BackColor = offerHeaderLabel.BackColor;
-            orderHeaderLabel.BackColor = orderDateEdit.lsk.Date == minDate ? inactiveColor : doneColor;
+            orderHeaderLabel.BackColor = orderDateEdit.DateValue.Date == minDate ? inactiveColor : doneColor;
             orderBadgeLabel.BackColor = orderHeaderLabel.BackColor;
-            if (plannedStartDateEdit.lsk.Date == minDate && plannedHandoverDateEdit.lsk.Date == minDate)
+            if (plannedStartDateEdit.DateValue.Date == minDate && plannedHandoverDateEdit.DateValue.Date == minDate)
             {
                 plannedHeaderLabel.BackColor = inactiveColor;
             }
@@ -532,13 +532,13 @@ internal sealed class OrderDetailForm : BaseEditForm
                 plannedHeaderLabel.BackColor = doneColor;
             }
             plannedBadgeLabel.BackColor = plannedHeaderLabel.BackColor;
-            if (startDateEdit.lsk.Date == minDate && handoverDateEdit.lsk.Date == minDate)
+            if (startDateEdit.DateValue.Date == minDate && handoverDateEdit.DateValue.Date == minDate)
             {
                 actualHeaderLabel.BackColor = inactiveColor;
             }
             else
             {
-                actualHeaderLabel.BackColor = handoverDateEdit.lsk.Date == minDate ? pendingColor : doneColor;
+                actualHeaderLabel.BackColor = handoverDateEdit.DateValue.Date == minDate ? pendingColor : doneColor;
             }
             actualBadgeLabel.BackColor = actualHeaderLabel.BackColor;
         }
@@ -560,17 +560,17 @@ internal sealed class OrderDetailForm : BaseEditForm
         DateTime minDate = SettingsContainer.DatabaseSettings.MinDate;
         deadlineStatusLabel.Text = string.Empty;
         deadlineStatusLabel.ForeColor = normalColor;
-        if (processByDateEdit.lsk.Date == minDate)
+        if (processByDateEdit.DateValue.Date == minDate)
         {
             return;
         }
-        if (offerDateEdit.lsk.Date != minDate)
+        if (offerDateEdit.DateValue.Date != minDate)
         {
-            deadlineStatusLabel.Text = string.Format(StringResources.hic(-1776104266), offerDateEdit.lsk.Date.ToShortDateString());
+            deadlineStatusLabel.Text = string.Format(StringResources.hic(-1776104266), offerDateEdit.DateValue.Date.ToShortDateString());
             deadlineStatusLabel.ForeColor = closedCheckBox.Checked ? closedColor : doneColor;
             return;
         }
-        int daysLeft = (int)(processByDateEdit.lsk.Date.ToOADate() - DateTime.Today.Date.ToOADate());
+        int daysLeft = (int)(processByDateEdit.DateValue.Date.ToOADate() - DateTime.Today.Date.ToOADate());
         if (daysLeft > 0)
         {
             deadlineStatusLabel.Text = string.Format(StringResources.hic(-1776104273), daysLeft);
@@ -616,7 +616,7 @@ internal sealed class OrderDetailForm : BaseEditForm
             if (!contact.LoadRecord(contactId))
             {
                 this.Cursor = Cursors.Default;
-                order.BaseApplication.glb(contact.ErrorMessage);
+                order.BaseApplication.ShowErrorMessage(contact.ErrorMessage);
                 return;
             }
             contactPicker.SetValue(contact.Id, contact.FullName());
@@ -679,7 +679,7 @@ internal sealed class OrderDetailForm : BaseEditForm
     {
         if (string.IsNullOrEmpty(emailBox.GetPath().Trim()))
         {
-            (BaseObject as InquiryRecord).BaseApplication.gla(StringResources.hic(-1775822856));
+            (BaseObject as InquiryRecord).BaseApplication.ShowMessage(StringResources.hic(-1775822856));
             emailBox.Select();
             return;
         }
@@ -688,7 +688,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnAutoInquiryDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -696,7 +696,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnAutoOfferDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -704,7 +704,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnAutoOrderDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -712,7 +712,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnInquiryDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -720,7 +720,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnProcessByDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -728,7 +728,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnOfferDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -736,7 +736,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnOrderDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -744,7 +744,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnPlannedStartDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -752,7 +752,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnPlannedHandoverDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -760,7 +760,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnStartDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -768,7 +768,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnHandoverDateChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -776,7 +776,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnClosedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -784,7 +784,7 @@ internal sealed class OrderDetailForm : BaseEditForm
 
     private void OnRatingChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1060,34 +1060,34 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.summaryLayout.SuspendLayout();
         this.ratingPanel.SuspendLayout();
         this.peopleLayout.SuspendLayout();
-        ((ISupportInitialize)(this.lastCheckDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.lastCheckDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.lastCheckDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.lastCheckDateEdit.Properties)).BeginInit();
         this.companyLayout.SuspendLayout();
         this.headerLayout.SuspendLayout();
         this.detailTabControl.SuspendLayout();
         this.datesTabPage.SuspendLayout();
         this.actualLayout.SuspendLayout();
-        ((ISupportInitialize)(this.startDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.startDateEdit.lzd())).BeginInit();
-        ((ISupportInitialize)(this.handoverDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.handoverDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.startDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.startDateEdit.Properties)).BeginInit();
+        ((ISupportInitialize)(this.handoverDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.handoverDateEdit.Properties)).BeginInit();
         this.plannedLayout.SuspendLayout();
-        ((ISupportInitialize)(this.plannedStartDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.plannedStartDateEdit.lzd())).BeginInit();
-        ((ISupportInitialize)(this.plannedHandoverDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.plannedHandoverDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.plannedStartDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.plannedStartDateEdit.Properties)).BeginInit();
+        ((ISupportInitialize)(this.plannedHandoverDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.plannedHandoverDateEdit.Properties)).BeginInit();
         this.orderLayout.SuspendLayout();
-        ((ISupportInitialize)(this.orderDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.orderDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.orderDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.orderDateEdit.Properties)).BeginInit();
         this.offerLayout.SuspendLayout();
-        ((ISupportInitialize)(this.offerDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.offerDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.offerDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.offerDateEdit.Properties)).BeginInit();
         this.processingLayout.SuspendLayout();
-        ((ISupportInitialize)(this.processByDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.processByDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.processByDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.processByDateEdit.Properties)).BeginInit();
         this.inquiryLayout.SuspendLayout();
-        ((ISupportInitialize)(this.inquiryDateEdit.lzd().CalendarTimeProperties)).BeginInit();
-        ((ISupportInitialize)(this.inquiryDateEdit.lzd())).BeginInit();
+        ((ISupportInitialize)(this.inquiryDateEdit.Properties.CalendarTimeProperties)).BeginInit();
+        ((ISupportInitialize)(this.inquiryDateEdit.Properties)).BeginInit();
         this.SuspendLayout();
         // 
         // mainTabControl
@@ -1356,26 +1356,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.lastCheckDateEdit.EditValue = null;
         this.lastCheckDateEdit.Location = new Point(244, 19);
         this.lastCheckDateEdit.Name = StringResources.hic(-1776209788);
-        this.lastCheckDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.lastCheckDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.lastCheckDateEdit.NullValue = string.Empty;
-        this.lastCheckDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.lastCheckDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.lastCheckDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.lastCheckDateEdit.lzd().AutoHeight = false;
-        this.lastCheckDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.lastCheckDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.lastCheckDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.lastCheckDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.lastCheckDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.lastCheckDateEdit.Properties.AutoHeight = false;
+        this.lastCheckDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.lastCheckDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.lastCheckDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.lastCheckDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.lastCheckDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.lastCheckDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.lastCheckDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.lastCheckDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.lastCheckDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.lastCheckDateEdit.lsp = false;
+        this.lastCheckDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.lastCheckDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.lastCheckDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.lastCheckDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.lastCheckDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.lastCheckDateEdit.IsRequired = false;
         this.lastCheckDateEdit.Size = new Size(129, 24);
         this.lastCheckDateEdit.TabIndex = 28;
-        this.lastCheckDateEdit.lsm = null;
+        this.lastCheckDateEdit.BoundValue = null;
         // 
         // closedCheckBox
         // 
@@ -1873,26 +1873,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.startDateEdit.EditValue = null;
         this.startDateEdit.Location = new Point(140, 31);
         this.startDateEdit.Name = StringResources.hic(-1776208713);
-        this.startDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.startDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.startDateEdit.NullValue = string.Empty;
-        this.startDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.startDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.startDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.startDateEdit.lzd().AutoHeight = false;
-        this.startDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.startDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.startDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.startDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.startDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.startDateEdit.Properties.AutoHeight = false;
+        this.startDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.startDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.startDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.startDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.startDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.startDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.startDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.startDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.startDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.startDateEdit.lsp = false;
+        this.startDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.startDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.startDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.startDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.startDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.startDateEdit.IsRequired = false;
         this.startDateEdit.Size = new Size(84, 23);
         this.startDateEdit.TabIndex = 24;
-        this.startDateEdit.lsm = null;
+        this.startDateEdit.BoundValue = null;
         this.startDateEdit.DateTimeChanged += new EventHandler(this.OnStartDateChanged);
         // 
         // handoverLabel
@@ -1912,26 +1912,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.handoverDateEdit.EditValue = null;
         this.handoverDateEdit.Location = new Point(418, 31);
         this.handoverDateEdit.Name = StringResources.hic(-1776208007);
-        this.handoverDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.handoverDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.handoverDateEdit.NullValue = string.Empty;
-        this.handoverDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.handoverDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.handoverDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.handoverDateEdit.lzd().AutoHeight = false;
-        this.handoverDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.handoverDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.handoverDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.handoverDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.handoverDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.handoverDateEdit.Properties.AutoHeight = false;
+        this.handoverDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.handoverDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.handoverDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.handoverDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.handoverDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.handoverDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.handoverDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.handoverDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.handoverDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.handoverDateEdit.lsp = false;
+        this.handoverDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.handoverDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.handoverDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.handoverDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.handoverDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.handoverDateEdit.IsRequired = false;
         this.handoverDateEdit.Size = new Size(84, 23);
         this.handoverDateEdit.TabIndex = 25;
-        this.handoverDateEdit.lsm = null;
+        this.handoverDateEdit.BoundValue = null;
         this.handoverDateEdit.DateTimeChanged += new EventHandler(this.OnHandoverDateChanged);
         // 
         // plannedLayout
@@ -2001,26 +2001,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.plannedStartDateEdit.EditValue = null;
         this.plannedStartDateEdit.Location = new Point(120, 31);
         this.plannedStartDateEdit.Name = StringResources.hic(-1776207893);
-        this.plannedStartDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.plannedStartDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.plannedStartDateEdit.NullValue = string.Empty;
-        this.plannedStartDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.plannedStartDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.plannedStartDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.plannedStartDateEdit.lzd().AutoHeight = false;
-        this.plannedStartDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.plannedStartDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.plannedStartDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.plannedStartDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.plannedStartDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.plannedStartDateEdit.Properties.AutoHeight = false;
+        this.plannedStartDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.plannedStartDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.plannedStartDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.plannedStartDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.plannedStartDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.plannedStartDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.plannedStartDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.plannedStartDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.plannedStartDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.plannedStartDateEdit.lsp = false;
+        this.plannedStartDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.plannedStartDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.plannedStartDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.plannedStartDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.plannedStartDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.plannedStartDateEdit.IsRequired = false;
         this.plannedStartDateEdit.Size = new Size(84, 23);
         this.plannedStartDateEdit.TabIndex = 22;
-        this.plannedStartDateEdit.lsm = null;
+        this.plannedStartDateEdit.BoundValue = null;
         this.plannedStartDateEdit.DateTimeChanged += new EventHandler(this.OnPlannedStartDateChanged);
         // 
         // plannedHandoverLabel
@@ -2040,26 +2040,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.plannedHandoverDateEdit.EditValue = null;
         this.plannedHandoverDateEdit.Location = new Point(378, 31);
         this.plannedHandoverDateEdit.Name = StringResources.hic(-1776207987);
-        this.plannedHandoverDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.plannedHandoverDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.plannedHandoverDateEdit.NullValue = string.Empty;
-        this.plannedHandoverDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.plannedHandoverDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.plannedHandoverDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.plannedHandoverDateEdit.lzd().AutoHeight = false;
-        this.plannedHandoverDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.plannedHandoverDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.plannedHandoverDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.plannedHandoverDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.plannedHandoverDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.plannedHandoverDateEdit.Properties.AutoHeight = false;
+        this.plannedHandoverDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.plannedHandoverDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.plannedHandoverDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.plannedHandoverDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.plannedHandoverDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.plannedHandoverDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.plannedHandoverDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.plannedHandoverDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.plannedHandoverDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.plannedHandoverDateEdit.lsp = false;
+        this.plannedHandoverDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.plannedHandoverDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.plannedHandoverDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.plannedHandoverDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.plannedHandoverDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.plannedHandoverDateEdit.IsRequired = false;
         this.plannedHandoverDateEdit.Size = new Size(84, 23);
         this.plannedHandoverDateEdit.TabIndex = 23;
-        this.plannedHandoverDateEdit.lsm = null;
+        this.plannedHandoverDateEdit.BoundValue = null;
         this.plannedHandoverDateEdit.DateTimeChanged += new EventHandler(this.OnPlannedHandoverDateChanged);
         // 
         // orderLayout
@@ -2127,26 +2127,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.orderDateEdit.EditValue = null;
         this.orderDateEdit.Location = new Point(140, 31);
         this.orderDateEdit.Name = StringResources.hic(-1776208132);
-        this.orderDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.orderDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.orderDateEdit.NullValue = string.Empty;
-        this.orderDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.orderDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.orderDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.orderDateEdit.lzd().AutoHeight = false;
-        this.orderDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.orderDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.orderDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.orderDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.orderDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.orderDateEdit.Properties.AutoHeight = false;
+        this.orderDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.orderDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.orderDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.orderDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.orderDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.orderDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.orderDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.orderDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.orderDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.orderDateEdit.lsp = false;
+        this.orderDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.orderDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.orderDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.orderDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.orderDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.orderDateEdit.IsRequired = false;
         this.orderDateEdit.Size = new Size(84, 23);
         this.orderDateEdit.TabIndex = 20;
-        this.orderDateEdit.lsm = null;
+        this.orderDateEdit.BoundValue = null;
         this.orderDateEdit.DateTimeChanged += new EventHandler(this.OnOrderDateChanged);
         // 
         // autoOrderDateCheckBox
@@ -2227,26 +2227,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.offerDateEdit.EditValue = null;
         this.offerDateEdit.Location = new Point(120, 31);
         this.offerDateEdit.Name = StringResources.hic(-1776207373);
-        this.offerDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.offerDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.offerDateEdit.NullValue = string.Empty;
-        this.offerDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.offerDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.offerDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.offerDateEdit.lzd().AutoHeight = false;
-        this.offerDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.offerDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.offerDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.offerDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.offerDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.offerDateEdit.Properties.AutoHeight = false;
+        this.offerDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.offerDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.offerDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.offerDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.offerDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.offerDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.offerDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.offerDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.offerDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.offerDateEdit.lsp = false;
+        this.offerDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.offerDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.offerDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.offerDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.offerDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.offerDateEdit.IsRequired = false;
         this.offerDateEdit.Size = new Size(84, 23);
         this.offerDateEdit.TabIndex = 18;
-        this.offerDateEdit.lsm = null;
+        this.offerDateEdit.BoundValue = null;
         this.offerDateEdit.DateTimeChanged += new EventHandler(this.OnOfferDateChanged);
         // 
         // autoOfferDateCheckBox
@@ -2327,26 +2327,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.processByDateEdit.EditValue = null;
         this.processByDateEdit.Location = new Point(140, 31);
         this.processByDateEdit.Name = StringResources.hic(-1776207670);
-        this.processByDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.processByDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.processByDateEdit.NullValue = string.Empty;
-        this.processByDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.processByDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.processByDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.processByDateEdit.lzd().AutoHeight = false;
-        this.processByDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.processByDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.processByDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.processByDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.processByDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.processByDateEdit.Properties.AutoHeight = false;
+        this.processByDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.processByDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.processByDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.processByDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.processByDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.processByDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.processByDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.processByDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.processByDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.processByDateEdit.lsp = false;
+        this.processByDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.processByDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.processByDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.processByDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.processByDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.processByDateEdit.IsRequired = false;
         this.processByDateEdit.Size = new Size(84, 23);
         this.processByDateEdit.TabIndex = 17;
-        this.processByDateEdit.lsm = null;
+        this.processByDateEdit.BoundValue = null;
         this.processByDateEdit.DateTimeChanged += new EventHandler(this.OnProcessByDateChanged);
         // 
         // deadlineStatusLabel
@@ -2415,26 +2415,26 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.inquiryDateEdit.EditValue = null;
         this.inquiryDateEdit.Location = new Point(120, 31);
         this.inquiryDateEdit.Name = StringResources.hic(-1776207038);
-        this.inquiryDateEdit.ffp(NullableDateEdit.NullValueType.Min);
+        this.inquiryDateEdit.SetNullValueType(NullableDateEdit.NullValueType.Min);
         this.inquiryDateEdit.NullValue = string.Empty;
-        this.inquiryDateEdit.lzd().AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-        this.inquiryDateEdit.lzd().Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
-        this.inquiryDateEdit.lzd().Appearance.Options.UseFont = true;
-        this.inquiryDateEdit.lzd().AutoHeight = false;
-        this.inquiryDateEdit.lzd().BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-        this.inquiryDateEdit.lzd().Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.inquiryDateEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+        this.inquiryDateEdit.Properties.Appearance.Font = new Font(StringResources.hic(-1775816343), 9F);
+        this.inquiryDateEdit.Properties.Appearance.Options.UseFont = true;
+        this.inquiryDateEdit.Properties.AutoHeight = false;
+        this.inquiryDateEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        this.inquiryDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.inquiryDateEdit.lzd().CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.inquiryDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.inquiryDateEdit.lzd().EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
-        this.inquiryDateEdit.lzd().Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-        this.inquiryDateEdit.lzd().MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
-        this.inquiryDateEdit.lzd().MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.inquiryDateEdit.lzd().NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
-        this.inquiryDateEdit.lsp = false;
+        this.inquiryDateEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+        this.inquiryDateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.inquiryDateEdit.Properties.MaxValue = new DateTime(9998, 12, 31, 0, 0, 0, 0);
+        this.inquiryDateEdit.Properties.MinValue = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.inquiryDateEdit.Properties.NullDate = new DateTime(1753, 1, 1, 0, 0, 0, 0);
+        this.inquiryDateEdit.IsRequired = false;
         this.inquiryDateEdit.Size = new Size(84, 23);
         this.inquiryDateEdit.TabIndex = 15;
-        this.inquiryDateEdit.lsm = null;
+        this.inquiryDateEdit.BoundValue = null;
         this.inquiryDateEdit.DateTimeChanged += new EventHandler(this.OnInquiryDateChanged);
         // 
         // autoInquiryDateCheckBox
@@ -2538,8 +2538,8 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.ratingPanel.PerformLayout();
         this.peopleLayout.ResumeLayout(false);
         this.peopleLayout.PerformLayout();
-        ((ISupportInitialize)(this.lastCheckDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.lastCheckDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.lastCheckDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.lastCheckDateEdit.Properties)).EndInit();
         this.companyLayout.ResumeLayout(false);
         this.companyLayout.PerformLayout();
         this.headerLayout.ResumeLayout(false);
@@ -2549,32 +2549,32 @@ internal sealed class OrderDetailForm : BaseEditForm
         this.datesTabPage.PerformLayout();
         this.actualLayout.ResumeLayout(false);
         this.actualLayout.PerformLayout();
-        ((ISupportInitialize)(this.startDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.startDateEdit.lzd())).EndInit();
-        ((ISupportInitialize)(this.handoverDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.handoverDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.startDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.startDateEdit.Properties)).EndInit();
+        ((ISupportInitialize)(this.handoverDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.handoverDateEdit.Properties)).EndInit();
         this.plannedLayout.ResumeLayout(false);
         this.plannedLayout.PerformLayout();
-        ((ISupportInitialize)(this.plannedStartDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.plannedStartDateEdit.lzd())).EndInit();
-        ((ISupportInitialize)(this.plannedHandoverDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.plannedHandoverDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.plannedStartDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.plannedStartDateEdit.Properties)).EndInit();
+        ((ISupportInitialize)(this.plannedHandoverDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.plannedHandoverDateEdit.Properties)).EndInit();
         this.orderLayout.ResumeLayout(false);
         this.orderLayout.PerformLayout();
-        ((ISupportInitialize)(this.orderDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.orderDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.orderDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.orderDateEdit.Properties)).EndInit();
         this.offerLayout.ResumeLayout(false);
         this.offerLayout.PerformLayout();
-        ((ISupportInitialize)(this.offerDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.offerDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.offerDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.offerDateEdit.Properties)).EndInit();
         this.processingLayout.ResumeLayout(false);
         this.processingLayout.PerformLayout();
-        ((ISupportInitialize)(this.processByDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.processByDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.processByDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.processByDateEdit.Properties)).EndInit();
         this.inquiryLayout.ResumeLayout(false);
         this.inquiryLayout.PerformLayout();
-        ((ISupportInitialize)(this.inquiryDateEdit.lzd().CalendarTimeProperties)).EndInit();
-        ((ISupportInitialize)(this.inquiryDateEdit.lzd())).EndInit();
+        ((ISupportInitialize)(this.inquiryDateEdit.Properties.CalendarTimeProperties)).EndInit();
+        ((ISupportInitialize)(this.inquiryDateEdit.Properties)).EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
     }

@@ -142,7 +142,7 @@ internal sealed class PriceLevel: BusinessObject
         if (!base.LoadRecord(id))
             return result;
 
-        if (!djy(id, this))
+        if (!LoadObject(id, this))
             return result;
 
         result = true;
@@ -161,7 +161,7 @@ internal sealed class PriceLevel: BusinessObject
         if (!base.Save())
             return result;
 
-        if (!lxg(this))
+        if (!SaveObject(this))
             return result;
 
         result = true;
@@ -183,7 +183,7 @@ internal sealed class PriceLevel: BusinessObject
         }
 
         // The outcome of the check, not of the load, becomes the result.
-        result = djz(id, this);
+        result = DeleteObject(id, this);
 
         return result;
     }
@@ -207,7 +207,7 @@ internal sealed class PriceLevel: BusinessObject
                 result = true;
         }
         // Runs after the form is disposed, whatever the dialog result.
-        lxh();
+        ReleaseLock();
 
         return result;
     }
@@ -223,7 +223,7 @@ internal sealed class PriceLevel: BusinessObject
         if (!base.ExportToXml(st, out result))
             return procResult;
 
-        if (!djy(this, st, out result))
+        if (!ExportObjectToXml(this, st, out result))
             return procResult;
 
         procResult = true;
@@ -246,13 +246,13 @@ internal sealed class PriceLevel: BusinessObject
 
         // The flag decides whether the stored record is loaded first; when it is set, the XML
         // values go onto the current object without a reload.
-        if (!djy(data, out primitiveEditor))
+        if (!ReadUseXmlIds(data, out primitiveEditor))
             return result;
 
         if (!primitiveEditor && !LoadRecord(Id))
             return result;
 
-        if (!djy(this, data))
+        if (!ImportObjectFromXml(this, data))
             return result;
 
         // The imported values must be saved before the import is reported as successful.
@@ -300,7 +300,7 @@ internal sealed class PriceLevel: BusinessObject
         Zkratka = Zkratka.ToUpper();
         // Duplicates are refused; the last argument depends on whether the record was opened
         // through a form action.
-        if (!djy(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Zkratka, StringResources.hic(-1775815170), RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
+        if (!CheckDuplicateValue(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Zkratka, StringResources.hic(-1775815170), RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
             return result;
 
         // The name is checked only after the code passes, so a record missing both reports the

@@ -93,7 +93,7 @@ internal sealed class PriceLevelEditForm : BaseEditForm
         changeValueLabel.Text = StringResources.hic(-1775893689);
       }
     }
-    jgn(Controls);
+    RegisterControls(Controls);
   }
 
 

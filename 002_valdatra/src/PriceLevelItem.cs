@@ -144,7 +144,7 @@ internal sealed class PriceLevelItem : BusinessObject
         if (!base.LoadRecord(idInstance))
             return result;
 
-        if (!djy(idInstance, this))
+        if (!LoadObject(idInstance, this))
             return result;
 
         result = true;
@@ -160,7 +160,7 @@ internal sealed class PriceLevelItem : BusinessObject
         if (!base.Save())
             return result;
 
-        if (!lxg(this))
+        if (!SaveObject(this))
             return result;
         result = true;
 
@@ -182,7 +182,7 @@ internal sealed class PriceLevelItem : BusinessObject
             return result;
         }
 
-        result = djz(idInstance, this);
+        result = DeleteObject(idInstance, this);
         return result;
     }
 
@@ -204,7 +204,7 @@ internal sealed class PriceLevelItem : BusinessObject
             }
         }
 
-        this.lxh();
+        this.ReleaseLock();
         return result;
     }
     #region Protected Functions

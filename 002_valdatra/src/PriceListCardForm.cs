@@ -38,9 +38,9 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
         // jgd, jge and jgc are inherited members; only their use here is shown: jgd is hidden, jge
         // gets a caption and jgc receives the refresh button.
-        jgd.Visible = false;
+        SaveButton.Visible = false;
 
-        jge.Text = StringResources.hic(-1775814059);
+        CloseButton.Text = StringResources.hic(-1775814059);
 
         refreshButton = new ToolStripButton();
         refreshButton.Text = StringResources.hic(-1775804087);
@@ -48,7 +48,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         refreshButton.AutoToolTip = false;
         refreshButton.Image = ImageResources.GetBitmapResource16();
         refreshButton.Click += new EventHandler(RefreshButton_Click);
-		jgc.Items.Add(refreshButton);
+		MainToolStrip.Items.Add(refreshButton);
 
         // allowPurchasePrice is read once at load, so a rights change while the window is open
         // does not add or remove purchase-price columns.
@@ -61,85 +61,85 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
         // Columns show in the order added, so the conditional calls below change column positions
         // for users without purchase-price rights or for non-tax-payer companies.
-        itemsGrid.kqq(StringResources.hic(-1775815155)); 
-        itemsGrid.kqq(StringResources.hic(-1775815170), StringResources.hic(-1775799049), true, 300);
-        itemsGrid.kqq(StringResources.hic(-1775819471), StringResources.hic(-1775819471), true, 150);
-        itemsGrid.kqq(StringResources.hic(-1775819483), StringResources.hic(-1775822402), true, 80);
-        itemsGrid.kqq(StringResources.hic(-1775819477), StringResources.hic(-1775822561), true, 150);
+        itemsGrid.AddColumn(StringResources.hic(-1775815155)); 
+        itemsGrid.AddColumn(StringResources.hic(-1775815170), StringResources.hic(-1775799049), true, 300);
+        itemsGrid.AddColumn(StringResources.hic(-1775819471), StringResources.hic(-1775819471), true, 150);
+        itemsGrid.AddColumn(StringResources.hic(-1775819483), StringResources.hic(-1775822402), true, 80);
+        itemsGrid.AddColumn(StringResources.hic(-1775819477), StringResources.hic(-1775822561), true, 150);
         itemsGrid.AllowSearch = true;
-        itemsGrid.kqu(new EventHandler(ItemsGrid_Open));
+        itemsGrid.AddDoubleClickHandler(new EventHandler(ItemsGrid_Open));
         // The column key passed here is the default sort column, ascending. The table name must
         // match the one used in SaveToObject so the saved layout round-trips.
-        SettingsContainer.DatabaseSettings.lrm(itemsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797294), StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending, priceList.ObjectLocation, false);
+        SettingsContainer.DatabaseSettings.LoadGridLayout(itemsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797294), StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending, priceList.ObjectLocation, false);
         itemsBindingSource = new BindingSource();
         itemsBindingSource.DataSource = priceList.ReportDataSet.Tables[StringResources.hic(-1775797294)];
-        itemsGrid.kqj.DataSource = itemsBindingSource;
+        itemsGrid.GridControl.DataSource = itemsBindingSource;
 
-        rowsGrid.kqq(StringResources.hic(-1775815155));
-        rowsGrid.kqr(StringResources.hic(-1775799341), StringResources.hic(-1775804149), true, 105);
-        rowsGrid.kqq(StringResources.hic(-1775797241), StringResources.hic(-1775803931), true, 100);
-        rowsGrid.kqq(StringResources.hic(-1775799406), StringResources.hic(-1775803949), true, 85);
-        rowsGrid.kqq(StringResources.hic(-1775796994), StringResources.hic(-1775803964), true, 200);
-        rowsGrid.kqq(StringResources.hic(-1775797022), StringResources.hic(-1775803984), true, 200);
+        rowsGrid.AddColumn(StringResources.hic(-1775815155));
+        rowsGrid.AddSortColumn(StringResources.hic(-1775799341), StringResources.hic(-1775804149), true, 105);
+        rowsGrid.AddColumn(StringResources.hic(-1775797241), StringResources.hic(-1775803931), true, 100);
+        rowsGrid.AddColumn(StringResources.hic(-1775799406), StringResources.hic(-1775803949), true, 85);
+        rowsGrid.AddColumn(StringResources.hic(-1775796994), StringResources.hic(-1775803964), true, 200);
+        rowsGrid.AddColumn(StringResources.hic(-1775797022), StringResources.hic(-1775803984), true, 200);
         // Purchase-price column: added only when the user may see purchase prices. Its caption
         // depends on whether the company pays tax.
         if (allowPurchasePrice)
-            rowsGrid.kqq(StringResources.hic(-1775797090), priceList.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804028) : StringResources.hic(-1775803991), false, 130, StringResources.hic(-1775804292));
+            rowsGrid.SetColumnInfo(StringResources.hic(-1775797090), priceList.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804028) : StringResources.hic(-1775803991), false, 130, StringResources.hic(-1775804292));
         // Tax column: added only for tax-paying companies.
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            rowsGrid.kqq(StringResources.hic(-1775796366), StringResources.hic(-1775804315), true, 100, StringResources.hic(-1775804292));
-        rowsGrid.kqq(StringResources.hic(-1775796381), priceList.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804349) : StringResources.hic(-1775804322), true, 100, StringResources.hic(-1775804292));
+            rowsGrid.SetColumnInfo(StringResources.hic(-1775796366), StringResources.hic(-1775804315), true, 100, StringResources.hic(-1775804292));
+        rowsGrid.SetColumnInfo(StringResources.hic(-1775796381), priceList.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.hic(-1775804349) : StringResources.hic(-1775804322), true, 100, StringResources.hic(-1775804292));
         if (allowPurchasePrice)
-        rowsGrid.kqq(StringResources.hic(-1775797087), StringResources.hic(-1775804354), true, 100, StringResources.hic(-1775804292));
-        rowsGrid.kqq(StringResources.hic(-1775797048), StringResources.hic(-1775804371), true, 80);
-        rowsGrid.kqq(StringResources.hic(-1775797028), StringResources.hic(-1775804388), false, 200);
-        rowsGrid.kqq(StringResources.hic(-1775796400), StringResources.hic(-1775804185), true, 80);
+        rowsGrid.SetColumnInfo(StringResources.hic(-1775797087), StringResources.hic(-1775804354), true, 100, StringResources.hic(-1775804292));
+        rowsGrid.AddColumn(StringResources.hic(-1775797048), StringResources.hic(-1775804371), true, 80);
+        rowsGrid.AddColumn(StringResources.hic(-1775797028), StringResources.hic(-1775804388), false, 200);
+        rowsGrid.AddColumn(StringResources.hic(-1775796400), StringResources.hic(-1775804185), true, 80);
         rowsGrid.AllowSearch = true;
-        rowsGrid.kqu(new EventHandler(RowsGrid_Open));
+        rowsGrid.AddDoubleClickHandler(new EventHandler(RowsGrid_Open));
         // The cell colour handler reads the field cast to decimal. Every row of that table must
         // therefore hold a non-null decimal there, or drawing throws.
-        rowsGrid.kqk.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(RowsGrid_CustomDrawCell);
-        SettingsContainer.DatabaseSettings.lrm(rowsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797305), StringResources.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
+        rowsGrid.GridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(RowsGrid_CustomDrawCell);
+        SettingsContainer.DatabaseSettings.LoadGridLayout(rowsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797305), StringResources.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
         rowsBindingSource = new BindingSource();
         rowsBindingSource.DataSource = priceList.ReportDataSet.Tables[StringResources.hic(-1775797305)];
-        rowsGrid.kqj.DataSource = rowsBindingSource;
+        rowsGrid.GridControl.DataSource = rowsBindingSource;
 
-        totalsGrid.kqq(StringResources.hic(-1775815155));
-        totalsGrid.kqr(StringResources.hic(-1775799341), StringResources.hic(-1775804149), true, 105);
-        totalsGrid.kqq(StringResources.hic(-1775797241), StringResources.hic(-1775803931), true, 100);
-        totalsGrid.kqq(StringResources.hic(-1775797022), StringResources.hic(-1775803984), true, 200);
-        totalsGrid.kqq(StringResources.hic(-1775796994), StringResources.hic(-1775804206), true, 300);
-        totalsGrid.kqq(StringResources.hic(-1775796694), StringResources.hic(-1775796694), true, 160);
-        totalsGrid.kqq(StringResources.hic(-1775796735), StringResources.hic(-1775804237), true, 90, StringResources.hic(-1775804256));
-        totalsGrid.kqq(StringResources.hic(-1775796708), StringResources.hic(-1775804247), true, 50);
+        totalsGrid.AddColumn(StringResources.hic(-1775815155));
+        totalsGrid.AddSortColumn(StringResources.hic(-1775799341), StringResources.hic(-1775804149), true, 105);
+        totalsGrid.AddColumn(StringResources.hic(-1775797241), StringResources.hic(-1775803931), true, 100);
+        totalsGrid.AddColumn(StringResources.hic(-1775797022), StringResources.hic(-1775803984), true, 200);
+        totalsGrid.AddColumn(StringResources.hic(-1775796994), StringResources.hic(-1775804206), true, 300);
+        totalsGrid.AddColumn(StringResources.hic(-1775796694), StringResources.hic(-1775796694), true, 160);
+        totalsGrid.SetColumnInfo(StringResources.hic(-1775796735), StringResources.hic(-1775804237), true, 90, StringResources.hic(-1775804256));
+        totalsGrid.AddColumn(StringResources.hic(-1775796708), StringResources.hic(-1775804247), true, 50);
         // These three purchase-price columns appear together or not at all.
         if (allowPurchasePrice) {
-        totalsGrid.kqq(StringResources.hic(-1775796493), StringResources.hic(-1775804260), true, 100, StringResources.hic(-1775804292));
-        totalsGrid.kqq(StringResources.hic(-1775796549), StringResources.hic(-1775803532), true, 95, StringResources.hic(-1775804292));
-        totalsGrid.kqq(StringResources.hic(-1775796586), StringResources.hic(-1775803553), false, 55, StringResources.hic(-1775804292));
+        totalsGrid.SetColumnInfo(StringResources.hic(-1775796493), StringResources.hic(-1775804260), true, 100, StringResources.hic(-1775804292));
+        totalsGrid.SetColumnInfo(StringResources.hic(-1775796549), StringResources.hic(-1775803532), true, 95, StringResources.hic(-1775804292));
+        totalsGrid.SetColumnInfo(StringResources.hic(-1775796586), StringResources.hic(-1775803553), false, 55, StringResources.hic(-1775804292));
         }
-        totalsGrid.kqq(StringResources.hic(-1775796600), StringResources.hic(-1775803576), true, 55, StringResources.hic(-1775804292));
+        totalsGrid.SetColumnInfo(StringResources.hic(-1775796600), StringResources.hic(-1775803576), true, 55, StringResources.hic(-1775804292));
         // Three separate checks of the same PlatceDPH flag, one for each column. Keep them
         // together when reordering so that tax columns stay adjacent.
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            totalsGrid.kqq(StringResources.hic(-1775796499), StringResources.hic(-1775803590), true, 100, StringResources.hic(-1775804292));
+            totalsGrid.SetColumnInfo(StringResources.hic(-1775796499), StringResources.hic(-1775803590), true, 100, StringResources.hic(-1775804292));
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            totalsGrid.kqq(StringResources.hic(-1775803628), StringResources.hic(-1775804315), false, 100, StringResources.hic(-1775804292));
+            totalsGrid.SetColumnInfo(StringResources.hic(-1775803628), StringResources.hic(-1775804315), false, 100, StringResources.hic(-1775804292));
         if (priceList.BaseApplication.CurrentFirma.PlatceDPH)
-            totalsGrid.kqq(StringResources.hic(-1775796583), StringResources.hic(-1775803639), false, 55, StringResources.hic(-1775804292));
-        totalsGrid.kqq(StringResources.hic(-1775797048), StringResources.hic(-1775804371), true, 80);
+            totalsGrid.SetColumnInfo(StringResources.hic(-1775796583), StringResources.hic(-1775803639), false, 55, StringResources.hic(-1775804292));
+        totalsGrid.AddColumn(StringResources.hic(-1775797048), StringResources.hic(-1775804371), true, 80);
         if (allowPurchasePrice)
-        totalsGrid.kqq(StringResources.hic(-1775797087), StringResources.hic(-1775803395), true, 100, StringResources.hic(-1775804292));
-        totalsGrid.kqq(StringResources.hic(-1775799406), StringResources.hic(-1775803949), true, 85);
-        totalsGrid.kqq(StringResources.hic(-1775797028), StringResources.hic(-1775804388), false, 200);
-        totalsGrid.kqq(StringResources.hic(-1775796400), StringResources.hic(-1775804185), true, 80);
+        totalsGrid.SetColumnInfo(StringResources.hic(-1775797087), StringResources.hic(-1775803395), true, 100, StringResources.hic(-1775804292));
+        totalsGrid.AddColumn(StringResources.hic(-1775799406), StringResources.hic(-1775803949), true, 85);
+        totalsGrid.AddColumn(StringResources.hic(-1775797028), StringResources.hic(-1775804388), false, 200);
+        totalsGrid.AddColumn(StringResources.hic(-1775796400), StringResources.hic(-1775804185), true, 80);
         totalsGrid.AllowSearch = true;
-        totalsGrid.kqu(new EventHandler(TotalsGrid_Open));
-        totalsGrid.kqk.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(TotalsGrid_CustomDrawCell);
-        SettingsContainer.DatabaseSettings.lrm(totalsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797303), StringResources.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
+        totalsGrid.AddDoubleClickHandler(new EventHandler(TotalsGrid_Open));
+        totalsGrid.GridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(TotalsGrid_CustomDrawCell);
+        SettingsContainer.DatabaseSettings.LoadGridLayout(totalsGrid, priceList.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797303), StringResources.hic(-1775799341), DevExpress.Data.ColumnSortOrder.Descending, priceList.ObjectLocation, false);
         totalsBindingSource = new BindingSource();
         totalsBindingSource.DataSource = priceList.ReportDataSet.Tables[StringResources.hic(-1775797303)];
-        totalsGrid.kqj.DataSource = totalsBindingSource;
+        totalsGrid.GridControl.DataSource = totalsBindingSource;
 
         // Focus can fail before the form has a handle, and a failure here must not abort loading,
         // so any exception is swallowed.
@@ -149,7 +149,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
         catch {
         }
 
-        jgn(Controls);
+        RegisterControls(Controls);
 
         // The card is read-only, so closing it never asks to save.
         DoNotUseSaveQuestionDialogBeforeClose = true;
@@ -164,9 +164,9 @@ internal sealed class PriceListCardForm : BaseEditForm {
         if (!base.SaveToObject())
             return false;
 
-        SettingsContainer.DatabaseSettings.lrm(itemsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797294), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
-        SettingsContainer.DatabaseSettings.lrm(rowsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797305), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
-        SettingsContainer.DatabaseSettings.lrm(totalsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797303), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
+        SettingsContainer.DatabaseSettings.SaveGridLayout(itemsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797294), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
+        SettingsContainer.DatabaseSettings.SaveGridLayout(rowsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797305), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
+        SettingsContainer.DatabaseSettings.SaveGridLayout(totalsGrid, (BaseObject as PriceListReport).BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775797303), (BaseObject as PriceListReport).ObjectLocation, default(Guid));
         return true;
     }
 
@@ -175,7 +175,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
     /// reaches AddressRecord.
     /// </summary>
     private void ItemsGrid_Open(object output, EventArgs e) {
-        var inputSSQLFaktury = (Guid)itemsGrid.mgj()[StringResources.hic(-1775797655)];
+        var inputSSQLFaktury = (Guid)itemsGrid.GetFocusedDataRow()[StringResources.hic(-1775797655)];
 
         if (inputSSQLFaktury == Guid.Empty) {
             (BaseObject as PriceListReport).BaseApplication.ShowInfoMessage(StringResources.hic(-1775803413));
@@ -198,7 +198,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
     /// </summary>
     private void RowsGrid_CustomDrawCell(object e, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs input) {
         if (input.Column.FieldName == StringResources.hic(-1775797087))
-            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)rowsGrid.kqk).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
+            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)rowsGrid.GridView).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
                 input.Appearance.ForeColor = Color.Green;
             else
                 input.Appearance.ForeColor = Color.Red;
@@ -206,18 +206,18 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
     private void TotalsGrid_CustomDrawCell(object output, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs input) {
         if (input.Column.FieldName == StringResources.hic(-1775797087))
-            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)totalsGrid.kqk).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
+            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)totalsGrid.GridView).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
                 input.Appearance.ForeColor = Color.Green;
             else
                 input.Appearance.ForeColor = Color.Red;
     }
 
     private void RowsGrid_Open(object output, EventArgs e) {
-        OpenDocument((Guid)rowsGrid.mgj()[StringResources.hic(-1775797188)], (ProgramModuleEnum)rowsGrid.mgj()[StringResources.hic(-1775797204)]);
+        OpenDocument((Guid)rowsGrid.GetFocusedDataRow()[StringResources.hic(-1775797188)], (ProgramModuleEnum)rowsGrid.GetFocusedDataRow()[StringResources.hic(-1775797204)]);
     }
     
     private void TotalsGrid_Open(object output, EventArgs e) {
-        OpenDocument((Guid)totalsGrid.mgj()[StringResources.hic(-1775797188)], (ProgramModuleEnum)totalsGrid.mgj()[StringResources.hic(-1775797204)]);
+        OpenDocument((Guid)totalsGrid.GetFocusedDataRow()[StringResources.hic(-1775797188)], (ProgramModuleEnum)totalsGrid.GetFocusedDataRow()[StringResources.hic(-1775797204)]);
     }
 
     /// <summary>
@@ -271,9 +271,9 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
             // Data sources are detached so the grids do not react to the tables while BuildReport
             // refills them.
-            itemsGrid.kqj.DataSource = null;
-            rowsGrid.kqj.DataSource = null;
-            totalsGrid.kqj.DataSource = null;
+            itemsGrid.GridControl.DataSource = null;
+            rowsGrid.GridControl.DataSource = null;
+            totalsGrid.GridControl.DataSource = null;
             // After a failed build the form closes. Execution still reaches the re-binding lines
             // below on the closing form.
             if (!(BaseObject as PriceListReport).BuildReport(true)) {
@@ -281,15 +281,15 @@ internal sealed class PriceListCardForm : BaseEditForm {
                 Close();
             }
 
-            itemsGrid.kqj.DataSource = itemsBindingSource;
-            rowsGrid.kqj.DataSource = rowsBindingSource;
-            totalsGrid.kqj.DataSource = totalsBindingSource;
+            itemsGrid.GridControl.DataSource = itemsBindingSource;
+            rowsGrid.GridControl.DataSource = rowsBindingSource;
+            totalsGrid.GridControl.DataSource = totalsBindingSource;
 
             // Each grid goes back to its first row, because the old focus may point past the end
             // of the new data.
-            itemsGrid.kqk.MoveFirst();
-            rowsGrid.kqk.MoveFirst();
-            totalsGrid.kqk.MoveFirst();
+            itemsGrid.GridView.MoveFirst();
+            rowsGrid.GridView.MoveFirst();
+            totalsGrid.GridView.MoveFirst();
         }
     }
 
@@ -308,16 +308,16 @@ internal sealed class PriceListCardForm : BaseEditForm {
                 refreshButton.Click -= new EventHandler(RefreshButton_Click);
 
             if (itemsGrid != null)
-                itemsGrid.kqv(new EventHandler(ItemsGrid_Open));
+                itemsGrid.RemoveDoubleClickHandler(new EventHandler(ItemsGrid_Open));
             if (rowsGrid != null)
-                rowsGrid.kqv(new EventHandler(RowsGrid_Open));
+                rowsGrid.RemoveDoubleClickHandler(new EventHandler(RowsGrid_Open));
             if (totalsGrid != null)
-                totalsGrid.kqv(new EventHandler(TotalsGrid_Open));
+                totalsGrid.RemoveDoubleClickHandler(new EventHandler(TotalsGrid_Open));
 
             if (rowsGrid != null)
-                rowsGrid.kqk.CustomDrawCell -= new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(RowsGrid_CustomDrawCell);
+                rowsGrid.GridView.CustomDrawCell -= new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(RowsGrid_CustomDrawCell);
             if (totalsGrid != null)
-                totalsGrid.kqk.CustomDrawCell -= new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(TotalsGrid_CustomDrawCell);
+                totalsGrid.GridView.CustomDrawCell -= new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(TotalsGrid_CustomDrawCell);
 
             // FormClosed was attached in InitializeComponent and is detached here to match.
             FormClosed -= new FormClosedEventHandler(Form_FormClosed);

@@ -330,16 +330,16 @@ internal sealed class PriceListItem : BusinessObject
     }
     public string Group_Kod
     {
-        get { return lxn(Group_ID); }
+        get { return GetGroupCode(Group_ID); }
     }
 
     public string Sheet_Kod
     {
-        get { return lxo(Sheet_ID); }
+        get { return GetSheetCode(Sheet_ID); }
     }
     public string Sablona_Kod
     {
-        get { return dka(Sablona_ID); }
+        get { return GetTemplateCode(Sablona_ID); }
     }
 
     public string CenSkupina_Zkratka
@@ -389,7 +389,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (!__taCiselnaRada.TryResolveTemplate(out rada_ID))
             {
-                lxh();
+                ReleaseLock();
                 return __returnValue;
             }
         }
@@ -397,7 +397,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (!ApplyTemplate(rada_ID))
             {
-                lxh();
+                ReleaseLock();
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return __returnValue;
             }
@@ -472,7 +472,7 @@ internal sealed class PriceListItem : BusinessObject
             return __returnValue;
         }
 
-        if (!this.djy(id, this))
+        if (!this.LoadObject(id, this))
         {
             return __returnValue;
         }
@@ -503,11 +503,11 @@ internal sealed class PriceListItem : BusinessObject
         {
             return __returnValue;
         }
-        if (!this.djy(PripojeneDokumenty, true, transaction))
+        if (!this.LoadAttachments(PripojeneDokumenty, true, transaction))
         {
             return __returnValue;
         }
-        if (!this.djy(PripojeneObrazky, true, transaction))
+        if (!this.LoadAttachments(PripojeneObrazky, true, transaction))
         {
             return __returnValue;
         }
@@ -537,12 +537,12 @@ internal sealed class PriceListItem : BusinessObject
         // True when no outer transaction exists. Only then may this method commit (lxq) or roll
         // back (djz(true)); a nested save must leave both to its caller.
         bool __anOwnTransaction = (transaction == null);
-        SqlTransaction ta = lxi();
+        SqlTransaction ta = BeginTransaction();
         if (!SavePluSeriesCounter(ta))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
@@ -554,20 +554,20 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
         // Binds this object to ta, so the header write below joins the same transaction as the
         // child saves.
-        __n5c78440e490f54d09cad0dbb(ta);
+        SetTransaction(ta);
 
-        if (!lxg(this))
+        if (!SaveObject(this))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
@@ -576,7 +576,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
@@ -585,7 +585,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
@@ -593,24 +593,24 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
-        if (!this.djy(ta))
+        if (!this.SaveDocuments(ta))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
-        if (!djz(ta))
+        if (!SaveImages(ta))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
@@ -624,7 +624,7 @@ internal sealed class PriceListItem : BusinessObject
                 {
                     if (__anOwnTransaction)
                     {
-                        djz(true);
+                        RollbackTransaction(true);
                     }
                     return __returnValue;
                 }
@@ -633,7 +633,7 @@ internal sealed class PriceListItem : BusinessObject
 
         if (__anOwnTransaction)
         {
-            lxq(true);
+            CommitTransaction(true);
         }
 
         __returnValue = true;
@@ -663,49 +663,49 @@ internal sealed class PriceListItem : BusinessObject
         }
 
         bool __anOwnTransaction = (transaction == null);
-        SqlTransaction ta = lxi();
+        SqlTransaction ta = BeginTransaction();
 
-        if (!this.djy(CenikoveCeny.ToArray(), ta, StringResources.hic(-1775772669)))
+        if (!this.DeleteChildren(CenikoveCeny.ToArray(), ta, StringResources.hic(-1775772669)))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
-        if (!this.djy(Poplatky.ToArray(), ta, StringResources.hic(-1775772417)))
+        if (!this.DeleteChildren(Poplatky.ToArray(), ta, StringResources.hic(-1775772417)))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
-        if (!this.djy(Prislusenstvi.ToArray(), ta, StringResources.hic(-1775772457)))
+        if (!this.DeleteChildren(Prislusenstvi.ToArray(), ta, StringResources.hic(-1775772457)))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
-        if (!this.djy(PripojeneDokumenty.ToArray(), ta, StringResources.hic(-1775818839)))
+        if (!this.DeleteChildren(PripojeneDokumenty.ToArray(), ta, StringResources.hic(-1775818839)))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
-        if (!this.djy(PripojeneObrazky.ToArray(), ta, StringResources.hic(-1775819140)))
+        if (!this.DeleteChildren(PripojeneObrazky.ToArray(), ta, StringResources.hic(-1775819140)))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
@@ -714,25 +714,25 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
-        __n5c78440e490f54d09cad0dbb(ta);
+        SetTransaction(ta);
 
-        if (!djz(id, this))
+        if (!DeleteObject(id, this))
         {
             if (__anOwnTransaction)
             {
-                djz(true);
+                RollbackTransaction(true);
             }
             return __returnValue;
         }
 
         if (__anOwnTransaction)
         {
-            lxq(true);
+            CommitTransaction(true);
         }
 
         __returnValue = true;
@@ -762,7 +762,7 @@ internal sealed class PriceListItem : BusinessObject
             }
         }
 
-        lxh();
+        ReleaseLock();
 
         return __returnValue;
     }
@@ -845,7 +845,7 @@ internal sealed class PriceListItem : BusinessObject
             // and the item has none yet. A null query result leaves Katalog empty.
             if ((copyFrom_CenikezboziCard.UseKatalogKodListu) && (string.IsNullOrEmpty(Katalog)))
             {
-                object __nextKatalogObject = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1775772510), Sheet_ID.ToString()), lxj(), (SqlTransaction)null);
+                object __nextKatalogObject = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1775772510), Sheet_ID.ToString()), GetConnection(), (SqlTransaction)null);
                 if (__nextKatalogObject != null)
                 {
                     Katalog = __nextKatalogObject.ToString();
@@ -992,12 +992,12 @@ internal sealed class PriceListItem : BusinessObject
                             if (objectItem.ProdejniCenaTyp == CenaTypeEnum.BezDPH)
                             {
                                 nakupniCenaBDPH = fixCena;
-                                prodejniCenaBDPH = SettingsContainer.DatabaseSettings.lrm(fixCena, sazbaDPHProdej, 4, false);
+                                prodejniCenaBDPH = SettingsContainer.DatabaseSettings.AddVat(fixCena, sazbaDPHProdej, 4, false);
                             }
                             else
                             {
                                 prodejniCenaBDPH = fixCena;
-                                nakupniCenaBDPH = SettingsContainer.DatabaseSettings.lrn(fixCena, sazbaDPHProdej, 4, false);
+                                nakupniCenaBDPH = SettingsContainer.DatabaseSettings.RemoveVat(fixCena, sazbaDPHProdej, 4, false);
                             }
                         }
                     }
@@ -1062,7 +1062,7 @@ internal sealed class PriceListItem : BusinessObject
             {
                 // No row exists for this currency, so the base purchase price is converted with
                 // the caller's rate. Rows that already exist in the currency are taken as stored.
-                nakupniCenaBDPH = SettingsContainer.DatabaseSettings.lrn(prepocetnyObjectItem.NakupniCenaBDPH, cenaRoundValue, cenaRoundType, 4);
+                nakupniCenaBDPH = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(prepocetnyObjectItem.NakupniCenaBDPH, cenaRoundValue, cenaRoundType, 4);
             }
         }
         prodejniCenaBDPH = prepocetnyObjectItem.ProdejniCena;
@@ -1102,7 +1102,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             if (!(useObjectCena))
             {
-                prodejniCenaBDPH = SettingsContainer.DatabaseSettings.lrn(prodejniCenaBDPH, cenaRoundValue, cenaRoundType, 4);
+                prodejniCenaBDPH = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(prodejniCenaBDPH, cenaRoundValue, cenaRoundType, 4);
             }
         }
 
@@ -1360,7 +1360,7 @@ internal sealed class PriceListItem : BusinessObject
         DataTable cenovaSkupinaData = null;
         if (isCenovaSkupinaSet)
         {
-            cenovaSkupinaData = SettingsContainer.DatabaseSettings.lrm(string.Format(StringResources.hic(-1775779562), cenovaSkupinaID), lxj(), (SqlTransaction)null);
+            cenovaSkupinaData = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.hic(-1775779562), cenovaSkupinaID), GetConnection(), (SqlTransaction)null);
         }
 
         string cenHladFixnProp = string.Empty;
@@ -1470,12 +1470,12 @@ internal sealed class PriceListItem : BusinessObject
                 return true;
             }
 
-            nakupniCenaBDPH = SettingsContainer.DatabaseSettings.lrm(nakupniCenaBDPH, aktivniKurz, aktKoefRate, 4);
+            nakupniCenaBDPH = SettingsContainer.DatabaseSettings.ConvertCurrency(nakupniCenaBDPH, aktivniKurz, aktKoefRate, 4);
 
-            prodejniCenaBDPH = SettingsContainer.DatabaseSettings.lrm(prodejniCenaBDPH, aktivniKurz, aktKoefRate, 4);
+            prodejniCenaBDPH = SettingsContainer.DatabaseSettings.ConvertCurrency(prodejniCenaBDPH, aktivniKurz, aktKoefRate, 4);
             for (int i = 1; i <= PriceGroup.MaxPocetFixnichHladin; i++)
             {
-                fixniCenyPridelKurzy[i - 1] = SettingsContainer.DatabaseSettings.lrm(fixniCenyPridelKurzy[i - 1], aktivniKurz, aktKoefRate, 4);
+                fixniCenyPridelKurzy[i - 1] = SettingsContainer.DatabaseSettings.ConvertCurrency(fixniCenyPridelKurzy[i - 1], aktivniKurz, aktKoefRate, 4);
             }
         }
 
@@ -1527,8 +1527,8 @@ internal sealed class PriceListItem : BusinessObject
                     continue;
                 }
 
-                nakupniCenaBDPH_temp = SettingsContainer.DatabaseSettings.lrn(nakupniCenaBDPH, aktivniKurz, aktKoefRate, 4);
-                prodejniCenaBDPH_temp = SettingsContainer.DatabaseSettings.lrn(prodejniCenaBDPH, aktivniKurz, aktKoefRate, 4);
+                nakupniCenaBDPH_temp = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(nakupniCenaBDPH, aktivniKurz, aktKoefRate, 4);
+                prodejniCenaBDPH_temp = SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(prodejniCenaBDPH, aktivniKurz, aktKoefRate, 4);
                 for (int i = 1; i <= PriceGroup.MaxPocetFixnichHladin; i++)
                 {
                     int fixCeneIndex = objectItem.FindLevelIndex(fixniCeny[i - 1]);
@@ -1537,7 +1537,7 @@ internal sealed class PriceListItem : BusinessObject
                         cenHladFixnPropName = string.Format(StringResources.hic(-1775771813),
                                                           fixCeneIndex.ToString());
                         var property = objectItem.GetType().GetProperty(cenHladFixnPropName);
-                        property.SetValue(objectItem, SettingsContainer.DatabaseSettings.lrn(fixniCenyPridelKurzy[i - 1], aktivniKurz, aktKoefRate, 4), null);
+                        property.SetValue(objectItem, SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(fixniCenyPridelKurzy[i - 1], aktivniKurz, aktKoefRate, 4), null);
                     }
                 }
             }
@@ -1559,7 +1559,7 @@ internal sealed class PriceListItem : BusinessObject
                 }
                 else
                 {
-                    objectItem.ProdejniCena = Math.Round(SettingsContainer.DatabaseSettings.lrm(prodejniCenaBDPH_temp, zakldObjectItem.ProdejniCenaTyp,
+                    objectItem.ProdejniCena = Math.Round(SettingsContainer.DatabaseSettings.ConvertPriceType(prodejniCenaBDPH_temp, zakldObjectItem.ProdejniCenaTyp,
                                                                 SazbaDPHProdej, objectItem.ProdejniCenaTyp, false),
                                                       4, MidpointRounding.AwayFromZero);
                 }
@@ -1626,7 +1626,7 @@ internal sealed class PriceListItem : BusinessObject
             XMLExportPropertyList.Add(StringResources.hic(-1775778493));
         }
 
-        if (!this.djy(this, xmlDoc, out outXmlNode))
+        if (!this.ExportObjectToXml(this, xmlDoc, out outXmlNode))
         {
             return __returnValue;
         }
@@ -1735,7 +1735,7 @@ internal sealed class PriceListItem : BusinessObject
 
         bool transportNode;
         XmlNode xmlNode;
-        if (!(this.djy(inXmlNode, out transportNode)))
+        if (!(this.ReadUseXmlIds(inXmlNode, out transportNode)))
         {
             return __returnValue;
         }
@@ -1743,7 +1743,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             Guid sheetId;
             Guid groupId;
-            if (!(this.djy(inXmlNode, out sheetId, out groupId)))
+            if (!(this.ReadSheetAndGroup(inXmlNode, out sheetId, out groupId)))
             {
                 return __returnValue;
             }
@@ -1760,7 +1760,7 @@ internal sealed class PriceListItem : BusinessObject
             xmlNode = inXmlNode.SelectSingleNode(StringResources.hic(-1775818538));
             if (xmlNode != null)
             {
-                if (!(SettingsContainer.DatabaseSettings.mib(xmlNode.InnerText)))
+                if (!(SettingsContainer.DatabaseSettings.IsGuid(xmlNode.InnerText)))
                 {
                     ErrorMessage = StringResources.hic(-1775818553);
                     return __returnValue;
@@ -1800,7 +1800,7 @@ internal sealed class PriceListItem : BusinessObject
             XMLImportExcludePropertyList.Add(StringResources.hic(-1775772191));
             SazbaDPHProdej = 0;
         }
-        if (!this.djy(this, inXmlNode))
+        if (!this.ImportObjectFromXml(this, inXmlNode))
         {
             return __returnValue;
         }
@@ -1881,7 +1881,7 @@ internal sealed class PriceListItem : BusinessObject
         if (cenikObjectItem == null)
         {
             string __sqlString = StringResources.hic(-1775778322);
-            object kczValue = SettingsContainer.DatabaseSettings.mic(__sqlString, lxj(), transaction, StringResources.hic(-1775818301), outputKodMeny);
+            object kczValue = SettingsContainer.DatabaseSettings.ExecuteScalar(__sqlString, GetConnection(), transaction, StringResources.hic(-1775818301), outputKodMeny);
             if (kczValue == null)
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775778392), outputKodMeny);
@@ -1894,7 +1894,7 @@ internal sealed class PriceListItem : BusinessObject
             __newCenaCard.KodMeny = outputKodMeny;
             CenikoveCeny.Add(__newCenaCard);
 
-            using (DataTable __kurzovniListek = AgendaListModule4.LoadAgendaTable(lxj(), transaction))
+            using (DataTable __kurzovniListek = AgendaListModule4.LoadAgendaTable(GetConnection(), transaction))
             {
                 bool __kangVnnkp = false;
                 string __kangVnkp = string.Empty;
@@ -1980,7 +1980,7 @@ internal sealed class PriceListItem : BusinessObject
 
         if (!(copy_SaveCopy))
         {
-            SazbaDPHProdej = BaseApplication.CurrentGlobalniNastaveni.mco();
+            SazbaDPHProdej = BaseApplication.CurrentGlobalniNastaveni.GetDefaultVatRate();
 
             var cenikZipCurrencyObjectItem = new ProductPrice(BaseApplication);
             cenikZipCurrencyObjectItem.KodMeny = string.Empty;
@@ -2074,7 +2074,7 @@ internal sealed class PriceListItem : BusinessObject
         // Data values check
         if (!(string.IsNullOrEmpty(Dostupnost)))
         {
-            if (SettingsContainer.DatabaseSettings.mhu(Dostupnost) == 0)
+            if (SettingsContainer.DatabaseSettings.GetAvailabilityIndex(Dostupnost) == 0)
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775778626), Dostupnost);
                 return __returnValue;
@@ -2096,26 +2096,26 @@ internal sealed class PriceListItem : BusinessObject
         }
 
         // Duplicate records check
-        if (!(this.djy(StringResources.hic(-1775796694), Katalog, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyKatalog, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
+        if (!(this.CheckEmptyValue(StringResources.hic(-1775796694), Katalog, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyKatalog, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
         {
             return __returnValue;
         }
 
-        if (!this.djy(StringResources.hic(-1775796694), StringResources.hic(-1775796694), Katalog, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicateKatalog, !(this.CardActionWithForm == CardActionWithFormEnum.None)))
+        if (!this.CheckDuplicateValue(StringResources.hic(-1775796694), StringResources.hic(-1775796694), Katalog, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicateKatalog, !(this.CardActionWithForm == CardActionWithFormEnum.None)))
         {
             return __returnValue;
         }
 
-        if (!(this.djy(StringResources.hic(-1775778193), CarovyKod, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyCarovyKod, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
+        if (!(this.CheckEmptyValue(StringResources.hic(-1775778193), CarovyKod, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyCarovyKod, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
         {
             return __returnValue;
         }
-        if (!this.djy(StringResources.hic(-1775772356), StringResources.hic(-1775778193), CarovyKod, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicateCarovyKod, !(this.CardActionWithForm == CardActionWithFormEnum.None)))
+        if (!this.CheckDuplicateValue(StringResources.hic(-1775772356), StringResources.hic(-1775778193), CarovyKod, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicateCarovyKod, !(this.CardActionWithForm == CardActionWithFormEnum.None)))
         {
             return __returnValue;
         }
 
-        if (!(this.djy(StringResources.hic(-1775778238), PluCode, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyPLU, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
+        if (!(this.CheckEmptyValue(StringResources.hic(-1775778238), PluCode, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyPLU, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
         {
             return __returnValue;
         }
@@ -2132,7 +2132,7 @@ internal sealed class PriceListItem : BusinessObject
                 Guid autoRada_ID = this.PLURada_ID;
                 int autoRada_Repeat = this.PLURada_Cislo;
                 string autoNumber = this.PluCode;
-                if (!this.djy(ref autoRada_ID, ref autoRada_Repeat, ref autoNumber, StringResources.hic(-1775772362), StringResources.hic(-1775778238),
+                if (!this.EnsureUniqueCode(ref autoRada_ID, ref autoRada_Repeat, ref autoNumber, StringResources.hic(-1775772362), StringResources.hic(-1775778238),
                                  this.EnforceGenerateUnique_PLURada))
                 {
                     return __returnValue;
@@ -2144,18 +2144,18 @@ internal sealed class PriceListItem : BusinessObject
         }
         else
         {
-            if (!(this.djy(StringResources.hic(-1775772362), StringResources.hic(-1775778238), PluCode, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicatePLU, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
+            if (!(this.CheckDuplicateValue(StringResources.hic(-1775772362), StringResources.hic(-1775778238), PluCode, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicatePLU, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
             {
                 return __returnValue;
             }
         }
 
 
-        if (!(this.djy(StringResources.hic(-1775816740), Abbreviation, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyZkratka, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
+        if (!(this.CheckEmptyValue(StringResources.hic(-1775816740), Abbreviation, BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaEmptyZkratka, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
         {
             return __returnValue;
         }
-        if (!(this.djy(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Abbreviation, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicateZkratka, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
+        if (!(this.CheckDuplicateValue(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Abbreviation, StringResources.hic(-1775796994), BaseApplication.CurrentGlobalniNastaveni.CenikKontrolaDuplicateZkratka, !(this.CardActionWithForm == CardActionWithFormEnum.None))))
         {
             return __returnValue;
         }
@@ -2174,7 +2174,7 @@ internal sealed class PriceListItem : BusinessObject
         {
             // Copies the note into Popis2, shortened to 100 characters to fit Popis2's declared
             // length.
-            Popis2 = SettingsContainer.DatabaseSettings.lrm(Note, 100);
+            Popis2 = SettingsContainer.DatabaseSettings.Truncate(Note, 100);
         }
 
         __returnValue = true;
@@ -2241,12 +2241,12 @@ internal sealed class PriceListItem : BusinessObject
 
         string sqlString = StringResources.hic(-1775778252);
         Guid __taRecordID = Id;
-        DataTable sourceData = SettingsContainer.DatabaseSettings.lrm(string.Format(sqlString, __taRecordID.ToString()), lxj(), userTransaction);
+        DataTable sourceData = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(sqlString, __taRecordID.ToString()), GetConnection(), userTransaction);
 
         foreach (DataRow dataRow in sourceData.Rows)
         {
             var objectItem = new ProductPrice(BaseApplication);
-            objectItem.__n5c78440e490f54d09cad0dbb(userTransaction);
+            objectItem.SetTransaction(userTransaction);
             if (!(objectItem.LoadRecord((Guid)dataRow[StringResources.hic(-1775816048)])))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775778090), objectItem.ErrorMessage);
@@ -2283,7 +2283,7 @@ internal sealed class PriceListItem : BusinessObject
             }
         }
 
-        if (!this.djy(CenikoveCeny.ToArray(), old_CenikoveCeny.ToArray(), userTransaction, StringResources.hic(-1775777419)))
+        if (!this.SaveChildren(CenikoveCeny.ToArray(), old_CenikoveCeny.ToArray(), userTransaction, StringResources.hic(-1775777419)))
         {
             return __returnValue;
         }
@@ -2324,12 +2324,12 @@ internal sealed class PriceListItem : BusinessObject
 
         string sqlString = StringResources.hic(-1775777439);
         Guid __taRecordID = Id;
-        DataTable sourceData = SettingsContainer.DatabaseSettings.lrm(string.Format(sqlString, __taRecordID.ToString()), lxj(), userTransaction);
+        DataTable sourceData = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(sqlString, __taRecordID.ToString()), GetConnection(), userTransaction);
 
         foreach (DataRow dataRow in sourceData.Rows)
         {
             var objectItem = new FeeItem(BaseApplication);
-            objectItem.__n5c78440e490f54d09cad0dbb(userTransaction);
+            objectItem.SetTransaction(userTransaction);
             if (!(objectItem.LoadRecord((Guid)dataRow[StringResources.hic(-1775816048)])))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775777518), objectItem.ErrorMessage);
@@ -2356,7 +2356,7 @@ internal sealed class PriceListItem : BusinessObject
             }
         }
 
-        if (!this.djy(Poplatky.ToArray(), old_ObjectItemCollection.ToArray(), userTransaction, StringResources.hic(-1775777369)))
+        if (!this.SaveChildren(Poplatky.ToArray(), old_ObjectItemCollection.ToArray(), userTransaction, StringResources.hic(-1775777369)))
         {
             return __returnValue;
         }
@@ -2373,12 +2373,12 @@ internal sealed class PriceListItem : BusinessObject
 
         string sqlString = StringResources.hic(-1775777377);
         Guid __taRecordID = Id;
-        DataTable sourceData = SettingsContainer.DatabaseSettings.lrm(string.Format(sqlString, __taRecordID.ToString()), lxj(), userTransaction);
+        DataTable sourceData = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(sqlString, __taRecordID.ToString()), GetConnection(), userTransaction);
 
         foreach (DataRow dataRow in sourceData.Rows)
         {
             var objectItem = new AgendaAccessory(BaseApplication);
-            objectItem.__n5c78440e490f54d09cad0dbb(userTransaction);
+            objectItem.SetTransaction(userTransaction);
             if (!(objectItem.LoadRecord((Guid)dataRow[StringResources.hic(-1775816048)])))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775777715), objectItem.ErrorMessage);
@@ -2405,7 +2405,7 @@ internal sealed class PriceListItem : BusinessObject
             }
         }
 
-        if (!this.djy(Prislusenstvi.ToArray(), old_ObjectItemCollection.ToArray(), userTransaction, StringResources.hic(-1775777596)))
+        if (!this.SaveChildren(Prislusenstvi.ToArray(), old_ObjectItemCollection.ToArray(), userTransaction, StringResources.hic(-1775777596)))
         {
             return __returnValue;
         }
@@ -2469,12 +2469,12 @@ internal sealed class PriceListItem : BusinessObject
     private bool WritePriceHistory(SqlTransaction userTransaction)
     {
         string insertString = StringResources.hic(-1775777645);
-        object cenikHistorieEmptyID = SettingsContainer.DatabaseSettings.mic(string.Format(insertString, Id.ToString(),
-            DateTime.Now.Date.ToString(SettingsContainer.DatabaseSettings.mhn())), BaseApplication.SQLServer.AgendaConnection, userTransaction);
+        object cenikHistorieEmptyID = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(insertString, Id.ToString(),
+            DateTime.Now.Date.ToString(SettingsContainer.DatabaseSettings.GetSqlDateFormat())), BaseApplication.SQLServer.AgendaConnection, userTransaction);
 
         using (AgendaAccessoryPrice __taCenikHistorie = new AgendaAccessoryPrice(BaseApplication, Id))
         {
-            __taCenikHistorie.__n5c78440e490f54d09cad0dbb(userTransaction);
+            __taCenikHistorie.SetTransaction(userTransaction);
             if ((cenikHistorieEmptyID != null))
             {
                 if (!(__taCenikHistorie.LoadRecord((Guid)cenikHistorieEmptyID)))
@@ -2506,7 +2506,7 @@ internal sealed class PriceListItem : BusinessObject
 
         if (cenovaSkupinaID != Guid.Empty)
         {
-            var value = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1775776966), cenovaSkupinaID.ToString()), lxj(), transaction);
+            var value = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1775776966), cenovaSkupinaID.ToString()), GetConnection(), transaction);
             if (value != null)
             {
                 __returnValue = value.ToString();
@@ -2552,7 +2552,7 @@ internal sealed class PriceListItem : BusinessObject
                     return __returnValue;
                 }
 
-                if (SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1775777234), poplatekID.ToString()), lxj(), transaction) == null)
+                if (SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1775777234), poplatekID.ToString()), GetConnection(), transaction) == null)
                 {
                     ErrorMessage = string.Format(StringResources.hic(-1775777053), poplatekID.ToString());
                     return __returnValue;
@@ -2564,7 +2564,7 @@ internal sealed class PriceListItem : BusinessObject
 
                 if (__xmlNode_PocetMJ != null)
                 {
-                    if (!(SettingsContainer.DatabaseSettings.lrm(__xmlNode_PocetMJ, out cenaPoplatku, out ErrorMessage_pom)))
+                    if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(__xmlNode_PocetMJ, out cenaPoplatku, out ErrorMessage_pom)))
                     {
                         ErrorMessage = ErrorMessage_pom;
                         return __returnValue;
@@ -2638,7 +2638,7 @@ internal sealed class PriceListItem : BusinessObject
                     return __returnValue;
                 }
 
-                if (SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1775777234),prislusenstviID.ToString()), lxj(), transaction) == null)
+                if (SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1775777234),prislusenstviID.ToString()), GetConnection(), transaction) == null)
                 {
                     ErrorMessage = string.Format(StringResources.hic(-1775775873), prislusenstviID.ToString());
                     return __returnValue;
@@ -2650,7 +2650,7 @@ internal sealed class PriceListItem : BusinessObject
 
                 if (__xmlNode_PocetMJ != null)
                 {
-                    if (!(SettingsContainer.DatabaseSettings.lrm(__xmlNode_PocetMJ, out pocetMJ, out errorMessage)))
+                    if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(__xmlNode_PocetMJ, out pocetMJ, out errorMessage)))
                     {
                         ErrorMessage = errorMessage;
                         return __returnValue;
@@ -2660,7 +2660,7 @@ internal sealed class PriceListItem : BusinessObject
 
                 if (__xmlNode_PocetMJ != null)
                 {
-                    if (!(SettingsContainer.DatabaseSettings.lrm(__xmlNode_PocetMJ, out ok_dotaz, out errorMessage)))
+                    if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(__xmlNode_PocetMJ, out ok_dotaz, out errorMessage)))
                     {
                         ErrorMessage = errorMessage;
                         return __returnValue;
@@ -2671,7 +2671,7 @@ internal sealed class PriceListItem : BusinessObject
 
                 if (__xmlNode_PocetMJ != null)
                 {
-                    if (!(SettingsContainer.DatabaseSettings.lrm(__xmlNode_PocetMJ, out ok_dotaz, out errorMessage)))
+                    if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(__xmlNode_PocetMJ, out ok_dotaz, out errorMessage)))
                     {
                         ErrorMessage = errorMessage;
                         return __returnValue;
@@ -2717,7 +2717,7 @@ internal sealed class PriceListItem : BusinessObject
     {
         bool __returnValue = false;
 
-        if (!(SettingsContainer.DatabaseSettings.mib(xmlNode.InnerText)))
+        if (!(SettingsContainer.DatabaseSettings.IsGuid(xmlNode.InnerText)))
         {
             ErrorMessage = StringResources.hic(-1775776080);
             return __returnValue;
@@ -2802,7 +2802,7 @@ internal sealed class PriceListItem : BusinessObject
 
             if (xmlNodeItem != null)
             {
-                if (!(SettingsContainer.DatabaseSettings.lrm(xmlNodeItem, out enumValue, out __errorMessage)))
+                if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(xmlNodeItem, out enumValue, out __errorMessage)))
                 {
                     ErrorMessage = __errorMessage;
                     return __returnValue;
@@ -2822,7 +2822,7 @@ internal sealed class PriceListItem : BusinessObject
 
             if (xmlNodeItem != null)
             {
-                if (!(SettingsContainer.DatabaseSettings.lrm(xmlNodeItem, out decimalValue, out __errorMessage)))
+                if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(xmlNodeItem, out decimalValue, out __errorMessage)))
                 {
                     ErrorMessage = __errorMessage;
                     return __returnValue;
@@ -2830,7 +2830,7 @@ internal sealed class PriceListItem : BusinessObject
                 // The purchase price is stored without rounding, and the sale price is
                 // recalculated from it at once. A sale price given later in the same element
                 // overrides that result.
-                foundCenikObjectItem.NakupniCenaBDPH = SettingsContainer.DatabaseSettings.lrm(decimalValue, ZaokrouhleniTypeEnum.Zadne);
+                foundCenikObjectItem.NakupniCenaBDPH = SettingsContainer.DatabaseSettings.RoundPrice(decimalValue, ZaokrouhleniTypeEnum.Zadne);
                 RecalculatePrices(foundCenikObjectItem);
             }
 
@@ -2844,7 +2844,7 @@ internal sealed class PriceListItem : BusinessObject
 
                     if (itemProdejniCenaTyp != null)
                     {
-                        if (!(SettingsContainer.DatabaseSettings.lrm(itemProdejniCenaTyp, out enumValue, out __errorMessage)))
+                        if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(itemProdejniCenaTyp, out enumValue, out __errorMessage)))
                         {
                             ErrorMessage = __errorMessage;
                             return __returnValue;
@@ -2864,12 +2864,12 @@ internal sealed class PriceListItem : BusinessObject
                     foundCenikObjectItem.ProdejniCenaTyp = CenaTypeEnum.BezDPH;
                 }
 
-                if (!(SettingsContainer.DatabaseSettings.lrm(xmlNodeItem, out decimalValue, out __errorMessage)))
+                if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(xmlNodeItem, out decimalValue, out __errorMessage)))
                 {
                     ErrorMessage = __errorMessage;
                     return __returnValue;
                 }
-                foundCenikObjectItem.ProdejniCena = SettingsContainer.DatabaseSettings.lrm(decimalValue, ZaokrouhleniTypeEnum.Zadne);
+                foundCenikObjectItem.ProdejniCena = SettingsContainer.DatabaseSettings.RoundPrice(decimalValue, ZaokrouhleniTypeEnum.Zadne);
             }
 
             var cenoveHladinyXmlNode = __cenaXmlNode.SelectSingleNode(StringResources.hic(-1775881945));
@@ -2917,7 +2917,7 @@ internal sealed class PriceListItem : BusinessObject
                             }
 
                             decimal fixniCena;
-                            if (!(SettingsContainer.DatabaseSettings.lrm(xmlNodeItem, out fixniCena, out __errorMessage)))
+                            if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(xmlNodeItem, out fixniCena, out __errorMessage)))
                             {
                                 ErrorMessage = __errorMessage;
                                 return __returnValue;
@@ -2937,7 +2937,7 @@ internal sealed class PriceListItem : BusinessObject
             if (xmlNodeItem != null)
             {
                 bool aplikovatKurz;
-                if (!(SettingsContainer.DatabaseSettings.lrm(xmlNodeItem, out aplikovatKurz, out __errorMessage)))
+                if (!(SettingsContainer.DatabaseSettings.TryReadXmlValue(xmlNodeItem, out aplikovatKurz, out __errorMessage)))
                 {
                     ErrorMessage = __errorMessage;
                     return __returnValue;
@@ -2953,7 +2953,7 @@ internal sealed class PriceListItem : BusinessObject
         // problems are not reported back from here.
         if (prepocetObjectItem != null)
         {
-            using (DataTable __kurzovniListek = AgendaListModule4.LoadAgendaTable(lxj(), transaction))
+            using (DataTable __kurzovniListek = AgendaListModule4.LoadAgendaTable(GetConnection(), transaction))
             {
                 var unknownKodMeny = false;
                 var unknownKodMenyMessage = string.Empty;
@@ -2973,7 +2973,7 @@ internal sealed class PriceListItem : BusinessObject
     {
         bool __returnValue = false;
 
-        var __databaseConnection = lxj();
+        var __databaseConnection = GetConnection();
         using (SqlCommand __DBcommand = __databaseConnection.CreateCommand())
         {
             __DBcommand.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;

@@ -114,7 +114,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     {
         base.LoadFromObject();
 
-        jgd.Text = StringResources.hic(-1775906726);
+        SaveButton.Text = StringResources.hic(-1775906726);
 
         // Only one tab is ever shown, because tab selection is switched off in the designer. A
         // type outside these two cases leaves whichever tab the designer selected.
@@ -125,8 +125,8 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                 break;
             case CenikMassChangesTypeEnum.Preceneni:
                 tabControl.SetSelectedTab(repricingTabPage);
-                jgi.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                jgi.Visible = true;
+                HelpToolButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+                HelpToolButton.Visible = true;
                 break;
         }
 
@@ -249,7 +249,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         }
 
         // Runs after all values are loaded, so it sees the final control state.
-        jgn(Controls);
+        RegisterControls(Controls);
 
         // Set last, so that the loading above runs under the base form's usual save-question
         // behaviour.
@@ -277,7 +277,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
             && pluSeriesCheckBox.Checked
             && pluSeriesSelector.SelectedId() == System.Guid.Empty)
         {
-            (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775989953));
+            (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775989953));
             return result;
         }
 
@@ -293,7 +293,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                 if (recalcOnlyCurrencyTypeComboBox.SelectedIndex == 2
                     && string.IsNullOrEmpty(recalcOnlyCurrencyBox.GetPath()))
                 {
-                    (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775989798));
+                    (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775989798));
                     return result;
                 }
             }
@@ -302,7 +302,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                 if (otherCurrencyCheckBox.Checked
                     && string.IsNullOrEmpty(otherCurrencyBox.GetPath()))
                 {
-                    (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775990145));
+                    (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775990145));
                     return result;
                 }
 
@@ -314,7 +314,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                     if (priceChangeCurrencyTypeComboBox.SelectedIndex + 1 == 2
                         && string.IsNullOrEmpty(priceChangeCurrencyBox.GetPath()))
                     {
-                        (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775990028));
+                        (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775990028));
                         return result;
                     }
 
@@ -325,7 +325,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                     {
                         if (!repricingLevelSelector.HasValue())
                         {
-                            (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775990139));
+                            (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775990139));
                             return result;
                         }
 
@@ -335,13 +335,13 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                         {
                             if (!priceLevel.LoadRecord(repricingLevelSelector.SelectedId()))
                             {
-                                (BaseObject as PriceListMassChange).BaseApplication.glb(string.Format(StringResources.hic(-1775989480), priceLevel.ErrorMessage));
+                                (BaseObject as PriceListMassChange).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775989480), priceLevel.ErrorMessage));
                                 return result;
                             }
 
                             if (!priceLevel.Fixni)
                             {
-                                (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775989329));
+                                (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775989329));
                                 return result;
                             }
                         }
@@ -354,7 +354,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
                     {
                         if (changeTypeComboBox.SelectedIndex == 3 || changeTypeComboBox.SelectedIndex == 4)
                         {
-                            (BaseObject as PriceListMassChange).BaseApplication.gla(string.Format(StringResources.hic(-1775989734), changeTypeComboBox.Items[changeTypeComboBox.SelectedIndex].ToString()));
+                            (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(string.Format(StringResources.hic(-1775989734), changeTypeComboBox.Items[changeTypeComboBox.SelectedIndex].ToString()));
                             return result;
                         }
                     }
@@ -367,7 +367,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         if (sheetsPanel.Visible
             && selectedSheetsRadio.Checked && (BaseObject as PriceListMassChange).SheetIDsForChanges.Count == 0)
         {
-            (BaseObject as PriceListMassChange).BaseApplication.gla(StringResources.hic(-1775992357));
+            (BaseObject as PriceListMassChange).BaseApplication.ShowMessage(StringResources.hic(-1775992357));
             return result;
         }
 
@@ -396,7 +396,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         (BaseObject as PriceListMassChange).Identifikatory = identifiersBox.GetPath();
 
         (BaseObject as PriceListMassChange).UseDostupnost = availabilityCheckBox.Checked;
-        (BaseObject as PriceListMassChange).Dostupnost = SettingsContainer.DatabaseSettings.lrm(availabilityComboBox.SelectedIndex);
+        (BaseObject as PriceListMassChange).Dostupnost = SettingsContainer.DatabaseSettings.GetAvailabilityCode(availabilityComboBox.SelectedIndex);
 
         (BaseObject as PriceListMassChange).UseMnozstviNaSklade = stockQuantityCheckBox.Checked;
         (BaseObject as PriceListMassChange).MnozstviNaSklade = stockQuantityEdit.GetValue();
@@ -472,7 +472,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         // Its ErrorMessage is placed into the shown text.
         if (!(BaseObject as PriceListMassChange).Save())
         {
-            (BaseObject as PriceListMassChange).BaseApplication.glb(string.Format(StringResources.hic(-1775824133),
+            (BaseObject as PriceListMassChange).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133),
                                                       ((PriceListMassChange) BaseObject).ErrorMessage));
             return result;
         }
@@ -610,7 +610,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         availabilityComboBox.Items.Add(StringResources.hic(-1775880837));
         availabilityComboBox.Items.Add(StringResources.hic(-1775880874));
 
-        availabilityComboBox.SelectedIndex = SettingsContainer.DatabaseSettings.mhu(value);
+        availabilityComboBox.SelectedIndex = SettingsContainer.DatabaseSettings.GetAvailabilityIndex(value);
     }
 
     private void OnIdentifiersBrowse(object sender, System.EventArgs e)
@@ -764,7 +764,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     /// </summary>
     private void OnActiveSheetCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -772,7 +772,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnAllSheetsCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -780,7 +780,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnSelectedSheetsCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -788,7 +788,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnFilterCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -796,7 +796,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnSelectSheetsClick(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             SelectSheets();
         }
@@ -808,7 +808,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     /// </summary>
     private void SelectSheets()
     {
-        string sheetIds = SettingsContainer.DatabaseSettings.lrm((BaseObject as PriceListMassChange).SheetIDsForChanges);
+        string sheetIds = SettingsContainer.DatabaseSettings.GuidListToString((BaseObject as PriceListMassChange).SheetIDsForChanges);
 
         using (ObjectListForm2 chooser = new ObjectListForm2((BaseObject as PriceListMassChange).BaseApplication,
                                                StringResources.hic(-1775873482),
@@ -820,14 +820,14 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
             if (chooser.ShowChooser())
             {
-                (BaseObject as PriceListMassChange).SheetIDsForChanges = SettingsContainer.DatabaseSettings.mhs(chooser.SelectedIDs);
+                (BaseObject as PriceListMassChange).SheetIDsForChanges = SettingsContainer.DatabaseSettings.ParseGuidList(chooser.SelectedIDs);
             }
         }
     }
 
     private void OnIdentifiersCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -855,7 +855,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnDescriptionCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -863,7 +863,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnCatalogCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -871,7 +871,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnBarcodeCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -879,7 +879,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnPluCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -887,7 +887,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnShortcutCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -895,7 +895,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnUnitTextCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -903,7 +903,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnAvailabilityCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -911,7 +911,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnPluSeriesCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -963,7 +963,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnRecalcOnlyCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -971,7 +971,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnRecalcOnlyCurrencyTypeChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -993,7 +993,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnFixedMarkupCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1001,7 +1001,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnFixedMarginCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1009,7 +1009,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnAutoRecalcCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1017,7 +1017,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnAutoRecalcTypeCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1025,7 +1025,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnVatSaleRateCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1033,7 +1033,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnPriceGroupCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1041,7 +1041,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnOtherCurrencyCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1129,11 +1129,11 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
             using (CurrencyRecord currency = new CurrencyRecord((BaseObject as PriceListMassChange).BaseApplication))
             {
                 // A record that fails to load shows its error and counts as no selection.
-                if (!currency.__nbf0c4cccedbce3dfceb51572(listModule.SelectedID))
+                if (!currency.LoadRecord(listModule.SelectedID))
                 {
                     Cursor = Cursors.Default;
 
-                    (BaseObject as PriceListMassChange).BaseApplication.glb(currency.ErrorMessage);
+                    (BaseObject as PriceListMassChange).BaseApplication.ShowErrorMessage(currency.ErrorMessage);
 
                     return selected;
                 }
@@ -1169,7 +1169,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnPriceChangeCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1177,7 +1177,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnPriceChangeCurrencyTypeChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1185,7 +1185,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnRepriceCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1193,7 +1193,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnPriceKindChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1253,7 +1253,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnChangeTypeChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1261,7 +1261,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnSalePriceTypeCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1269,7 +1269,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnRoundingCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }
@@ -1277,7 +1277,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
 
     private void OnStockQuantityCheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
         }

@@ -57,19 +57,19 @@ internal sealed class PriceTableForm : BaseEditForm
 	protected override void LoadFromObject()
 	{
 		base.LoadFromObject();
-		this.jgd.Text = StringResources.hic(-1775883004);
-		this.priceColumn1Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882757), (BaseObject as PriceListPrintSettings).KurzovniListek);
-		this.priceColumn2Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882776), (BaseObject as PriceListPrintSettings).KurzovniListek);
-		this.priceColumn3Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882791), (BaseObject as PriceListPrintSettings).KurzovniListek);
-		this.priceColumn4Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882826), (BaseObject as PriceListPrintSettings).KurzovniListek);
-		this.priceColumn5Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882841), (BaseObject as PriceListPrintSettings).KurzovniListek);
-		this.priceColumn6Editor.jha((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882860), (BaseObject as PriceListPrintSettings).KurzovniListek);
+		this.SaveButton.Text = StringResources.hic(-1775883004);
+		this.priceColumn1Editor.Setup((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882757), (BaseObject as PriceListPrintSettings).KurzovniListek);
+		this.priceColumn2Editor.Setup((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882776), (BaseObject as PriceListPrintSettings).KurzovniListek);
+		this.priceColumn3Editor.Setup((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882791), (BaseObject as PriceListPrintSettings).KurzovniListek);
+		this.priceColumn4Editor.Setup((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882826), (BaseObject as PriceListPrintSettings).KurzovniListek);
+		this.priceColumn5Editor.Setup((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882841), (BaseObject as PriceListPrintSettings).KurzovniListek);
+		this.priceColumn6Editor.Setup((BaseObject as PriceListPrintSettings).BaseApplication, StringResources.hic(-1775882860), (BaseObject as PriceListPrintSettings).KurzovniListek);
 		if (!(BaseObject as PriceListPrintSettings).BaseApplication.CurrentFirma.PlatceDPH)
 		{
 			this.columnHeaderBar.ColumnFiveLabel.Text = string.Empty;
 		}
 		this.LoadFromSettings();
-		base.jgn(base.Controls);
+		base.RegisterControls(base.Controls);
 		DoNotUseSaveQuestionDialogBeforeClose = true;
 	}
 
@@ -83,7 +83,7 @@ internal sealed class PriceTableForm : BaseEditForm
 		this.SaveToSettings();
 		if (!(BaseObject as PriceListPrintSettings).Save())
 		{
-			(BaseObject as PriceListPrintSettings).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), (BaseObject as PriceListPrintSettings).ErrorMessage));
+			(BaseObject as PriceListPrintSettings).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), (BaseObject as PriceListPrintSettings).ErrorMessage));
 			return result;
 		}
 		return true;
@@ -92,12 +92,12 @@ internal sealed class PriceTableForm : BaseEditForm
 	private void LoadFromSettings()
 	{
 		this.titleTextBox.Text = (BaseObject as PriceListPrintSettings).NadpisCeniku;
-		this.priceColumn1Editor.jha((BaseObject as PriceListPrintSettings).CenoveSloupce[0]);
-		this.priceColumn2Editor.jha((BaseObject as PriceListPrintSettings).CenoveSloupce[1]);
-		this.priceColumn3Editor.jha((BaseObject as PriceListPrintSettings).CenoveSloupce[2]);
-		this.priceColumn4Editor.jha((BaseObject as PriceListPrintSettings).CenoveSloupce[3]);
-		this.priceColumn5Editor.jha((BaseObject as PriceListPrintSettings).CenoveSloupce[4]);
-		this.priceColumn6Editor.jha((BaseObject as PriceListPrintSettings).CenoveSloupce[5]);
+		this.priceColumn1Editor.LoadOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[0]);
+		this.priceColumn2Editor.LoadOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[1]);
+		this.priceColumn3Editor.LoadOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[2]);
+		this.priceColumn4Editor.LoadOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[3]);
+		this.priceColumn5Editor.LoadOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[4]);
+		this.priceColumn6Editor.LoadOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[5]);
 		this.missingLevelCheckBox.Checked = (BaseObject as PriceListPrintSettings).NeexistujiciHladinaTiskZPC;
 		this.hideSheetNamesCheckBox.Checked = (BaseObject as PriceListPrintSettings).NetisknoutNazvyListu;
 	}
@@ -105,12 +105,12 @@ internal sealed class PriceTableForm : BaseEditForm
 	private void SaveToSettings()
 	{
 		(BaseObject as PriceListPrintSettings).NadpisCeniku = this.titleTextBox.Text;
-		this.priceColumn1Editor.jhb((BaseObject as PriceListPrintSettings).CenoveSloupce[0]);
-		this.priceColumn2Editor.jhb((BaseObject as PriceListPrintSettings).CenoveSloupce[1]);
-		this.priceColumn3Editor.jhb((BaseObject as PriceListPrintSettings).CenoveSloupce[2]);
-		this.priceColumn4Editor.jhb((BaseObject as PriceListPrintSettings).CenoveSloupce[3]);
-		this.priceColumn5Editor.jhb((BaseObject as PriceListPrintSettings).CenoveSloupce[4]);
-		this.priceColumn6Editor.jhb((BaseObject as PriceListPrintSettings).CenoveSloupce[5]);
+		this.priceColumn1Editor.SaveOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[0]);
+		this.priceColumn2Editor.SaveOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[1]);
+		this.priceColumn3Editor.SaveOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[2]);
+		this.priceColumn4Editor.SaveOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[3]);
+		this.priceColumn5Editor.SaveOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[4]);
+		this.priceColumn6Editor.SaveOptions((BaseObject as PriceListPrintSettings).CenoveSloupce[5]);
 		(BaseObject as PriceListPrintSettings).NeexistujiciHladinaTiskZPC = this.missingLevelCheckBox.Checked;
 		(BaseObject as PriceListPrintSettings).NetisknoutNazvyListu = this.hideSheetNamesCheckBox.Checked;
 	}

@@ -45,7 +45,7 @@ internal sealed class QuestionEditForm : BaseEditForm
 		questionCheckBox.Checked = ((AgendaAccessory) this.BaseObject).Dotaz;
 		optionalCheckBox.Checked = ((AgendaAccessory) this.BaseObject).Volitelna;
 
-		this.jgn(this.Controls);
+		this.RegisterControls(this.Controls);
     }
 	#endregion
 	#region - SaveData
@@ -64,7 +64,7 @@ internal sealed class QuestionEditForm : BaseEditForm
 
 		if (!((AgendaAccessory)BaseObject).Save())
 		{
-            ((AgendaAccessory)this.BaseObject).BaseApplication.glb(string.Format(StringResources.hic(-1775824133), ((AgendaAccessory)this.BaseObject).ErrorMessage));
+            ((AgendaAccessory)this.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((AgendaAccessory)this.BaseObject).ErrorMessage));
             return result;
 		}
 

@@ -151,11 +151,11 @@ internal sealed class RelatedDocumentsEditor : DataObjectList
 
             // Kinds where the user's right is None are skipped whole, so a user may see only some
             // of the three kinds.
-            if (BaseApplication.CurrentUser.kzd(subTitle) != valdatra.AccessRightsEnum.None)
+            if (BaseApplication.CurrentUser.GetAccessRight(subTitle) != valdatra.AccessRightsEnum.None)
             {
                 // Placeholder {0} is not used, so subTitle only feeds the rights check. An empty
                 // filter adds no AND clause. Rows come newest first.
-                System.Data.DataTable cursor = SettingsContainer.DatabaseSettings.lrm(string.Format(@"
+                System.Data.DataTable cursor = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(@"
                 SELECT A.*
                 FROM cs.agenda A WITH(NOLOCK){1}
                 WHERE (A.Parent_ID='{2}'{3})

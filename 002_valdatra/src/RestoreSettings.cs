@@ -51,25 +51,25 @@ internal sealed class RestoreSettings : System.IDisposable
         IniFile iniFile = new IniFile(fileName, true);
         // Each key id here must match the one read back in LoadSettings. A mismatch makes that
         // value load as its default.
-        iniFile.chr(sectionName, StringResources.hic(-1775983511), UserRecord.EncryptText(MasterConnectionString, encryptionKey), false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127217), UserRecord.EncryptText(AgendaConnectionString, encryptionKey), false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127008), UserRecord.EncryptText(SystemConnectionString, encryptionKey), false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127035), UserRecord.EncryptText(ConnectionStringWithVariableDatabaseName, encryptionKey), false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1775983511), UserRecord.EncryptText(MasterConnectionString, encryptionKey), false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127217), UserRecord.EncryptText(AgendaConnectionString, encryptionKey), false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127008), UserRecord.EncryptText(SystemConnectionString, encryptionKey), false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127035), UserRecord.EncryptText(ConnectionStringWithVariableDatabaseName, encryptionKey), false);
         // The enum is stored as its integer value. Reordering or renumbering DBObjectLocationEnum
         // changes what saved files mean.
-        iniFile.chr(sectionName, StringResources.hic(-1776062823), (int)RestoreDBObjectLocation, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776070330), SQLServerLocalSourcePath, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776070277), SQLServerLocalSourceFileName, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127084), SQLServerDatabaseName, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127096), SQLServerLogicalName_DATA, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127384), SQLServerPhysicalName_DATA, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127415), SQLServerLogicalName_LOG, false);
-        iniFile.chr(sectionName, StringResources.hic(-1776127448), SQLServerPhysicalName_LOG, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776062823), (int)RestoreDBObjectLocation, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776070330), SQLServerLocalSourcePath, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776070277), SQLServerLocalSourceFileName, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127084), SQLServerDatabaseName, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127096), SQLServerLogicalName_DATA, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127384), SQLServerPhysicalName_DATA, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127415), SQLServerLogicalName_LOG, false);
+        iniFile.WriteValue(sectionName, StringResources.hic(-1776127448), SQLServerPhysicalName_LOG, false);
         // Only the write call is inside the try block. Errors raised while building the entries
         // above are not turned into ErrorMessage.
         try
         {
-            iniFile.lvt();
+            iniFile.Commit();
             result = true;
         }
         catch (System.Exception e)
@@ -78,7 +78,7 @@ internal sealed class RestoreSettings : System.IDisposable
         }
         // Runs on both success and failure of the write, so the file object is released either
         // way.
-        iniFile.chs(); iniFile = null;
+        iniFile.Close(); iniFile = null;
         return result;
     }
     /// <summary>
@@ -92,27 +92,27 @@ internal sealed class RestoreSettings : System.IDisposable
         // properties keep their new values and the result is false.
         try
         {
-            MasterConnectionString = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1775983511), string.Empty), encryptionKey);
-            AgendaConnectionString = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127217), string.Empty), encryptionKey);
-            SystemConnectionString = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127008), string.Empty), encryptionKey);
-            ConnectionStringWithVariableDatabaseName = UserRecord.DecryptText(iniFile.chr(sectionName, StringResources.hic(-1776127035), string.Empty), encryptionKey);
+            MasterConnectionString = UserRecord.DecryptText(iniFile.ReadValue(sectionName, StringResources.hic(-1775983511), string.Empty), encryptionKey);
+            AgendaConnectionString = UserRecord.DecryptText(iniFile.ReadValue(sectionName, StringResources.hic(-1776127217), string.Empty), encryptionKey);
+            SystemConnectionString = UserRecord.DecryptText(iniFile.ReadValue(sectionName, StringResources.hic(-1776127008), string.Empty), encryptionKey);
+            ConnectionStringWithVariableDatabaseName = UserRecord.DecryptText(iniFile.ReadValue(sectionName, StringResources.hic(-1776127035), string.Empty), encryptionKey);
             // The integer is cast without range checking, so an unknown number becomes an
             // undefined enum value.
-            RestoreDBObjectLocation = (valdatra.DBObjectLocationEnum)iniFile.chr(sectionName, StringResources.hic(-1776062823), 0);
-            SQLServerLocalSourcePath = iniFile.chr(sectionName, StringResources.hic(-1776070330), string.Empty);
-            SQLServerLocalSourceFileName = iniFile.chr(sectionName, StringResources.hic(-1776070277), string.Empty);
-            SQLServerDatabaseName = iniFile.chr(sectionName, StringResources.hic(-1776127084), string.Empty);
-            SQLServerLogicalName_DATA = iniFile.chr(sectionName, StringResources.hic(-1776127096), string.Empty);
-            SQLServerPhysicalName_DATA = iniFile.chr(sectionName, StringResources.hic(-1776127384), string.Empty);
-            SQLServerLogicalName_LOG = iniFile.chr(sectionName, StringResources.hic(-1776127415), string.Empty);
-            SQLServerPhysicalName_LOG = iniFile.chr(sectionName, StringResources.hic(-1776127448), string.Empty);
+            RestoreDBObjectLocation = (valdatra.DBObjectLocationEnum)iniFile.ReadValue(sectionName, StringResources.hic(-1776062823), 0);
+            SQLServerLocalSourcePath = iniFile.ReadValue(sectionName, StringResources.hic(-1776070330), string.Empty);
+            SQLServerLocalSourceFileName = iniFile.ReadValue(sectionName, StringResources.hic(-1776070277), string.Empty);
+            SQLServerDatabaseName = iniFile.ReadValue(sectionName, StringResources.hic(-1776127084), string.Empty);
+            SQLServerLogicalName_DATA = iniFile.ReadValue(sectionName, StringResources.hic(-1776127096), string.Empty);
+            SQLServerPhysicalName_DATA = iniFile.ReadValue(sectionName, StringResources.hic(-1776127384), string.Empty);
+            SQLServerLogicalName_LOG = iniFile.ReadValue(sectionName, StringResources.hic(-1776127415), string.Empty);
+            SQLServerPhysicalName_LOG = iniFile.ReadValue(sectionName, StringResources.hic(-1776127448), string.Empty);
             result = true;
         }
         catch (System.Exception e)
         {
             ErrorMessage = string.Format(StringResources.hic(-1776127480), fileName, e.Message);
         }
-        iniFile.chs(); iniFile = null;
+        iniFile.Close(); iniFile = null;
         return result;
     }
     public void Dispose()

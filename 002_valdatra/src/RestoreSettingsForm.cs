@@ -20,7 +20,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
     {
         base.LoadFromObject();
 
-        jgd.Text = StringResources.hic(-1776069138);
+        SaveButton.Text = StringResources.hic(-1776069138);
 
         rdDatabaseLocation.Checked = ((ExitConfirmation)BaseObject).RestoreDBObjectLocation == DBObjectLocationEnum.Agenda;
         rdSystemLocation.Checked = ((ExitConfirmation)BaseObject).RestoreDBObjectLocation == DBObjectLocationEnum.System;
@@ -49,7 +49,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
             noteLabel.Text = "DBSInfoSelectSource";
         }
 
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
 
         DoNotUseSaveQuestionDialogBeforeClose = true;
     }
@@ -83,7 +83,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
 
         if (isLocalDBFolderSelect)
         {
-            var projectFile = string.Format(StringResources.hic(-1775818314), SettingsContainer.DatabaseSettings.lrm(txtLoadBackupLocalPath.Text), txtLoadBackupLocalFileName.Text);
+            var projectFile = string.Format(StringResources.hic(-1775818314), SettingsContainer.DatabaseSettings.AddTrailingSeparator(txtLoadBackupLocalPath.Text), txtLoadBackupLocalFileName.Text);
             if (!File.Exists(projectFile))
             {
                 ((ExitConfirmation)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1776068360), projectFile));
@@ -129,7 +129,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
 
     private void rdDatabaseLocation_CheckedChanged(object sender, EventArgs e)
     {
-        if (jfy)
+        if (IsLoading)
         {
             return;
         }
@@ -138,7 +138,7 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
 
     private void rdSystemLocation_CheckedChanged(object sender, EventArgs e)
     {
-        if (jfy)
+        if (IsLoading)
         {
             return;
         }
@@ -172,8 +172,8 @@ internal sealed partial class RestoreSettingsForm : BaseEditForm
             openFileDialog.DefaultExt = "mdf";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                txtLoadBackupLocalPath.Text = SettingsContainer.DatabaseSettings.lrs(openFileDialog.FileName);
-                txtLoadBackupLocalFileName.Text = SettingsContainer.DatabaseSettings.lrp(openFileDialog.FileName);
+                txtLoadBackupLocalPath.Text = SettingsContainer.DatabaseSettings.GetDirectoryName(openFileDialog.FileName);
+                txtLoadBackupLocalFileName.Text = SettingsContainer.DatabaseSettings.GetFileName(openFileDialog.FileName);
             }
         }
     }

@@ -623,11 +623,8 @@ internal sealed class SalesDefaultsSettings : BusinessObject
     }
 
     // The code calls the methods above under these names too.
-    public Guid hoa() { return NextGuidFromDb(); }
-    public string hoa(UzivatelskePoleEntityTypeEnum entityType, int fieldIndex) { return GetCustomFieldCaption(entityType, fieldIndex); }
     public string GetUserFieldCaption(UzivatelskePoleEntityTypeEnum entityType, int fieldIndex) { return GetCustomFieldCaption(entityType, fieldIndex); }
     public string GetUzivatelskePoleNazev(UzivatelskePoleEntityTypeEnum entityType, int fieldIndex) { return GetCustomFieldCaption(entityType, fieldIndex); }
-    public decimal mco() { return GetDefaultVatRate(); }
     public decimal GetSazbaDPH() { return GetDefaultVatRate(); }
     public decimal GetGlobalVatValue() { return GetDefaultVatRate(); }
 

@@ -106,7 +106,7 @@ internal sealed class SalesReport : BusinessObject
         bool result = false;
         if (!base.LoadRecord(id)) return result;
 
-        if (!djy(id, this))
+        if (!LoadObject(id, this))
         {
             return result;
         }
@@ -120,7 +120,7 @@ internal sealed class SalesReport : BusinessObject
         bool result = false;
         if (!base.Save()) return result;
 
-        if (!lxg(this)) return result;
+        if (!SaveObject(this)) return result;
         result = true;
         return result;
     }
@@ -136,7 +136,7 @@ internal sealed class SalesReport : BusinessObject
             return result;
         }
 
-        result = djz(id, this);
+        result = DeleteObject(id, this);
         return result;
     }
 
@@ -159,7 +159,7 @@ internal sealed class SalesReport : BusinessObject
             }
         }
 
-        lxh();
+        ReleaseLock();
         return result;
     }
 
@@ -170,7 +170,7 @@ internal sealed class SalesReport : BusinessObject
     public bool EditInnerObject()
     {
         IsInnerObject = true;
-        InnerObjectDataRow = this.djy(new SalesReport[] { this });
+        InnerObjectDataRow = this.CreateDataRow(new SalesReport[] { this });
         bool result = ShowEditForm();
         return result;
     }
@@ -246,7 +246,7 @@ internal sealed class SalesReport : BusinessObject
 
         if (Filter.UseDatumVystaveni)
         {
-            sql += string.Format(StringResources.hic(-1776055897), Filter.DatumVystaveniOd.ToString(SettingsContainer.DatabaseSettings.mhn()), Filter.DatumVystaveniDo.ToString(SettingsContainer.DatabaseSettings.mhn()));
+            sql += string.Format(StringResources.hic(-1776055897), Filter.DatumVystaveniOd.ToString(SettingsContainer.DatabaseSettings.GetSqlDateFormat()), Filter.DatumVystaveniDo.ToString(SettingsContainer.DatabaseSettings.GetSqlDateFormat()));
         }
 
         if (EntityType == ProgramModuleEnum.Objednavky && Filter.UseZalohovaFaktura)
@@ -331,7 +331,7 @@ internal sealed class SalesReport : BusinessObject
             dokladovaNakupniCenaColumn = StringResources.hic(-1775968332);
         }
 
-        using (DataTable data = SettingsContainer.DatabaseSettings.lrm(sql, lxj(), transaction, new object[0]))
+        using (DataTable data = SettingsContainer.DatabaseSettings.GetDataTable(sql, GetConnection(), transaction, new object[0]))
         {
             foreach (DataRow dr in data.Rows)
             {
@@ -394,7 +394,7 @@ internal sealed class SalesReport : BusinessObject
                 Filter.SestavaType == PrehledovaSestavaTypeEnum.ZakazkyZisk)
             {
                 dr.BeginEdit();
-                dr[StringResources.hic(-1776055372)] = SettingsContainer.DatabaseSettings.lrm(lxj(), StringResources.hic(-1775827471), StringResources.hic(-1775815170), new Guid(dr[StringResources.hic(-1776055357)].ToString()));
+                dr[StringResources.hic(-1776055372)] = SettingsContainer.DatabaseSettings.GetDescription(GetConnection(), StringResources.hic(-1775827471), StringResources.hic(-1775815170), new Guid(dr[StringResources.hic(-1776055357)].ToString()));
                 dr.AcceptChanges();
             }
         }

@@ -20,11 +20,11 @@ internal sealed class SalesSettingsEditor : BaseEditForm
     protected override void LoadFromObject()
     {
         base.LoadFromObject();
-        this.jgd.Text = "Layout";
+        this.SaveButton.Text = "Layout";
         this.usePoptavkyCheckBox.Checked = (this.BaseObject as AgendaObject).UsePoptavky;
         this.useNabidkyCheckBox.Checked = (this.BaseObject as AgendaObject).UseNabidky;
         this.useObjednavkyCheckBox.Checked = (this.BaseObject as AgendaObject).UseObjednavky;
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
         // Leaving without saving raises no confirmation prompt.
         this.DoNotUseSaveQuestionDialogBeforeClose = true;
     }

@@ -104,7 +104,7 @@ internal sealed class SeriesObject : BusinessObject
         bool result = false;
         if (!base.LoadRecord(id)) return result;
 
-        if (!djy(id, this))
+        if (!LoadObject(id, this))
         {
             return result;
         }
@@ -118,7 +118,7 @@ internal sealed class SeriesObject : BusinessObject
         bool result = false;
         if (!base.Save()) return result;
 
-        if (!lxg(this)) return result;
+        if (!SaveObject(this)) return result;
         result = true;
         return result;
     }
@@ -138,7 +138,7 @@ internal sealed class SeriesObject : BusinessObject
             return result;
         }
 
-        result = djz(id, this);
+        result = DeleteObject(id, this);
         return result;
     }
 
@@ -160,7 +160,7 @@ internal sealed class SeriesObject : BusinessObject
             }
         }
 
-        lxh();
+        ReleaseLock();
         return result;
     }
 
@@ -216,7 +216,7 @@ internal sealed class SeriesObject : BusinessObject
         }
 
         Abbreviation = Abbreviation.ToUpper();
-        if (!SettingsContainer.DatabaseSettings.lrm(Abbreviation, StringResources.hic(-1775852413)))
+        if (!SettingsContainer.DatabaseSettings.ContainsOnly(Abbreviation, StringResources.hic(-1775852413)))
         {
             ErrorMessage = StringResources.hic(-1775851690);
             return result;
@@ -225,7 +225,7 @@ internal sealed class SeriesObject : BusinessObject
         Abbreviation = FormatAbbreviation(Abbreviation, true);
         // Duplicate codes are rejected outright; the last argument depends on whether a card form
         // is involved in this action.
-        if (!this.djy(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Abbreviation, StringResources.hic(-1775815170),
+        if (!this.CheckDuplicateValue(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Abbreviation, StringResources.hic(-1775815170),
             RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return result;
 
         if (string.IsNullOrEmpty(Nazev))

@@ -92,44 +92,44 @@ internal class SettingsBase : System.IDisposable
 					System.Reflection.PropertyInfo property = base.GetType().GetProperty(memberInfo.Name);
 					if (property.PropertyType == typeof(string))
 					{
-						property.SetValue(this, iniFile.chr(this.settingsSection, memberInfo.Name, string.Empty), null);
+						property.SetValue(this, iniFile.ReadValue(this.settingsSection, memberInfo.Name, string.Empty), null);
 					}
 					if (property.PropertyType == typeof(bool))
 					{
-						property.SetValue(this, iniFile.chr(this.settingsSection, memberInfo.Name, false), null);
+						property.SetValue(this, iniFile.ReadValue(this.settingsSection, memberInfo.Name, false), null);
 					}
 					if (property.PropertyType == typeof(int))
 					{
-						property.SetValue(this, iniFile.chr(this.settingsSection, memberInfo.Name, 0), null);
+						property.SetValue(this, iniFile.ReadValue(this.settingsSection, memberInfo.Name, 0), null);
 					}
 					if (property.PropertyType == typeof(System.Guid))
 					{
 						// A missing key falls back to the empty Guid's text, so the constructor is
 						// always given a parseable value. Text in the XML that is not a valid Guid
 						// makes the constructor throw.
-						property.SetValue(this, new System.Guid(iniFile.chr(this.settingsSection, memberInfo.Name, new System.Guid().ToString())), null);
+						property.SetValue(this, new System.Guid(iniFile.ReadValue(this.settingsSection, memberInfo.Name, new System.Guid().ToString())), null);
 					}
 					if (property.PropertyType == typeof(System.DateTime))
 					{
 						// Dates are written and read in local time with XmlConvert, so a value
 						// survives a round trip without depending on culture. A missing key gives
 						// MinDate.
-						property.SetValue(this, System.Xml.XmlConvert.ToDateTime(iniFile.chr(this.settingsSection, memberInfo.Name, System.Xml.XmlConvert.ToString(SettingsContainer.DatabaseSettings.MinDate, System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local), null);
+						property.SetValue(this, System.Xml.XmlConvert.ToDateTime(iniFile.ReadValue(this.settingsSection, memberInfo.Name, System.Xml.XmlConvert.ToString(SettingsContainer.DatabaseSettings.MinDate, System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local), null);
 					}
 					if (property.PropertyType == typeof(decimal))
 					{
-						property.SetValue(this, System.Xml.XmlConvert.ToDecimal(iniFile.chr(this.settingsSection, memberInfo.Name, StringResources.hic(-1775816315))), null);
+						property.SetValue(this, System.Xml.XmlConvert.ToDecimal(iniFile.ReadValue(this.settingsSection, memberInfo.Name, StringResources.hic(-1775816315))), null);
 					}
 					// Enums are stored as ints. On load, a missing key gives the enum's zero
 					// value.
 					if (property.PropertyType.IsEnum)
 					{
-						property.SetValue(this, iniFile.chr(this.settingsSection, memberInfo.Name, 0), null);
+						property.SetValue(this, iniFile.ReadValue(this.settingsSection, memberInfo.Name, 0), null);
 					}
 				}
 			}
 		}
-		iniFile.chs();
+		iniFile.Close();
 		iniFile = null;
 		this.OnSettingsChanged();
 		bool result = true;
@@ -155,38 +155,38 @@ internal class SettingsBase : System.IDisposable
 					System.Reflection.PropertyInfo property = base.GetType().GetProperty(memberInfo.Name);
 					if (property.PropertyType == typeof(string))
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, property.GetValue(this, null).ToString(), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, property.GetValue(this, null).ToString(), false);
 					}
 					if (property.PropertyType == typeof(bool))
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, (bool)property.GetValue(this, null), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, (bool)property.GetValue(this, null), false);
 					}
 					if (property.PropertyType == typeof(int))
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, (int)property.GetValue(this, null), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, (int)property.GetValue(this, null), false);
 					}
 					if (property.PropertyType == typeof(System.Guid))
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, property.GetValue(this, null).ToString(), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, property.GetValue(this, null).ToString(), false);
 					}
 					if (property.PropertyType == typeof(System.DateTime))
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, System.Xml.XmlConvert.ToString((System.DateTime)property.GetValue(this, null), System.Xml.XmlDateTimeSerializationMode.Local), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, System.Xml.XmlConvert.ToString((System.DateTime)property.GetValue(this, null), System.Xml.XmlDateTimeSerializationMode.Local), false);
 					}
 					if (property.PropertyType == typeof(decimal))
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, System.Xml.XmlConvert.ToString((decimal)property.GetValue(this, null)), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, System.Xml.XmlConvert.ToString((decimal)property.GetValue(this, null)), false);
 					}
 					if (property.PropertyType.IsEnum)
 					{
-						iniFile.chr(this.settingsSection, memberInfo.Name, (int)property.GetValue(this, null), false);
+						iniFile.WriteValue(this.settingsSection, memberInfo.Name, (int)property.GetValue(this, null), false);
 					}
 				}
 			}
 		}
-		iniFile.lvt();
-		this.SettingsXMLString = iniFile.chr();
-		iniFile.chs();
+		iniFile.Commit();
+		this.SettingsXMLString = iniFile.GetContent();
+		iniFile.Close();
 		iniFile = null;
 		this.OnSettingsChanged();
 		return true;

@@ -262,7 +262,6 @@ internal sealed class SettingsStore : System.IDisposable
 		}
 
 		// The code reads and writes the user's values under these names too.
-		public T jjo<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
 		public T GetAgendaObjectValue<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
 		public T ReadSetting<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
 		public T Read_UserSettings<T>(string smer, string kod, T _default, valdatra.DBObjectLocationEnum Where) { return ReadUserValue(smer, kod, _default, Where); }
@@ -276,9 +275,6 @@ internal sealed class SettingsStore : System.IDisposable
 		public int GetIntValue(string smer, string kod, int _default, valdatra.DBObjectLocationEnum Where) { return ReadUserInt(smer, kod, _default, Where); }
 		public Guid GetGuidValue(string smer, string kod, Guid _default, valdatra.DBObjectLocationEnum Where) { return ReadUserGuid(smer, kod, _default, Where); }
 
-		public void mer(string smer, string kod, bool val, valdatra.DBObjectLocationEnum Where) { WriteUserBool(smer, kod, val, Where); }
-		public void mfa(string smer, string kod, string val, valdatra.DBObjectLocationEnum Where) { WriteUserString(smer, kod, val, Where); }
-		public void mex(string smer, string kod, int val, valdatra.DBObjectLocationEnum Where) { WriteUserInt(smer, kod, val, Where); }
 		public void SetAgendaObjectValue<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
 		public void Write_UserSettings<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }
 		public void SetSetting<T>(string smer, string kod, T val, valdatra.DBObjectLocationEnum Where) { WriteUserValue(smer, kod, val, Where); }

@@ -21,23 +21,23 @@ internal sealed class SheetListForm : Form
 	{
 		// The id column is registered without a caption so its value stays readable from the row
 		// while it is not shown.
-		this.sheetGrid.kqq("NpSheetID");
-		GridColumn gridColumn = this.sheetGrid.kqq("DBImage", StringResources.hic(-1775763566), true, 16);
+		this.sheetGrid.AddColumn("NpSheetID");
+		GridColumn gridColumn = this.sheetGrid.AddColumn("DBImage", StringResources.hic(-1775763566), true, 16);
 		gridColumn.Fixed = FixedStyle.Left;
 		gridColumn.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
 		gridColumn.OptionsColumn.AllowFocus = false;
 		gridColumn.OptionsColumn.AllowSize = false;
-		this.sheetGrid.kqk.FocusedColumn = this.sheetGrid.kqq("NpSheetNo", "図番", true, 150);
-		this.sheetGrid.kqq("NpSheetName", "図面名称", true, 50);
-		this.sheetGrid.kqk.OptionsView.ColumnAutoWidth = true;
-		this.sheetGrid.kqk.OptionsCustomization.AllowSort = false;
+		this.sheetGrid.GridView.FocusedColumn = this.sheetGrid.AddColumn("NpSheetNo", "図番", true, 150);
+		this.sheetGrid.AddColumn("NpSheetName", "図面名称", true, 50);
+		this.sheetGrid.GridView.OptionsView.ColumnAutoWidth = true;
+		this.sheetGrid.GridView.OptionsCustomization.AllowSort = false;
 		// Handlers are attached after the data source is set, and the stored sheet is focused last
 		// so the grid already holds its rows.
-		this.sheetGrid.kqj.DataSource = this.BaseObject.SheetList;
-		this.sheetGrid.kqs(new EventHandler(this.SheetGrid_ListChanged));
-		this.sheetGrid.kqu(new EventHandler(this.SheetGrid_RowDoubleClick));
-		this.sheetGrid.kqk.CustomDrawCell += this.SheetGrid_CustomDrawCell;
-		this.sheetGrid.kqq(this.BaseObject.SelectedSheetID);
+		this.sheetGrid.GridControl.DataSource = this.BaseObject.SheetList;
+		this.sheetGrid.AddSelectionChangedHandler(new EventHandler(this.SheetGrid_ListChanged));
+		this.sheetGrid.AddDoubleClickHandler(new EventHandler(this.SheetGrid_RowDoubleClick));
+		this.sheetGrid.GridView.CustomDrawCell += this.SheetGrid_CustomDrawCell;
+		this.sheetGrid.FocusRow(this.BaseObject.SelectedSheetID);
 		// Restrictions only ever hide buttons, never show them: anything below full access hides
 		// delete and reordering, read-only also hides new and edit, and the select-only flag hides
 		// both groups regardless of rights.
@@ -85,7 +85,7 @@ internal sealed class SheetListForm : Form
 			// The cell value is used as an index into the sheet image list and drawn at the cell's
 			// top-left corner; marking the event handled stops the grid from drawing the raw
 			// number.
-			int imageIndex = (int)this.sheetGrid.kqk.GetRowCellValue(e.RowHandle, this.sheetGrid.kqk.Columns[e.Column.FieldName]);
+			int imageIndex = (int)this.sheetGrid.GridView.GetRowCellValue(e.RowHandle, this.sheetGrid.GridView.Columns[e.Column.FieldName]);
 			Point location = e.Bounds.Location;
 			this.BaseObject.SheetImageList.Draw(e.Graphics, location, imageIndex);
 			e.Handled = true;
@@ -106,7 +106,7 @@ internal sealed class SheetListForm : Form
 	{
 		// The id of the focused row becomes the selection that the caller reads after an OK
 		// result.
-		this.BaseObject.SelectedSheetID = this.sheetGrid.mgl();
+		this.BaseObject.SelectedSheetID = this.sheetGrid.GetFocusedId();
 		return true;
 	}
 
@@ -114,7 +114,7 @@ internal sealed class SheetListForm : Form
 	{
 		// Edit, delete and the move buttons require at least one row; select and new stay enabled
 		// on an empty list.
-		bool enabled = this.sheetGrid.kqk.RowCount > 0;
+		bool enabled = this.sheetGrid.GridView.RowCount > 0;
 		this.editButton.Enabled = enabled;
 		this.deleteButton.Enabled = enabled;
 		this.moveUpButton.Enabled = enabled;
@@ -193,17 +193,17 @@ internal sealed class SheetListForm : Form
 		}
 		// Row handle 0 is the first visible row, so moving up from it or down from the last row
 		// does nothing instead of reading a row that does not exist.
-		if (isck && this.sheetGrid.kqk.FocusedRowHandle == 0)
+		if (isck && this.sheetGrid.GridView.FocusedRowHandle == 0)
 		{
 			return;
 		}
-		if (!isck && this.sheetGrid.kqk.FocusedRowHandle == this.sheetGrid.kqk.RowCount - 1)
+		if (!isck && this.sheetGrid.GridView.FocusedRowHandle == this.sheetGrid.GridView.RowCount - 1)
 		{
 			return;
 		}
-		DataRow focusedRow = this.sheetGrid.mgj();
+		DataRow focusedRow = this.sheetGrid.GetFocusedDataRow();
 		int num = isck ? -1 : 1;
-		DataRow dataRow = this.sheetGrid.kqk.GetDataRow(this.sheetGrid.kqk.FocusedRowHandle + num);
+		DataRow dataRow = this.sheetGrid.GridView.GetDataRow(this.sheetGrid.GridView.FocusedRowHandle + num);
 		Guid guid = (Guid)focusedRow["NpSheetID"];
 		// The swap writes each row's number shifted by one step toward the other, e.g. moving up
 		// from number 5 stores 4 for the focused row and 5 for the row above; it relies on the
@@ -229,7 +229,7 @@ internal sealed class SheetListForm : Form
 	private void ReloadAndFocus(Guid targetSheetID)
 	{
 		this.BaseObject.LoadSheetList();
-		this.sheetGrid.mgp(targetSheetID);
+		this.sheetGrid.FocusRow(targetSheetID);
 	}
 
 	private void MoveDownButton_Click(object obj, EventArgs e)
@@ -285,7 +285,7 @@ internal sealed class SheetListForm : Form
 			saTableControl_.ObjectLocation = this.BaseObject.CurrentBaseList.ListObjectLocation;
 			saTableControl_.ObjectName = this.BaseObject.CurrentBaseList.SheetTableName;
 			saTableControl_.GroupTableName = this.BaseObject.CurrentBaseList.GroupTableName;
-			if (saTableControl_.Edit(this.sheetGrid.mgl()))
+			if (saTableControl_.Edit(this.sheetGrid.GetFocusedId()))
 			{
 				this.ReloadAndFocus(saTableControl_.Id);
 				this.BaseObject.WasChangeDatabase = true;
@@ -311,11 +311,11 @@ internal sealed class SheetListForm : Form
 			this.BaseObject.BaseApplication.ShowErrorMessage("削除できません\n図面情報がありません。");
 			return;
 		}
-		Guid guid = this.sheetGrid.mgl();
-		string text = this.sheetGrid.mgj()["NpSheetNo"].ToString();
+		Guid guid = this.sheetGrid.GetFocusedId();
+		string text = this.sheetGrid.GetFocusedDataRow()["NpSheetNo"].ToString();
 		// The row to focus after deletion is read now, before the deleted row disappears from the
 		// reloaded list.
-		Guid guid2 = this.sheetGrid.mgo();
+		Guid guid2 = this.sheetGrid.GetFocusedId();
 		// Placeholder {1} receives two line breaks and {0} the sheet number, so the order of the
 		// format arguments matters.
 		if (this.BaseObject.BaseApplication.ShowMessage(string.Format("{1}選択図面\"{0}\"から登録されている図面情報番を削除します。" + Environment.NewLine + Environment.NewLine + "この操作元には戻せません。" + Environment.NewLine + Environment.NewLine + "よろしいですか。", Environment.NewLine + Environment.NewLine, text), "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
@@ -399,15 +399,15 @@ internal sealed class SheetListForm : Form
 			// so a new subscription needs a matching removal.
 			if (this.sheetGrid != null)
 			{
-				this.sheetGrid.kqt(new EventHandler(this.SheetGrid_ListChanged));
+				this.sheetGrid.RemoveSelectionChangedHandler(new EventHandler(this.SheetGrid_ListChanged));
 			}
 			if (this.sheetGrid != null)
 			{
-				this.sheetGrid.kqv(new EventHandler(this.SheetGrid_RowDoubleClick));
+				this.sheetGrid.RemoveDoubleClickHandler(new EventHandler(this.SheetGrid_RowDoubleClick));
 			}
 			if (this.sheetGrid != null)
 			{
-				this.sheetGrid.kqk.CustomDrawCell -= this.SheetGrid_CustomDrawCell;
+				this.sheetGrid.GridView.CustomDrawCell -= this.SheetGrid_CustomDrawCell;
 			}
 			if (this.selectButton != null)
 			{

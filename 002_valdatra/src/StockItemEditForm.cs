@@ -294,7 +294,7 @@ internal sealed class StockItemEditForm : BaseEditForm
         // kontrola
         if (string.IsNullOrEmpty(this.countryCodeTextBox.Text.Trim()))
         {
-            ((CurrencyRecord)BaseObject).BaseApplication.gla("Musí být zadán kód v jakém je vyjádřen celní listek.");
+            ((CurrencyRecord)BaseObject).BaseApplication.ShowMessage("Musí být zadán kód v jakém je vyjádřen celní listek.");
             return;
         }
         // operace
@@ -306,7 +306,7 @@ internal sealed class StockItemEditForm : BaseEditForm
             Boolean bo = await lookup.TryGetRateAsync(this.countryCodeTextBox.Text);
             if (bo == false)
             {
-                ((CurrencyRecord)BaseObject).BaseApplication.glb(lookup.ErrorMessage);
+                ((CurrencyRecord)BaseObject).BaseApplication.ShowErrorMessage(lookup.ErrorMessage);
             }
             else
             {
@@ -356,7 +356,7 @@ internal sealed class StockItemEditForm : BaseEditForm
         loadButton.Click += new EventHandler(this.loadButton_Click);
         // The load button is added to the toolbar here rather than in InitializeComponent, because
         // that toolbar comes from the base form.
-        jgc.Items.Add(loadButton);
+        MainToolStrip.Items.Add(loadButton);
         // 
         // z databaze
         // 
@@ -398,7 +398,7 @@ internal sealed class StockItemEditForm : BaseEditForm
         //-------------------
         //- universalni
         //-------------------
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
     }
     protected override Boolean SaveToObject()
     {
@@ -406,7 +406,7 @@ internal sealed class StockItemEditForm : BaseEditForm
         if (!base.SaveToObject()) return result;
         // A rate of exactly 1 is saved only if the user answers Yes; any other answer cancels the
         // save and leaves the record unchanged.
-        if ((rateTextBox.GetValue() == 1) && (((CurrencyRecord)BaseObject).BaseApplication.gla("Nepracuje se svolenslými znaky.", "Zadali jste defaultern kurz 1,000 podle čeho mám předpokládat, že tuto hodnotu bylo nutno převzít z listku, je to tedy špatně?\r\nKliknutím na OK se daný kurz uloží\r\nNo v případě, že byl defaultní kurz 1,000 špatný, klikněte na No, uložení se zruší a můžete znova zadat.", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes))
+        if ((rateTextBox.GetValue() == 1) && (((CurrencyRecord)BaseObject).BaseApplication.ShowMessage("Nepracuje se svolenslými znaky.", "Zadali jste defaultern kurz 1,000 podle čeho mám předpokládat, že tuto hodnotu bylo nutno převzít z listku, je to tedy špatně?\r\nKliknutím na OK se daný kurz uloží\r\nNo v případě, že byl defaultní kurz 1,000 špatný, klikněte na No, uložení se zruší a můžete znova zadat.", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes))
         {
             return result;
         }
@@ -418,7 +418,7 @@ internal sealed class StockItemEditForm : BaseEditForm
         // pokus o uložení
         if (!((CurrencyRecord)BaseObject).SaveChanges())
         {
-            ((CurrencyRecord)BaseObject).BaseApplication.glb(string.Format("Při pokusu o změnu se chyba : {0}.", ((CurrencyRecord)BaseObject).ErrorMessage));
+            ((CurrencyRecord)BaseObject).BaseApplication.ShowErrorMessage(string.Format("Při pokusu o změnu se chyba : {0}.", ((CurrencyRecord)BaseObject).ErrorMessage));
             return result;
         }
         // vse Ok

@@ -17,7 +17,7 @@ sealed partial class UnitCountEditForm : BaseEditForm
         // The description is shown read-only; only the unit count is edited.
         tb_Popis.Text = (BaseObject as FeeItem).Popis;
         unitCountUpDown.SetValue((BaseObject as FeeItem).PocetMJ);
-        this.jgn(Controls);
+        this.RegisterControls(Controls);
     }
 
     /// <summary>

@@ -1144,7 +1144,7 @@ internal sealed class UserRecord : BusinessObject
 		{
 			return false;
 		}
-		if (!djy(id, this))
+		if (!LoadObject(id, this))
 		{
 			return false;
 		}
@@ -1157,7 +1157,7 @@ internal sealed class UserRecord : BusinessObject
 		{
 			return false;
 		}
-		if (!lxg(this))
+		if (!SaveObject(this))
 		{
 			return false;
 		}
@@ -1185,7 +1185,7 @@ internal sealed class UserRecord : BusinessObject
 			BaseApplication.ShowErrorMessage(ErrorMessage);
 			return false;
 		}
-		return djz(id, this);
+		return DeleteObject(id, this);
 	}
 
     public override bool ShowEditForm()
@@ -1203,7 +1203,7 @@ internal sealed class UserRecord : BusinessObject
 				result = true;
 			}
 		}
-		lxh();
+		ReleaseLock();
 		return result;
 	}
 
@@ -1354,7 +1354,6 @@ internal sealed class UserRecord : BusinessObject
 
 	public valdatra.AccessRightsEnum GetUserRightsForEntity(string moduleName) { return GetAccessRight(moduleName); }
 
-	public valdatra.AccessRightsEnum kzd(string moduleName) { return GetAccessRight(moduleName); }
 
 	public valdatra.AccessRightsEnum GetAccessRights(string moduleName) { return GetAccessRight(moduleName); }
 
@@ -1366,7 +1365,6 @@ internal sealed class UserRecord : BusinessObject
 
 	public void ShowAccessDenied(string UserName) { ShowError(UserName); }
 
-	public void mhb(string UserName) { ShowError(UserName); }
 
 	public string GetMessageText(string UserName) { return FormatMessage(UserName); }
 
@@ -1425,7 +1423,7 @@ internal sealed class UserRecord : BusinessObject
 			StringResources.hic(-1776120319),
 			UserName
 		};
-		object obj = SettingsContainer.DatabaseSettings.mic(cmdText, systemConnection, cmdTransaction, cmdParms);
+		object obj = SettingsContainer.DatabaseSettings.ExecuteScalar(cmdText, systemConnection, cmdTransaction, cmdParms);
 		if (obj == null)
 		{
 			return result;
@@ -1438,7 +1436,7 @@ internal sealed class UserRecord : BusinessObject
 	{
 		bool result = false;
 		string cmdText = string.Format(StringResources.hic(-1776120066), ID.ToString());
-		object obj = SettingsContainer.DatabaseSettings.mic(cmdText, BaseApplication.SQLServer.SystemConnection, null, new object[0]);
+		object obj = SettingsContainer.DatabaseSettings.ExecuteScalar(cmdText, BaseApplication.SQLServer.SystemConnection, null, new object[0]);
 		if (obj == null)
 		{
 			return result;
@@ -1466,7 +1464,7 @@ internal sealed class UserRecord : BusinessObject
 	public bool AnyUserExists()
 	{
 		bool result = false;
-		object obj = SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776120161), BaseApplication.SQLServer.SystemConnection, null, new object[0]);
+		object obj = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776120161), BaseApplication.SQLServer.SystemConnection, null, new object[0]);
 		if (obj == null)
 		{
 			return result;
@@ -1487,7 +1485,7 @@ internal sealed class UserRecord : BusinessObject
 			StringResources.hic(-1776120319),
 			UserName
 		};
-		object obj = SettingsContainer.DatabaseSettings.mic(cmdText, systemConnection, cmdTransaction, cmdParms);
+		object obj = SettingsContainer.DatabaseSettings.ExecuteScalar(cmdText, systemConnection, cmdTransaction, cmdParms);
 		if (obj == null)
 		{
 			return result;
@@ -1636,15 +1634,15 @@ internal sealed class UserRecord : BusinessObject
 		}
 		if (!string.IsNullOrEmpty(AccessibleCreateUserIDs_Poptavka))
 		{
-			AccessibleCreateUserIDs_Poptavka = SettingsContainer.DatabaseSettings.lrm(AccessibleCreateUserIDs_Poptavka, Id);
+			AccessibleCreateUserIDs_Poptavka = SettingsContainer.DatabaseSettings.AddToGuidList(AccessibleCreateUserIDs_Poptavka, Id);
 		}
 		if (!string.IsNullOrEmpty(AccessibleCreateUserIDs_Nabidka))
 		{
-			AccessibleCreateUserIDs_Nabidka = SettingsContainer.DatabaseSettings.lrm(AccessibleCreateUserIDs_Nabidka, Id);
+			AccessibleCreateUserIDs_Nabidka = SettingsContainer.DatabaseSettings.AddToGuidList(AccessibleCreateUserIDs_Nabidka, Id);
 		}
 		if (!string.IsNullOrEmpty(AccessibleCreateUserIDs_Objednavka))
 		{
-			AccessibleCreateUserIDs_Objednavka = SettingsContainer.DatabaseSettings.lrm(AccessibleCreateUserIDs_Objednavka, Id);
+			AccessibleCreateUserIDs_Objednavka = SettingsContainer.DatabaseSettings.AddToGuidList(AccessibleCreateUserIDs_Objednavka, Id);
 		}
 		return true;
 	}

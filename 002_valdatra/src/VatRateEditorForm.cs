@@ -42,7 +42,7 @@ internal sealed class VatRateEditorForm : BaseEditForm
         homeCurrencyBox.Visible = !string.IsNullOrEmpty(Settings.MenaKod);
         homeCurrencyBox.Checked = Settings.DomaciMenaPreview;
         ShowAmounts();
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
     }
 
     protected override bool SaveToObject()
@@ -92,7 +92,7 @@ internal sealed class VatRateEditorForm : BaseEditForm
 
     private void HomeCurrencyBox_CheckedChanged(object sender, EventArgs e)
     {
-        if (jfy)
+        if (IsLoading)
             return;
         Settings.DomaciMenaPreview = homeCurrencyBox.Checked;
         ShowAmounts();
@@ -100,7 +100,7 @@ internal sealed class VatRateEditorForm : BaseEditForm
 
     private void RoundingBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (jfy)
+        if (IsLoading)
             return;
         UpdateControlStates();
         WasChangeInComponent = true;

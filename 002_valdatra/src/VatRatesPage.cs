@@ -52,18 +52,18 @@ internal sealed class VatRatesPage : BaseEditForm
         otherGlobalRateBox.SetValue(rates.BaseApplication.CurrentGlobalniNastaveni.SazbaDPHDalsi1);
         if (rates.IsUsingDefaultRates())
         {
-            jgd.Text = StringResources.hic(-1775856163);
+            SaveButton.Text = StringResources.hic(-1775856163);
             infoLabel.Text = StringResources.hic(-1775856222);
             applyGlobalRates = false;
         }
         else
         {
-            jgd.Text = StringResources.hic(-1775855769);
+            SaveButton.Text = StringResources.hic(-1775855769);
             infoLabel.Text = StringResources.hic(-1775855794);
             infoLabel.ForeColor = Color.Red;
             applyGlobalRates = true;
         }
-        this.jgn(this.Controls);
+        this.RegisterControls(this.Controls);
         DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
@@ -79,13 +79,13 @@ internal sealed class VatRatesPage : BaseEditForm
         usedRates.Add(0m, 0);
         if (usedRates.ContainsKey(standardDocumentRateBox.GetValue()))
         {
-            rates.BaseApplication.glb(StringResources.hic(-1775852602));
+            rates.BaseApplication.ShowErrorMessage(StringResources.hic(-1775852602));
             return result;
         }
         usedRates.Add(standardDocumentRateBox.GetValue(), 0);
         if (usedRates.ContainsKey(reducedDocumentRateBox.GetValue()))
         {
-            rates.BaseApplication.glb(StringResources.hic(-1775852809));
+            rates.BaseApplication.ShowErrorMessage(StringResources.hic(-1775852809));
             return result;
         }
         usedRates.Add(reducedDocumentRateBox.GetValue(), 0);
@@ -93,7 +93,7 @@ internal sealed class VatRatesPage : BaseEditForm
         {
             if (usedRates.ContainsKey(otherDocumentRateBox.GetValue()))
             {
-                rates.BaseApplication.glb(StringResources.hic(-1775852252));
+                rates.BaseApplication.ShowErrorMessage(StringResources.hic(-1775852252));
                 return result;
             }
             usedRates.Add(otherDocumentRateBox.GetValue(), 0);
@@ -105,7 +105,7 @@ internal sealed class VatRatesPage : BaseEditForm
         rates.SazbaDPHSnizenaDoklad = reducedDocumentRateBox.GetValue();
         rates.SazbaDPHZakladniDoklad = standardDocumentRateBox.GetValue();
         rates.SazbaDPHDalsi1Doklad = otherRateCheckBox.Checked ? otherDocumentRateBox.GetValue() : 0m;
-        if (!rates.IsUsingDefaultRates() && rates.BaseApplication.gla(StringResources.hic(-1775855901), StringResources.hic(-1775814564), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+        if (!rates.IsUsingDefaultRates() && rates.BaseApplication.ShowMessage(StringResources.hic(-1775855901), StringResources.hic(-1775814564), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         {
             return result;
         }
@@ -115,12 +115,12 @@ internal sealed class VatRatesPage : BaseEditForm
 
     private void ApplyGlobalRates()
     {
-        jfy = true;
+        IsLoading = true;
         reducedDocumentRateBox.SetValue(reducedGlobalRateBox.GetValue());
         standardDocumentRateBox.SetValue(standardGlobalRateBox.GetValue());
         otherDocumentRateBox.SetValue(otherGlobalRateBox.GetValue());
         otherRateCheckBox.Checked = otherGlobalRateBox.GetValue() != 0m;
-        jfy = false;
+        IsLoading = false;
     }
 
     protected override void UpdateControlStates()
@@ -131,7 +131,7 @@ internal sealed class VatRatesPage : BaseEditForm
 
     private void OtherRateCheckBox_CheckedChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
         {
             UpdateControlStates();
             WasChangeInComponent = true;

@@ -193,7 +193,7 @@ internal sealed class XmlImportTask : XmlImportBase
                 if (Field.Name == StringResources.hic(-1775878197)
                     && Field.UseFixValue)
                 {
-                    tmpValue = SettingsContainer.DatabaseSettings.lrm((int)Field.FixValue);
+                    tmpValue = SettingsContainer.DatabaseSettings.GetAvailabilityCode((int)Field.FixValue);
                 }
 
                 insNode = WorkDocument.CreateElement(Field.SQLFieldName);

@@ -147,7 +147,7 @@ public class FormBasesTests
             base.LoadFromObject();
             LoadedWhileLoading = IsLoading;
             NameBox.Text = (string)BaseObject;
-            jgn(Controls);
+            RegisterControls(Controls);
             NameBox.Text = NameBox.Text + "!";
         }
 
@@ -161,7 +161,7 @@ public class FormBasesTests
             return true;
         }
 
-        public ToolStripButton Save { get { return jgd; } }
+        public ToolStripButton Save { get { return SaveButton; } }
     }
 
     [Fact]

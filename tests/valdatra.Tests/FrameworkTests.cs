@@ -16,18 +16,18 @@ public class FrameworkTests
     public void VatRatesMustBeBelowHundredAndDifferWhereSet()
     {
         string error;
-        Assert.True(SettingsContainer.DatabaseSettings.lrm(21m, 12m, 0m, out error));
-        Assert.True(SettingsContainer.DatabaseSettings.lrm(21m, 0m, 0m, out error));
-        Assert.False(SettingsContainer.DatabaseSettings.lrm(21m, 12m, 12m, out error));
+        Assert.True(SettingsContainer.DatabaseSettings.CheckVatRates(21m, 12m, 0m, out error));
+        Assert.True(SettingsContainer.DatabaseSettings.CheckVatRates(21m, 0m, 0m, out error));
+        Assert.False(SettingsContainer.DatabaseSettings.CheckVatRates(21m, 12m, 12m, out error));
         Assert.False(string.IsNullOrEmpty(error));
-        Assert.False(SettingsContainer.DatabaseSettings.lrm(100m, 12m, 0m, out error));
+        Assert.False(SettingsContainer.DatabaseSettings.CheckVatRates(100m, 12m, 0m, out error));
     }
 
     [Fact]
     public void AvailabilityCodeAndComboIndexTranslateBothWays()
     {
-        string code = SettingsContainer.DatabaseSettings.lrm(3);
-        Assert.Equal(3, SettingsContainer.DatabaseSettings.mhu(code));
+        string code = SettingsContainer.DatabaseSettings.GetAvailabilityCode(3);
+        Assert.Equal(3, SettingsContainer.DatabaseSettings.GetAvailabilityIndex(code));
         // Index 0 is "none": no code; an unknown code is refused as 0.
         Assert.Equal(string.Empty, SettingsContainer.DatabaseSettings.GetAvailabilityCode(0));
         Assert.Equal(0, SettingsContainer.DatabaseSettings.GetAvailabilityIndex("neznamy"));
@@ -182,10 +182,10 @@ public class FrameworkTests
     public void EmptyValueIsRefusedOnlyWhenTheCheckForbidsIt()
     {
         var record = new FrameworkTestRecord();
-        Assert.True(record.djy("Kod", "", RecordCheckTypeEnum.None, false));
-        Assert.True(record.djy("Kod", "", RecordCheckTypeEnum.Warning, false));
-        Assert.False(record.djy("Kod", " ", RecordCheckTypeEnum.DoNotAllow, false));
-        Assert.True(record.djy("Kod", "A", RecordCheckTypeEnum.DoNotAllow, false));
+        Assert.True(record.CheckEmptyValue("Kod", "", RecordCheckTypeEnum.None, false));
+        Assert.True(record.CheckEmptyValue("Kod", "", RecordCheckTypeEnum.Warning, false));
+        Assert.False(record.CheckEmptyValue("Kod", " ", RecordCheckTypeEnum.DoNotAllow, false));
+        Assert.True(record.CheckEmptyValue("Kod", "A", RecordCheckTypeEnum.DoNotAllow, false));
     }
 
     [Fact]
@@ -195,9 +195,9 @@ public class FrameworkTests
         var first = new FrameworkTestRecord { BaseApplication = application, IsNew = false };
         var second = new FrameworkTestRecord { BaseApplication = application, IsNew = false, Id = first.Id };
         Assert.True(first.ShowEditForm());
-        Assert.False(SettingsContainer.DatabaseSettings.lrm(first.Id, ProgramModuleEnum.Adresar, null, null, application));
+        Assert.False(SettingsContainer.DatabaseSettings.CanLockRecord(first.Id, ProgramModuleEnum.Adresar, null, null, application));
         first.ReleaseLock();
-        Assert.True(SettingsContainer.DatabaseSettings.lrm(first.Id, ProgramModuleEnum.Adresar, null, null, application));
+        Assert.True(SettingsContainer.DatabaseSettings.CanLockRecord(first.Id, ProgramModuleEnum.Adresar, null, null, application));
         Assert.True(second.ShowEditForm());
         second.ReleaseLock();
     }

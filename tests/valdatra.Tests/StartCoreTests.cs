@@ -20,7 +20,7 @@ public class StartCoreTests
         Assert.Equal(string.Format("'{0}','{1}'", first, second), text);
         Assert.Equal(new List<Guid> { first, second }, SettingsContainer.DatabaseSettings.ParseGuidList(text + ";junk"));
         // The user's own ID is added to his list of creators once only.
-        Assert.Equal(text, SettingsContainer.DatabaseSettings.lrm(text, second));
+        Assert.Equal(text, SettingsContainer.DatabaseSettings.AddToGuidList(text, second));
     }
 
     [Fact]
@@ -43,9 +43,9 @@ public class StartCoreTests
     [Fact]
     public void CompanyNumberNeedsItsCheckDigit()
     {
-        Assert.True(SettingsContainer.DatabaseSettings.mia("27082440"));
-        Assert.False(SettingsContainer.DatabaseSettings.mia("27082441"));
-        Assert.False(SettingsContainer.DatabaseSettings.mhz("2708244"));
+        Assert.True(SettingsContainer.DatabaseSettings.IsValidCompanyId("27082440"));
+        Assert.False(SettingsContainer.DatabaseSettings.IsValidCompanyId("27082441"));
+        Assert.False(SettingsContainer.DatabaseSettings.IsCompanyIdFormat("2708244"));
     }
 
     [Fact]

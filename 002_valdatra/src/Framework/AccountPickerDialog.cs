@@ -31,7 +31,7 @@ internal sealed class AccountPickerDialog : BaseEditForm
         ibanTextBox.Text = account.IBAN;
         swiftTextBox.Text = account.SWIFT;
         bankNameTextBox.Text = account.NazevBanky;
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

@@ -10,17 +10,14 @@ using DevExpress.XtraGrid.Views.Grid;
 /// </summary>
 internal partial class AddressGrid
 {
-    public GridControl kqj { get { return gridControl; } }
     public GridControl innerGridControl { get { return gridControl; } }
     public GridControl Grid { get { return gridControl; } }
     public GridView MainView { get { return gridView; } }
-    public GridView kqk { get { return gridView; } }
     public GridView innerGridView { get { return gridView; } }
     public GridView Grid_View { get { return gridView; } }
     public GridView BaseView { get { return gridView; } }
     public event EventHandler ItemSelectionChanged { add { selectionChanged += value; } remove { selectionChanged -= value; } }
     // The hidden key column.
-    public GridColumn kqq(string fieldName) { return AddColumn(fieldName); }
     public GridColumn AddRadioGroup(string fieldName) { return AddColumn(fieldName); }
     public GridColumn AddKeyColumn(string fieldName) { return AddColumn(fieldName); }
     public GridColumn AddIntColumn(string fieldName) { return AddColumn(fieldName); }
@@ -30,7 +27,6 @@ internal partial class AddressGrid
     public GridColumn ItemListColumnAdd(string fieldName) { return AddColumn(fieldName); }
     public GridColumn SetTableName(string fieldName) { return AddColumn(fieldName); }
     // A column.
-    public GridColumn kqq(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
     public GridColumn AddGridColumn(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
     public GridColumn InitColumn(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
     public GridColumn SetColumnsXMLSetting(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
@@ -45,23 +41,17 @@ internal partial class AddressGrid
     public GridColumn AddTextColumn(string fieldName, string caption, bool visible, int width) { return AddColumn(fieldName, caption, visible, width); }
     public GridColumn AddGridColumn(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
     public GridColumn AddColumn(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
-    public GridColumn kqq(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
     public GridColumn InitColumn(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
     public GridColumn ItemListColumnAdd(string fieldName, string caption, bool visible, int width, string format) { return SetColumnInfo(fieldName, caption, visible, width, format); }
     // A date column.
-    public GridColumn kqr(string fieldName, string caption, bool visible, int width) { return AddSortColumn(fieldName, caption, visible, width); }
     public GridColumn AddLookupGridColumn(string fieldName, string caption, bool visible, int width) { return AddSortColumn(fieldName, caption, visible, width); }
     // A date and time column.
-    public GridColumn kqs(string fieldName, string caption, bool visible, int width) { return AddDateColumn(fieldName, caption, visible, width); }
     // The focused row.
-    public DataRow mgj() { return GetFocusedDataRow(); }
     public DataRow GetSelectedDataRow() { return GetFocusedDataRow(); }
     public DataRow RadioItem() { return GetFocusedDataRow(); }
     public DataRow GetCurrentRow() { return GetFocusedDataRow(); }
     public DataRow SelectedRow() { return GetFocusedDataRow(); }
     public DataRow GetFocusedRow() { return GetFocusedDataRow(); }
-    public Guid mgl() { return GetFocusedId(); }
-    public Guid mgo() { return GetFocusedId(); }
     public Guid GetSelectedId() { return GetFocusedId(); }
     public Guid GetSelectedID() { return GetFocusedId(); }
     public Guid GetFocusedRowID() { return GetFocusedId(); }
@@ -72,27 +62,18 @@ internal partial class AddressGrid
     public Guid SelectedID() { return GetFocusedId(); }
     public bool FocusRowById(Guid id) { return FocusRow(id); }
     public bool SelectById(Guid id) { return FocusRow(id); }
-    public void kqq(Guid id) { FocusRow(id); }
     public void selectItem(Guid id) { FocusRow(id); }
     public void SetSelectedID(Guid id) { FocusRow(id); }
-    public void mgp(Guid id) { FocusRow(id); }
     public void SelectRow(Guid id) { FocusRow(id); }
     // The marked rows.
-    public void kqq(Guid id, object row) { SelectRow(id, row as DataRow); }
-    public void kqr() { ClearSelection(); }
+    public void SelectRow(Guid id, object row) { SelectRow(id, row as DataRow); }
     public void ClearSelectedRows() { ClearSelection(); }
     public List<Guid> GetSelectedItemsObjectIDs() { return GetSelectedIds(); }
     // Handlers.
-    public void kqs(EventHandler handler) { AddSelectionChangedHandler(handler); }
-    public void kqt(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
     public void SubscribeSelectionChanged(EventHandler handler) { AddSelectionChangedHandler(handler); }
     public void UnsubscribeSelectionChanged(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
     public void AddFocusedRowChangedHandler(EventHandler handler) { AddSelectionChangedHandler(handler); }
     public void RemoveFocusedRowChangedHandler(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
     public void AddFocusedRowChanged(EventHandler handler) { AddSelectionChangedHandler(handler); }
     public void RemoveFocusedRowChanged(EventHandler handler) { RemoveSelectionChangedHandler(handler); }
-    public void kqq(EventHandler handler) { AddRowsChangedHandler(handler); }
-    public void kqr(EventHandler handler) { RemoveRowsChangedHandler(handler); }
-    public void kqu(EventHandler handler) { AddDoubleClickHandler(handler); }
-    public void kqv(EventHandler handler) { RemoveDoubleClickHandler(handler); }
 }

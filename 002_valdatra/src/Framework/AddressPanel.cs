@@ -18,13 +18,13 @@ internal sealed class AddressPanel : UserControl
         InitializeComponent();
     }
 
-    public void hzg(MainApplication value)
+    public void SetApplication(MainApplication value)
     {
         application = value;
     }
 
     /// <summary>Shows the action with the given ID; an empty ID or a failed load clears the panel.</summary>
-    public void hzg(Guid id)
+    public void ShowAction(Guid id)
     {
         nameLabel.Text = string.Empty;
         dataTextBox.Text = string.Empty;

@@ -216,7 +216,7 @@ internal partial class BaseDetailForm
     {
         defaultSortField = fieldName;
         defaultSortOrder = sortOrder;
-        SettingsContainer.DatabaseSettings.lrm(groupGridController, BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), fieldName, sortOrder, BaseObject.ListObjectLocation, false);
+        SettingsContainer.DatabaseSettings.LoadGridLayout(groupGridController, BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), fieldName, sortOrder, BaseObject.ListObjectLocation, false);
     }
 
     private bool LoadGroups(Guid selectId)
@@ -390,7 +390,7 @@ internal partial class BaseDetailForm
         delayTimer.Stop();
         // The layout is stored only once the list is sorted, as in ListForm2.
         if (groupGridController.GridView.SortInfo.Count > 0)
-            SettingsContainer.DatabaseSettings.lrm(groupGridController, BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), BaseObject.ListObjectLocation, Guid.Empty);
+            SettingsContainer.DatabaseSettings.SaveGridLayout(groupGridController, BaseObject.BaseApplication, ObjectNameForUserSettings, StringResources.hic(-1775792213), BaseObject.ListObjectLocation, Guid.Empty);
         if (DialogResult == DialogResult.OK)
         {
             BaseObject.SelectedID = groupGridController.GetFocusedId();

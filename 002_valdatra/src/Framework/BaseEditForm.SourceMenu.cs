@@ -26,7 +26,7 @@ internal partial class BaseEditForm
         };
         cmdZobrazitFormatovanyVystup.Click += delegate { SaveAndPreview(); };
         cmdZdrojovyDokument.Click += delegate { ShowObjectXml(cmdZdrojovyDokument.Text); };
-        jgc.Items.Add(cmdZdrojovyDokumentMenu);
+        MainToolStrip.Items.Add(cmdZdrojovyDokumentMenu);
     }
 
     private void SaveAndPreview()

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using valdatra;
 
 /// <summary>
-/// Base of the edit cards: a header with the card's title, a tool strip with the save (jgd),
-/// close (jge) and help (jgi) buttons, and the card's own controls below. BaseObject is the
+/// Base of the edit cards: a header with the card's title, a tool strip with the save (SaveButton),
+/// close (CloseButton) and help (HelpToolButton) buttons, and the card's own controls below. BaseObject is the
 /// business object the card edits; the card reads it in its load step and writes it back in its
 /// save step. Closing with unsaved changes asks whether to save them, unless the card turns the
 /// question off.
@@ -21,22 +21,22 @@ internal partial class BaseEditForm : Form
     /// <summary>Title of the card, shown in the header.</summary>
     protected Label TitleLabel;
     /// <summary>The card's main tool strip; cards add their own buttons to it.</summary>
-    protected ToolStrip jgc;
+    protected ToolStrip MainToolStrip;
     /// <summary>Save: runs the save step and closes the card with OK when it succeeds.</summary>
-    protected ToolStripButton jgd;
+    protected ToolStripButton SaveButton;
     /// <summary>Close: closes the card without saving (asking first when something changed).</summary>
-    protected ToolStripButton jge;
+    protected ToolStripButton CloseButton;
     /// <summary>Help: hidden unless the card shows it; runs the help step.</summary>
-    protected ToolStripButton jgi;
+    protected ToolStripButton HelpToolButton;
     /// <summary>Status strip at the bottom of the card.</summary>
     protected StatusStrip ComponentStatusStrip;
     protected ToolStripStatusLabel StatusLabel;
 
     /// <summary>Detail components of the card (their class names), each with its tab page index.</summary>
-    protected Dictionary<string, int> jfz = new Dictionary<string, int>();
+    protected Dictionary<string, int> ComponentPages = new Dictionary<string, int>();
 
     private object baseObject;
-    private bool jfyValue;
+    private bool isLoadingValue;
     private bool wasChange;
     private bool doNotAsk;
     private bool isLoaded;
@@ -57,10 +57,10 @@ internal partial class BaseEditForm : Form
     /// True while the card fills its controls from BaseObject; change handlers skip their work
     /// (and the change flag) while it is set.
     /// </summary>
-    protected bool jfy
+    protected bool IsLoading
     {
-        get { return jfyValue; }
-        set { jfyValue = value; }
+        get { return isLoadingValue; }
+        set { isLoadingValue = value; }
     }
 
     /// <summary>Something on the card was changed since it was loaded.</summary>
@@ -130,17 +130,17 @@ internal partial class BaseEditForm : Form
         switch (e.KeyCode)
         {
             case Keys.Enter:
-                if (jgd.Visible && jgd.Enabled)
+                if (SaveButton.Visible && SaveButton.Enabled)
                 {
                     e.Handled = true;
-                    jgd.PerformClick();
+                    SaveButton.PerformClick();
                 }
                 break;
             case Keys.Escape:
-                if (jge.Visible && jge.Enabled)
+                if (CloseButton.Visible && CloseButton.Enabled)
                 {
                     e.Handled = true;
-                    jge.PerformClick();
+                    CloseButton.PerformClick();
                 }
                 break;
             case Keys.F1:
@@ -155,7 +155,7 @@ internal partial class BaseEditForm : Form
     /// WasChangeInComponent. Run by the cards once their controls hold the loaded values; a control
     /// is hooked only once however often this runs.
     /// </summary>
-    protected void jgn(Control.ControlCollection controls)
+    protected void RegisterControls(Control.ControlCollection controls)
     {
         foreach (Control c in controls)
         {
@@ -178,13 +178,13 @@ internal partial class BaseEditForm : Form
                     c.TextChanged += OnTrackedControlChanged;
             }
             if (c.Controls.Count > 0)
-                jgn(c.Controls);
+                RegisterControls(c.Controls);
         }
     }
 
     private void OnTrackedControlChanged(object sender, EventArgs e)
     {
-        if (!jfy)
+        if (!IsLoading)
             WasChangeInComponent = true;
     }
 
@@ -192,7 +192,7 @@ internal partial class BaseEditForm : Form
     protected void AcceptAndClose()
     {
         // Moving the focus onto the tool strip makes the active editor commit its value first.
-        jgc.Focus();
+        MainToolStrip.Focus();
         if (!SaveToObject())
             return;
         closingAccepted = true;
@@ -205,7 +205,7 @@ internal partial class BaseEditForm : Form
     {
         if (DesignMode)
             return;
-        jfy = true;
+        IsLoading = true;
         try
         {
             ResetState();
@@ -213,7 +213,7 @@ internal partial class BaseEditForm : Form
         }
         finally
         {
-            jfy = false;
+            IsLoading = false;
         }
         UpdateControlStates();
         WasChangeInComponent = false;
@@ -255,7 +255,7 @@ internal partial class BaseEditForm : Form
     /// </summary>
     private void OnClosingCard(object sender, FormClosingEventArgs e)
     {
-        if (closingAccepted || DialogResult == DialogResult.OK || !WasChangeInComponent || DoNotUseSaveQuestionDialogBeforeClose || !jgd.Visible || !jgd.Enabled)
+        if (closingAccepted || DialogResult == DialogResult.OK || !WasChangeInComponent || DoNotUseSaveQuestionDialogBeforeClose || !SaveButton.Visible || !SaveButton.Enabled)
             return;
         switch (MessageBox.Show(this, StringResources.GetString("SaveChangesQuestion"), Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
         {
@@ -299,14 +299,14 @@ internal partial class BaseEditForm : Form
         this.components = new System.ComponentModel.Container();
         this.HeaderPanel = new Panel();
         this.TitleLabel = new Label();
-        this.jgc = new ToolStrip();
-        this.jgd = new ToolStripButton();
-        this.jge = new ToolStripButton();
-        this.jgi = new ToolStripButton();
+        this.MainToolStrip = new ToolStrip();
+        this.SaveButton = new ToolStripButton();
+        this.CloseButton = new ToolStripButton();
+        this.HelpToolButton = new ToolStripButton();
         this.ComponentStatusStrip = new StatusStrip();
         this.StatusLabel = new ToolStripStatusLabel();
         this.HeaderPanel.SuspendLayout();
-        this.jgc.SuspendLayout();
+        this.MainToolStrip.SuspendLayout();
         this.ComponentStatusStrip.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -326,35 +326,35 @@ internal partial class BaseEditForm : Form
         // 
         // jgc
         // 
-        this.jgc.GripStyle = ToolStripGripStyle.Hidden;
-        this.jgc.Items.AddRange(new ToolStripItem[] { this.jgd, this.jge, this.jgi });
-        this.jgc.Name = "jgc";
+        this.MainToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+        this.MainToolStrip.Items.AddRange(new ToolStripItem[] { this.SaveButton, this.CloseButton, this.HelpToolButton });
+        this.MainToolStrip.Name = "jgc";
         // 
         // jgd
         // 
-        this.jgd.AutoToolTip = false;
-        this.jgd.DisplayStyle = ToolStripItemDisplayStyle.Text;
-        this.jgd.Name = "jgd";
-        this.jgd.Text = StringResources.GetString("SaveButton");
-        this.jgd.Click += new EventHandler(this.OnSaveClick);
+        this.SaveButton.AutoToolTip = false;
+        this.SaveButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
+        this.SaveButton.Name = "jgd";
+        this.SaveButton.Text = StringResources.GetString("SaveButton");
+        this.SaveButton.Click += new EventHandler(this.OnSaveClick);
         // 
         // jge
         // 
-        this.jge.AutoToolTip = false;
-        this.jge.DisplayStyle = ToolStripItemDisplayStyle.Text;
-        this.jge.Name = "jge";
-        this.jge.Text = StringResources.GetString("CloseButton");
-        this.jge.Click += new EventHandler(this.OnCloseClick);
+        this.CloseButton.AutoToolTip = false;
+        this.CloseButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
+        this.CloseButton.Name = "jge";
+        this.CloseButton.Text = StringResources.GetString("CloseButton");
+        this.CloseButton.Click += new EventHandler(this.OnCloseClick);
         // 
         // jgi
         // 
-        this.jgi.Alignment = ToolStripItemAlignment.Right;
-        this.jgi.AutoToolTip = false;
-        this.jgi.DisplayStyle = ToolStripItemDisplayStyle.Text;
-        this.jgi.Name = "jgi";
-        this.jgi.Text = StringResources.GetString("HelpButton");
-        this.jgi.Visible = false;
-        this.jgi.Click += new EventHandler(this.OnHelpClick);
+        this.HelpToolButton.Alignment = ToolStripItemAlignment.Right;
+        this.HelpToolButton.AutoToolTip = false;
+        this.HelpToolButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
+        this.HelpToolButton.Name = "jgi";
+        this.HelpToolButton.Text = StringResources.GetString("HelpButton");
+        this.HelpToolButton.Visible = false;
+        this.HelpToolButton.Click += new EventHandler(this.OnHelpClick);
         // 
         // ComponentStatusStrip
         // 
@@ -367,7 +367,7 @@ internal partial class BaseEditForm : Form
         // 
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(600, 400);
-        this.Controls.Add(this.jgc);
+        this.Controls.Add(this.MainToolStrip);
         this.Controls.Add(this.HeaderPanel);
         this.Controls.Add(this.ComponentStatusStrip);
         this.KeyPreview = true;
@@ -379,8 +379,8 @@ internal partial class BaseEditForm : Form
         this.KeyDown += new KeyEventHandler(this.OnKeyDownCard);
         this.FormClosing += new FormClosingEventHandler(this.OnClosingCard);
         this.HeaderPanel.ResumeLayout(false);
-        this.jgc.ResumeLayout(false);
-        this.jgc.PerformLayout();
+        this.MainToolStrip.ResumeLayout(false);
+        this.MainToolStrip.PerformLayout();
         this.ComponentStatusStrip.ResumeLayout(false);
         this.ComponentStatusStrip.PerformLayout();
         this.ResumeLayout(false);

@@ -95,8 +95,5 @@ namespace valdatra
             return !this.SupportPripojeneObrazky || this.SaveAttachments(this.PripojeneObrazky, sqlTransaction);
         }
 
-        public bool djy<T>(List<T> list, bool clear, SqlTransaction sqlTransaction) where T : DocumentAttachment { return this.LoadAttachments(list, clear, sqlTransaction); }
-        public bool djy(SqlTransaction sqlTransaction) { return this.SaveDocuments(sqlTransaction); }
-        public bool djz(SqlTransaction sqlTransaction) { return this.SaveImages(sqlTransaction); }
     }
 }

@@ -30,7 +30,7 @@ internal sealed class ColumnStyleEditorForm : BaseEditForm
         colorButton.ForeColor = style.Color1;
         colorButton.BackColor = style.Color1;
         strikeoutCheckBox.Checked = style.UseStrikeoutFont1;
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

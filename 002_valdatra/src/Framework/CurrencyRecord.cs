@@ -107,7 +107,7 @@ internal sealed class CurrencyRecord : BusinessObject
         if (!base.LoadRecord(id))
             return false;
 
-        return djy(id, this);
+        return LoadObject(id, this);
     }
 
     public override bool Save()
@@ -115,7 +115,7 @@ internal sealed class CurrencyRecord : BusinessObject
         if (!base.Save())
             return false;
 
-        return lxg(this);
+        return SaveObject(this);
     }
 
     public override bool Delete(Guid id, bool check)
@@ -129,7 +129,7 @@ internal sealed class CurrencyRecord : BusinessObject
             return false;
         }
 
-        return djz(id, this);
+        return DeleteObject(id, this);
     }
 
     /// <summary>
@@ -146,7 +146,7 @@ internal sealed class CurrencyRecord : BusinessObject
             editForm.BaseObject = this;
             result = editForm.ShowDialog() == DialogResult.OK;
         }
-        lxh();
+        ReleaseLock();
 
         return result;
     }
@@ -183,7 +183,6 @@ internal sealed class CurrencyRecord : BusinessObject
     public bool CanDuplicate(Guid id) { return Create(id); }
     public bool CanView(Guid id, bool check) { return Delete(id, check); }
     public bool LoadById(Guid id) { return LoadRecord(id); }
-    public bool __nbf0c4cccedbce3dfceb51572(Guid id) { return LoadRecord(id); }
     public bool SaveChanges() { return Save(); }
 
     #endregion

@@ -22,7 +22,6 @@ internal sealed partial class SettingsContainer
 			return !application.IsRecordLocked(id);
 		}
 
-		public static bool lrm(Guid id, ProgramModuleEnum module, SqlConnection connection, SqlTransaction transaction, MainApplication application) { return CanLockRecord(id, module, connection, transaction, application); }
 		#endregion
 
 		#region Grid layouts
@@ -75,9 +74,7 @@ internal sealed partial class SettingsContainer
 		}
 
 		public static void SetGridInterface(AddressGrid grid, MainApplication application, string objectName, string gridName, string sortColumn, DevExpress.Data.ColumnSortOrder sortOrder, DBObjectLocationEnum location, bool defaultsOnly) { LoadGridLayout(grid, application, objectName, gridName, sortColumn, sortOrder, location, defaultsOnly); }
-		public static void lrm(AddressGrid grid, MainApplication application, string objectName, string gridName, string sortColumn, DevExpress.Data.ColumnSortOrder sortOrder, DBObjectLocationEnum location, bool defaultsOnly) { LoadGridLayout(grid, application, objectName, gridName, sortColumn, sortOrder, location, defaultsOnly); }
 		public static void SaveRadio(AddressGrid grid, MainApplication application, string objectName, string gridName, DBObjectLocationEnum location, Guid ownerId) { SaveGridLayout(grid, application, objectName, gridName, location, ownerId); }
-		public static void lrm(AddressGrid grid, MainApplication application, string objectName, string gridName, DBObjectLocationEnum location, Guid ownerId) { SaveGridLayout(grid, application, objectName, gridName, location, ownerId); }
 		#endregion
 	}
 }

@@ -29,12 +29,10 @@ internal sealed partial class SettingsContainer
 		public static string GetSqlDateFormat() { return "yyyy-MM-ddTHH:mm:ss"; }
 		public static string SqlDateFormat() { return GetSqlDateFormat(); }
 		public static string GetDateFormat() { return GetSqlDateFormat(); }
-		public static string mhn() { return GetSqlDateFormat(); }
 
 		public static Font GetEditorFont() { return new Font("Microsoft Sans Serif", 9F); }
 		public static Font GetNoteFont() { return GetEditorFont(); }
 		public static Font GetDefaultFont() { return GetEditorFont(); }
-		public static Font mho() { return GetEditorFont(); }
 		#endregion
 
 		#region SQL
@@ -73,7 +71,6 @@ internal sealed partial class SettingsContainer
 			}
 		}
 
-		public static object mic(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return ExecuteScalar(commandText, connection, transaction, parameters); }
 		public static object BA_Req(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return ExecuteScalar(commandText, connection, transaction, parameters); }
 		public static object ComputeScalarResult(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return ExecuteScalar(commandText, connection, transaction, parameters); }
 		public static object DbExecuteScalar(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return ExecuteScalar(commandText, connection, transaction, parameters); }
@@ -97,7 +94,6 @@ internal sealed partial class SettingsContainer
 			}
 		}
 
-		public static DataTable lrm(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return GetDataTable(commandText, connection, transaction, parameters); }
 		public static DataTable ExecuteQuery(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return GetDataTable(commandText, connection, transaction, parameters); }
 		public static DataTable LQ(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return GetDataTable(commandText, connection, transaction, parameters); }
 		public static DataTable OpenDataTable(string commandText, SqlConnection connection, SqlTransaction transaction, params object[] parameters) { return GetDataTable(commandText, connection, transaction, parameters); }
@@ -114,18 +110,17 @@ internal sealed partial class SettingsContainer
 			return command.ExecuteNonQuery();
 		}
 
-		public static int lrm(SqlCommand command) { return ExecuteNonQuery(command); }
 		public static int GlobalExecuteNonQueryFromMaster(SqlCommand command) { return ExecuteNonQuery(command); }
 
 		/// <summary>Whether the table has the column.</summary>
-		public static bool lrm(string tableName, string columnName, SqlConnection connection, SqlTransaction transaction)
+		public static bool ColumnExists(string tableName, string columnName, SqlConnection connection, SqlTransaction transaction)
 		{
 			return ExecuteScalar("SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @Table AND COLUMN_NAME = @Column", connection, transaction,
 				"@Table", tableName, "@Column", columnName) != null;
 		}
 
 		/// <summary>Whether another record than id has the value in the column.</summary>
-		public static bool lrm(string tableName, string columnName, string value, Guid id, SqlConnection connection, SqlTransaction transaction)
+		public static bool IsValueUsedElsewhere(string tableName, string columnName, string value, Guid id, SqlConnection connection, SqlTransaction transaction)
 		{
 			return ExecuteScalar(string.Format("SELECT 1 FROM [{0}] WHERE [{1}] = @Value AND ID <> @ID", tableName, columnName), connection, transaction,
 				"@Value", value, "@ID", id) != null;
@@ -139,7 +134,6 @@ internal sealed partial class SettingsContainer
 		}
 
 		public static string LookupString(SqlConnection connection, string tableName, string columnName, Guid id) { return GetDescription(connection, tableName, columnName, id); }
-		public static string lrm(SqlConnection connection, string tableName, string columnName, Guid id) { return GetDescription(connection, tableName, columnName, id); }
 
 		/// <summary>
 		/// The next number of the counter: the column of the table's row with the ID goes up by one
@@ -200,7 +194,6 @@ internal sealed partial class SettingsContainer
 		public static string IdListToString(List<Guid> ids) { return GuidListToString(ids); }
 		public static string GetIniStringFromGuids(List<Guid> ids) { return GuidListToString(ids); }
 		public static string ConvertListGuidsToString(List<Guid> ids) { return GuidListToString(ids); }
-		public static string lrm(List<Guid> ids) { return GuidListToString(ids); }
 
 		/// <summary>The IDs in a text of IDs separated by commas, semicolons or spaces, quoted or not; other items are skipped.</summary>
 		public static List<Guid> ParseGuidList(string text)
@@ -224,10 +217,9 @@ internal sealed partial class SettingsContainer
 		public static List<Guid> ParseIdList(string text) { return ParseGuidList(text); }
 		public static List<Guid> ConvertStringToListGuids(string text) { return ParseGuidList(text); }
 		public static List<Guid> GetGuidsFromIniString(string text) { return ParseGuidList(text); }
-		public static List<Guid> mhs(string text) { return ParseGuidList(text); }
 
 		/// <summary>The list with the ID added at its end when it is not in it yet.</summary>
-		public static string lrm(string idList, Guid id)
+		public static string AddToGuidList(string idList, Guid id)
 		{
 			List<Guid> ids = ParseGuidList(idList);
 			if (!ids.Contains(id))
@@ -243,13 +235,12 @@ internal sealed partial class SettingsContainer
 			return Guid.TryParse(text, out id);
 		}
 
-		public static bool mib(string text) { return IsGuid(text); }
 
 		/// <summary>
 		/// The node's text read as an int, decimal, bool or Guid in XML form; false, with the node
 		/// and its text as the message, when it is not one.
 		/// </summary>
-		public static bool lrm<T>(System.Xml.XmlNode node, out T value, out string errorMessage)
+		public static bool TryReadXmlValue<T>(System.Xml.XmlNode node, out T value, out string errorMessage)
 		{
 			value = default(T);
 			errorMessage = string.Empty;
@@ -303,7 +294,6 @@ internal sealed partial class SettingsContainer
 		}
 
 		public static string Queries(string text, string oldText, string newText) { return ReplaceText(text, oldText, newText); }
-		public static string lrm(string text, string oldText, string newText) { return ReplaceText(text, oldText, newText); }
 
 		/// <summary>At most maxLength characters of the text; null gives an empty text.</summary>
 		public static string Truncate(string text, int maxLength)
@@ -318,7 +308,6 @@ internal sealed partial class SettingsContainer
 		public static string TruncateText(string text, int maxLength) { return Truncate(text, maxLength); }
 		public static string VratDelkuRetezceStrShort(string text, int maxLength) { return Truncate(text, maxLength); }
 		public static string GetMax(string text, int maxLength) { return Truncate(text, maxLength); }
-		public static string lrm(string text, int maxLength) { return Truncate(text, maxLength); }
 
 		/// <summary>Whether the text has nothing but white space.</summary>
 		public static bool IsEmpty(string text)
@@ -326,7 +315,6 @@ internal sealed partial class SettingsContainer
 			return string.IsNullOrEmpty(text) || text.Trim().Length == 0;
 		}
 
-		public static bool mhw(string text) { return IsEmpty(text); }
 
 		/// <summary>Whether the text is empty or a rich text (RTF) that a text box can read.</summary>
 		public static bool IsValidRichText(string text)
@@ -349,10 +337,9 @@ internal sealed partial class SettingsContainer
 			return true;
 		}
 
-		public static bool mhx(string text) { return IsValidRichText(text); }
 
 		/// <summary>Whether every character of the text is one of the allowed characters.</summary>
-		public static bool lrm(string text, string allowedCharacters)
+		public static bool ContainsOnly(string text, string allowedCharacters)
 		{
 			foreach (char c in text ?? string.Empty)
 			{
@@ -388,7 +375,6 @@ internal sealed partial class SettingsContainer
 			return result.ToString().Normalize(NormalizationForm.FormC);
 		}
 
-		public static string lrz(string text) { return RemoveDiacritics(text); }
 
 		public static string RemoveNotAllowedFileNameChars(string fileName, char replacement)
 		{
@@ -433,7 +419,7 @@ internal sealed partial class SettingsContainer
 		/// <summary>
 		/// Whether the text is a Czech company number (IČO) in form: eight digits.
 		/// </summary>
-		public static bool mhz(string companyId)
+		public static bool IsCompanyIdFormat(string companyId)
 		{
 			if (companyId == null || companyId.Length != 8)
 			{
@@ -453,9 +439,9 @@ internal sealed partial class SettingsContainer
 		/// Whether the company number's last digit is its check digit: the first seven digits
 		/// weighted 8 to 2 are summed, and the check digit is (11 - sum mod 11) mod 10.
 		/// </summary>
-		public static bool mia(string companyId)
+		public static bool IsValidCompanyId(string companyId)
 		{
-			if (!mhz(companyId))
+			if (!IsCompanyIdFormat(companyId))
 			{
 				return false;
 			}
@@ -469,7 +455,6 @@ internal sealed partial class SettingsContainer
 
 		public static string GetStateName(ObjRalsalioPopDokladTypeEnum documentType, ObjRalsalioPopStavTypeEnum state) { return state.ToString(); }
 		public static string GetStateText(ObjRalsalioPopDokladTypeEnum documentType, ObjRalsalioPopStavTypeEnum state) { return GetStateName(documentType, state); }
-		public static string lrm(ObjRalsalioPopDokladTypeEnum documentType, ObjRalsalioPopStavTypeEnum state) { return GetStateName(documentType, state); }
 
 		public static string GetEntityTypeCaption(UzivatelskePoleEntityTypeEnum entityType) { return entityType.ToString(); }
 		public static string English(UzivatelskePoleEntityTypeEnum entityType) { return GetEntityTypeCaption(entityType); }
@@ -486,7 +471,6 @@ internal sealed partial class SettingsContainer
 			return path + Path.DirectorySeparatorChar;
 		}
 
-		public static string lrm(string path) { return AddTrailingSeparator(path); }
 
 		/// <summary>The full path, ending in a separator, so that paths under a folder start with it.</summary>
 		public static string NormalizePath(string path)
@@ -502,12 +486,10 @@ internal sealed partial class SettingsContainer
 
 		public static string GetFileName(string path) { return Path.GetFileName(path); }
 		public static string LookupDescription(string path) { return GetFileName(path); }
-		public static string lrp(string path) { return GetFileName(path); }
 		public static string GetScriptName(string path) { return GetFileName(path); }
 
 		public static string GetDirectoryName(string path) { return Path.GetDirectoryName(path); }
 		public static string GetDirectoryPart(string path) { return GetDirectoryName(path); }
-		public static string lrs(string path) { return GetDirectoryName(path); }
 
 		public static string GetFileExtension(string path) { return Path.GetExtension(path); }
 
@@ -534,7 +516,7 @@ internal sealed partial class SettingsContainer
 		}
 
 		/// <summary>Whether the file can be created (an old one is replaced by an empty one).</summary>
-		public static bool mhr(string fileName)
+		public static bool CanCreateFile(string fileName)
 		{
 			try
 			{
@@ -577,7 +559,6 @@ internal sealed partial class SettingsContainer
 			return version == 2012 ? "v11.0" : "MSSQLLocalDB";
 		}
 
-		public static string lrn(int version) { return GetLocalDbVersionName(version); }
 
 		/// <summary>A stored report layout (UTF-8 text) as a stream to load it from.</summary>
 		public static MemoryStream ToStream(string data) { return new MemoryStream(Encoding.UTF8.GetBytes(data ?? string.Empty)); }
@@ -615,7 +596,6 @@ internal sealed partial class SettingsContainer
 
 		public static decimal CalculatePrice(decimal value, ZaokrouhleniTypeEnum rounding) { return RoundPrice(value, rounding); }
 		public static decimal PlusOper(decimal value, ZaokrouhleniTypeEnum rounding) { return RoundPrice(value, rounding); }
-		public static decimal lrm(decimal value, ZaokrouhleniTypeEnum rounding) { return RoundPrice(value, rounding); }
 
 		/// <summary>The price with the VAT rate (in per cent) added, rounded to the given decimals.</summary>
 		public static decimal AddVat(decimal price, decimal vatRate, int decimals, bool useVatCoefficient)
@@ -638,10 +618,8 @@ internal sealed partial class SettingsContainer
 			return Math.Round(priceWithVat * 100 / (100 + vatRate), decimals, MidpointRounding.AwayFromZero);
 		}
 
-		public static decimal lrm(decimal price, decimal vatRate, int decimals, bool useVatCoefficient) { return AddVat(price, vatRate, decimals, useVatCoefficient); }
 		public static decimal CalculatePrice(decimal price, decimal vatRate, int decimals, bool useVatCoefficient) { return AddVat(price, vatRate, decimals, useVatCoefficient); }
 		public static decimal CalculateWithRate(decimal priceWithVat, decimal vatRate, int decimals, bool useVatCoefficient) { return RemoveVat(priceWithVat, vatRate, decimals, useVatCoefficient); }
-		public static decimal lrn(decimal priceWithVat, decimal vatRate, int decimals, bool useVatCoefficient) { return RemoveVat(priceWithVat, vatRate, decimals, useVatCoefficient); }
 
 		/// <summary>A foreign amount in the home currency: value times the rate per quantity of units.</summary>
 		public static decimal ConvertCurrency(decimal value, decimal rate, decimal quantity, int decimals)
@@ -655,8 +633,6 @@ internal sealed partial class SettingsContainer
 			return Math.Round(value * quantity / rate, decimals, MidpointRounding.AwayFromZero);
 		}
 
-		public static decimal lrm(decimal value, decimal rate, decimal quantity, int decimals) { return ConvertCurrency(value, rate, quantity, decimals); }
-		public static decimal lrn(decimal value, decimal rate, decimal quantity, int decimals) { return ConvertFromHomeCurrency(value, rate, quantity, decimals); }
 
 		/// <summary>The cost with the markup (per cent of the cost) added.</summary>
 		public static decimal AddMarkup(decimal cost, decimal markup, int decimals)
@@ -701,7 +677,7 @@ internal sealed partial class SettingsContainer
 		}
 
 		/// <summary>A price of one type (with or without VAT) as the other type; the same type keeps it.</summary>
-		public static decimal lrm(decimal price, CenaTypeEnum fromType, decimal vatRate, CenaTypeEnum toType, bool useVatCoefficient)
+		public static decimal ConvertPriceType(decimal price, CenaTypeEnum fromType, decimal vatRate, CenaTypeEnum toType, bool useVatCoefficient)
 		{
 			if (fromType == toType)
 			{
@@ -735,7 +711,6 @@ internal sealed partial class SettingsContainer
 			return true;
 		}
 
-		public static bool lrm(decimal basicRate, decimal reducedRate, decimal thirdRate, out string errorMessage) { return CheckVatRates(basicRate, reducedRate, thirdRate, out errorMessage); }
 		#endregion
 
 		#region Availability
@@ -766,8 +741,6 @@ internal sealed partial class SettingsContainer
 			return 0;
 		}
 
-		public static string lrm(int index) { return GetAvailabilityCode(index); }
-		public static int mhu(string code) { return GetAvailabilityIndex(code); }
 		#endregion
 
 		#region Tools

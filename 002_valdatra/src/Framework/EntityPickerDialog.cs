@@ -23,7 +23,7 @@ internal sealed class EntityPickerDialog : BaseEditForm
         TitleLabel.Text = entity.ModuleCaption;
         nameTextBox.Text = entity.Nazev;
         codeTextBox.Text = entity.Kod;
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

@@ -100,7 +100,7 @@ internal sealed class FilterSettings : BusinessObject
     }
 
     /// <summary>Reads the stored filter without a dialog (the report's first run).</summary>
-    public bool imz()
+    public bool LoadStored()
     {
         IsInnerObject = true;
         return LoadRecord(Id);

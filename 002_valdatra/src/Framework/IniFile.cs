@@ -66,9 +66,6 @@ internal sealed class IniFile : IDisposable
     public string GetValue(string section, string key, string defaultValue) { return this.ReadValue(section, key, defaultValue); }
     public int GetValue(string section, string key, int defaultValue) { return this.ReadValue(section, key, defaultValue); }
     public bool GetValue(string section, string key, bool defaultValue) { return this.ReadValue(section, key, defaultValue); }
-    public string chr(string section, string key, string defaultValue) { return this.ReadValue(section, key, defaultValue); }
-    public int chr(string section, string key, int defaultValue) { return this.ReadValue(section, key, defaultValue); }
-    public bool chr(string section, string key, bool defaultValue) { return this.ReadValue(section, key, defaultValue); }
     public string ReadString(string section, string key, string defaultValue) { return this.ReadValue(section, key, defaultValue); }
     public int ReadInteger(string section, string key, int defaultValue) { return this.ReadValue(section, key, defaultValue); }
     public bool ReadBool(string section, string key, bool defaultValue) { return this.ReadValue(section, key, defaultValue); }
@@ -108,9 +105,6 @@ internal sealed class IniFile : IDisposable
     public void SetValue(string section, string key, string value, bool encrypt) { this.WriteValue(section, key, value, encrypt); }
     public void SetValue(string section, string key, int value, bool encrypt) { this.WriteValue(section, key, value, encrypt); }
     public void SetValue(string section, string key, bool value, bool encrypt) { this.WriteValue(section, key, value, encrypt); }
-    public void chr(string section, string key, string value, bool encrypt) { this.WriteValue(section, key, value, encrypt); }
-    public void chr(string section, string key, int value, bool encrypt) { this.WriteValue(section, key, value, encrypt); }
-    public void chr(string section, string key, bool value, bool encrypt) { this.WriteValue(section, key, value, encrypt); }
     #endregion
 
     #region Text and file
@@ -136,7 +130,6 @@ internal sealed class IniFile : IDisposable
     }
 
     public void Flush() { this.Commit(); }
-    public void lvt() { this.Commit(); }
     public void ListValueToData() { this.Commit(); }
 
     /// <summary>
@@ -170,7 +163,6 @@ internal sealed class IniFile : IDisposable
     public string GetText() { return this.GetContent(); }
     public string GetValueList() { return this.GetContent(); }
     public string GetProcessedData() { return this.GetContent(); }
-    public string chr() { return this.GetContent(); }
 
     /// <summary>Encrypts the text with StringCipher; GetResultString gives the result.</summary>
     public void EncryptString()
@@ -188,7 +180,6 @@ internal sealed class IniFile : IDisposable
         this.sections.Clear();
     }
 
-    public void chs() { this.Close(); }
     public void CloseKeys() { this.Close(); }
     public void Clear() { this.Close(); }
     public void Dispose() { this.Close(); }

@@ -109,9 +109,7 @@ internal sealed partial class MainApplication
     }
 
     public void ShowProgress(string text, bool allowCancel) { this.ShowProgressWindow(text, allowCancel); }
-    public void gla(string text, bool allowCancel) { this.ShowProgressWindow(text, allowCancel); }
     public void MessageBoxInformation(string text, bool allowCancel) { this.ShowProgressWindow(text, allowCancel); }
     public void HideProgress() { this.HideProgressWindow(); }
-    public void maq() { this.HideProgressWindow(); }
     #endregion
 }

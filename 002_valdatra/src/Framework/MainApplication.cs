@@ -136,11 +136,9 @@ internal sealed partial class MainApplication
     public void ShowInfo(string text) { this.ShowMessage(text); }
     public void MessageBoxInformation(string text) { this.ShowMessage(text); }
     public DialogResult ShowForm(string text) { return this.ShowMessage(text); }
-    public void gla(string text) { this.ShowMessage(text); }
     public void ProcessInfoMessage(string text) { this.ShowMessage(text); }
     public void AppMessageShow(string text) { this.ShowMessage(text); }
 
-    public DialogResult gla(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return this.ShowMessage(text, caption, buttons, icon); }
     public DialogResult ProcessInfoMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return this.ShowMessage(text, caption, buttons, icon); }
     public DialogResult AppMessageShow(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return this.ShowMessage(text, caption, buttons, icon); }
 
@@ -149,7 +147,6 @@ internal sealed partial class MainApplication
     public void PermissionWarningMessage(string text) { this.ShowWarningMessage(text); }
 
     public void ShowError(string text) { this.ShowErrorMessage(text); }
-    public void glb(string text) { this.ShowErrorMessage(text); }
     public void ProcessErrorMessage(string text) { this.ShowErrorMessage(text); }
     public void UserErrorMessage(string text) { this.ShowErrorMessage(text); }
     public void GUIMessageError(string text) { this.ShowErrorMessage(text); }

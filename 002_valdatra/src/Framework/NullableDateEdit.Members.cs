@@ -6,14 +6,9 @@ using DevExpress.XtraEditors.Repository;
 public sealed partial class NullableDateEdit
 {
     public RepositoryItemDateEdit GetProperties() { return Properties; }
-    public RepositoryItemDateEdit lzd() { return Properties; }
-    public void ffp(NullValueType nullValueType) { SetNullValueType(nullValueType); }
-    public DateTime lsk { get { return DateValue; } set { DateValue = value; } }
     public DateTime DateTimeValue { get { return DateValue; } set { DateValue = value; } }
-    public bool lsp { get { return IsRequired; } set { IsRequired = value; } }
     public bool UseDefaultValue { get { return IsRequired; } set { IsRequired = value; } }
     public bool UseNullValue { get { return IsRequired; } set { IsRequired = value; } }
-    public object lsm { get { return BoundValue; } set { BoundValue = value; } }
     public object DefaultValue { get { return BoundValue; } set { BoundValue = value; } }
     public object LinkedValue { get { return BoundValue; } set { BoundValue = value; } }
 }

@@ -30,7 +30,7 @@ internal sealed class PriceColumnEditor : UserControl
     /// Sets the caption of the row and fills the choices: the price kinds, the currencies of the
     /// exchange rate list (an empty item is the home currency) and net/gross.
     /// </summary>
-    public void jha(MainApplication application, string caption, DataTable currencies)
+    public void Setup(MainApplication application, string caption, DataTable currencies)
     {
         BaseApplication = application;
         captionLabel.Text = caption;
@@ -55,7 +55,7 @@ internal sealed class PriceColumnEditor : UserControl
     }
 
     /// <summary>Shows the options of the column.</summary>
-    public void jha(PriceListPrintOptions options)
+    public void LoadOptions(PriceListPrintOptions options)
     {
         kindComboBox.SelectedItem = options.DruhCeny;
         levelPicker.LoadFromDatabase(BaseApplication.SQLServer.AgendaConnection, StringResources.GetString(-1775816736), StringResources.GetString(-1775816740), options.Hladina_ID);
@@ -68,7 +68,7 @@ internal sealed class PriceColumnEditor : UserControl
     }
 
     /// <summary>Writes the choices back into the options of the column.</summary>
-    public void jhb(PriceListPrintOptions options)
+    public void SaveOptions(PriceListPrintOptions options)
     {
         options.DruhCeny = kindComboBox.SelectedItem == null ? CenikPrintDruhCenyTypeEnum.NezadanaCena : (CenikPrintDruhCenyTypeEnum)kindComboBox.SelectedItem;
         options.Hladina_ID = options.DruhCeny == CenikPrintDruhCenyTypeEnum.CenovaHladina ? levelPicker.SelectedId() : Guid.Empty;

@@ -86,7 +86,7 @@ internal sealed class PriceItemPage : BaseEditForm
         vatRateUpDown.Enabled = vatPayer;
         priceType0ComboBox.Enabled = vatPayer;
         UpdateControlStates();
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

@@ -92,7 +92,7 @@ internal sealed class PriceListItemForm : BaseEditForm
         accessoriesEditor.LoadTable();
         accessoriesEditor.ShowListForm(accessoriesPage);
         accessoriesEditor.AddChangedHandler(OnComponentChanged);
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

@@ -23,7 +23,7 @@ internal sealed class PrintReportEditForm : BaseEditForm
         TitleLabel.Text = report.ModuleCaption;
         nameTextBox.Text = report.ReportName;
         descriptionTextBox.Text = report.ReportDescription;
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

@@ -28,10 +28,10 @@ internal sealed class ProtocolForm : BaseEditForm
         protocolTextBox.Text = (protocol.ProtocolText ?? string.Empty).Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
         protocolTextBox.Select(0, 0);
         if (!string.IsNullOrEmpty(protocol.OtherOKButtonCaption))
-            jgd.Text = protocol.OtherOKButtonCaption;
-        jge.Visible = protocol.VisibleCancelButton;
+            SaveButton.Text = protocol.OtherOKButtonCaption;
+        CloseButton.Visible = protocol.VisibleCancelButton;
         if (!string.IsNullOrEmpty(protocol.OtherCancelButtonCaption))
-            jge.Text = protocol.OtherCancelButtonCaption;
+            CloseButton.Text = protocol.OtherCancelButtonCaption;
         DoNotUseSaveQuestionDialogBeforeClose = true;
     }
 
@@ -107,7 +107,7 @@ internal sealed class ProtocolForm : BaseEditForm
         this.printButton.Name = "printButton";
         this.printButton.Text = StringResources.GetString("PrintButton");
         this.printButton.Click += new EventHandler(OnPrintClick);
-        this.jgc.Items.Add(this.printButton);
+        this.MainToolStrip.Items.Add(this.printButton);
         // 
         // ProtocolForm
         // 

@@ -36,7 +36,7 @@ internal sealed class RecordEditorForm : BaseEditForm
         numberUpDown.Value = Math.Max(numberUpDown.Minimum, Math.Min(numberUpDown.Maximum, series.Cislo));
         filterTextBox.Text = series.Filtr;
         UpdatePreview();
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

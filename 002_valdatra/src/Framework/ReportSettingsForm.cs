@@ -63,7 +63,7 @@ internal sealed class ReportSettingsForm : BaseEditForm
         currencyComboBox.SelectedItem = settings.Mena ?? string.Empty;
         foreignCurrencyCheckBox.Checked = settings.ZobrazovatCiziMenu;
         UpdateControlStates();
-        jgn(Controls);
+        RegisterControls(Controls);
     }
 
     protected override bool SaveToObject()

@@ -130,21 +130,10 @@ internal sealed partial class ValueEditorControl
     private void OnChoiceComboBoxDropDown(object sender, EventArgs e) { valueLoader(this, e); }
 
     // The same members under the names other callers use.
-    public bool hit() { return GetFieldEnabled(); }
-    public void hit(bool value) { SetFieldEnabled(value); }
     public void SetShowButton(bool value) { SetFieldEnabled(value); }
-    public void hiu(bool value) { SetRequired(value); }
     public void SetAllowNull(bool value) { SetRequired(value); }
-    public void his(string value) { SetCaption(value); }
-    public string mcj() { return GetDefinitionText(); }
-    public FixValueTypeEnum mci() { return GetFixValueType(); }
-    public void his(FixValueTypeEnum value) { SetFixValueType(value); }
     public void SetValueType(FixValueTypeEnum value) { SetFixValueType(value); }
-    public void hiv(bool value) { SetPickerVisible(value); }
     public void SetReadOnly(bool value) { SetPickerVisible(value); }
-    public void his(int value) { SetMaxLength(value); }
     public void SetDecimals(int value) { SetMaxLength(value); }
-    public bool his() { return GetUseFixValue(); }
-    public void his(bool value) { SetUseFixValue(value); }
     public void SetChoiceVisible(bool value) { SetUseFixValue(value); }
 }

@@ -115,7 +115,7 @@ namespace valdatra
             bool Result = false;
             if (!base.LoadRecord(id))
                 return Result;
-            if (!this.djy(id, this))
+            if (!this.LoadObject(id, this))
                 return Result;
             Result = true;
             return Result;
@@ -126,7 +126,7 @@ namespace valdatra
             bool Result = false;
             if (!base.Save())
                 return Result;
-            if (!this.lxg(this))
+            if (!this.SaveObject(this))
                 return Result;
             Result = true;
             return Result;
@@ -144,7 +144,7 @@ namespace valdatra
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return Result;
             }
-            Result = this.djz(UID, this);
+            Result = this.DeleteObject(UID, this);
             return Result;
         }
 
@@ -160,7 +160,7 @@ namespace valdatra
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     Result = true;
             }
-            lxh();
+            ReleaseLock();
             return Result;
         }
 

@@ -222,21 +222,21 @@ namespace valdatra {
 
             //nektere property zobrazuji hodnoty z uzivatelskeho nastaveni, a ne z agendy
 
-            if (!djy(id,  this))
+            if (!LoadObject(id,  this))
                 return result;
 
             // Each setting falls back to its default when the user has none: both databases backed
             // up, no copy, reminder on after 3 days.
-            SQLServerLocalPath = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjo,  string.Empty,  ObjectLocation);
-            BackupAgenda = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjn,  true,  ObjectLocation);
-            BackupSystem = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjm,  true,  ObjectLocation);
-            SQLServerAgendaFileName = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjl,  GetDefaultBackupFileName(DBObjectLocationEnum.Agenda),  ObjectLocation);
-            SQLServerSystemFileName = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cji,  GetDefaultBackupFileName(DBObjectLocationEnum.System),  ObjectLocation);
-            CopyBackup = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjh,  false,  ObjectLocation);
-            SQLServerUNCLocalPath = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjg,  string.Empty,  ObjectLocation);
-            DestinationPath = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjf,  string.Empty,  ObjectLocation);
-            ZalohaVyzva = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cje,  true,  ObjectLocation);
-            ZalohaVyzvaPocetDnu = BaseApplication.UserSettings.jjo(ObjectName,  StringResources.cjd,  3,  ObjectLocation);
+            SQLServerLocalPath = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjo,  string.Empty,  ObjectLocation);
+            BackupAgenda = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjn,  true,  ObjectLocation);
+            BackupSystem = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjm,  true,  ObjectLocation);
+            SQLServerAgendaFileName = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjl,  GetDefaultBackupFileName(DBObjectLocationEnum.Agenda),  ObjectLocation);
+            SQLServerSystemFileName = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cji,  GetDefaultBackupFileName(DBObjectLocationEnum.System),  ObjectLocation);
+            CopyBackup = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjh,  false,  ObjectLocation);
+            SQLServerUNCLocalPath = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjg,  string.Empty,  ObjectLocation);
+            DestinationPath = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjf,  string.Empty,  ObjectLocation);
+            ZalohaVyzva = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cje,  true,  ObjectLocation);
+            ZalohaVyzvaPocetDnu = BaseApplication.UserSettings.ReadSetting(ObjectName,  StringResources.cjd,  3,  ObjectLocation);
 
 
             // Without a saved path, the server's own data path as returned by the query becomes
@@ -251,7 +251,7 @@ namespace valdatra {
 
         public System.Guid GetAgendaId() {
             // The cast throws if the query returns null or a non-Guid value.
-            object value = SettingsContainer.DatabaseSettings.mic(StringResources.cjc,  BaseApplication.SQLServer.AgendaConnection,  null);
+            object value = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.cjc,  BaseApplication.SQLServer.AgendaConnection,  null);
             return (System.Guid)value;
         }
 
@@ -264,23 +264,23 @@ namespace valdatra {
 
             // The record is saved before the per-user settings; if that fails none of them are
             // written.
-            if (!lxg(this))
+            if (!SaveObject(this))
                 return result;
 
             //nektere property zobrazuji hodnoty z uzivatelskeho nastaveni, a ne z agendy
 
-            BaseApplication.UserSettings.mfa(ObjectName,  StringResources.cjo,  SQLServerLocalPath,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserString(ObjectName,  StringResources.cjo,  SQLServerLocalPath,  ObjectLocation);
             // Write methods differ by value type: mfa for strings, mer for booleans, mex for the
             // integer day count.
-            BaseApplication.UserSettings.mer(ObjectName,  StringResources.cjn,  BackupAgenda,  ObjectLocation);
-            BaseApplication.UserSettings.mer(ObjectName,  StringResources.cjm,  BackupSystem,  ObjectLocation);
-            BaseApplication.UserSettings.mfa(ObjectName,  StringResources.cjl,  SQLServerAgendaFileName,  ObjectLocation);
-            BaseApplication.UserSettings.mfa(ObjectName,  StringResources.cji,  SQLServerSystemFileName,  ObjectLocation);
-            BaseApplication.UserSettings.mer(ObjectName,  StringResources.cjh,  CopyBackup,  ObjectLocation);
-            BaseApplication.UserSettings.mfa(ObjectName,  StringResources.cjg,  SQLServerUNCLocalPath,  ObjectLocation);
-            BaseApplication.UserSettings.mfa(ObjectName,  StringResources.cjf,  DestinationPath,  ObjectLocation);
-            BaseApplication.UserSettings.mer(ObjectName,  StringResources.cje,  ZalohaVyzva,  ObjectLocation);
-            BaseApplication.UserSettings.mex(ObjectName,  StringResources.cjd,  ZalohaVyzvaPocetDnu,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserBool(ObjectName,  StringResources.cjn,  BackupAgenda,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserBool(ObjectName,  StringResources.cjm,  BackupSystem,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserString(ObjectName,  StringResources.cjl,  SQLServerAgendaFileName,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserString(ObjectName,  StringResources.cji,  SQLServerSystemFileName,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserBool(ObjectName,  StringResources.cjh,  CopyBackup,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserString(ObjectName,  StringResources.cjg,  SQLServerUNCLocalPath,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserString(ObjectName,  StringResources.cjf,  DestinationPath,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserBool(ObjectName,  StringResources.cje,  ZalohaVyzva,  ObjectLocation);
+            BaseApplication.UserSettings.WriteUserInt(ObjectName,  StringResources.cjd,  ZalohaVyzvaPocetDnu,  ObjectLocation);
 
             result = true;
             return result;
@@ -296,7 +296,7 @@ namespace valdatra {
                 return result;
             }
 
-            result = djz(id,  this);
+            result = DeleteObject(id,  this);
             return result;
         }
 
@@ -313,7 +313,7 @@ namespace valdatra {
             }
 
             // Runs whether the dialog ended with OK or not.
-            lxh();
+            ReleaseLock();
 
             return result;
         }
@@ -327,7 +327,7 @@ namespace valdatra {
                                          Environment.NewLine,
                                          StringResources.DataPathQueryPart3);
 
-            var value = SettingsContainer.DatabaseSettings.mic(query,  connection,  null);
+            var value = SettingsContainer.DatabaseSettings.ExecuteScalar(query,  connection,  null);
             // Null and DBNull both give an empty string, so callers never see null from here.
             if (value != null && value != DBNull.Value) {
                 return value.ToString();
@@ -343,7 +343,7 @@ namespace valdatra {
         public string QueryScalarTextFromServer() {
             string result = null;
 
-            using (var connection = BaseApplication.SQLServer.mfv()) {
+            using (var connection = BaseApplication.SQLServer.Get_AgendaConnection()) {
                 try {
                     connection.Open();
 
@@ -476,7 +476,7 @@ namespace valdatra {
             Exception exception = null;
             // The connection is disposed in the outer finally on every path, including the early
             // return after a failed Open.
-            SqlConnection connection = BaseApplication.SQLServer.mfv();
+            SqlConnection connection = BaseApplication.SQLServer.Get_AgendaConnection();
             bool result = false;
 
             try {
@@ -534,7 +534,7 @@ namespace valdatra {
             bool result = false;
 
             //musi se sjednotit tak, aby nebylo 2x \ a byla, jako ano. Mezi jmeny souboru naopak oddelovac '\' dvakrat byt musi
-            string sourceFile = SettingsContainer.DatabaseSettings.lrm(sourcePath) + fileName;
+            string sourceFile = SettingsContainer.DatabaseSettings.AddTrailingSeparator(sourcePath) + fileName;
 
             // The file must be visible through the given path; otherwise the copy fails with a
             // message naming the expected file.
@@ -543,7 +543,7 @@ namespace valdatra {
                 return result;
             }
 
-            string targetFile = SettingsContainer.DatabaseSettings.lrm(targetPath) + fileName;
+            string targetFile = SettingsContainer.DatabaseSettings.AddTrailingSeparator(targetPath) + fileName;
 
             // The overwrite question is asked only when a form is active; without one an existing
             // target is overwritten silently.
@@ -570,7 +570,7 @@ namespace valdatra {
             string result = fileName;
             // Day, month and year are unpadded, so 5 March gives 5 and 3, not 05 and 03; only the
             // date is used, not the time.
-            result = SettingsContainer.DatabaseSettings.lrm(result,  StringResources.cih,  string.Format(StringResources.cig,  System.DateTime.Now.Date.Day.ToString(),  System.DateTime.Now.Date.Month.ToString(),  System.DateTime.Now.Date.Year.ToString()));
+            result = SettingsContainer.DatabaseSettings.ReplaceText(result,  StringResources.cih,  string.Format(StringResources.cig,  System.DateTime.Now.Date.Day.ToString(),  System.DateTime.Now.Date.Month.ToString(),  System.DateTime.Now.Date.Year.ToString()));
 
             return result;
         }

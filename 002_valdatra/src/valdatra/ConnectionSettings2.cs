@@ -342,16 +342,6 @@ namespace valdatra
         } //SqlConnection
         #endregion
 
-        #region- mfv -
-        /// <summary>
-        /// The name AgendaBackupModule calls Get_AgendaConnection by.
-        /// </summary>
-        public SqlConnection mfv()
-        {
-            return Get_AgendaConnection();
-        } //SqlConnection
-        #endregion
-
         #region- ConnectSystem -
         /// <summary>
         /// Opens the system database connection and its data layer. On failure the reason is left

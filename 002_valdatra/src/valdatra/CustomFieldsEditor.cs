@@ -289,7 +289,7 @@ namespace valdatra
             this.gridView_Adresa.AddFocusedRowChanged(new EventHandler(this.OnGridSelectionChanged));
 
             //  Control initialization
-            this.jgn(this.Controls);
+            this.RegisterControls(this.Controls);
 
             //  Close question question setting
             this.DoNotUseSaveQuestionDialogBeforeClose = true;

@@ -73,8 +73,7 @@ namespace valdatra
         public void SetPath(string value) { this.pathTextBox.Text = value; }
         public string NullableText() { return GetPath(); }
         public void NullableText(string value) { SetPath(value); }
-        public void kry(string value) { SetPath(value); }
-        internal TextBox krv { get { return pathTextBox; } }
+        internal TextBox PathTextBox { get { return pathTextBox; } }
 
         public bool IsReadOnly() { return readOnly; }
         public void SetReadOnly(bool value)

@@ -198,7 +198,7 @@ namespace valdatra
             if( !base.LoadRecord( aParentObject_ID ) ) return aRetVal;
 
             // Načtu data
-            if( !this.djy( aParentObject_ID, this ) ) return aRetVal;
+            if( !this.LoadObject( aParentObject_ID, this ) ) return aRetVal;
 
             // Pokud je vše OK, dám do Aktivity info
             if( !this.LoadLinkInfo() ) return aRetVal;
@@ -220,7 +220,7 @@ namespace valdatra
             if( !base.Save() ) return aRetVal;
 
             // Kontrola
-            if( !this.lxg( this ) ) return aRetVal;
+            if( !this.SaveObject( this ) ) return aRetVal;
 
             // OK
             aRetVal = true;
@@ -247,7 +247,7 @@ namespace valdatra
             }
 
             // Spustím smazání
-            aRetVal = this.djz( aObject_ID, this );
+            aRetVal = this.DeleteObject( aObject_ID, this );
 
             return aRetVal;
         }
@@ -278,7 +278,7 @@ namespace valdatra
             }
 
             // This runs whether the dialog was confirmed or cancelled.
-            this.lxh();
+            this.ReleaseLock();
             return aRetVal;
         }
 
@@ -307,7 +307,7 @@ namespace valdatra
             // Doplním základní info
             if( System.Text.RegularExpressions.Regex.IsMatch( this.linkedObjectName ?? string.Empty, "^[A-Za-z_][A-Za-z0-9_]*$" ) )
             {
-                System.Data.DataTable aTempDataTable = SettingsContainer.DatabaseSettings.lrm( string.Format( "SELECT CisloDokladu, PopisDokladu FROM {0} WHERE ID='{1}'", this.linkedObjectName, this.linkedObject_ID ), this.lxj(), this.transaction, new object[ 0 ] );
+                System.Data.DataTable aTempDataTable = SettingsContainer.DatabaseSettings.GetDataTable( string.Format( "SELECT CisloDokladu, PopisDokladu FROM {0} WHERE ID='{1}'", this.linkedObjectName, this.linkedObject_ID ), this.GetConnection(), this.transaction, new object[ 0 ] );
                 // If no row matches, CisloDokladu and PopisDokladu keep their earlier values.
                 if( aTempDataTable.Rows.Count > 0 )
                 {
@@ -367,10 +367,10 @@ namespace valdatra
             }
 
             // Dohledáme rodičovský doklad
-            if( !SettingsContainer.DatabaseSettings.lrm( this.linkedObject_ID, aModule, this.lxj(), this.transaction, this.BaseApplication ) )
+            if( !SettingsContainer.DatabaseSettings.CanLockRecord( this.linkedObject_ID, aModule, this.GetConnection(), this.transaction, this.BaseApplication ) )
             {
                 // Potřebuju u toho dokladu ID
-                this.BaseApplication.CurrentUser.mhb( $"Outflug des Dokuments {this.CisloDokladu}, nicht möglich." );
+                this.BaseApplication.CurrentUser.ShowError( $"Outflug des Dokuments {this.CisloDokladu}, nicht möglich." );
                 return aRetVal;
             }
 

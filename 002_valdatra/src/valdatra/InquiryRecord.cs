@@ -550,12 +550,12 @@ namespace valdatra
         //-
         public string Group_Kod
         {
-            get { return lxn(Group_ID); }
+            get { return GetGroupCode(Group_ID); }
         }
         //-
         public string Sheet_Kod
         {
-            get { return lxo(Sheet_ID); }
+            get { return GetSheetCode(Sheet_ID); }
         }
         //-
         private bool enforceGenerateUniqueZkratkaRada = true;
@@ -647,13 +647,13 @@ namespace valdatra
             if (!base.LoadRecord(id)) return result;
 
             // Nacteni dat z DB podle ID
-            if (!djy(id, (object)this)) return result;
+            if (!LoadObject(id, (object)this)) return result;
 
             // Nacteni Seznamu polozek
             if (!LoadItems(Polozky, true, transaction)) return result;
 
             // Nacteni Seznamu pripojenych dokumentu
-            if (!djy(PripojeneDokumenty, true, transaction)) return result;
+            if (!LoadAttachments(PripojeneDokumenty, true, transaction)) return result;
 
             result = true;
 
@@ -670,27 +670,27 @@ namespace valdatra
             bool isRollUp = (this.transaction == null) ? true : false;
 
             // Aktualizovat ciselnou radu
-            SqlTransaction trans = lxi();
+            SqlTransaction trans = BeginTransaction();
             // In the shown code UpdateNumberSeries returns true every time. A counter error is
             // stored in ErrorMessage, but it does not stop the save.
-            if (!UpdateNumberSeries(trans)) { if (isRollUp) djz(true); return result; }
+            if (!UpdateNumberSeries(trans)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // The transaction is passed on before the call below, so that call runs inside it.
-            __n5c78440e490f54d09cad0dbb(trans);
-            if (!lxg((object)this)) { if (isRollUp) djz(true); return result; }
+            SetTransaction(trans);
+            if (!SaveObject((object)this)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // Ulozit podrizene zaznamy
-            if (!SaveItems(trans)) { if (isRollUp) djz(true); return result; }
+            if (!SaveItems(trans)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // Ulozit zaznam samotny
-            if (!djy(trans)) { if (isRollUp) djz(true); return result; }
+            if (!SaveDocuments(trans)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // Commit only when this method opened the transaction; inside a caller's transaction
             // the caller commits.
             if (isRollUp)
             {
                 // Potvrdit transakci
-                if (isRollUp) lxq(true);
+                if (isRollUp) CommitTransaction(true);
             }
 
             result = true;
@@ -712,19 +712,19 @@ namespace valdatra
             bool isRollUp = (transaction == null) ? true : false;
 
             // Smazat vlastni podrizene zaznamy
-            SqlTransaction trans = lxi();
+            SqlTransaction trans = BeginTransaction();
             // Child rows are removed before the record, in the same transaction. Any failure rolls
             // back everything when this method owns the transaction.
-            if (!djy((Array)Polozky.ToArray(), trans, StringResources.hic(-1776105681))) { if (isRollUp) djz(true); return result; }
-            if (!djy((Array)PripojeneDokumenty.ToArray(), trans, StringResources.hic(-1775818839))) { if (isRollUp) djz(true); return result; }
+            if (!DeleteChildren((Array)Polozky.ToArray(), trans, StringResources.hic(-1776105681))) { if (isRollUp) RollbackTransaction(true); return result; }
+            if (!DeleteChildren((Array)PripojeneDokumenty.ToArray(), trans, StringResources.hic(-1775818839))) { if (isRollUp) RollbackTransaction(true); return result; }
 
-            __n5c78440e490f54d09cad0dbb(trans);
+            SetTransaction(trans);
             // This call runs only after both child lists are handled, so the record is never
             // removed while the steps before it have failed.
-            if (!djz(id, (object)this)) { if (isRollUp) djz(true); return result; }
+            if (!DeleteObject(id, (object)this)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // Potvrdit transakci
-            if (isRollUp) lxq(true);
+            if (isRollUp) CommitTransaction(true);
 
             result = true;
 
@@ -748,7 +748,7 @@ namespace valdatra
                 }
             }
 
-            lxh();
+            ReleaseLock();
 
             return result;
         }
@@ -796,7 +796,7 @@ namespace valdatra
             }
 
             // Vytvorit kontejner
-            if (!djy((object)this, xmlDoc, out elementToAdd)) return result;
+            if (!ExportObjectToXml((object)this, xmlDoc, out elementToAdd)) return result;
             // The address and line item nodes are added only in the full mode.
             if (!UseXMLExportOnlyDokladPropertyMode)
             {
@@ -902,7 +902,7 @@ namespace valdatra
             // The code is upper-cased before the uniqueness check, so "ab1" and "AB1" count as the
             // same code.
             Zkratka = Zkratka.ToUpper();
-            if (!djy(StringResources.hic(-1775816740), Zkratka, RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return result;
+            if (!CheckEmptyValue(StringResources.hic(-1775816740), Zkratka, RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return result;
 
             // When a number series is set, the id, number and code are passed by reference and may
             // all change; they are copied back only if the call succeeds.
@@ -911,12 +911,12 @@ namespace valdatra
                 Guid seriesId = ZkratkaRada_ID;
                 int seriesNumber = ZkratkaRada_Cislo;
                 string code = Zkratka;
-                if (!djy(ref seriesId, ref seriesNumber, ref code, StringResources.hic(-1775816740), StringResources.hic(-1775816740), EnforceGenerateUnique_ZkratkaRada)) return result;
+                if (!EnsureUniqueCode(ref seriesId, ref seriesNumber, ref code, StringResources.hic(-1775816740), StringResources.hic(-1775816740), EnforceGenerateUnique_ZkratkaRada)) return result;
                 ZkratkaRada_ID = seriesId;
                 ZkratkaRada_Cislo = seriesNumber;
                 Zkratka = code;
             }
-            else if (!djy(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Zkratka, StringResources.hic(-1775815170), RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
+            else if (!CheckDuplicateValue(StringResources.hic(-1775816740), StringResources.hic(-1775816740), Zkratka, StringResources.hic(-1775815170), RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None))
             {
                 return result;
             }
@@ -935,7 +935,7 @@ namespace valdatra
             // items loaded so far.
             list.Clear();
 
-            DataTable dt = SettingsContainer.DatabaseSettings.lrm(string.Format(StringResources.hic(-1776081242), PolozkaObjectName, Id.ToString()), lxj(), trans, new object[0]);
+            DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.hic(-1776081242), PolozkaObjectName, Id.ToString()), GetConnection(), trans, new object[0]);
             using (dt)
             {
                 foreach (DataRow dr in dt.Rows)
@@ -943,7 +943,7 @@ namespace valdatra
                     ReportItem addobj = new ReportItem(BaseApplication, PolozkaObjectName, PolozkaModuleCaption);
                     // Each item gets the transaction before its load, so the reads run inside the
                     // caller's transaction.
-                    addobj.__n5c78440e490f54d09cad0dbb(trans);
+                    addobj.SetTransaction(trans);
                     // One failing item stops the whole load and wraps its error into this record's
                     // message.
                     if (!addobj.LoadRecord((Guid)dr[StringResources.hic(-1775816048)])) { ErrorMessage = string.Format(StringResources.hic(-1776080558), addobj.ErrorMessage); return result; }
@@ -973,7 +973,7 @@ namespace valdatra
             }
 
             // A sjednotit ho s aktualnim seznamem ...
-            if (!djy((Array)Polozky.ToArray(), (Array)tmpPolozky.ToArray(), trans, StringResources.hic(-1776105662))) return result;
+            if (!SaveChildren((Array)Polozky.ToArray(), (Array)tmpPolozky.ToArray(), trans, StringResources.hic(-1776105662))) return result;
 
             result = true;
 
@@ -1022,12 +1022,12 @@ namespace valdatra
 
                 if (BaseApplication.CurrentGlobalniNastaveni.ZakazkaZiskVypocetTyp == ZakazkaZiskCalculateTypeEnum.Nabidky)
                 {
-                    dtVynosyNaklady = SettingsContainer.DatabaseSettings.lrm(string.Format(sqldoklady, StringResources.hic(-1775827682), Id.ToString(), string.Format(StringResources.hic(-1776105844), (int)DokladyTypeEnum.NakupVratkaVydejka)), lxj(), transaction, new object[0]);
+                    dtVynosyNaklady = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(sqldoklady, StringResources.hic(-1775827682), Id.ToString(), string.Format(StringResources.hic(-1776105844), (int)DokladyTypeEnum.NakupVratkaVydejka)), GetConnection(), transaction, new object[0]);
                 }
 
                 if (BaseApplication.CurrentGlobalniNastaveni.ZakazkaZiskVypocetTyp == ZakazkaZiskCalculateTypeEnum.Objednavky)
                 {
-                    dtVynosyNaklady = SettingsContainer.DatabaseSettings.lrm(string.Format(sqldoklady, StringResources.hic(-1775827712), Id.ToString(), string.Format(StringResources.hic(-1776105116), (int)ObjednavkakTypeEnum.VydejkaNaObjednavku, (int)ObjednavkakTypeEnum.PrijemkaNaObjednavku)), lxj(), transaction, new object[0]);
+                    dtVynosyNaklady = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(sqldoklady, StringResources.hic(-1775827712), Id.ToString(), string.Format(StringResources.hic(-1776105116), (int)ObjednavkakTypeEnum.VydejkaNaObjednavku, (int)ObjednavkakTypeEnum.PrijemkaNaObjednavku)), GetConnection(), transaction, new object[0]);
                 }
 
                 foreach (DataRow dr in dtVynosyNaklady.Rows)
@@ -1058,7 +1058,7 @@ namespace valdatra
             // AutoDatumPoptavky
             if (AutoDatumPoptavky)
             {
-                object objDatumPoptavky = SettingsContainer.DatabaseSettings.mic(string.Format(guidval, StringResources.hic(-1775827665), Id.ToString(), string.Empty), lxj(), transaction, new object[0]);
+                object objDatumPoptavky = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(guidval, StringResources.hic(-1775827665), Id.ToString(), string.Empty), GetConnection(), transaction, new object[0]);
                 // A missing value becomes MinDate rather than leaving an old date in place.
                 if (objDatumPoptavky == null) DatumPoptavky = SettingsContainer.DatabaseSettings.MinDate;
                 else DatumPoptavky = (DateTime)objDatumPoptavky;
@@ -1067,7 +1067,7 @@ namespace valdatra
             // AutoDatumNabidky
             if (AutoDatumNabidky)
             {
-                object objDatumNabidky = SettingsContainer.DatabaseSettings.mic(string.Format(guidval, StringResources.hic(-1775827682), Id.ToString(), string.Format(StringResources.hic(-1776105116), (int)DokladyTypeEnum.NabidkaPrijata, (int)DokladyTypeEnum.NabidkaVydana)), lxj(), transaction, new object[0]);
+                object objDatumNabidky = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(guidval, StringResources.hic(-1775827682), Id.ToString(), string.Format(StringResources.hic(-1776105116), (int)DokladyTypeEnum.NabidkaPrijata, (int)DokladyTypeEnum.NabidkaVydana)), GetConnection(), transaction, new object[0]);
                 // Offers are limited to the two offer document types; with none, the date becomes
                 // MinDate.
                 if (objDatumNabidky == null) DatumNabidky = SettingsContainer.DatabaseSettings.MinDate;
@@ -1077,7 +1077,7 @@ namespace valdatra
             // AutoDatumObjednavky
             if (AutoDatumObjednavky)
             {
-                object objDatumObjednavky = SettingsContainer.DatabaseSettings.mic(string.Format(guidval, StringResources.hic(-1775827712), Id.ToString(), string.Empty), lxj(), transaction, new object[0]);
+                object objDatumObjednavky = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(guidval, StringResources.hic(-1775827712), Id.ToString(), string.Empty), GetConnection(), transaction, new object[0]);
                 // With no order found, the date becomes MinDate.
                 if (objDatumObjednavky == null) DatumObjednavky = SettingsContainer.DatabaseSettings.MinDate;
                 else DatumObjednavky = (DateTime)objDatumObjednavky;

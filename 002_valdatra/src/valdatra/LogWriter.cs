@@ -127,17 +127,17 @@ namespace valdatra
                 aTempConfiguration = new IniFile( this.LogsPath + "\\diagnostikyconfig.xml", true );
                 // The stored value is the number used by the previous run; if the entry is
                 // missing, 0 is read and this run gets number 1.
-                aLogFileNumber = aTempConfiguration.chr( "DiagnostikaNastavení", "PoslednecisloLogovacihoSouboru", 0 );
+                aLogFileNumber = aTempConfiguration.ReadValue( "DiagnostikaNastavení", "PoslednecisloLogovacihoSouboru", 0 );
                 aLogFileNumber++;
                 // Numbers run from 1 to 150 and then wrap: 149 becomes 150, and 150 becomes 1,
                 // overwriting the oldest file.
                 if( aLogFileNumber > this.MaxLogNumber ) aLogFileNumber = 1;
                 // Updatuju
-                aTempConfiguration.chr( "DiagnostikaNastavení", "PoslednecisloLogovacihoSouboru", aLogFileNumber, false );
+                aTempConfiguration.WriteValue( "DiagnostikaNastavení", "PoslednecisloLogovacihoSouboru", aLogFileNumber, false );
                 // The incremented number is written back before use so that the next start moves
                 // on to the following file.
-                aTempConfiguration.lvt();
-                aTempConfiguration.chs();
+                aTempConfiguration.Commit();
+                aTempConfiguration.Close();
                 aTempConfiguration = null;
             }
             catch

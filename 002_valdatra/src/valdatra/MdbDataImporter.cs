@@ -406,7 +406,7 @@ namespace valdatra
 			if (!base.LoadRecord(objectId))
 				return result;
 
-			if (!djy(objectId, this))
+			if (!LoadObject(objectId, this))
 				return result;
 
 			result = true;
@@ -420,7 +420,7 @@ namespace valdatra
 			if (!base.Save())
 				return result;
 
-			if (!lxg(this))
+			if (!SaveObject(this))
 				return result;
 
 			result = true;
@@ -440,7 +440,7 @@ namespace valdatra
 				return result;
 			}
 
-			result = djz(objectId, this);
+			result = DeleteObject(objectId, this);
 
 			return result;
 		}
@@ -489,7 +489,7 @@ namespace valdatra
 				}
 			}
 
-			lxh();
+			ReleaseLock();
 
 			return result;
 		}
@@ -501,7 +501,7 @@ namespace valdatra
 		{
 			IsInnerObject = true;
 
-			InnerObjectDataRow = djy(new MdbDataImporter[1] { this });
+			InnerObjectDataRow = CreateDataRow(new MdbDataImporter[1] { this });
 
 			bool result = ShowEditForm();
 
@@ -730,7 +730,7 @@ namespace valdatra
 				return result;
 			}
 
-			MDBProgramPath = SettingsContainer.DatabaseSettings.lrm(MDBProgramPath);
+			MDBProgramPath = SettingsContainer.DatabaseSettings.AddTrailingSeparator(MDBProgramPath);
 
 			if (!File.Exists(ExportUtilityFullFileName))
 			{
@@ -752,7 +752,7 @@ namespace valdatra
 					return result;
 				}
 
-				PomocnaSlozkaPostupnyPrevod = SettingsContainer.DatabaseSettings.lrm(PomocnaSlozkaPostupnyPrevod);
+				PomocnaSlozkaPostupnyPrevod = SettingsContainer.DatabaseSettings.AddTrailingSeparator(PomocnaSlozkaPostupnyPrevod);
 			}
 
 			result = true;
@@ -862,9 +862,9 @@ namespace valdatra
 							// Level codes go into a SQL literal, so single quotes are doubled by
 							// EscapeSqlValue. Example: O'Neil becomes O''Neil. A null result from
 							// mic means no level with that code, and the row is skipped silently.
-							object priceLevelId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776032205),
+							object priceLevelId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776032205),
 								EscapeSqlValue(GetString(groupLevelRow, StringResources.hic(-1775816740)))),
-								lxj(),
+								GetConnection(),
 								transaction,
 								new object[0]);
 							if (priceLevelId != null)
@@ -944,10 +944,10 @@ namespace valdatra
 
 			// The default sheet and its group are resolved once per stage. The casts throw if the
 			// queries return nothing.
-			Guid sheetId = (Guid)SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1775867304), lxj(), transaction, new object[0]);
-			Guid groupId = (Guid)SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776031510),
+			Guid sheetId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1775867304), GetConnection(), transaction, new object[0]);
+			Guid groupId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776031510),
 				sheetId.ToString()),
-				lxj(),
+				GetConnection(),
 				transaction,
 				new object[0]);
 
@@ -1012,9 +1012,9 @@ namespace valdatra
 
 					if (!string.IsNullOrEmpty(GetString(adresar_FirmyRow, StringResources.hic(-1776030938))))
 					{
-						object pCenHlId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776032205),
+						object pCenHlId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776032205),
 							EscapeSqlValue(GetString(adresar_FirmyRow, StringResources.hic(-1776030938)))),
-							lxj(),
+							GetConnection(),
 							transaction,
 							new object[0]);
 						if (pCenHlId != null)
@@ -1259,9 +1259,9 @@ namespace valdatra
 					// existing group is looked up and mapped instead. The sheetIds indexer throws
 					// KeyNotFoundException if the parent sheet was not imported.
 					Guid parentSheetId = sheetIds[GetInt(groupRow, StringResources.hic(-1776030187))];
-					groupId = (Guid)SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776030089),
+					groupId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776030089),
 						parentSheetId.ToString()),
-						lxj(),
+						GetConnection(),
 						transaction,
 						new object[0]);
 				}
@@ -1398,9 +1398,9 @@ namespace valdatra
 
 					if (!string.IsNullOrEmpty(GetString(ceniRow, StringResources.hic(-1776037751))))
 					{
-						object priceGroupId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776037018),
+						object priceGroupId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776037018),
 							EscapeSqlValue(GetString(ceniRow, StringResources.hic(-1776037751)))),
-							lxj(),
+							GetConnection(),
 							transaction,
 							new object[0]);
 						if (priceGroupId != null)
@@ -1421,8 +1421,8 @@ namespace valdatra
 								string levelCode = GetString(ceniRow, string.Format(StringResources.hic(-1776036947), ii.ToString()));
 								if (!string.IsNullOrEmpty(levelCode))
 								{
-									object levelId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776032205), EscapeSqlValue(levelCode)),
-										lxj(),
+									object levelId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776032205), EscapeSqlValue(levelCode)),
+										GetConnection(),
 										transaction,
 										new object[0]);
 									if (levelId != null)
@@ -1551,12 +1551,12 @@ namespace valdatra
 
 			// The same applies here: jobs go into the default sheet and group, and the stage fails
 			// on a null result.
-			Guid zzSheetId = (Guid)SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776036759),
-				lxj(),
+			Guid zzSheetId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776036759),
+				GetConnection(),
 				transaction,
 				new object[0]);
-			Guid zzGroupId = (Guid)SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776036827), zzSheetId.ToString()),
-				lxj(),
+			Guid zzGroupId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776036827), zzSheetId.ToString()),
+				GetConnection(),
 				transaction,
 				new object[0]);
 
@@ -1653,12 +1653,12 @@ namespace valdatra
 
 			int i = 0;
 
-			Guid vtSheetId = (Guid)SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776035566),
-				lxj(),
+			Guid vtSheetId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776035566),
+				GetConnection(),
 				transaction,
 				new object[0]);
-			Guid vtGroupId = (Guid)SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776035348), vtSheetId.ToString()),
-				lxj(),
+			Guid vtGroupId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776035348), vtSheetId.ToString()),
+				GetConnection(),
 				transaction,
 				new object[0]);
 
@@ -1710,12 +1710,12 @@ namespace valdatra
 				return result;
 
 			// The same applies to offers.
-			Guid nbSheetId = (Guid)SettingsContainer.DatabaseSettings.mic(StringResources.hic(-1776035009),
-				lxj(),
+			Guid nbSheetId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.hic(-1776035009),
+				GetConnection(),
 				transaction,
 				new object[0]);
-			Guid nbGroupId = (Guid)SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776035061), nbSheetId.ToString()),
-				lxj(),
+			Guid nbGroupId = (Guid)SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776035061), nbSheetId.ToString()),
+				GetConnection(),
 				transaction,
 				new object[0]);
 
@@ -1884,9 +1884,9 @@ namespace valdatra
 
 					if (!string.IsNullOrEmpty(GetString(nabidky_DokladyRow, StringResources.hic(-1776030938))))
 					{
-						object pCenHlId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776032205),
+						object pCenHlId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776032205),
 							EscapeSqlValue(GetString(nabidky_DokladyRow, StringResources.hic(-1776030938)))),
-							lxj(),
+							GetConnection(),
 							transaction,
 							new object[0]);
 						if (pCenHlId != null)
@@ -1906,9 +1906,9 @@ namespace valdatra
 
 					if (!string.IsNullOrEmpty(GetString(nabidky_DokladyRow, StringResources.hic(-1775827471))))
 					{
-						object pZakazkaId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776034595),
+						object pZakazkaId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776034595),
 							EscapeSqlValue(GetString(nabidky_DokladyRow, StringResources.hic(-1775827471)))),
-							lxj(),
+							GetConnection(),
 							transaction,
 							new object[0]);
 						if (pZakazkaId != null)
@@ -1994,9 +1994,9 @@ namespace valdatra
 								{
 									if (!string.IsNullOrEmpty(GetString(nabidky_PolozkyRow, StringResources.hic(-1776030938))))
 									{
-										object pCenHlId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776032205),
+										object pCenHlId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776032205),
 											EscapeSqlValue(GetString(nabidky_PolozkyRow, StringResources.hic(-1776030938)))),
-											lxj(),
+											GetConnection(),
 											transaction,
 											new object[0]);
 										if (pCenHlId != null)
@@ -2106,7 +2106,7 @@ namespace valdatra
 
 						// The user is looked up on the system connection without a transaction.
 						// The update then runs on the agenda connection with parameters.
-						object pUserId = SettingsContainer.DatabaseSettings.mic(string.Format(StringResources.hic(-1776041652),
+						object pUserId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776041652),
 							EscapeSqlValue(GetString(nabidky_DokladyRow, StringResources.hic(-1776041718)))),
 							BaseApplication.SQLServer.SystemConnection,
 							null,
@@ -2361,7 +2361,7 @@ namespace valdatra
 
 		private string NormalizeIdentifier(string s)
 		{
-			string result = SettingsContainer.DatabaseSettings.lrz(s);
+			string result = SettingsContainer.DatabaseSettings.RemoveDiacritics(s);
 
 			// Each listed resource string is replaced in turn by IdentifikatorReplaceChar. Order
 			// matters only if one replaced string contains another.

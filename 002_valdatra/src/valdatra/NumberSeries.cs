@@ -154,7 +154,7 @@ namespace valdatra
             if (!base.LoadRecord(id))
                 return rval;
 
-            if (!this.djy(id, this))
+            if (!this.LoadObject(id, this))
                 return rval;
 
             rval = true;
@@ -172,7 +172,7 @@ namespace valdatra
             if (!base.Save())
                 return rval;
 
-            if (!this.lxg(this))
+            if (!this.SaveObject(this))
                 return rval;
 
             rval = true;
@@ -193,7 +193,7 @@ namespace valdatra
                 return rval;
             }
 
-            rval = this.djz(id, this);
+            rval = this.DeleteObject(id, this);
 
             return rval;
         }
@@ -212,7 +212,7 @@ namespace valdatra
                     rval = true;
             }
 
-            this.lxh();
+            this.ReleaseLock();
 
             return rval;
         }
@@ -354,7 +354,7 @@ namespace valdatra
             string value = this.Prefix;
             Guid id = this.Id;
 
-            return SettingsContainer.DatabaseSettings.lrm(tableName, columnName, value, id, this.lxj(), this.transaction);
+            return SettingsContainer.DatabaseSettings.IsValueUsedElsewhere(tableName, columnName, value, id, this.GetConnection(), this.transaction);
         }
 
         protected override void ReleaseResources(bool disposing)

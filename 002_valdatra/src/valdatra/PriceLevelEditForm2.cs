@@ -73,7 +73,7 @@ namespace valdatra
             {
             }
 
-            this.jgn(Controls);
+            this.RegisterControls(Controls);
         }
         #endregion
 
@@ -125,7 +125,7 @@ namespace valdatra
         {
             // Skips the refresh while the flag is set, so programmatic changes to Checked do not
             // rebuild visibility midway.
-            if(!jfy) {
+            if(!IsLoading) {
                 UpdateControlStates();
             }
         }

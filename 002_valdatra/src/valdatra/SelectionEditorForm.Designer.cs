@@ -10,11 +10,11 @@ namespace valdatra {
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
 				if (slGridLookUpEdit != null)
-					slGridLookUpEdit.kqv(new EventHandler(OnGridDoubleClick));
+					slGridLookUpEdit.RemoveDoubleClickHandler(new EventHandler(OnGridDoubleClick));
 				if (slGridLookUpEdit != null)
-					slGridLookUpEdit.kqr(new EventHandler(OnGridRowsChanged));
+					slGridLookUpEdit.RemoveRowsChangedHandler(new EventHandler(OnGridRowsChanged));
 				if (slGridLookUpEdit != null)
-					slGridLookUpEdit.kqt(new EventHandler(OnGridSelectionChanged));
+					slGridLookUpEdit.RemoveSelectionChangedHandler(new EventHandler(OnGridSelectionChanged));
 				if (lbMakeDefault != null)
 					lbMakeDefault.LinkClicked -= new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbMakeDefault_LinkClicked);
 				this.Shown -= new System.EventHandler(this.PartnerForm_Shown);

@@ -13,28 +13,28 @@ namespace valdatra {
 			base.LoadFromObject();
 			pnlInfo.Visible = !string.IsNullOrEmpty((BaseObject as AgendaPicker).InfoText);
 			lbInfo.Text = (BaseObject as AgendaPicker).InfoText;
-			slGridLookUpEdit.kqq(StringResources.hic(-1775815155));
+			slGridLookUpEdit.AddColumn(StringResources.hic(-1775815155));
 			slGridLookUpEdit.AllowMultiSelect = (BaseObject as AgendaPicker).AllowMultiSelect;
 			// GridColumnForShow must hold two parts separated by '|', or indexing [1] throws.
-			slGridLookUpEdit.kqq((BaseObject as AgendaPicker).GridColumnForShow.Split(new char[] { '|' })[0], (BaseObject as AgendaPicker).GridColumnForShow.Split(new char[] { '|' })[1], true, 100);
-			slGridLookUpEdit.kqk.OptionsView.ColumnAutoWidth = true;
-			slGridLookUpEdit.kqs(new EventHandler(OnGridSelectionChanged));
-			slGridLookUpEdit.kqu(new EventHandler(OnGridDoubleClick));
-			slGridLookUpEdit.kqq(new EventHandler(OnGridRowsChanged));
+			slGridLookUpEdit.AddColumn((BaseObject as AgendaPicker).GridColumnForShow.Split(new char[] { '|' })[0], (BaseObject as AgendaPicker).GridColumnForShow.Split(new char[] { '|' })[1], true, 100);
+			slGridLookUpEdit.GridView.OptionsView.ColumnAutoWidth = true;
+			slGridLookUpEdit.AddSelectionChangedHandler(new EventHandler(OnGridSelectionChanged));
+			slGridLookUpEdit.AddDoubleClickHandler(new EventHandler(OnGridDoubleClick));
+			slGridLookUpEdit.AddRowsChangedHandler(new EventHandler(OnGridRowsChanged));
 			// Handlers are attached before DataSource is set, so the rows bound here already
 			// refresh the counter.
-			slGridLookUpEdit.kqj.DataSource = (BaseObject as AgendaPicker).BindList;
+			slGridLookUpEdit.GridControl.DataSource = (BaseObject as AgendaPicker).BindList;
 			if ((BaseObject as AgendaPicker).SelectedIds.Count > 0) {
 				if ((BaseObject as AgendaPicker).AllowMultiSelect) {
 					// Only rows whose ID is in SelectedIds get marked, and IDs missing from the
 					// table are skipped silently.
 					foreach (DataRow r in ((BaseObject as AgendaPicker).BindList.DataSource as DataTable).Rows)
 						if ((BaseObject as AgendaPicker).SelectedIds.Contains((Guid)r[StringResources.hic(-1775816048)]))
-							slGridLookUpEdit.kqq((Guid)r[StringResources.hic(-1775816048)], (object)r);
+							slGridLookUpEdit.SelectRow((Guid)r[StringResources.hic(-1775816048)], (object)r);
 				} else
-					slGridLookUpEdit.kqq((BaseObject as AgendaPicker).SelectedIds[0]);
+					slGridLookUpEdit.FocusRow((BaseObject as AgendaPicker).SelectedIds[0]);
 			}
-			jgn(Controls);
+			RegisterControls(Controls);
 			DoNotUseSaveQuestionDialogBeforeClose = true;
 		}
 
@@ -50,7 +50,7 @@ namespace valdatra {
 					foreach (DataRow r in slGridLookUpEdit.SelectedDataRows)
 						(BaseObject as AgendaPicker).SelectedIds.Add((Guid)r[StringResources.hic(-1775816048)]);
 				} else
-					(BaseObject as AgendaPicker).SelectedIds.Add((Guid)slGridLookUpEdit.mgj()[StringResources.hic(-1775816048)]);
+					(BaseObject as AgendaPicker).SelectedIds.Add((Guid)slGridLookUpEdit.GetFocusedDataRow()[StringResources.hic(-1775816048)]);
 				result = true;
 			}
 			return result;
@@ -66,13 +66,13 @@ namespace valdatra {
 
 		protected void OnGridDoubleClick(object sender, EventArgs e) {
 			// A double-click is routed through the button so it takes the same commit path.
-			jgd.PerformClick();
+			SaveButton.PerformClick();
 		}
 
 		protected override void UpdateControlStates() {
 			// The button stays disabled while the grid has no rows, which keeps commit from
 			// reading a missing row.
-			jgd.Enabled = slGridLookUpEdit.kqk.RowCount > 0;
+			SaveButton.Enabled = slGridLookUpEdit.GridView.RowCount > 0;
 			pnlFooter.Visible = (BaseObject as AgendaPicker).AllowMultiSelect;
 			lbSelectedRows.Text = string.Format(StringResources.hic(-1775770084), slGridLookUpEdit.SelectedCount.ToString());
 		}
@@ -88,7 +88,7 @@ namespace valdatra {
 		}
 
 		private void MakeDefaultSelection() {
-			slGridLookUpEdit.kqr();
+			slGridLookUpEdit.ClearSelection();
 			try {
 				slGridLookUpEdit.Select();
 			} catch { }
