@@ -114,7 +114,7 @@ internal sealed partial class XmlSettings
 	/// </summary>
 	public bool ReadBool(string sectionName, string key, bool defaultValue)
 	{
-		string value = ReadString(sectionName, key, (string)null);
+		string value = ReadString(sectionName, key, null);
 		if (value == null)
 		{
 			return defaultValue;

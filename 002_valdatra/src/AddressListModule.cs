@@ -93,7 +93,7 @@ internal sealed class AddressListModule : ObjectListForm
         // held.
         parentForm = new AddressBookForm();
         // True only when the user confirmed the form with OK; Cancel or closing returns false.
-        return ShowObjectForm((BaseDetailForm)(parentForm as AddressBookForm), ParentControl, this) == DialogResult.OK;
+        return ShowObjectForm(parentForm as AddressBookForm, ParentControl, this) == DialogResult.OK;
     }
     #endregion
 

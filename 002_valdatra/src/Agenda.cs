@@ -501,7 +501,7 @@ internal sealed class Agenda : BusinessObject
     /// </summary>
     public Guid NextAgendaId()
     {
-        object value = SettingsContainer.DatabaseSettings.ExecuteScalar(@"PRC_MOJE_AGENDA_VYTVORITxCOMMAND", BaseApplication.SQLServer.AgendaConnection, (SqlTransaction)null);
+        object value = SettingsContainer.DatabaseSettings.ExecuteScalar(@"PRC_MOJE_AGENDA_VYTVORITxCOMMAND", BaseApplication.SQLServer.AgendaConnection, null);
 
         return (Guid)value;
     }

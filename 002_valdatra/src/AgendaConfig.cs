@@ -34,7 +34,7 @@ internal sealed class AgendaConfig : BusinessObject
     {
         get
         {
-           return((Boolean)this._UseLoad);
+           return _UseLoad;
         }
         set
         {
@@ -48,7 +48,7 @@ internal sealed class AgendaConfig : BusinessObject
     {
         get
         {
-           return((String)this._ConfigName);
+           return _ConfigName;
         }
         set
         {
@@ -62,7 +62,7 @@ internal sealed class AgendaConfig : BusinessObject
     {
         get
         {
-           return((String)this._ObjectNameForConfig);
+           return _ObjectNameForConfig;
         }
         set
         {
@@ -76,11 +76,11 @@ internal sealed class AgendaConfig : BusinessObject
     {
         get
         {
-           return((DataTable)this._ConfigNameList);
+           return _ConfigNameList;
         }
         set
         {
-           this._ConfigNameList = (DataTable)value;
+           this._ConfigNameList = value;
         }
     }
 
@@ -229,7 +229,7 @@ internal sealed class AgendaConfig : BusinessObject
     {
         // The table name comes from ObjectNameForConfig and is formatted straight into the SQL.
         // Only rows with Deleted = 0 are listed, sorted by Name.
-        this.ConfigNameList = SettingsContainer.DatabaseSettings.SelectToDataTable(String.Format("Select ApplicationDataDefExportID,Name From {0} Where Deleted = 0 Order by Name", this.ObjectNameForConfig), this.GetConnection(), (SqlTransaction)null, new object[]{});
+        this.ConfigNameList = SettingsContainer.DatabaseSettings.SelectToDataTable(String.Format("Select ApplicationDataDefExportID,Name From {0} Where Deleted = 0 Order by Name", this.ObjectNameForConfig), this.GetConnection(), null, new object[]{});
         return true;
     }
 

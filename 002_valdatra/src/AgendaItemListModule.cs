@@ -26,7 +26,7 @@ internal sealed class AgendaItemListModule : ObjectListForm {
     /// </summary>
     public bool RunStandalone() {
         bool result;
-        result = Open((Control)null);
+        result = Open(null);
         return result;
     }
     
@@ -41,7 +41,7 @@ internal sealed class AgendaItemListModule : ObjectListForm {
         if (!base.Open(inputParentControl))
             return false;
         parentForm = new AgendaListForm();
-        return (base.ShowObjectForm((BaseDetailForm)(parentForm as AgendaListForm), inputParentControl, this) == DialogResult.OK);
+        return (base.ShowObjectForm(parentForm as AgendaListForm, inputParentControl, this) == DialogResult.OK);
     }
 
     protected override void SetupPredefinedPreFilters() {

@@ -60,7 +60,7 @@ internal sealed class AgendaListView : ObjectListForm
     public bool OpenSelectionDialog()
     {
         // Opens the dialog with no parent control.
-        return Open((Control)null);
+        return Open(null);
     }
 
     public override bool Open(Control parent)

@@ -54,7 +54,7 @@ sealed class AgendaPickerForm : ObjectListForm
         parentForm = new PriceListForm2();
 
         // True only when the host form closes with OK.
-        return ShowObjectForm((BaseDetailForm)(parentForm as PriceListForm2), AMdiParent, this) == DialogResult.OK;
+        return ShowObjectForm(parentForm as PriceListForm2, AMdiParent, this) == DialogResult.OK;
 
     }
     protected override void SetupPredefinedPreFilters()

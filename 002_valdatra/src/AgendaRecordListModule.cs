@@ -26,7 +26,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
     /// </summary>
     public bool RunStandalone() {
         bool result;
-        result = Open((Control)null);
+        result = Open(null);
         return result;
     }
 
@@ -41,7 +41,7 @@ internal sealed class AgendaRecordListModule : ObjectListForm {
             return false;
             
         parentForm = new ListForm();
-        return (base.ShowObjectForm((BaseDetailForm)(parentForm as ListForm), inputParentControl, this) == DialogResult.OK);
+        return (base.ShowObjectForm(parentForm as ListForm, inputParentControl, this) == DialogResult.OK);
     }
 
     protected override void SetupPredefinedPreFilters() {

@@ -30,10 +30,10 @@ internal sealed class AutomaticActionList : ObjectListForm
     this.ShowFormAsSelectReadOnly = true;
     this.HideOKButton = true;
     if (!string.IsNullOrEmpty(AgendaCode))
-      this.PreFilterExpressionList.Add(string.Format(StringResources.GetString(-1775808498), (object) AgendaCode));
+      this.PreFilterExpressionList.Add(string.Format(StringResources.GetString(-1775808498), AgendaCode));
     if (!(AgendaID != Guid.Empty))
       return;
-    this.PreFilterExpressionList.Add(string.Format(StringResources.GetString(-1775808281), (object) AgendaID.ToString()));
+    this.PreFilterExpressionList.Add(string.Format(StringResources.GetString(-1775808281), AgendaID.ToString()));
   }
 
   public string InfoText
@@ -50,7 +50,7 @@ internal sealed class AutomaticActionList : ObjectListForm
 
   public bool ShowSelector()
   {
-    return this.Open((Control) null);
+    return this.Open(null);
   }
 
   public override bool Open(Control ObjectsControl)
@@ -58,7 +58,7 @@ internal sealed class AutomaticActionList : ObjectListForm
     if (!base.Open(ObjectsControl))
       return false;
     this.parentForm = new AddressInfoTab();
-    return this.ShowObjectForm((BaseDetailForm) (this.parentForm as AddressInfoTab), ObjectsControl, (ObjectListForm) this) == DialogResult.OK;
+    return this.ShowObjectForm(this.parentForm as AddressInfoTab, ObjectsControl, this) == DialogResult.OK;
   }
 
   protected override void SetupPredefinedPreFilters()

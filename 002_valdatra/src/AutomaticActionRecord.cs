@@ -361,11 +361,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
     switch (ActionTypeEnum)
     {
       case AutomaticActionTypeEnum.Export:
-        foreach (DataRow row in SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775807028), (object) AutomaticID), this.GetConnection(), this.transaction, new object[0]).Rows)
+        foreach (DataRow row in SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775807028), AutomaticID), this.GetConnection(), this.transaction, new object[0]).Rows)
           list.Add(new NamedValue(row[StringResources.GetString(-1775816048)].ToString(), row[StringResources.GetString(-1775815170)].ToString()));
         break;
       case AutomaticActionTypeEnum.Import:
-        foreach (DataRow row in SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775807383), (object) AutomaticID), this.GetConnection(), this.transaction, new object[0]).Rows)
+        foreach (DataRow row in SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775807383), AutomaticID), this.GetConnection(), this.transaction, new object[0]).Rows)
           list.Add(new NamedValue(row[StringResources.GetString(-1775816048)].ToString(), row[StringResources.GetString(-1775815170)].ToString()));
         break;
       case AutomaticActionTypeEnum.PluginExport:
@@ -384,7 +384,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
             num = 2;
             break;
         }
-        foreach (DataRow row in SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775807255), (object) num.ToString(), (object) AutomaticID), this.GetConnection(), this.transaction, new object[0]).Rows)
+        foreach (DataRow row in SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775807255), num.ToString(), AutomaticID), this.GetConnection(), this.transaction, new object[0]).Rows)
           list.Add(new NamedValue(row[StringResources.GetString(-1775806613)].ToString(), row[StringResources.GetString(-1775806613)].ToString()));
         break;
     }
@@ -395,7 +395,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     List<NamedValue> list = new List<NamedValue>();
     list.Add(new NamedValue(string.Empty, StringResources.GetString(-1775806632)));
-    object obj = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.GetString(-1775806645), (object) ActionObjectName), this.GetConnection(), this.transaction, new object[0]);
+    object obj = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.GetString(-1775806645), ActionObjectName), this.GetConnection(), this.transaction, new object[0]);
     if (obj != null)
     {
       foreach (string str in obj.ToString().Split(new char[1] { ';' }))
@@ -415,8 +415,8 @@ internal sealed class AutomaticActionRecord : BusinessObject
       sqlCommand.CommandTimeout = SettingsContainer.DatabaseSettings.CommandTimeout;
       sqlCommand.Parameters.Clear();
       sqlCommand.CommandText = StringResources.GetString(-1775806469);
-      sqlCommand.Parameters.AddWithValue(StringResources.GetString(-1775806586), (object) DiffExportLastRunDateTime);
-      sqlCommand.Parameters.AddWithValue(StringResources.GetString(-1775806873), (object) this.Id);
+      sqlCommand.Parameters.AddWithValue(StringResources.GetString(-1775806586), DiffExportLastRunDateTime);
+      sqlCommand.Parameters.AddWithValue(StringResources.GetString(-1775806873), Id);
       try
       {
         sqlCommand.ExecuteNonQuery();
@@ -424,7 +424,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
       }
       catch (Exception ex)
       {
-        this.ErrorMessage = string.Format(StringResources.GetString(-1775806867), (object) ex.Message);
+        this.ErrorMessage = string.Format(StringResources.GetString(-1775806867), ex.Message);
       }
     }
     return flag;
@@ -478,7 +478,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
     this.GroupFilterIDs = stringForSettings.ReadValue(str, StringResources.GetString(-1775806068), string.Empty);
     this.GroupFilterNegace = stringForSettings.ReadValue(str, StringResources.GetString(-1775806343), false);
     stringForSettings.Close();
-    stringForSettings = (IniFile) null;
+    stringForSettings = null;
     return true;
   }
 
@@ -501,7 +501,7 @@ internal sealed class AutomaticActionRecord : BusinessObject
     stringForSettings.Save();
     this.AutomaticData = stringForSettings.GetText();
     stringForSettings.Close();
-    stringForSettings = (IniFile) null;
+    stringForSettings = null;
     return true;
   }
 

@@ -81,7 +81,7 @@ internal sealed class BackupSettingsControl : BaseEditForm
     spustitBackup.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
     spustitBackup.Alignment = ToolStripItemAlignment.Right;
     spustitBackup.AutoToolTip = false;      
-    spustitBackup.Image = (Image)ImageResources.GetBitmapResource18();
+    spustitBackup.Image = ImageResources.GetBitmapResource18();
     spustitBackup.Click += new EventHandler(SpustitBackup_Click);
     toolStrip.Items.Add(spustitBackup);
     
@@ -93,7 +93,7 @@ internal sealed class BackupSettingsControl : BaseEditForm
         BackupConfig.DatumPosledniZalohy.ToString("dd.MM.yyyy HH:mm") + ".");
 
     useBackupAgendaZalohaVyzvaCB.Checked = BackupConfig.ZalohaVyzva;
-    useBackupAgendaZalohaVyzvaCHE.SetValue((decimal)BackupConfig.ZalohaVyzvaPocetDnu);
+    useBackupAgendaZalohaVyzvaCHE.SetValue(BackupConfig.ZalohaVyzvaPocetDnu);
     textBox2.Text = BackupConfig.SQLServerLocalPath;
     useBackupAgendaCB.Checked = BackupConfig.BackupAgenda;
     sqlServerAgendaFileNameTE.Text = BackupConfig.SQLServerAgendaFileName;

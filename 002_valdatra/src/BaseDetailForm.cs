@@ -228,7 +228,7 @@ internal partial class BaseDetailForm: Form, IDetailView
 			}
 			if (groupGridController != null)
 			{
-				((System.Windows.Forms.Control)groupGridController.GridControl).MouseMove -= new System.Windows.Forms.MouseEventHandler(groupGridControl_MouseMove);
+                groupGridController.GridControl.MouseMove -= new System.Windows.Forms.MouseEventHandler(groupGridControl_MouseMove);
 			}
 			if (groupGridController != null)
 			{

@@ -210,7 +210,7 @@ sealed class PriceGroup : BusinessObject
         SqlTransaction _tr = BeginTransaction();
 
         // -----------------------------
-        if (!DeleteChildren((System.Array)CenoveHladiny.ToArray(), _tr, "CenikSkupina.SaveRecords()"))
+        if (!DeleteChildren(CenoveHladiny.ToArray(), _tr, "CenikSkupina.SaveRecords()"))
         {
             if (Traz) RollbackTransaction(true);
             return Result;
@@ -447,7 +447,7 @@ sealed class PriceGroup : BusinessObject
             if (!LoadCenoveHladiny(_dbCenoveHladiny, false, pTrans))
                 return Result;
 
-        if (!SaveChildren((System.Array)CenoveHladiny.ToArray(), (System.Array)_dbCenoveHladiny.ToArray(), pTrans, "CenikSkupina~CenovaHladina"))
+        if (!SaveChildren(CenoveHladiny.ToArray(), _dbCenoveHladiny.ToArray(), pTrans, "CenikSkupina~CenovaHladina"))
             return Result;
 
         Result = true;

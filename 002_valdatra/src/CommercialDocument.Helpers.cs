@@ -381,7 +381,7 @@ internal partial class CommercialDocument : BusinessObject
         {
             validUntil = this.LastModifyDate.Date;
         }
-        validUntil = validUntil.AddDays((double)this.BaseApplication.CurrentGlobalniNastaveni.AdresaAutomatGDPRPlatnostPocet);
+        validUntil = validUntil.AddDays(BaseApplication.CurrentGlobalniNastaveni.AdresaAutomatGDPRPlatnostPocet);
         // Pass 1 handles the customer, pass 2 the differing recipient; an empty company id skips
         // the pass.
         for (int pass = 1; pass <= 2; pass++)

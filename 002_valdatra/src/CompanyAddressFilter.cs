@@ -106,7 +106,7 @@ internal sealed class CompanyAddressFilter : SettingsBase
         bool result = false;
         if (base.CanSave())
         {
-            if (((SettingsBase)this).LoadFromXml())
+            if (this.LoadFromXml())
             {
                 using (AddressCriteriaEditor editor = new AddressCriteriaEditor())
                 {

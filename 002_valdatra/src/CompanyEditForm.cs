@@ -282,19 +282,19 @@ internal sealed class CompanyEditForm : BaseEditForm
 		// Each list editor writes its IDs into the record's collection and reports failure through
 		// its ErrorMessage. The order contacts, documents, images and categories decides which
 		// error the user sees first.
-		if (!SeznamKontaktuUC.ListIds((System.Collections.IList)((AddressRecord)BaseObject).Kontakty))
+		if (!SeznamKontaktuUC.ListIds(((AddressRecord)BaseObject).Kontakty))
 		{
 			((AddressRecord)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775817797), SeznamKontaktuUC.ErrorMessage));
 			return isSavedAll;
 		}
 
-		if (!SeznamDokumentuUC.ListIds((System.Collections.IList)((AddressRecord)BaseObject).PripojeneDokumenty))
+		if (!SeznamDokumentuUC.ListIds(((AddressRecord)BaseObject).PripojeneDokumenty))
 		{
 			((AddressRecord)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824714), SeznamDokumentuUC.ErrorMessage));
 			return isSavedAll;
 		}
 
-		if (!SeznamObrazkuUC.FillCardList((System.Collections.IList)((AddressRecord)BaseObject).PripojeneObrazky))
+		if (!SeznamObrazkuUC.FillCardList(((AddressRecord)BaseObject).PripojeneObrazky))
 		{
 			((AddressRecord)BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.GetString(-1775824109), SeznamObrazkuUC.ErrorMessage));
 			return isSavedAll;
@@ -372,7 +372,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		}
 		finally
 		{
-			((System.IDisposable)krokyForm).Dispose();
+            krokyForm.Dispose();
 		}
 
 		Cursor = System.Windows.Forms.Cursors.Default;
@@ -560,13 +560,13 @@ internal sealed class CompanyEditForm : BaseEditForm
 				}
 				finally
 				{
-					((System.IDisposable)rada).Dispose();
+                    rada.Dispose();
 				}
 			}
 		}
 		finally
 		{
-			((System.IDisposable)adresarRady).Dispose();
+            adresarRady.Dispose();
 		}
 	}
 
@@ -592,7 +592,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		}
 		finally
 		{
-			((System.IDisposable)(form)).Dispose();
+            form.Dispose();
 		}
 	}
 
@@ -614,7 +614,7 @@ internal sealed class CompanyEditForm : BaseEditForm
 		}
 		finally
 		{
-			((System.IDisposable)hladina).Dispose();
+            hladina.Dispose();
 		}
 	}
 

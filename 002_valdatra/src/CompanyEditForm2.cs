@@ -205,7 +205,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
     {
         // Only the shown picture is cleared. The record's Logo flag changes when SaveToObject
         // runs.
-        pictureBoxLogo.Image = (Image)null;
+        pictureBoxLogo.Image = null;
         WasChangeInComponent = true;
     }
     private void ButtonLoadLogo_Click(object sender, EventArgs e)

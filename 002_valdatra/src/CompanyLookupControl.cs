@@ -89,7 +89,7 @@ internal sealed class CompanyLookupControl : UserControl
             EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
             lah = System.Threading.Interlocked.CompareExchange<EventHandler>(ref finished, handler3, handler2);
         }
-        while ((object)lah != (object)handler2);
+        while (lah != (object)handler2);
     }
 
     /// <summary>
@@ -105,7 +105,7 @@ internal sealed class CompanyLookupControl : UserControl
             EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
             lah = System.Threading.Interlocked.CompareExchange<EventHandler>(ref finished, handler3, handler2);
         }
-        while ((object)lah != (object)handler2);
+        while (lah != (object)handler2);
     }
 
     public MainApplication Source()

@@ -253,7 +253,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         AddressEmptyCodeCheck.SelectedIndex = (int)(((SalesDefaultsSettings)BaseObject).AdresaKontrolaEmptyKodAdresy);
         AddressDuplicateCodeCheck.SelectedIndex = (int)(((SalesDefaultsSettings)BaseObject).AdresaKontrolaDuplicateKodAdresy);
         AddressAutoGdpr.Checked = ((SalesDefaultsSettings)BaseObject).AdresaUseAutomatGDPR;
-        AddressGdprPeriodDays.SetValue((decimal)((SalesDefaultsSettings)BaseObject).AdresaAutomatGDPRPlatnostPocet);
+        AddressGdprPeriodDays.SetValue(((SalesDefaultsSettings)BaseObject).AdresaAutomatGDPRPlatnostPocet);
         AddressAddToAction.Checked = ((SalesDefaultsSettings)BaseObject).AdresaAddToAkce;
         AddressPrintExportAddToAction.Checked = ((SalesDefaultsSettings)BaseObject).AdresaPrintExportAddToAkce;
         AddressCreateNaceCategory.Checked = ((SalesDefaultsSettings)BaseObject).AdresaPridatKategorieNACE;
@@ -296,7 +296,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         OfferPaymentLines.Text = ((SalesDefaultsSettings)BaseObject).NabidkaZpPlatbyLines;
         OfferOwnDelivery.Checked = ((SalesDefaultsSettings)BaseObject).NabidkaVlastniDoprava;
         OfferDeliveryLines.Text = ((SalesDefaultsSettings)BaseObject).NabidkaDopravaLines;
-        OfferValidityDays.SetValue((decimal)((SalesDefaultsSettings)BaseObject).NabidkaPlatnostDnu);
+        OfferValidityDays.SetValue(((SalesDefaultsSettings)BaseObject).NabidkaPlatnostDnu);
         OfferAttachmentName.Text = ((SalesDefaultsSettings)BaseObject).NabidkaNazevPrilohy;
         OfferCreateJob.Checked = ((SalesDefaultsSettings)BaseObject).NabidkaZadavatZakazku;
         OfferPrintOptionalItemsSeparately.Checked = ((SalesDefaultsSettings)BaseObject).NabidkaTisknoutVolitelnePolozkyOddelene;
@@ -607,7 +607,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)f1).Dispose();
+            f1.Dispose();
         }
     }
 
@@ -655,7 +655,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)f1).Dispose();
+            f1.Dispose();
         }
     }
 
@@ -680,7 +680,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)f1).Dispose();
+            f1.Dispose();
         }
     }
 
@@ -723,7 +723,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)f1).Dispose();
+            f1.Dispose();
         }
     }
 

@@ -40,7 +40,7 @@ internal sealed class ContactActionsForm : BaseDetailForm
         tsbAdresaKontakt.Text = StringResources.GetString("tsbAdresaKontakt");
         tsbAdresaKontakt.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
         tsbAdresaKontakt.AutoToolTip = false;
-        tsbAdresaKontakt.Image = (Image)ImageResources.GetBitmapResource07();
+        tsbAdresaKontakt.Image = ImageResources.GetBitmapResource07();
         tsbAdresaKontakt.Click += new EventHandler(tsbAdresaKontakt_Click);
         // The button goes on the secondary toolstrip, next to the base form's own buttons.
         SecondaryToolStrip.Items.Add(tsbAdresaKontakt);

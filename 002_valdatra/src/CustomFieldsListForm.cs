@@ -97,12 +97,12 @@ internal sealed class CustomFieldsListForm : ListForm2
         Grid.AllowSearch = false;
         Grid.AllowMultiSelect = false;
 
-        ((ColumnView)Grid.MainView).SortInfo.ClearSorting();
-        ((ColumnView)Grid.MainView).SortInfo.Add(
-            ((ColumnView)Grid.MainView).Columns[StringResources.GetCaptionFromResources(-1776080744)],
+        Grid.MainView.SortInfo.ClearSorting();
+        Grid.MainView.SortInfo.Add(
+            Grid.MainView.Columns[StringResources.GetCaptionFromResources(-1776080744)],
             DevExpress.Data.ColumnSortOrder.Ascending);
 
-        ((ColumnView)Grid.MainView).MoveFirst();
+        Grid.MainView.MoveFirst();
 
         // Button states are updated only after the grid is bound and sorted, so they reflect the
         // final focused row.

@@ -608,7 +608,7 @@ public sealed class ReportCommandHandler : DevExpress.XtraReports.UserDesigner.I
     {
         // The report's Tag must hold the PrintReport that owns the template, or the following
         // calls throw.
-        PrintReport BaseObject = (designPanel.Report as DevExpress.XtraReports.UI.XRControl).Tag as PrintReport;
+        PrintReport BaseObject = designPanel.Report.Tag as PrintReport;
 
         // Nothing is asked or saved when the designer has no unsaved changes.
         if (designPanel.ReportState != DevExpress.XtraReports.UserDesigner.ReportState.Saved)
@@ -722,7 +722,7 @@ internal sealed class ImageItemEditForm : BaseEditForm
             {
                 // The image list is detached so that the combo no longer refers to the group's
                 // images after disposal.
-                cmbIcon1Index.SetImageList((System.Windows.Forms.ImageList)null);
+                cmbIcon1Index.SetImageList(null);
             }
         }
         if (disposing && components != null)
@@ -766,7 +766,7 @@ internal sealed class ImageItemEditForm : BaseEditForm
         // 
         cmbIcon1Index.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
         cmbIcon1Index.FormattingEnabled = true;
-        cmbIcon1Index.SetImageList((System.Windows.Forms.ImageList)null);
+        cmbIcon1Index.SetImageList(null);
         cmbIcon1Index.Location = new System.Drawing.Point(512, 32);
         cmbIcon1Index.Name = "cmbIcon1Index";
         cmbIcon1Index.Size = new System.Drawing.Size(46, 24);

@@ -145,7 +145,7 @@ internal class DataObjectList : IDisposable
         {
             // The table is built from InnerObject only once; later calls reuse it and only refill
             // the rows.
-            InnerObjectDataTable = BusinessObject.CreateDataTable((object)InnerObject);
+            InnerObjectDataTable = BusinessObject.CreateDataTable(InnerObject);
         }
         RefillTable();
         return true;

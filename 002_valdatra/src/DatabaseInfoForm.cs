@@ -245,7 +245,7 @@ internal sealed class DatabaseInfoForm : Form
         this.okButton = new System.Windows.Forms.Button();
         this.cancelButton = new System.Windows.Forms.Button();
         this.configureButton = new System.Windows.Forms.Button();
-        ((System.ComponentModel.ISupportInitialize)(this.imageCollection)).BeginInit();
+        this.imageCollection.BeginInit();
         this.tabControl.SuspendLayout();
         this.infoTabPage.SuspendLayout();
         scrollableControl.SuspendLayout();
@@ -299,7 +299,7 @@ internal sealed class DatabaseInfoForm : Form
         // infoLabel
         // 
         this.infoLabel.AllowHtmlString = true;
-        this.infoLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+        this.infoLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 238);
         this.infoLabel.Appearance.ForeColor = System.Drawing.Color.Black;
         this.infoLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
         this.infoLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
@@ -308,14 +308,14 @@ internal sealed class DatabaseInfoForm : Form
         this.infoLabel.Location = new System.Drawing.Point(0, 0);
         this.infoLabel.Name = "hip";
         this.infoLabel.Padding = new System.Windows.Forms.Padding(12);
-        ((System.Windows.Forms.Control)(this.infoLabel)).Size = new System.Drawing.Size(856, 44);
-        ((System.Windows.Forms.Control)(this.infoLabel)).TabIndex = 2;
+        this.infoLabel.Size = new System.Drawing.Size(856, 44);
+        this.infoLabel.TabIndex = 2;
         this.infoLabel.Text = "<b>hil</b>";
         this.infoLabel.HyperlinkClick += InfoLabel_HyperlinkClick;
         // 
         // buttonPanel
         // 
-        this.buttonPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(56)))), ((int)(((byte)(105)))), ((int)(((byte)(146)))));
+        this.buttonPanel.BackColor = System.Drawing.Color.FromArgb(((byte)(56)), ((byte)(105)), ((byte)(146)));
         this.buttonPanel.Controls.Add(this.scrollUpButton);
         this.buttonPanel.Controls.Add(this.scrollDownButton);
         this.buttonPanel.Controls.Add(this.okButton);
@@ -398,7 +398,7 @@ internal sealed class DatabaseInfoForm : Form
         this.Text = "Globální nastavení";
         WindowState = System.Windows.Forms.FormWindowState.Maximized;
         this.Load += this.DatabaseInfoForm_Load;
-        ((System.ComponentModel.ISupportInitialize)(this.imageCollection)).EndInit();
+        this.imageCollection.EndInit();
         this.tabControl.ResumeLayout(false);
         this.infoTabPage.ResumeLayout(false);
         scrollableControl.ResumeLayout(false);

@@ -91,7 +91,7 @@ internal sealed class DocumentAttachmentsForm : ListForm2
     {
         if (e.Column.FieldName == StringResources.GetString(-1775815198))
         {
-            DataRow dataRow = Grid.MainView.GetDataRow(e.RowHandle) as DataRow;
+            DataRow dataRow = Grid.MainView.GetDataRow(e.RowHandle);
             // Web-link rows keep index 1, the designer's second image; other rows look up their
             // file icon.
             Int32 index = 1;

@@ -47,7 +47,7 @@ using DevExpress.XtraEditors.Controls;
             // The single-element array feeds CreateDataRow so the price item gets an in-memory row
             // to edit. ValidateById runs against that row, so the row must exist before
             // validation.
-            priceItem.InnerObjectDataRow = priceItem.CreateDataRow((object[]) items);
+            priceItem.InnerObjectDataRow = priceItem.CreateDataRow(items);
             // A false result, such as the user cancelling, leaves the document and the stored
             // price type unchanged.
             if (!priceItem.Edit(priceItem.Id))
@@ -79,13 +79,13 @@ using DevExpress.XtraEditors.Controls;
                }
                finally
                {
-                  ((IDisposable) protocolDialog).Dispose();
+                    protocolDialog.Dispose();
                }
             }
          }
          finally
          {
-            ((IDisposable) priceItem).Dispose();
+            priceItem.Dispose();
          }
       }
 
@@ -112,7 +112,7 @@ using DevExpress.XtraEditors.Controls;
          }
          finally
          {
-            ((IDisposable) massChange).Dispose();
+            massChange.Dispose();
          }
       }
 
@@ -148,12 +148,12 @@ using DevExpress.XtraEditors.Controls;
                   str = StringResources.GetString(-1775805252);
                   break;
             }
-            actionList.InfoText = string.Format(StringResources.GetString(-1776089373), (object) str);
+            actionList.InfoText = string.Format(StringResources.GetString(-1776089373), str);
             actionList.ShowSelector();
          }
          finally
          {
-            ((IDisposable) actionList).Dispose();
+            actionList.Dispose();
          }
       }
 
@@ -268,7 +268,7 @@ using DevExpress.XtraEditors.Controls;
          // The auto variable symbol handler is invoked directly with null arguments, so it must
          // not depend on sender or e.
          if (this.checkBoxFooterVisible.Checked)
-            this.OnAutoVarSymbolChanged((object) null, (EventArgs) null);
+            this.OnAutoVarSymbolChanged(null, null);
          this.UpdateControlStates();
       }
 
@@ -308,12 +308,12 @@ using DevExpress.XtraEditors.Controls;
             }
             finally
             {
-               ((IDisposable) bankAccount).Dispose();
+                bankAccount.Dispose();
             }
          }
          finally
          {
-            ((IDisposable) agendaList).Dispose();
+            agendaList.Dispose();
          }
          // UpdateControlStates runs only on the success path, after the footer has been reloaded.
          this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -338,7 +338,7 @@ using DevExpress.XtraEditors.Controls;
          }
          finally
          {
-            ((IDisposable) bankAccount).Dispose();
+            bankAccount.Dispose();
          }
          this.Cursor = System.Windows.Forms.Cursors.Default;
       }
@@ -506,7 +506,7 @@ using DevExpress.XtraEditors.Controls;
             if (this.checkBoxRoundTotal != null)
                this.checkBoxRoundTotal.CheckedChanged -= new EventHandler(this.OnDetailsRefresh);
             if (this.vatBox7 != null)
-               ((PopupBaseEdit) this.vatBox7).CloseUp -= new CloseUpEventHandler(this.OnDateCloseUp);
+                vatBox7.CloseUp -= new CloseUpEventHandler(this.OnDateCloseUp);
             if (this.actionsButton != null)
                this.actionsButton.Click -= new EventHandler(this.OnActionsButtonClicked);
             if (this.priceLevelPicker != null)
@@ -554,34 +554,34 @@ using DevExpress.XtraEditors.Controls;
             if (this.TabPageAttachments != null)
             {
                this.TabPageAttachments.Dispose();
-               this.TabPageAttachments = (TabPage) null;
+               this.TabPageAttachments = null;
             }
             if (this.TabPageItems != null)
             {
                this.TabPageItems.Dispose();
-               this.TabPageItems = (TabPage) null;
+               this.TabPageItems = null;
             }
             if (this.TabPageRelations != null)
             {
                this.TabPageRelations.Dispose();
-               this.TabPageRelations = (TabPage) null;
+               this.TabPageRelations = null;
             }
             // The item list is disposed only after its two handlers were removed above. Those
             // removals depend on itemList still being non-null, so this order must be kept.
             if (this.itemList != null)
             {
                this.itemList.Dispose();
-               this.itemList = (DocumentItemsEditor) null;
+               this.itemList = null;
             }
             if (this.attachmentsControl != null)
             {
                this.attachmentsControl.Dispose();
-               this.attachmentsControl = (ParentLinkedListEditor) null;
+               this.attachmentsControl = null;
             }
             if (this.infoLinks != null)
             {
                this.infoLinks.Dispose();
-               this.infoLinks = (ObjectListEditor) null;
+               this.infoLinks = null;
             }
          }
          // The components container is disposed only on an explicit Dispose call, never from a

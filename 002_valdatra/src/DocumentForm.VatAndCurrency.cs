@@ -207,7 +207,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		}
 		finally
 		{
-			((IDisposable)settings).Dispose();
+            settings.Dispose();
 		}
 		Cursor = Cursors.Default;
 	}
@@ -303,7 +303,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		}
 		finally
 		{
-			((IDisposable)vatRates).Dispose();
+            vatRates.Dispose();
 		}
 		Cursor = Cursors.Default;
 	}
@@ -368,7 +368,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		}
 		finally
 		{
-			((IDisposable)currencyRate).Dispose();
+            currencyRate.Dispose();
 		}
 		Cursor = Cursors.Default;
 	}
@@ -486,10 +486,10 @@ internal sealed partial class DocumentForm : BaseEditForm
 			case ObjRalsalioPopStavTypeEnum.Prijata:
 			case ObjRalsalioPopStavTypeEnum.Neuplna:
 				vatBox3.DateValue = SettingsContainer.DatabaseSettings.MinDate;
-				((Control)vatBox3).Enabled = false;
+                        vatBox3.Enabled = false;
 				break;
 			default:
-				((Control)vatBox3).Enabled = true;
+                        vatBox3.Enabled = true;
 				break;
 			}
 			break;
@@ -500,10 +500,10 @@ internal sealed partial class DocumentForm : BaseEditForm
 			case ObjRalsalioPopStavTypeEnum.Odeslana:
 			case ObjRalsalioPopStavTypeEnum.Korekce:
 				vatBox3.DateValue = SettingsContainer.DatabaseSettings.MinDate;
-				((Control)vatBox3).Enabled = false;
+                        vatBox3.Enabled = false;
 				break;
 			default:
-				((Control)vatBox3).Enabled = true;
+                        vatBox3.Enabled = true;
 				break;
 			}
 			break;
@@ -516,10 +516,10 @@ internal sealed partial class DocumentForm : BaseEditForm
 			case ObjRalsalioPopStavTypeEnum.VyrizujeSe:
 			case ObjRalsalioPopStavTypeEnum.CastecneVyrizena:
 				vatBox3.DateValue = SettingsContainer.DatabaseSettings.MinDate;
-				((Control)vatBox3).Enabled = false;
+                        vatBox3.Enabled = false;
 				break;
 			default:
-				((Control)vatBox3).Enabled = true;
+                        vatBox3.Enabled = true;
 				break;
 			}
 			break;
@@ -543,11 +543,11 @@ internal sealed partial class DocumentForm : BaseEditForm
 		comboBoxPaymentType.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		labelVatNote.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		comboBoxCustomerType.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
-		((Control)vatBox7).Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
+        vatBox7.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		textBoxCustomerNote.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		textBoxExchangeRate.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		labelCustomerType.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
-		((Control)vatBox4).Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
+        vatBox4.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		labelPrintNote.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		priceLevelPicker.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;
 		checkBoxPrintDetails.Visible = (BaseObject as CommercialDocument).RozsirenaKartaDokladu;

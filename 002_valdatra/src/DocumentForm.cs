@@ -564,8 +564,8 @@ internal sealed partial class DocumentForm : BaseEditForm
 		this.itemList.AddChangedHandler(new System.EventHandler(OnDeliveryOptionChanged));
 		this.itemList.SubscribeItemsChanged(new System.EventHandler(RecalculateTotalsOnChange));
 
-		((DevExpress.XtraGrid.Views.Base.ColumnView)this.itemList.MainGrid.MainView).MoveLast();
-		this.itemList.MainGrid.MainView.MakeRowVisible(((DevExpress.XtraGrid.Views.Base.ColumnView)this.itemList.MainGrid.MainView).FocusedRowHandle);
+        itemList.MainGrid.MainView.MoveLast();
+		this.itemList.MainGrid.MainView.MakeRowVisible(itemList.MainGrid.MainView.FocusedRowHandle);
 
 		this.perDokumenty.Add(StringResources.GetString(-1776086627), 0);
 

@@ -25,7 +25,7 @@ internal sealed class DocumentListForm : ObjectListForm
 
 	public bool SelectDocument()
 	{
-		return Open((Control)null);
+		return Open(null);
 	}
 
 	public override bool Open(Control contextControl)

@@ -164,7 +164,7 @@ internal sealed class DocumentSettingsEditor : BaseEditForm
 		}
 		finally
 		{
-			((IDisposable)module).Dispose();
+            module.Dispose();
 		}
 	}
 
@@ -189,7 +189,7 @@ internal sealed class DocumentSettingsEditor : BaseEditForm
 		}
 		finally
 		{
-			((IDisposable)numberSeries).Dispose();
+            numberSeries.Dispose();
 		}
 	}
 

@@ -222,7 +222,7 @@ internal sealed class DocumentSettingsEditor2 : BaseDialogForm
         {
             if (selection != null)
             {
-                ((IDisposable)selection).Dispose();
+                selection.Dispose();
             }
         }
         // This line is reached only after a successful load, so OnShown refreshes the enabled

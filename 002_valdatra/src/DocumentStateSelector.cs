@@ -406,7 +406,7 @@ internal sealed partial class DocumentStateSelector : UserControl
     private void jcbStav_SelectedIndexChanged(object sender, EventArgs e)
     {
         ModifyStavData();
-        EVNTchanged((object)this, (EventArgs)null);
+        EVNTchanged(this, null);
     }
     /// <summary>
     /// Reads the colour code stored on the selected item and publishes it as CurrentBackColor. A

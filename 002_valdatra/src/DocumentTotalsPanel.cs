@@ -407,7 +407,7 @@ sealed class DocumentTotalsPanel : UserControl
         // 
         // lblGrossCurrency
         // 
-        this.lblGrossCurrency.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(117)))), ((int)(((byte)(164)))), ((int)(((byte)(202)))));
+        this.lblGrossCurrency.BackColor = System.Drawing.Color.FromArgb(((byte)(117)), ((byte)(164)), ((byte)(202)));
         this.lblGrossCurrency.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lblGrossCurrency.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.0F, System.Drawing.FontStyle.Bold);
         this.lblGrossCurrency.ForeColor = System.Drawing.Color.White;
@@ -421,7 +421,7 @@ sealed class DocumentTotalsPanel : UserControl
         // 
         // lblGrossTotal
         // 
-        this.lblGrossTotal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(117)))), ((int)(((byte)(164)))), ((int)(((byte)(202)))));
+        this.lblGrossTotal.BackColor = System.Drawing.Color.FromArgb(((byte)(117)), ((byte)(164)), ((byte)(202)));
         this.lblGrossTotal.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lblGrossTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.0F, System.Drawing.FontStyle.Bold);
         this.lblGrossTotal.ForeColor = System.Drawing.Color.White;
@@ -436,7 +436,7 @@ sealed class DocumentTotalsPanel : UserControl
         // lblGrossCaption
         // 
         this.lblGrossCaption.AutoSize = true;
-        this.lblGrossCaption.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(117)))), ((int)(((byte)(164)))), ((int)(((byte)(202)))));
+        this.lblGrossCaption.BackColor = System.Drawing.Color.FromArgb(((byte)(117)), ((byte)(164)), ((byte)(202)));
         this.tableMain.SetColumnSpan(this.lblGrossCaption, 3);
         this.lblGrossCaption.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lblGrossCaption.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.0F, System.Drawing.FontStyle.Bold);
@@ -495,7 +495,7 @@ sealed class DocumentTotalsPanel : UserControl
         // 
         // lblPurchaseCurrency
         // 
-        this.lblPurchaseCurrency.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(202)))), ((int)(((byte)(156)))), ((int)(((byte)(0)))));
+        this.lblPurchaseCurrency.BackColor = System.Drawing.Color.FromArgb(((byte)(202)), ((byte)(156)), ((byte)(0)));
         this.lblPurchaseCurrency.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lblPurchaseCurrency.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.0F, System.Drawing.FontStyle.Bold);
         this.lblPurchaseCurrency.ForeColor = System.Drawing.Color.White;
@@ -509,7 +509,7 @@ sealed class DocumentTotalsPanel : UserControl
         // 
         // lblPurchaseTotal
         // 
-        this.lblPurchaseTotal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(202)))), ((int)(((byte)(156)))), ((int)(((byte)(0)))));
+        this.lblPurchaseTotal.BackColor = System.Drawing.Color.FromArgb(((byte)(202)), ((byte)(156)), ((byte)(0)));
         this.lblPurchaseTotal.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lblPurchaseTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.0F, System.Drawing.FontStyle.Bold);
         this.lblPurchaseTotal.ForeColor = System.Drawing.Color.White;
@@ -524,7 +524,7 @@ sealed class DocumentTotalsPanel : UserControl
         // lblPurchaseCaption
         // 
         this.lblPurchaseCaption.AutoSize = true;
-        this.lblPurchaseCaption.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(202)))), ((int)(((byte)(156)))), ((int)(((byte)(0)))));
+        this.lblPurchaseCaption.BackColor = System.Drawing.Color.FromArgb(((byte)(202)), ((byte)(156)), ((byte)(0)));
         this.tableMain.SetColumnSpan(this.lblPurchaseCaption, 3);
         this.lblPurchaseCaption.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lblPurchaseCaption.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.0F, System.Drawing.FontStyle.Bold);

@@ -123,7 +123,7 @@ internal sealed class EmailRecipientsForm : BaseEditForm
                 ToolStripMenuItem = new ToolStripMenuItem(Pair.Value);
                 // Source headers have no Tag, so clicking them does nothing. Only address rows
                 // carry the address in Tag, taken from Item[0].
-                ToolStripMenuItem.Image = (Image)ImageResources.GetBitmapResource12();
+                ToolStripMenuItem.Image = ImageResources.GetBitmapResource12();
                 ToolStripMenuItem.Font = new Font(ToolStripMenuItem.Font, FontStyle.Bold);
                 ToolStripMenuItem.ForeColor = Color.SteelBlue;
                 ToolStripMenuItem.Click += new EventHandler(this.OnMenuItemClick);

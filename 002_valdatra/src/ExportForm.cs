@@ -237,7 +237,7 @@ internal sealed class ExportForm : BaseEditForm
         this.targetFileBox.SetPath((BaseObject as RecordExporter).CurrentExportDef.TargetFileName);
 
         // XML targets get one icon; Excel and CSV share the other.
-        this.openFileButton.Image = (BaseObject as RecordExporter).CurrentExportDef.ExportTargetType == valdatra.ExportTargetTypeEnum.XML ? ((Image)(ImageResources.GetBitmapResource25())) : ((Image)(ImageResources.GetBitmapResource15()));
+        this.openFileButton.Image = (BaseObject as RecordExporter).CurrentExportDef.ExportTargetType == valdatra.ExportTargetTypeEnum.XML ? ImageResources.GetBitmapResource25() : ImageResources.GetBitmapResource15();
 
         result = true;
         return result;

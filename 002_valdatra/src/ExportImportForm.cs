@@ -660,7 +660,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlSheetCommand += string.Format(StringResources.hic(-1775792446), this.ExportAdresarSheetIDs);
         }
-        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlSheetCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlSheetCommand, GetConnection(), null, new object[0]);
         foreach (DataRow sqlSheetRow in sqlSheetTable.Rows)
         {
             Guid sheet_ID = (Guid)sqlSheetRow[StringResources.hic(-1775816048)];
@@ -716,7 +716,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlGroupCommand += string.Format(StringResources.hic(-1775767054), this.ExportAdresarSheetIDs);
         }
-        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlGroupCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlGroupCommand, GetConnection(), null, new object[0]);
         foreach (DataRow sqlGroupRow in sqlGroupTable.Rows)
         {
             Guid group_ID = (Guid)sqlGroupRow[StringResources.hic(-1775816048)];
@@ -760,7 +760,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             qry += string.Format(StringResources.hic(-1775767054), this.ExportAdresarSheetIDs);
         }
-        DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(qry, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(qry, GetConnection(), null, new object[0]);
 
         if (ExpImpProgress != null)
         {
@@ -880,7 +880,7 @@ internal sealed class ExportImportForm : BusinessObject
         string sqlPriceLevelsCommand = StringResources.hic(-1775873788);
         // Price levels and price groups are always exported in full. The sheet filter applies only
         // to sheets, groups and items below.
-        DataTable sqlPriceLevelsTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlPriceLevelsCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable sqlPriceLevelsTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlPriceLevelsCommand, GetConnection(), null, new object[0]);
         foreach (DataRow sqlPriceLevelsRow in sqlPriceLevelsTable.Rows)
         {
             Guid priceLevel_ID = (Guid)sqlPriceLevelsRow[StringResources.hic(-1775816048)];
@@ -910,7 +910,7 @@ internal sealed class ExportImportForm : BusinessObject
 
         // čtení režimů dopravy
         string sqlPriceGroupsCommand = StringResources.hic(-1775873866);
-        DataTable sqlPriceGroupsTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlPriceGroupsCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable sqlPriceGroupsTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlPriceGroupsCommand, GetConnection(), null, new object[0]);
         foreach (DataRow sqlPriceGroupsRow in sqlPriceGroupsTable.Rows)
         {
             Guid priceGroup_ID = (Guid)sqlPriceGroupsRow[StringResources.hic(-1775816048)];
@@ -951,7 +951,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlSheetCommand += string.Format(StringResources.hic(-1775792446), this.ExportCenikSheetIDs);
         }
-        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlSheetCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable sqlSheetTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlSheetCommand, GetConnection(), null, new object[0]);
         foreach (DataRow sqlSheetRow in sqlSheetTable.Rows)
         {
             Guid sheet_ID = (Guid)sqlSheetRow[StringResources.hic(-1775816048)];
@@ -1003,7 +1003,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlGroupCommand += string.Format(StringResources.hic(-1775767054), this.ExportCenikSheetIDs);
         }
-        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlGroupCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable sqlGroupTable = SettingsContainer.DatabaseSettings.GetDataTable(sqlGroupCommand, GetConnection(), null, new object[0]);
         foreach (DataRow sqlGroupRow in sqlGroupTable.Rows)
         {
             Guid group_ID = (Guid)sqlGroupRow[StringResources.hic(-1775816048)];
@@ -1050,7 +1050,7 @@ internal sealed class ExportImportForm : BusinessObject
         {
             sqlCenikCommand += string.Format(StringResources.hic(-1775767054), this.ExportCenikSheetIDs);
         }
-        DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(sqlCenikCommand, GetConnection(), (SqlTransaction)null, new object[0]);
+        DataTable dt = SettingsContainer.DatabaseSettings.GetDataTable(sqlCenikCommand, GetConnection(), null, new object[0]);
 
         if (ExpImpProgress != null)
         {

@@ -226,7 +226,7 @@ internal sealed class ExternalAppAfterExportForm : BaseEditForm
         this.pathBox.SetButtonImage((System.Drawing.Image)resources.GetObject(StringResources.GetString(-1775860456)));
         this.pathBox.Size = new System.Drawing.Size(479, 23);
         this.pathBox.TabIndex = 97;
-        this.pathBox.SetToolTipText((string)null);
+        this.pathBox.SetToolTipText(null);
         this.pathBox.AddBrowseRequested(new System.EventHandler(OnBrowseRequested));
 
         this.paramsLabel.AutoSize = true;

@@ -23,7 +23,7 @@ internal sealed class FeeRecordEditor : DataObjectList {
   /// </summary>
   public bool ShowDialog(System.Windows.Forms.Control parent) {
     itemListForm = new PriceLevelItemList();
-    return ShowAsChildForm((ListForm2)itemListForm, parent, (DataObjectList)this) == System.Windows.Forms.DialogResult.OK;
+    return ShowAsChildForm(itemListForm, parent, this) == System.Windows.Forms.DialogResult.OK;
   }
   public void CloseDialog() {
     if (itemListForm != null) {
@@ -59,7 +59,7 @@ internal sealed class FeeRecordEditor : DataObjectList {
         return @return;
       }
     } finally {
-      ((System.IDisposable)(l)).Dispose();
+            l.Dispose();
     }
     System.Data.DataRow row1 = base.CreateRowFromObject(@object);
     @return = row1;

@@ -1814,7 +1814,7 @@ internal sealed partial class GdprExport : BusinessObject
             row[StringResources.GetString(-1775917283)] = table.Rows[0][StringResources.GetString(-1775816048)];
             // Only contacts carry a parent id taken from the query. Addresses get Guid.Empty
             // there.
-            row[StringResources.GetString(-1775801950)] = isAdresa ? (object) new Guid() : table.Rows[0][StringResources.GetString(-1775797655)];
+            row[StringResources.GetString(-1775801950)] = isAdresa ? new Guid() : table.Rows[0][StringResources.GetString(-1775797655)];
             row[StringResources.GetString(-1775917195)] = objectCode;
             row[StringResources.GetString(-1775917162)] = objectCaption;
             row[StringResources.GetString(-1775917299)] = (int) filterType;
@@ -2049,7 +2049,7 @@ internal sealed partial class GdprExport : BusinessObject
             row[StringResources.GetString(-1775816048)] = Guid.NewGuid();
             row[StringResources.GetString(-1775917283)] = sourceRow[StringResources.GetString(-1775816048)];
             // Only contact-person hits carry a parent id. Every other module stores Guid.Empty.
-            row[StringResources.GetString(-1775801950)] = (module == valdatra.ProgramModuleEnum.KontaktniOsoby) ? sourceRow[StringResources.GetString(-1775797655)] : (object) new Guid();
+            row[StringResources.GetString(-1775801950)] = (module == valdatra.ProgramModuleEnum.KontaktniOsoby) ? sourceRow[StringResources.GetString(-1775797655)] : new Guid();
             row[StringResources.GetString(-1775917195)] = objectCode;
             row[StringResources.GetString(-1775917162)] = objectCaption;
             row[StringResources.GetString(-1775917299)] = (int) filterType;

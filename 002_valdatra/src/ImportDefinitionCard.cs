@@ -403,7 +403,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         // example, O'Neil becomes O''Neil.
         String sEntityName = EntityName == null ? null : EntityName.Replace("'", "''");
 
-        using (DataTable nDataTable = SettingsContainer.DatabaseSettings.ExecuteQuery(String.Format(@"SELECT ID FROM [Raadl] WHERE Kod = '{0}'", sEntityName), GetConnection(), (System.Data.SqlClient.SqlTransaction)null, new object[0]))
+        using (DataTable nDataTable = SettingsContainer.DatabaseSettings.ExecuteQuery(String.Format(@"SELECT ID FROM [Raadl] WHERE Kod = '{0}'", sEntityName), GetConnection(), null, new object[0]))
         {
             // The ID is returned only when exactly one row matches. Zero rows or several rows both
             // give Guid.Empty.

@@ -1088,7 +1088,7 @@ internal sealed partial class ImportSettingsEditor : BaseEditForm
         checkBox_FoundCenikUseSelectedFields.CheckedChanged -= new EventHandler(checkBox_FoundCenikUseSelectedFields_CheckedChanged);
       if (checkBox_NotFoundCenikUseVolnaPolozka != null)
         checkBox_NotFoundCenikUseVolnaPolozka.CheckedChanged -= new EventHandler(checkBox_NotFoundCenikUseVolnaPolozka_CheckedChanged);
-      if ((object)helpLink != null)
+      if (helpLink != null)
         helpLink.HyperlinkClick -= new DevExpress.Utils.HyperlinkClickEventHandler(helpLink_HyperlinkClick);
       if (button_OpenFile != null)
         button_OpenFile.Click -= new EventHandler(button_OpenFile_Click);

@@ -2459,7 +2459,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
             if (subDef2Picker != null)
                 subDef2Picker.RemoveClearRequested(onEditSubDef2Event);
 
-            if ((object)hyperlinkLabel != null)
+            if (hyperlinkLabel != null)
                 hyperlinkLabel.HyperlinkClick -= raiseHelp;
             if (showDefinitionButton != null)
                 showDefinitionButton.Click -= onUkazatExportniDefiniciEvent;

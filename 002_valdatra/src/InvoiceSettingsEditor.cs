@@ -592,7 +592,7 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         this.m_cmbBankovniUcet.MaximumSize = new System.Drawing.Size(2333, 23);
         this.m_cmbBankovniUcet.MaxLength(255);
         this.m_cmbBankovniUcet.Name = "m_cmbBankovniUcet";
-        this.m_cmbBankovniUcet.EditBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225))))));
+        this.m_cmbBankovniUcet.EditBackColor(System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(225))));
         this.m_cmbBankovniUcet.Size = new System.Drawing.Size(409, 23);
         this.m_cmbBankovniUcet.TabIndex = 115;
         this.m_cmbBankovniUcet.EmptyTooltip("SELECT ID=NULL,[Text]='< žádný >' UNION ALL SELECT ID,Nazev FROM BankovniUcet ORDER BY Text");
@@ -629,12 +629,12 @@ internal sealed class InvoiceSettingsEditor : BaseEditForm
         this.m_cmbCisloRady.MaximumSize = new System.Drawing.Size(2333, 23);
         this.m_cmbCisloRady.MaxLength(32767);
         this.m_cmbCisloRady.Name = "m_cmbCisloRady";
-        this.m_cmbCisloRady.EditBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225))))));
+        this.m_cmbCisloRady.EditBackColor(System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(225))));
         this.m_cmbCisloRady.Size = new System.Drawing.Size(239, 23);
         this.m_cmbCisloRady.TabIndex = 1;
         this.m_cmbCisloRady.EmptyTooltip("SELECT ID=NULL,[Text]='< žádný >' UNION ALL SELECT ID,Nazev FROM CisloDokladuRada WHERE Kod IN(\'F\', \'PRO\') ORDER BY Text");
         this.m_cmbCisloRady.SelectedTooltip("ID");
-        this.m_cmbCisloRady.ClearTooltip((string) null);
+        this.m_cmbCisloRady.ClearTooltip(null);
         this.m_cmbCisloRady.AddSelectionRequested(new System.EventHandler(this.m_btCisloRady_Add));
         this.m_cmbCisloRady.AddClearRequested(new System.EventHandler(this.m_btCisloRady_Modify));
         // 

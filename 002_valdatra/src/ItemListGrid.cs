@@ -457,7 +457,7 @@ internal sealed class ItemListGrid : DataObjectList
 	/// </summary>
 	public void RenumberItems()
 	{
-		if (((GridView)this.MainGrid.innerGridView).RowCount <= 0)
+		if (MainGrid.innerGridView.RowCount <= 0)
 		{
 			return;
 		}
@@ -469,18 +469,18 @@ internal sealed class ItemListGrid : DataObjectList
 		position = 1;
 
 		// 1) Vychytaní všech položek
-		for (i = 0; i < ((GridView)this.MainGrid.innerGridView).RowCount; i++)
+		for (i = 0; i < MainGrid.innerGridView.RowCount; i++)
 		{
-			dataRow = ((GridView)this.MainGrid.innerGridView).GetDataRow(i);
+			dataRow = MainGrid.innerGridView.GetDataRow(i);
 			// A duplicate ID in the view would make Add throw.
 			rowList.Add((Guid)dataRow["ID"], position);
 			position++;
 		}
 		
 		// 2) Aplikace pozic do seznamu
-		for (j = 0; j < ((GridView)this.MainGrid.innerGridView).RowCount; j++)
+		for (j = 0; j < MainGrid.innerGridView.RowCount; j++)
 		{
-			dataRow = ((GridView)this.MainGrid.innerGridView).GetDataRow(j);
+			dataRow = MainGrid.innerGridView.GetDataRow(j);
 
 			dataRow.BeginEdit();
 			// The assignment uses the view index order captured above, even if rewriting Poradi

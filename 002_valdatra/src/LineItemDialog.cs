@@ -30,7 +30,7 @@ internal sealed partial class LineItemDialog : BaseEditForm
     chkEnableKod.Checked = !String.IsNullOrEmpty((BaseObject as CurrencyRate).Kod.Trim());
     txtKod.pathTextBox.CharacterCasing = CharacterCasing.Upper;
     txtKod.SetPath((BaseObject as CurrencyRate).Kod);
-    txtMnozstviHodin.SetValue((decimal)(BaseObject as CurrencyRate).Mnozstvi);
+    txtMnozstviHodin.SetValue((BaseObject as CurrencyRate).Mnozstvi);
     txtKurzTicketu.SetValue((BaseObject as CurrencyRate).Kurz);
     // Focus can fail while the form is not yet shown; the exception is swallowed so loading
     // continues.
@@ -121,7 +121,7 @@ internal sealed partial class LineItemDialog : BaseEditForm
           return;
         }
         txtKod.SetPath(record.Kod);
-        txtMnozstviHodin.SetValue((decimal)record.Mnozstvi);
+        txtMnozstviHodin.SetValue(record.Mnozstvi);
         txtKurzTicketu.SetValue(record.Kurz);
       }
     }
@@ -188,7 +188,7 @@ internal sealed partial class LineItemDialog : BaseEditForm
       }
       else
       {
-        txtMnozstviHodin.SetValue((decimal)rateLoader.ResultMnozstvi);
+        txtMnozstviHodin.SetValue(rateLoader.ResultMnozstvi);
         txtKurzTicketu.SetValue(rateLoader.ResultKurz);
         lblUserFullName.Text = String.Format(StringResources.GetString(-1775938358), rateLoader.ResultDatumListku.ToShortDateString());
         pictListek.Visible = true;

@@ -42,7 +42,7 @@ internal sealed class ListForm3 : BaseDetailForm
         }
         finally
         {
-            ((IDisposable)myTemp).Dispose();
+            myTemp.Dispose();
         }
         // Reached only if no exception escapes, so a throw leaves the wait cursor showing.
         this.Cursor = Cursors.Default;
@@ -63,7 +63,7 @@ internal sealed class ListForm3 : BaseDetailForm
         }
         finally
         {
-            ((IDisposable)myTemp).Dispose();
+            myTemp.Dispose();
         }
         this.Cursor = Cursors.Default;
     }
@@ -84,7 +84,7 @@ internal sealed class ListForm3 : BaseDetailForm
         }
         finally
         {
-            ((IDisposable)myTemp).Dispose();
+            myTemp.Dispose();
         }
         this.Cursor = Cursors.Default;
     }
@@ -130,7 +130,7 @@ internal sealed class ListForm3 : BaseDetailForm
             }
             finally
             {
-                ((IDisposable)myTemp).Dispose();
+                myTemp.Dispose();
             }
             Reload = true;
         }

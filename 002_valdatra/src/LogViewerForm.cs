@@ -34,7 +34,7 @@ internal sealed class LogViewerForm : BaseEditForm
         // listBox
         // 
         this.listBox.Dock = DockStyle.Top;
-        this.listBox.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        this.listBox.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
         this.listBox.FormattingEnabled = true;
         this.listBox.ItemHeight = 15;
         this.listBox.Location = new Point(0, 25);

@@ -165,7 +165,7 @@ internal sealed class LoginManager : IDisposable
             filter = string.Format(StringResources.GetString(-1775980081), this.BaseApplication.CurrentUser.AccessibleAgendaIDs);
         }
 
-        DataTable table = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775980124), filter), this.BaseApplication.SQLServer.SystemConnection, (SqlTransaction)null, new object[0]);
+        DataTable table = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.GetString(-1775980124), filter), this.BaseApplication.SQLServer.SystemConnection, null, new object[0]);
         this.DatabaseList.DataSource = table;
         this.DatabaseList.Sort = StringResources.GetString(-1775814679);
 
@@ -182,7 +182,7 @@ internal sealed class LoginManager : IDisposable
     {
         bool result = false;
 
-        object value = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.GetString(-1775980446), this.BaseApplication.SQLServer.SystemConnection, (SqlTransaction)null, new object[0]);
+        object value = SettingsContainer.DatabaseSettings.ExecuteScalar(StringResources.GetString(-1775980446), this.BaseApplication.SQLServer.SystemConnection, null, new object[0]);
         if (value != null)
         {
             result = true;
@@ -279,7 +279,7 @@ internal sealed class LoginManager : IDisposable
 
         if (user.ForcePwdChange)
         {
-            if (DateTime.Now.Date >= user.LastPwdChangeDate.AddDays((double)user.PwdChangeNumberOfDays))
+            if (DateTime.Now.Date >= user.LastPwdChangeDate.AddDays(user.PwdChangeNumberOfDays))
             {
                 if (this.BaseApplication.Automatic != null)
                 {
@@ -401,7 +401,7 @@ internal sealed class LoginManager : IDisposable
         }
 
         string pwd = ALoginPwd;
-        if (!this.TryLogin(ALoginName, ref pwd, (Form)null))
+        if (!this.TryLogin(ALoginName, ref pwd, null))
         {
             return result;
         }

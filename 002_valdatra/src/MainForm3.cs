@@ -308,7 +308,7 @@ internal sealed class MainForm3 : Form
         // commandTextBox
         // 
         this.commandTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.commandTextBox.Font = new System.Drawing.Font(StringResources.GetString(-1776136920), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+        this.commandTextBox.Font = new System.Drawing.Font(StringResources.GetString(-1776136920), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 238);
         this.commandTextBox.Location = new System.Drawing.Point(3, 28);
         this.commandTextBox.MaxLength = 0;
         this.commandTextBox.Multiline = true;

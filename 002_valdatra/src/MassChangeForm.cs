@@ -322,8 +322,8 @@ internal sealed partial class MassChangeForm : BaseEditForm
         // apply.
         TrackBarOption.Value = 0;
         // aplikace uživatelského nastavení, pokud existuje (jinak použití default)
-        this.NumericTrackBarMinimum.SetValue((decimal)((MassChangeItem)BaseObject).BaseApplication.UserSettings.G(this.configSettingsKey, StringResources.GetString(-1775967204), 0, DBObjectLocationEnum.Agenda));
-        this.NumericTrackBarMaximum.SetValue((decimal)((MassChangeItem)BaseObject).BaseApplication.UserSettings.G(this.configSettingsKey, StringResources.GetString(-1775966985), 100, DBObjectLocationEnum.Agenda));
+        this.NumericTrackBarMinimum.SetValue(((MassChangeItem)BaseObject).BaseApplication.UserSettings.G(this.configSettingsKey, StringResources.GetString(-1775967204), 0, DBObjectLocationEnum.Agenda));
+        this.NumericTrackBarMaximum.SetValue(((MassChangeItem)BaseObject).BaseApplication.UserSettings.G(this.configSettingsKey, StringResources.GetString(-1775966985), 100, DBObjectLocationEnum.Agenda));
         // The casts to int drop any fractional part of the stored limits. A stored minimum of
         // -12.7 gives a slider minimum of -12.
         TrackBarOption.Minimum = (int)this.NumericTrackBarMinimum.GetValue();
@@ -666,7 +666,7 @@ internal sealed partial class MassChangeForm : BaseEditForm
     {
         // Application.DoEvents lets the dialog repaint while dragging. Queued input can therefore
         // run other handlers before this one returns.
-        this.NumericTypeInput.SetValue((decimal)this.TrackBarOption.Value);
+        this.NumericTypeInput.SetValue(TrackBarOption.Value);
         // Black marks a value that has not been applied yet. CalculateAndCheckPolozkaMassChanges
         // sets the blue colour back once the items are recalculated.
         this.LabelInputLabel.ForeColor = Color.Black;

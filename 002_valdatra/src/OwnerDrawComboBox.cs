@@ -53,12 +53,12 @@ sealed class OwnerDrawComboBox : ComboBox
             if(DrawItem.GetCount() != -1) 
             {
                 _imageList.Draw(ev.Graphics, bounds.Left, bounds.Top, DrawItem.GetCount());
-                ev.Graphics.DrawString(DrawItem.GetName(), ev.Font, new SolidBrush(ev.ForeColor), 
-                                       (float)bounds.Left + (float)imageSize.Width, (float)bounds.Top);
+                ev.Graphics.DrawString(DrawItem.GetName(), ev.Font, new SolidBrush(ev.ForeColor),
+                                       bounds.Left + (float)imageSize.Width, bounds.Top);
             } 
             else 
             {
-                ev.Graphics.DrawString(DrawItem.GetName(), ev.Font, new SolidBrush(ev.ForeColor), (float)bounds.Left, (float)bounds.Top);
+                ev.Graphics.DrawString(DrawItem.GetName(), ev.Font, new SolidBrush(ev.ForeColor), bounds.Left, bounds.Top);
             }
         } 
         catch 
@@ -67,11 +67,11 @@ sealed class OwnerDrawComboBox : ComboBox
             // is drawn instead.
             if (ev.Index != -1)
             {
-                ev.Graphics.DrawString(this.Items[ev.Index].ToString(), ev.Font, new SolidBrush(ev.ForeColor), (float)bounds.Left, (float)bounds.Top);
+                ev.Graphics.DrawString(this.Items[ev.Index].ToString(), ev.Font, new SolidBrush(ev.ForeColor), bounds.Left, bounds.Top);
             }
             else
             {
-                ev.Graphics.DrawString(this.Text, ev.Font, new SolidBrush(ev.ForeColor), (float)bounds.Left, (float)bounds.Top);
+                ev.Graphics.DrawString(this.Text, ev.Font, new SolidBrush(ev.ForeColor), bounds.Left, bounds.Top);
             }
         }
         base.OnDrawItem(ev);

@@ -322,7 +322,7 @@ internal sealed class PriceItemForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)report).Dispose();
+            report.Dispose();
         }
         Cursor = Cursors.Default;
     }
@@ -363,7 +363,7 @@ internal sealed class PriceItemForm : BaseEditForm
             }
             finally
             {
-                ((IDisposable)catalog).Dispose();
+                catalog.Dispose();
             }
         }
         Cursor = Cursors.Default;
@@ -819,7 +819,7 @@ internal sealed class PriceItemForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)form).Dispose();
+            form.Dispose();
         }
     }
 
@@ -842,7 +842,7 @@ internal sealed class PriceItemForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)calculator).Dispose();
+            calculator.Dispose();
         }
     }
 
@@ -865,7 +865,7 @@ internal sealed class PriceItemForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)calculator).Dispose();
+            calculator.Dispose();
         }
     }
 
@@ -1118,12 +1118,12 @@ internal sealed class PriceItemForm : BaseEditForm
             }
             finally
             {
-                ((IDisposable)skupina).Dispose();
+                skupina.Dispose();
             }
         }
         finally
         {
-            ((IDisposable)cenik).Dispose();
+            cenik.Dispose();
         }
         return true;
     }
@@ -1176,7 +1176,7 @@ internal sealed class PriceItemForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)cenik).Dispose();
+            cenik.Dispose();
         }
     }
 
@@ -1230,12 +1230,12 @@ internal sealed class PriceItemForm : BaseEditForm
             }
             finally
             {
-                ((IDisposable)richTextPolozka).Dispose();
+                richTextPolozka.Dispose();
             }
         }
         finally
         {
-            ((IDisposable)form).Dispose();
+            form.Dispose();
         }
 
         Cursor = Cursors.Default;
@@ -1263,7 +1263,7 @@ internal sealed class PriceItemForm : BaseEditForm
         }
         finally
         {
-            ((IDisposable)cenik).Dispose();
+            cenik.Dispose();
         }
         Cursor = Cursors.Default;
     }

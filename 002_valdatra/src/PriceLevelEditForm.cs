@@ -64,7 +64,7 @@ internal sealed class PriceLevelEditForm : BaseEditForm
     // Non-VAT payers always see one label; VAT payers see one of two labels chosen by whether
     // ProdejniCenaTyp is zero.
     if ((BaseObject as PriceLevelItem).BaseApplication.CurrentFirma.PlatceDPH)
-      priceTypeLabel.Text = (int)(BaseObject as PriceLevelItem).ProdejniCenaTyp == 0 ? StringResources.hic(-1775894392) : StringResources.hic(-1775894373);
+      priceTypeLabel.Text = (BaseObject as PriceLevelItem).ProdejniCenaTyp == 0 ? StringResources.hic(-1775894392) : StringResources.hic(-1775894373);
     else
       priceTypeLabel.Text = StringResources.hic(-1775893657);
     currencyLabel.Text = (BaseObject as PriceLevelItem).SymbolMeny;

@@ -95,7 +95,7 @@ internal sealed class PriceLevelItemList : ListForm2 {
         }
         finally
         {
-            ((IDisposable)module).Dispose();
+            module.Dispose();
         }
     }
 

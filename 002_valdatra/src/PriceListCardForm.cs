@@ -198,7 +198,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
     /// </summary>
     private void RowsGrid_CustomDrawCell(object e, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs input) {
         if (input.Column.FieldName == StringResources.hic(-1775797087))
-            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)rowsGrid.GridView).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
+            if ((decimal)rowsGrid.GridView.GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
                 input.Appearance.ForeColor = Color.Green;
             else
                 input.Appearance.ForeColor = Color.Red;
@@ -206,7 +206,7 @@ internal sealed class PriceListCardForm : BaseEditForm {
 
     private void TotalsGrid_CustomDrawCell(object output, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs input) {
         if (input.Column.FieldName == StringResources.hic(-1775797087))
-            if ((decimal)((DevExpress.XtraGrid.Views.Grid.GridView)totalsGrid.GridView).GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
+            if ((decimal)totalsGrid.GridView.GetDataRow(input.RowHandle)[StringResources.hic(-1775797087)] > 0)
                 input.Appearance.ForeColor = Color.Green;
             else
                 input.Appearance.ForeColor = Color.Red;

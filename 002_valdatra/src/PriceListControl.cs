@@ -127,7 +127,7 @@ internal sealed class PriceListControl : UserControl
             compared = current;
             EventHandler combined = (EventHandler)Delegate.Combine(compared, handler);
             current = System.Threading.Interlocked.CompareExchange(ref changedHandler, combined, compared);
-        } while ((object)current != (object)compared);
+        } while (current != (object)compared);
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ internal sealed class PriceListControl : UserControl
             compared = current;
             EventHandler removed = (EventHandler)Delegate.Remove(compared, handler);
             current = System.Threading.Interlocked.CompareExchange(ref changedHandler, removed, compared);
-        } while ((object)current != (object)compared);
+        } while (current != (object)compared);
     }
 
     public PriceListItem CurrentCenikCard
@@ -529,7 +529,7 @@ internal sealed class PriceListControl : UserControl
             foreach (TabPage page in currencyTabs.TabPages)
             {
                 ProductPrice price = page.Tag as ProductPrice;
-                RecalculatePrice(price, (object)page == (object)currencyTabs.SelectedTab);
+                RecalculatePrice(price, page == currencyTabs.SelectedTab);
             }
             changedHandler.Invoke(this, null);
         }
@@ -542,7 +542,7 @@ internal sealed class PriceListControl : UserControl
             foreach (TabPage page in currencyTabs.TabPages)
             {
                 ProductPrice price = page.Tag as ProductPrice;
-                RecalculatePrice(price, (object)page == (object)currencyTabs.SelectedTab);
+                RecalculatePrice(price, page == currencyTabs.SelectedTab);
             }
             changedHandler.Invoke(this, null);
         }
@@ -555,7 +555,7 @@ internal sealed class PriceListControl : UserControl
             foreach (TabPage page in currencyTabs.TabPages)
             {
                 ProductPrice price = page.Tag as ProductPrice;
-                RecalculatePrice(price, (object)page == (object)currencyTabs.SelectedTab);
+                RecalculatePrice(price, page == currencyTabs.SelectedTab);
             }
             changedHandler.Invoke(this, null);
         }
@@ -568,7 +568,7 @@ internal sealed class PriceListControl : UserControl
             foreach (TabPage page in currencyTabs.TabPages)
             {
                 ProductPrice price = page.Tag as ProductPrice;
-                RecalculatePrice(price, (object)page == (object)currencyTabs.SelectedTab);
+                RecalculatePrice(price, page == currencyTabs.SelectedTab);
             }
             changedHandler.Invoke(this, null);
         }
@@ -665,7 +665,7 @@ internal sealed class PriceListControl : UserControl
                 foreach (TabPage page in currencyTabs.TabPages)
                 {
                     ProductPrice price = page.Tag as ProductPrice;
-                    RecalculatePrice(price, (object)page == (object)currencyTabs.SelectedTab);
+                    RecalculatePrice(price, page == currencyTabs.SelectedTab);
                 }
             }
             isLoading = false;
@@ -894,7 +894,7 @@ internal sealed class PriceListControl : UserControl
         PriceLevelItem level = new PriceLevelItem(CurrentCenikCard.BaseApplication);
         level.IsInnerObject = true;
         PriceLevelItem[] items = new PriceLevelItem[] { level };
-        level.InnerObjectDataRow = level.CreateInnerObjectRow((object[])items);
+        level.InnerObjectDataRow = level.CreateInnerObjectRow(items);
         level.IsReadOnly = !(bool)row[StringResources.GetString(-1775887722)];
         level.Zkratka = row[StringResources.GetString(-1775816740)].ToString();
         level.Fixni = (bool)row[StringResources.GetString(-1775887722)];

@@ -845,7 +845,7 @@ internal sealed class PriceListItem : BusinessObject
             // and the item has none yet. A null query result leaves Katalog empty.
             if ((copyFrom_CenikezboziCard.UseKatalogKodListu) && (string.IsNullOrEmpty(Katalog)))
             {
-                object __nextKatalogObject = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1775772510), Sheet_ID.ToString()), GetConnection(), (SqlTransaction)null);
+                object __nextKatalogObject = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1775772510), Sheet_ID.ToString()), GetConnection(), null);
                 if (__nextKatalogObject != null)
                 {
                     Katalog = __nextKatalogObject.ToString();
@@ -1360,7 +1360,7 @@ internal sealed class PriceListItem : BusinessObject
         DataTable cenovaSkupinaData = null;
         if (isCenovaSkupinaSet)
         {
-            cenovaSkupinaData = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.hic(-1775779562), cenovaSkupinaID), GetConnection(), (SqlTransaction)null);
+            cenovaSkupinaData = SettingsContainer.DatabaseSettings.GetDataTable(string.Format(StringResources.hic(-1775779562), cenovaSkupinaID), GetConnection(), null);
         }
 
         string cenHladFixnProp = string.Empty;

@@ -43,7 +43,7 @@ internal sealed class PriceListModule : ObjectListForm
     {
         if (!base.Open(owner)) return false;
         this.parentForm = new PriceListForm();
-        return this.ShowObjectForm((BaseDetailForm)this.parentForm, owner, (ObjectListForm)this) == DialogResult.OK;
+        return this.ShowObjectForm((BaseDetailForm)this.parentForm, owner, this) == DialogResult.OK;
     }
 
     /// <summary>

@@ -136,7 +136,7 @@ internal sealed class PriceListReportBuilder : System.IDisposable {
         }
       }
     } finally {
-      ((System.IDisposable)(k)).Dispose();
+            k.Dispose();
     }
     result = true;
     return result;
@@ -306,7 +306,7 @@ internal sealed class PriceListReportBuilder : System.IDisposable {
   }
   public void Dispose() {
     Dispose(true);
-    System.GC.SuppressFinalize((object)this);
+    System.GC.SuppressFinalize(this);
   }
   /// <summary>
   /// Only the collected path list is released. The DataSet passed in is left to the caller.

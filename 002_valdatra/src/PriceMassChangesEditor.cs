@@ -1752,12 +1752,12 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         pluSeriesSelector.MaximumSize = new System.Drawing.Size(2333, 23);
         pluSeriesSelector.MaxLength(32767);
         pluSeriesSelector.Name = StringResources.hic(-1775963202);
-        pluSeriesSelector.EditBackColor(System.Drawing.Color.FromArgb(((int) (((byte) (255)))), ((int) (((byte) (255)))), ((int) (((byte) (225))))));
+        pluSeriesSelector.EditBackColor(System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(225))));
         pluSeriesSelector.Size = new System.Drawing.Size(225, 23);
         pluSeriesSelector.TabIndex = 34;
         pluSeriesSelector.EmptyTooltip(StringResources.hic(-1775821986));
         pluSeriesSelector.SelectedTooltip(StringResources.hic(-1775822043));
-        pluSeriesSelector.ClearTooltip(null as string);
+        pluSeriesSelector.ClearTooltip(null);
         pluSeriesSelector.AddSelectionRequested(OnPluSeriesSelectionRequested);
         pluSeriesSelector.AddClearRequested(OnPluSeriesEditRequested);
         pluSeriesCheckBox.AutoSize = true;
@@ -1835,7 +1835,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         identifiersBox.SetButtonImage((System.Drawing.Image) (resources.GetObject(StringResources.hic(-1775880513))));
         identifiersBox.Size = new System.Drawing.Size(570, 23);
         identifiersBox.TabIndex = 14;
-        identifiersBox.SetToolTipText(null as string);
+        identifiersBox.SetToolTipText(null);
         identifiersBox.AddBrowseRequested(OnIdentifiersBrowse);
         identifiersCheckBox.AutoSize = true;
         identifiersCheckBox.Location = new System.Drawing.Point(14, 201);
@@ -2055,7 +2055,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         repricingLevelSelector.MaximumSize = new System.Drawing.Size(2333, 23);
         repricingLevelSelector.MaxLength(32767);
         repricingLevelSelector.Name = StringResources.hic(-1775962204);
-        repricingLevelSelector.EditBackColor(System.Drawing.Color.FromArgb(((int) (((byte) (255)))), ((int) (((byte) (255)))), ((int) (((byte) (225))))));
+        repricingLevelSelector.EditBackColor(System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(225))));
         repricingLevelSelector.Size = new System.Drawing.Size(103, 23);
         repricingLevelSelector.TabIndex = 109;
         repricingLevelSelector.EmptyTooltip(StringResources.hic(-1775822326));
@@ -2209,7 +2209,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         priceGroupSelector.MaximumSize = new System.Drawing.Size(2333, 23);
         priceGroupSelector.MaxLength(32767);
         priceGroupSelector.Name = StringResources.hic(-1775961534);
-        priceGroupSelector.EditBackColor(System.Drawing.Color.FromArgb(((int) (((byte) (255)))), ((int) (((byte) (255)))), ((int) (((byte) (225))))));
+        priceGroupSelector.EditBackColor(System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(225))));
         priceGroupSelector.Size = new System.Drawing.Size(247, 23);
         priceGroupSelector.TabIndex = 90;
         priceGroupSelector.EmptyTooltip(StringResources.hic(-1775961538));

@@ -48,7 +48,7 @@ internal sealed class ReasonCodeEditor : BaseEditForm
         else
         {
             cbIsValidUnlimited.SelectedIndex = 1;
-            intValidityDays.SetValue((decimal)((ProcessingRecord)BaseObject).PlatnostPocet);
+            intValidityDays.SetValue(((ProcessingRecord)BaseObject).PlatnostPocet);
         }
 
         // The code can be edited only on new records. The automatic record's fields are all

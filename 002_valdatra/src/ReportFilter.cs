@@ -282,7 +282,7 @@ internal sealed class ReportFilter : SettingsBase
         if (!base.CanSave())
         {
         }
-        else if (!((SettingsBase)this).LoadFromXml())
+        else if (!this.LoadFromXml())
         {
         }
         else

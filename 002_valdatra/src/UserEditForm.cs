@@ -156,7 +156,7 @@ internal sealed class UserEditForm : BaseEditForm
         requireStrongPwdCheckBox.Checked = ((UserRecord)BaseObject).RequireStrongPwd;
         userCanChangePwdCheckBox.Checked = ((UserRecord)BaseObject).UserCanChangePwd;
         forcePwdChangeCheckBox.Checked = ((UserRecord)BaseObject).ForcePwdChange;
-        pwdChangeDaysTextBox.SetValue((Decimal)((UserRecord)BaseObject).PwdChangeNumberOfDays);
+        pwdChangeDaysTextBox.SetValue(((UserRecord)BaseObject).PwdChangeNumberOfDays);
         remarkTextBox.Text = ((UserRecord)BaseObject).Remark;
         // An empty or null list of agenda IDs means "all agendas", so the check box is derived
         // from the stored string rather than from a separate flag. Save keeps this rule by writing
@@ -1190,9 +1190,9 @@ internal sealed class UserEditForm : BaseEditForm
         this.defaultAgendaPicker.EditBackColor(Color.FromArgb(255, 255, 225));
         this.defaultAgendaPicker.Size = new Size(243, 23);
         this.defaultAgendaPicker.TabIndex = 10;
-        this.defaultAgendaPicker.EmptyTooltip((String)null);
-        this.defaultAgendaPicker.SelectedTooltip((String)null);
-        this.defaultAgendaPicker.ClearTooltip((String)null);
+        this.defaultAgendaPicker.EmptyTooltip(null);
+        this.defaultAgendaPicker.SelectedTooltip(null);
+        this.defaultAgendaPicker.ClearTooltip(null);
         this.defaultAgendaPicker.AddSelectionRequested(new EventHandler(this.defaultAgendaPicker_SelectionRequested));
         //
         // agendasButton

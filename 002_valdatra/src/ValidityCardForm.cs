@@ -104,7 +104,7 @@ internal sealed class ValidityCardForm : BaseEditForm {
         // minimum date leaves the end date untouched. Example: start 1 March with 30 days gives 31
         // March.
         if (validityDays >= 0 && validFromEdit.DateValue.Date != SettingsContainer.DatabaseSettings.MinDate) {
-            validToEdit.DateValue = validFromEdit.DateValue.Date.AddDays((double)validityDays);
+            validToEdit.DateValue = validFromEdit.DateValue.Date.AddDays(validityDays);
         }
     }
     private void OnValidFromChanged(object sender, System.EventArgs e) {

@@ -354,7 +354,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     PropertyDescriptor p = fields == null ? null : fields.Find(c.FieldName, true);
                     Type t = p == null ? typeof(string) : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                     DataGridViewColumn gc = typeof(Image).IsAssignableFrom(t) || t == typeof(byte[]) ? new DataGridViewImageColumn()
-                        : t == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                        : t == typeof(bool) ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     gc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                     gc.DataPropertyName = c.FieldName;
                     gc.SortMode = DataGridViewColumnSortMode.Automatic;

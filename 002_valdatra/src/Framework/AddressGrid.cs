@@ -361,7 +361,7 @@ internal partial class AddressGrid : UserControl
     /// <summary>Marks the row (found by its id when row is null).</summary>
     public void SelectRow(Guid id, DataRow row)
     {
-        object item = row != null ? (object)row : ItemOf(id);
+        object item = row != null ? row : ItemOf(id);
         if (item == null || IsMarked(item))
             return;
         markedItems.Add(item);
@@ -371,7 +371,7 @@ internal partial class AddressGrid : UserControl
 
     public void UnselectRow(Guid id, DataRow row)
     {
-        object item = row != null ? (object)row : ItemOf(id);
+        object item = row != null ? row : ItemOf(id);
         if (item == null || !markedItems.Remove(Identity(item)))
             return;
         InnerGrid.Invalidate();

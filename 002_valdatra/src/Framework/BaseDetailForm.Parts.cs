@@ -360,9 +360,9 @@ internal partial class BaseDetailForm
                 sheetGridController.AddDoubleClickHandler(new System.EventHandler(sheetGridController_DoubleClick));
                 sheetTabControl.GotFocus += new EventHandler(sheetTabControl_GotFocus);
                 sheetButton.GotFocus += new EventHandler(sheetButton_GotFocus);
-                ((Control)sheetGridController.GridControl).AllowDrop = true;
-                ((Control)sheetGridController.GridControl).DragOver += new DragEventHandler(sheetGridControl_DragOver);
-                ((Control)sheetGridController.GridControl).DragDrop += new DragEventHandler(sheetGridControl_DragDrop);
+                sheetGridController.GridControl.AllowDrop = true;
+                sheetGridController.GridControl.DragOver += new DragEventHandler(sheetGridControl_DragOver);
+                sheetGridController.GridControl.DragDrop += new DragEventHandler(sheetGridControl_DragDrop);
             }
             if (Parent != null)
             {
@@ -567,7 +567,7 @@ internal partial class BaseDetailForm
             return;
         List<Guid> ids = GetSelectedRecordIds();
         if (ids.Count > 0)
-            ((Control)groupGridController.GridControl).DoDragDrop(ids, DragDropEffects.Move);
+            groupGridController.GridControl.DoDragDrop(ids, DragDropEffects.Move);
     }
 
     private void sheetGridControl_DragOver(object sender, DragEventArgs e)
@@ -585,7 +585,7 @@ internal partial class BaseDetailForm
     /// <summary>Id of the group row under this screen point, Guid.Empty where there is none.</summary>
     private Guid GroupIdAt(int screenX, int screenY)
     {
-        foreach (Control control in ((Control)sheetGridController.GridControl).Controls)
+        foreach (Control control in sheetGridController.GridControl.Controls)
         {
             DataGridView grid = control as DataGridView;
             if (grid == null)
@@ -601,7 +601,7 @@ internal partial class BaseDetailForm
 
     private void groupGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
     {
-        gridContextMenu.Show((Control)groupGridController.GridControl, e.Point);
+        gridContextMenu.Show(groupGridController.GridControl, e.Point);
     }
 
     private void gridContextMenu_Opening(object sender, CancelEventArgs e)
@@ -1198,7 +1198,7 @@ internal partial class BaseDetailForm
         this.gridsPanel.Name = "gridsPanel";
         this.groupGridController.Dock = System.Windows.Forms.DockStyle.Fill;
         this.groupGridController.Name = "groupGridController";
-        ((System.Windows.Forms.Control)this.groupGridController.GridControl).MouseMove += new System.Windows.Forms.MouseEventHandler(this.groupGridControl_MouseMove);
+        groupGridController.GridControl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.groupGridControl_MouseMove);
         this.groupGridController.GridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.groupGridView_PopupMenuShowing);
         this.summarySplitter.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.summarySplitter.Name = "summarySplitter";

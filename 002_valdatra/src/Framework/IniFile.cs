@@ -54,13 +54,13 @@ internal sealed class IniFile : IDisposable
     public int ReadValue(string section, string key, int defaultValue)
     {
         int value;
-        return int.TryParse(this.ReadValue(section, key, (string)null), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+        return int.TryParse(this.ReadValue(section, key, null), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
     }
 
     public bool ReadValue(string section, string key, bool defaultValue)
     {
         bool value;
-        return bool.TryParse(this.ReadValue(section, key, (string)null), out value) ? value : defaultValue;
+        return bool.TryParse(this.ReadValue(section, key, null), out value) ? value : defaultValue;
     }
 
     public string GetValue(string section, string key, string defaultValue) { return this.ReadValue(section, key, defaultValue); }

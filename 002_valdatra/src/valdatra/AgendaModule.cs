@@ -52,7 +52,7 @@ namespace valdatra
             // A new form is created on every call and replaces the reference Dispose later frees.
             parentForm = new ContactListForm();
             // True only when the dialog closes with OK.
-            return (ShowObjectForm((BaseDetailForm)(parentForm as ContactListForm), ParentControl, this) == DialogResult.OK);
+            return (ShowObjectForm(parentForm as ContactListForm, ParentControl, this) == DialogResult.OK);
         }
 
         public Guid GetLookupId(Guid idPenandatangan)

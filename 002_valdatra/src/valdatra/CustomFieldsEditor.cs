@@ -856,7 +856,7 @@ namespace valdatra
             this.textBox_Search.MaximumSize = new System.Drawing.Size(2333, 23);
             this.textBox_Search.MaxLength(255);
             this.textBox_Search.Name = StringResources.Get(-1776115099);
-            this.textBox_Search.EditBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225))))));
+            this.textBox_Search.EditBackColor(System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(225))));
             this.textBox_Search.Size = new System.Drawing.Size(348, 23);
             this.textBox_Search.TabIndex = 4;
             this.textBox_Search.EmptyTooltip(StringResources.Get(-1775925887));

@@ -37,7 +37,7 @@ namespace valdatra
                 eventHandler1 = eventHandler;
                 EventHandler value2 = (EventHandler)System.Delegate.Combine(eventHandler1, value);
                 eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.browseRequested, value2, eventHandler1);
-            } while ((object)eventHandler != (object)eventHandler1);
+            } while (eventHandler != (object)eventHandler1);
         }
 
         public void RemoveBrowseRequested(EventHandler value)
@@ -50,7 +50,7 @@ namespace valdatra
                 eventHandler1 = eventHandler;
                 System.EventHandler value2 = (EventHandler)System.Delegate.Remove(eventHandler1, value);
                 eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.browseRequested, value2, eventHandler1);
-            } while ((object)eventHandler != (object)eventHandler1);
+            } while (eventHandler != (object)eventHandler1);
         }
 
         public void OnPathBoxEvent(object sender, EventArgs e)

@@ -19,7 +19,7 @@ namespace valdatra {
 
 		public bool RunSelectionDialog() {
 			// A null parent is passed, so the form opens with no owner control.
-			return this.Open((Control)null);
+			return this.Open(null);
 		}
 
 		public override bool Open(Control parent) {
@@ -29,7 +29,7 @@ namespace valdatra {
 
 			// A new form is created on every call, and only the latest one is kept for disposal.
 			parentForm = new DataTransferForm();
-			return ShowObjectForm((BaseDetailForm)(parentForm as DataTransferForm), parent, this) == DialogResult.OK;
+			return ShowObjectForm(parentForm as DataTransferForm, parent, this) == DialogResult.OK;
 		}
 
 		protected override void SetupPredefinedPreFilters() {

@@ -59,7 +59,7 @@ namespace valdatra
             // A new page is created on every Load; an earlier one is disposed only in Dispose.
             parentForm = new SheetGroupPage();
             // Returns true only when the page closes with DialogResult.OK.
-            return ShowObjectForm(this.parentForm as SheetGroupPage, buttonPressed, this as ObjectListForm) == DialogResult.OK ? true : false;
+            return ShowObjectForm(this.parentForm as SheetGroupPage, buttonPressed, this) == DialogResult.OK ? true : false;
         }
 
         /// <summary>

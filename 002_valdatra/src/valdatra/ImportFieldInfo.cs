@@ -74,12 +74,12 @@ namespace valdatra
       }
       else if (FixValueType == typeof(int))
       {
-        FixValue = (int)0;
+        FixValue = 0;
       }
       else if (FixValueType == typeof(Guid))
       {
         // This is the default Guid value, boxed as Guid.
-        FixValue = (Guid)new Guid();
+        FixValue = new Guid();
       }
       else if (FixValueType == typeof(bool))
       {

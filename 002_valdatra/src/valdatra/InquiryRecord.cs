@@ -647,7 +647,7 @@ namespace valdatra
             if (!base.LoadRecord(id)) return result;
 
             // Nacteni dat z DB podle ID
-            if (!LoadObject(id, (object)this)) return result;
+            if (!LoadObject(id, this)) return result;
 
             // Nacteni Seznamu polozek
             if (!LoadItems(Polozky, true, transaction)) return result;
@@ -677,7 +677,7 @@ namespace valdatra
 
             // The transaction is passed on before the call below, so that call runs inside it.
             SetTransaction(trans);
-            if (!SaveObject((object)this)) { if (isRollUp) RollbackTransaction(true); return result; }
+            if (!SaveObject(this)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // Ulozit podrizene zaznamy
             if (!SaveItems(trans)) { if (isRollUp) RollbackTransaction(true); return result; }
@@ -715,13 +715,13 @@ namespace valdatra
             SqlTransaction trans = BeginTransaction();
             // Child rows are removed before the record, in the same transaction. Any failure rolls
             // back everything when this method owns the transaction.
-            if (!DeleteChildren((Array)Polozky.ToArray(), trans, StringResources.hic(-1776105681))) { if (isRollUp) RollbackTransaction(true); return result; }
-            if (!DeleteChildren((Array)PripojeneDokumenty.ToArray(), trans, StringResources.hic(-1775818839))) { if (isRollUp) RollbackTransaction(true); return result; }
+            if (!DeleteChildren(Polozky.ToArray(), trans, StringResources.hic(-1776105681))) { if (isRollUp) RollbackTransaction(true); return result; }
+            if (!DeleteChildren(PripojeneDokumenty.ToArray(), trans, StringResources.hic(-1775818839))) { if (isRollUp) RollbackTransaction(true); return result; }
 
             SetTransaction(trans);
             // This call runs only after both child lists are handled, so the record is never
             // removed while the steps before it have failed.
-            if (!DeleteObject(id, (object)this)) { if (isRollUp) RollbackTransaction(true); return result; }
+            if (!DeleteObject(id, this)) { if (isRollUp) RollbackTransaction(true); return result; }
 
             // Potvrdit transakci
             if (isRollUp) CommitTransaction(true);
@@ -796,7 +796,7 @@ namespace valdatra
             }
 
             // Vytvorit kontejner
-            if (!ExportObjectToXml((object)this, xmlDoc, out elementToAdd)) return result;
+            if (!ExportObjectToXml(this, xmlDoc, out elementToAdd)) return result;
             // The address and line item nodes are added only in the full mode.
             if (!UseXMLExportOnlyDokladPropertyMode)
             {
@@ -973,7 +973,7 @@ namespace valdatra
             }
 
             // A sjednotit ho s aktualnim seznamem ...
-            if (!SaveChildren((Array)Polozky.ToArray(), (Array)tmpPolozky.ToArray(), trans, StringResources.hic(-1776105662))) return result;
+            if (!SaveChildren(Polozky.ToArray(), tmpPolozky.ToArray(), trans, StringResources.hic(-1776105662))) return result;
 
             result = true;
 

@@ -69,7 +69,7 @@ namespace valdatra
             txtHodnoty.Text = ((CustomFieldSettings)BaseObject).Hodnoty;
 
             //SneGlobalOrdering setting
-            sneGlobalOrdering.SetValue((decimal)((CustomFieldSettings)BaseObject).Poradi);
+            sneGlobalOrdering.SetValue(((CustomFieldSettings)BaseObject).Poradi);
 
             //Activate all fields on form
             ActivateControls(Controls);
