@@ -68,9 +68,9 @@ internal sealed class DataStore
 		return filePath;
 	}
 
-	public void SetFilePath(string lg)
+	public void SetFilePath(string path)
 	{
-		filePath = lg;
+		filePath = path;
 	}
 
 	public DataRow GetRow()

@@ -595,7 +595,7 @@ internal sealed class DokladExporter
                             if (xmlNode2 != null)
                             {
                                 xmlElement = document.CreateElement(StringDecoder.DecodeString(1675572985));
-                                // The same io(..., 6) conversion is used in PrepareItemsTable, so
+                                // The same PadWithZeros(..., 6) conversion is used in PrepareItemsTable, so
                                 // the exported PLU matches the key that was looked up.
                                 xmlElement.InnerText = SqlConfig.Defaults.PadWithZeros(xmlNode2.InnerText, 6);
                                 xmlElement2.AppendChild(xmlElement);
@@ -1191,7 +1191,7 @@ internal sealed class DokladExporter
                     {
                         case erpexchange.ImportCenikPrimaryKeyTypeEnum.PLU:
                             xmlNode = xmlNode3.SelectSingleNode(StringDecoder.DecodeString(1675587675));
-                            // The PLU key goes through the same io(..., 6) call as in ExportItems
+                            // The PLU key goes through the same PadWithZeros(..., 6) call as in ExportItems
                             // and ExportPriceListItem. Keys stored here then compare equal to the
                             // keys written to the output.
                             skladMluvCislo = ((xmlNode == null) ? string.Empty : SqlConfig.Defaults.PadWithZeros(xmlNode.InnerText, 6));

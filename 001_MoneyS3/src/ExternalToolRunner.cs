@@ -19,10 +19,10 @@ internal sealed class ExternalToolRunner
 	/// <summary>
 	/// reportName is the file to import, userName the import definition it is imported by.
 	/// </summary>
-	public ExternalToolRunner(DataStore wc, ImportTask ei, string reportName, string userName, bool autoClose)
+	public ExternalToolRunner(DataStore store, ImportTask task, string reportName, string userName, bool autoClose)
 	{
-		SetDataStore(wc);
-		SetConfiguration(ei);
+		SetDataStore(store);
+		SetConfiguration(task);
 		SetReportName(reportName);
 		SetUserName(userName);
 		SetAutoClose(autoClose);
@@ -33,9 +33,9 @@ internal sealed class ExternalToolRunner
 		return dataStore;
 	}
 
-	public void SetDataStore(DataStore wc)
+	public void SetDataStore(DataStore store)
 	{
-		dataStore = wc;
+		dataStore = store;
 	}
 
 	public ImportTask GetConfiguration()
@@ -43,9 +43,9 @@ internal sealed class ExternalToolRunner
 		return configuration;
 	}
 
-	public void SetConfiguration(ImportTask ei)
+	public void SetConfiguration(ImportTask task)
 	{
-		configuration = ei;
+		configuration = task;
 	}
 
 	public string GetReportName()

@@ -310,7 +310,7 @@ internal sealed class ImportTask
         }
         this.ImportFolder(row[StringDecoder.DecodeString(1675568178)].ToString());
         // The folder's existence is checked on the raw row value, and the value is normalised
-        // through im only after the check passes.
+        // through AddTrailingSeparator only after the check passes.
         if (!Directory.Exists(this.ImportFolder()))
         {
             this.Context().SaveValue(string.Format(StringDecoder.DecodeString(1675568068), this.ImportFolder()));
@@ -381,7 +381,7 @@ internal sealed class ImportTask
 
     /// <summary>
     /// Builds the session from ImportFolder and Company, so LoadSettings has to have run first. The
-    /// message on failure includes the text from bo().
+    /// message on failure includes the text from GetErrorText().
     /// </summary>
     public bool OpenSession()
     {
@@ -438,7 +438,7 @@ internal sealed class ImportTask
                 loader = new IniFileLoader(iniPath);
                 profileName = loader.ReadString(StringDecoder.DecodeString(1675574656), StringDecoder.DecodeString(1675574695), string.Empty);
                 profileCode = SqlConfig.Defaults.GetLastPathPart(SqlConfig.Defaults.RemoveTrailingSeparator(profileFolder)).Replace(StringDecoder.DecodeString(1675574714), string.Empty);
-                // dr() is called on each loader right after its value is read, before the next
+                // Close() is called on each loader right after its value is read, before the next
                 // loader is created.
                 loader.Close();
                 string[] companyFolders = Directory.GetDirectories(profileFolder, StringDecoder.DecodeString(1675574594));
@@ -553,7 +553,7 @@ internal sealed class ImportTask
         {
             return result;
         }
-        // A zero from the session's bu() stops the import before any table is opened.
+        // A zero from the session's GetItemsRight() stops the import before any table is opened.
         if (this.Session().GetItemsRight() == 0)
         {
             this.Context().SaveValue(StringDecoder.DecodeString(1675574460));
@@ -1017,7 +1017,7 @@ internal sealed class ImportTask
             priceTable = null;
             return result;
         }
-        // When jg() is false, the second price column is written as 0 instead of being read from
+        // When UsesSecondPrice() is false, the second price column is written as 0 instead of being read from
         // the record.
         bool useSecondPrice = this.Session().UsesSecondPrice();
         if (priceTable.RecCount > 0)
@@ -1077,7 +1077,7 @@ internal sealed class ImportTask
                             row[StringDecoder.DecodeString(1675572690)] = priceIncludesTax ? 1 : 0;
                             // Only one of the two amount columns is copied straight from the
                             // source. The other is worked out from that amount, the rate field and
-                            // the argument 2, by io when the price includes tax and by im when it
+                            // the argument 2, by RemoveVat when the price includes tax and by AddVat when it
                             // does not.
                             if (priceIncludesTax)
                             {
@@ -1301,7 +1301,7 @@ internal sealed class ImportTask
         {
             settings = new XmlSettings(this.Context().GetRow()[StringDecoder.DecodeString(1675564903)].ToString(), false);
             this.HasDatabase(settings.ReadBool(StringDecoder.DecodeString(1675564924), StringDecoder.DecodeString(1675564809), false));
-            // dl() releases the settings object. It is skipped when an exception is thrown between
+            // Release() releases the settings object. It is skipped when an exception is thrown between
             // the constructor and this call.
             settings.Release();
             settings = null;

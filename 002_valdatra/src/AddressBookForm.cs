@@ -530,17 +530,17 @@ sealed class AddressBookForm : BaseDetailForm
         AdditionalParameters.TableNameForRecordCount = "Table_Adresy";
 
         // dataset podle reportu
-        using (PrintReportBuilder ad = new PrintReportBuilder(BaseObject.BaseApplication, sourceType, dataSet))
+        using (PrintReportBuilder builder = new PrintReportBuilder(BaseObject.BaseApplication, sourceType, dataSet))
         {
             // Card printing builds only the data tables and also collects the external document
             // list. List printing builds the whole report.
             if (sourceType == PrintSourceTypeEnum.Card)
             {
-                ad.FillReportExternDocumentsList = true;
-                ad.BuildDataTables();
+                builder.FillReportExternDocumentsList = true;
+                builder.BuildDataTables();
             }
             else
-                ad.BuildReport();
+                builder.BuildReport();
 
             var itemDataTable = dataSet.Tables["Table_Adresy"];
             if (BaseObject.SupportGroupsAndSheets)
@@ -552,21 +552,21 @@ sealed class AddressBookForm : BaseDetailForm
                 {
                     foreach (DataRow selectItem in dataSet.Tables["Table_ListAdresy"].Rows)
                         foreach (Guid id in GetGroupRecordIds(selectItem, dataSet, "Table_Adresy", paperFormat))
-                            if (!ad.FillReportTables(itemDataTable, id, (Guid)selectItem["Table_DataPresObjektu_POPISPK"], ref ustedniKlicPro2D3DReporty)) return isOK;
+                            if (!builder.FillReportTables(itemDataTable, id, (Guid)selectItem["Table_DataPresObjektu_POPISPK"], ref ustedniKlicPro2D3DReporty)) return isOK;
                 }
                 else
                     foreach (Guid id in guids)
-                        if (!ad.FillReportTables(itemDataTable, id, Guid.Empty, ref ustedniKlicPro2D3DReporty)) return isOK;
+                        if (!builder.FillReportTables(itemDataTable, id, Guid.Empty, ref ustedniKlicPro2D3DReporty)) return isOK;
             }
             else
                 foreach (Guid id in guids)
-                    if (!ad.FillReportTables(itemDataTable, id, Guid.Empty, ref ustedniKlicPro2D3DReporty)) return isOK;
+                    if (!builder.FillReportTables(itemDataTable, id, Guid.Empty, ref ustedniKlicPro2D3DReporty)) return isOK;
 
 
             // email parametry
-            AdditionalParameters.BaseNameForEmailAttach = ad.BaseNameForEmailAttach;
+            AdditionalParameters.BaseNameForEmailAttach = builder.BaseNameForEmailAttach;
             AdditionalParameters.ReportEmailAdress = String.Empty;
-            AdditionalParameters.ReportExternDocumentsList = ad.ReportExternDocumentsList.ToList();
+            AdditionalParameters.ReportExternDocumentsList = builder.ReportExternDocumentsList.ToList();
         }
 
         // OK

@@ -233,22 +233,22 @@ internal sealed class AddressDetailForm : BaseEditForm
         else
         {
             Cursor = Cursors.WaitCursor;
-            CommercialDocument lf = null;
+            CommercialDocument document = null;
             switch (Module)
             {
                 case ProgramModuleEnum.Poptavky:
-                    lf = new DisposeForwardingObject(((DocumentAddressReport)BaseObject).BaseApplication);
+                    document = new DisposeForwardingObject(((DocumentAddressReport)BaseObject).BaseApplication);
                     break;
                 case ProgramModuleEnum.Nabidky:
-                    lf = new ApplyStateForm(((DocumentAddressReport)BaseObject).BaseApplication);
+                    document = new ApplyStateForm(((DocumentAddressReport)BaseObject).BaseApplication);
                     break;
                 case ProgramModuleEnum.Objednavky:
-                    lf = new StateRelay(((DocumentAddressReport)BaseObject).BaseApplication);
+                    document = new StateRelay(((DocumentAddressReport)BaseObject).BaseApplication);
                     break;
             }
-            lf.DoNotLoadAndSaveWindowPosition = true;
-            lf.Edit(DoklInfoIDo);
-            lf.Dispose();
+            document.DoNotLoadAndSaveWindowPosition = true;
+            document.Edit(DoklInfoIDo);
+            document.Dispose();
             Cursor = Cursors.Default;
         }
     }

@@ -285,7 +285,7 @@ internal sealed class AddressListModule : ObjectListForm
                 }
                 // Contact links are cleared to NULL before the address is deleted, because the
                 // target address does not have these contacts.
-                foreach (ContactPerson de in a.Kontakty)
+                foreach (ContactPerson contact in a.Kontakty)
                 {
                     for (int i = 0; i < TargertProgModules.Length; i++)
                     {
@@ -308,7 +308,7 @@ internal sealed class AddressListModule : ObjectListForm
                                 cm.Parameters.Clear();
                                 cm.CommandText = string.Format("UPDATE {0} SET {1} = @O WHERE {1} = @ID", TargertProgModules[i], s1);
                                 cm.Parameters.AddWithValue(string.Format("@O", s1), System.DBNull.Value);
-                                cm.Parameters.AddWithValue("@ID", de.Id);
+                                cm.Parameters.AddWithValue("@ID", contact.Id);
                                 try
                                 {
                                     cm.ExecuteNonQuery();
@@ -402,7 +402,7 @@ internal sealed class AddressListModule : ObjectListForm
     /// <summary>
     /// Vyznam:     Hromadne zmeny vybranych adries v definovanych listoch
     /// </summary>
-    public bool ApplyMassChanges(List<Guid> ids, AddressMassChanges mp, out StringBuilder s)
+    public bool ApplyMassChanges(List<Guid> ids, AddressMassChanges changes, out StringBuilder s)
     {
         bool b;
         #region Deklaracia premennych
@@ -412,8 +412,8 @@ internal sealed class AddressListModule : ObjectListForm
         List<Guid> newids = null;
 
         List<Guid> newcategoryidlist;
-        ObjRalsalioPopDokladTypeEnum rid;
-        string rm = string.Empty;
+        ObjRalsalioPopDokladTypeEnum dokladType;
+        string objektId = string.Empty;
         DateTime datum;
         DateTime origdatum;
 
@@ -422,12 +422,12 @@ internal sealed class AddressListModule : ObjectListForm
         #region Zapis hlavickovych informacii do protokolu
 
         string o = string.Empty;
-        if (mp.AdresaMassChangesType == AdresaMassChangesTypeEnum.ZmenaTextovychUdaju)
+        if (changes.AdresaMassChangesType == AdresaMassChangesTypeEnum.ZmenaTextovychUdaju)
         {
             o = "Textové Údaje";
             // The category list is parsed once and reused for every address; for any other change
             // type newids stays null.
-            newids = SettingsContainer.DatabaseSettings.ParseGuidList(mp.Category_IDs);
+            newids = SettingsContainer.DatabaseSettings.ParseGuidList(changes.Category_IDs);
         }
 
         s = new StringBuilder();
@@ -459,10 +459,10 @@ internal sealed class AddressListModule : ObjectListForm
 
         #region Vyberanie informacei pre spracovanie
 
-        // An empty selection means the target set comes from the sheets and filter chosen in mp.
+        // An empty selection means the target set comes from the sheets and filter chosen in changes.
         if (ids.Count < 1)
         {
-            ids = GetAddressIdsForChanges(mp);
+            ids = GetAddressIdsForChanges(changes);
         }
 
         #endregion Vyberanie informacei pre spracovanie
@@ -490,27 +490,27 @@ internal sealed class AddressListModule : ObjectListForm
                     p2++;
                     continue;
                 }
-                switch (mp.AdresaMassChangesType)
+                switch (changes.AdresaMassChangesType)
                 {
                     case AdresaMassChangesTypeEnum.ZmenaTextovychUdaju:
-                        if (mp.UseCenHladina) a.CenHladina_ID = mp.CenHladina_ID;
-                        if (mp.UseKodAdresy)
+                        if (changes.UseCenHladina) a.CenHladina_ID = changes.CenHladina_ID;
+                        if (changes.UseKodAdresy)
                         {
-                            if (!mp.UseKodAdresyRada)
+                            if (!changes.UseKodAdresyRada)
                             {
                                 a.KodAdresy = string.Empty;
                                 // Clearing the series link turns the code into a free text; the
                                 // code is cleared first, then given the new value.
                                 a.KodAdresyRada_ID = new Guid();
                                 a.KodAdresyRada_Cislo = 0;
-                                a.KodAdresy = mp.KodAdresy;
+                                a.KodAdresy = changes.KodAdresy;
                             }
                             else
                             {
                                 // A series-generated code is forced to be unique for each address;
                                 // if it fails, the address is skipped without saving.
                                 a.EnforceGenerateUnique_KodAdresyRada = true;
-                                if (!a.ApplyAddressCodeSeries(mp.KodAdresyRada_ID))
+                                if (!a.ApplyAddressCodeSeries(changes.KodAdresyRada_ID))
                                 {
                                     s.AppendLine(string.Format("ID: '{0}' ; CHYBA: {1}", id.ToString(), a.ErrorMessage));
                                     p2++;
@@ -518,17 +518,17 @@ internal sealed class AddressListModule : ObjectListForm
                                 }
                             }
                         }
-                        if (mp.UseFyzickaOsoba)
+                        if (changes.UseFyzickaOsoba)
                         {
-                            a.FyzickaOsoba = mp.FyzickaOsoba;
+                            a.FyzickaOsoba = changes.FyzickaOsoba;
                         }
-                        if (mp.UseCategory)
+                        if (changes.UseCategory)
                         {
                             newcategoryidlist = SettingsContainer.DatabaseSettings.ParseGuidList(a.Category_IDs);
 
-                            if (mp.UseAddAdresaCategory)
+                            if (changes.UseAddAdresaCategory)
                             {
-                                if (mp.UseAdresaAddDeleteOtherCategory)
+                                if (changes.UseAdresaAddDeleteOtherCategory)
                                 {
                                     // Replace mode: the address gets exactly the chosen categories
                                     // and loses all others.
@@ -556,15 +556,15 @@ internal sealed class AddressListModule : ObjectListForm
                                     a.Category_IDs = SettingsContainer.DatabaseSettings.JoinGuidList(newcategoryidlist);
                                 }
                         }
-                        if (mp.UseDuvodGDPR)
+                        if (changes.UseDuvodGDPR)
                         {
-                            if (mp.UseDuvodGDPRObjectAdresa)
+                            if (changes.UseDuvodGDPRObjectAdresa)
                             {
-                                if (mp.UseAutomatDuvodGDPR)
+                                if (changes.UseAutomatDuvodGDPR)
                                 {
                                     // When no earlier document is found, the address keeps its
                                     // current GDPR reason and is still saved.
-                                    if (FindLatestGdprReason(a.Id, true, out rid, out rm, out datum, out origdatum) && !a.ApplyDocumentNumbering(rid, rm, datum, origdatum, out b))
+                                    if (FindLatestGdprReason(a.Id, true, out dokladType, out objektId, out datum, out origdatum) && !a.ApplyDocumentNumbering(dokladType, objektId, datum, origdatum, out b))
                                     {
                                         s.AppendLine(string.Format("ID: '{0}' ; CHYBA: {1}", id.ToString(), a.ErrorMessage));
                                         p2++;
@@ -573,29 +573,29 @@ internal sealed class AddressListModule : ObjectListForm
                                 }
                                 else
                                 {
-                                    a.DuvodGDPRSet = mp.DuvodGDPRSet;
+                                    a.DuvodGDPRSet = changes.DuvodGDPRSet;
                                 }
                             }
-                            if (mp.UseDuvodGDPRObjectKontakt)
+                            if (changes.UseDuvodGDPRObjectKontakt)
                             {
-                                foreach (ContactPerson de in a.Kontakty)
+                                foreach (ContactPerson contact in a.Kontakty)
                                 {
-                                    if (mp.UseAutomatDuvodGDPR)
+                                    if (changes.UseAutomatDuvodGDPR)
                                     {
-                                        if (FindLatestGdprReason(de.Id, false, out rid, out rm, out datum, out origdatum))
+                                        if (FindLatestGdprReason(contact.Id, false, out dokladType, out objektId, out datum, out origdatum))
                                         {
-                                            if (!de.ApplyDocumentFilter(rid, rm, datum, origdatum, out b))
+                                            if (!contact.ApplyDocumentFilter(dokladType, objektId, datum, origdatum, out b))
                                             {
-                                                s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), de.Id, de.ErrorMessage));
+                                                s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), contact.Id, contact.ErrorMessage));
                                                 p2++;
                                                 // This continue moves only to the next contact; the
                                                 // address is still saved and counted in p1 even
                                                 // though p2 rises.
                                                 continue;
                                             }
-                                            if (b && !de.Save())
+                                            if (b && !contact.Save())
                                             {
-                                                s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), de.Id, de.ErrorMessage));
+                                                s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), contact.Id, contact.ErrorMessage));
                                                 p2++;
                                                 continue;
                                             }
@@ -603,10 +603,10 @@ internal sealed class AddressListModule : ObjectListForm
                                     }
                                     else
                                     {
-                                        de.DuvodGDPRSet = mp.DuvodGDPRSet;
-                                        if (!de.Save())
+                                        contact.DuvodGDPRSet = changes.DuvodGDPRSet;
+                                        if (!contact.Save())
                                         {
-                                            s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), de.Id, de.ErrorMessage));
+                                            s.AppendLine(string.Format("ID: '{0}'; ID kontaktu: '{1}';  CHYBA: {2}", id.ToString(), contact.Id, contact.ErrorMessage));
                                             p2++;
                                             continue;
                                         }
@@ -754,45 +754,45 @@ internal sealed class AddressListModule : ObjectListForm
     /// <summary>
     /// Vyznam:     Zisti zoznam ID adries pre hromadnu zmenu podla vybranych listov a filtra.
     /// </summary>
-    private List<Guid> GetAddressIdsForChanges(AddressMassChanges mp)
+    private List<Guid> GetAddressIdsForChanges(AddressMassChanges changes)
     {
         Guid id2;
-        string pkt = "SELECT Adresa_ID FROM agAdresar WHERE ";
+        string sql = "SELECT Adresa_ID FROM agAdresar WHERE ";
 
-        switch (mp.MassChangesSheetType)
+        switch (changes.MassChangesSheetType)
         {
             case valdatra.MassChangesSheetTypeEnum.OnlyActiveSheet:
                 id2 = GetCurrentSheetId();
-                pkt += string.Format("Sheet_ID = '{0}'", id2.ToString());
+                sql += string.Format("Sheet_ID = '{0}'", id2.ToString());
                 break;
 
             case valdatra.MassChangesSheetTypeEnum.SelectedSheets:
-                pkt += string.Format("Sheet_ID IN ({0})", SettingsContainer.DatabaseSettings.JoinGuidList(mp.SheetIDsForChanges));
+                sql += string.Format("Sheet_ID IN ({0})", SettingsContainer.DatabaseSettings.JoinGuidList(changes.SheetIDsForChanges));
                 break;
 
             case valdatra.MassChangesSheetTypeEnum.AllSheets:
                 // With no sheet filter, every address not marked deleted is taken.
                 if (SheetIDsFilter.Count > 0)
-                    pkt += string.Format("Sheet_ID in ({0})", SettingsContainer.DatabaseSettings.JoinGuidList(SheetIDsFilter));
+                    sql += string.Format("Sheet_ID in ({0})", SettingsContainer.DatabaseSettings.JoinGuidList(SheetIDsFilter));
                 else
-                    pkt += "Deleted = 0";
+                    sql += "Deleted = 0";
                 break;
         }
 
-        // The list's own prefilter and the stored filter from mp are both added with AND, so they
+        // The list's own prefilter and the stored filter from changes are both added with AND, so they
         // only narrow the result.
         if (PreFilterExpressionList.Count > 0)
-            pkt += " AND " + SettingsBase.JoinExpressions(PreFilterExpressionList);
+            sql += " AND " + SettingsBase.JoinExpressions(PreFilterExpressionList);
 
-        if (mp.UseFilter)
+        if (changes.UseFilter)
         {
-            using (CompanyAddressFilter f = new CompanyAddressFilter(BaseApplication, mp.FilterSettingsXMLString))
+            using (CompanyAddressFilter f = new CompanyAddressFilter(BaseApplication, changes.FilterSettingsXMLString))
             {
                 f.LoadFromXml();
-                if (f.ExpressionList.Count > 0) pkt += " AND " + SettingsBase.JoinExpressions(f.ExpressionList);
+                if (f.ExpressionList.Count > 0) sql += " AND " + SettingsBase.JoinExpressions(f.ExpressionList);
             }
         }
-        System.Data.DataTable DatTab = SettingsContainer.DatabaseSettings.GetDataTable(pkt, GetActiveConnection(), null);
+        System.Data.DataTable DatTab = SettingsContainer.DatabaseSettings.GetDataTable(sql, GetActiveConnection(), null);
         List<Guid> res = new List<Guid>();
 
         foreach (DataRow row in DatTab.Rows)

@@ -427,20 +427,20 @@ internal sealed class AddressRecord : BusinessObject
             case valdatra.ObjRalsalioPopDokladTypeEnum.Objednavka:  query = String.Format( StringResources.Get(-1775819596), externalId ); break;
         }
 
-        ValidityPeriodEditor rod = new ValidityPeriodEditor( obj, id, gdprSetText );
+        ValidityPeriodEditor editor = new ValidityPeriodEditor( obj, id, gdprSetText );
         try
         {
             // The editor is disposed in the finally block even on these early returns.
-            if( !rod.LoadTable() )             { info = rod.ErrorMessage; return false; }
+            if( !editor.LoadTable() )             { info = editor.ErrorMessage; return false; }
             String newSet;
-            if( !rod.UpdateValidity( query, from, to, out newSet, out changed ) )  { info = rod.ErrorMessage; return false; }
+            if( !editor.UpdateValidity( query, from, to, out newSet, out changed ) )  { info = editor.ErrorMessage; return false; }
             // The ref text is replaced only when the editor reports a change. Otherwise the
             // caller's text is left as it was.
             if( changed ) gdprSetText = newSet;
         }
         finally
         {
-            rod.Dispose();
+            editor.Dispose();
         }
         result = true;
 
@@ -461,10 +461,10 @@ internal sealed class AddressRecord : BusinessObject
             return result;
 
         Guid id;
-        TemplateResolver tac = new TemplateResolver( BaseApplication, ObjectName );
+        TemplateResolver resolver = new TemplateResolver( BaseApplication, ObjectName );
         try
         {
-            if( !tac.TryResolveTemplate( out id ) )
+            if( !resolver.TryResolveTemplate( out id ) )
             {
                 // When template resolution is cancelled, the lock is released before returning.
                 ReleaseLock();
@@ -473,7 +473,7 @@ internal sealed class AddressRecord : BusinessObject
         }
         finally
         {
-            tac.Dispose();
+            resolver.Dispose();
         }
 
         // An empty template Id means no template was chosen, and the record opens without one.
@@ -990,23 +990,23 @@ internal sealed class AddressRecord : BusinessObject
         XmlNode snode2 = objnode.SelectSingleNode( StringResources.Get(-1775818512) );
         if( snode2 != null )
         {
-            List<ValidityRecord> pds=null;
+            List<ValidityRecord> periods=null;
             String info =String.Empty;
             // All items are parsed and validated before the set is stored. The first failure
             // rejects the whole set.
-            if( !ValidityPeriodEditor.ParseItems( snode2.InnerXml, BaseApplication, out pds, out info ) ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), info ); return result; }
-            foreach( var df in pds )
+            if( !ValidityPeriodEditor.ParseItems( snode2.InnerXml, BaseApplication, out periods, out info ) ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), info ); return result; }
+            foreach( var period in periods )
             {
-                if( !df.Save() ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), df.ErrorMessage ); return result; }
+                if( !period.Save() ) { ErrorMessage = String.Format( StringResources.Get(-1775818582), period.ErrorMessage ); return result; }
                 // A code occurring more than once among the parsed items rejects the whole set.
-                if( pds.FindAll( w=>w.Kod == df.Kod ).Count > 1 ) { ErrorMessage = String.Format( StringResources.Get(-1775817867), df.Kod ); return result; }
+                if( periods.FindAll( w=>w.Kod == period.Kod ).Count > 1 ) { ErrorMessage = String.Format( StringResources.Get(-1775817867), period.Kod ); return result; }
             }
             // The raw XML is stored only after every item has passed validation.
             DuvodGDPRSet = snode2.InnerXml;
-            if( pds != null )
+            if( periods != null )
             {
-                pds.Clear();
-                pds = null;
+                periods.Clear();
+                periods = null;
             }
         }
 
@@ -1014,10 +1014,10 @@ internal sealed class AddressRecord : BusinessObject
         if( pnode != null )
         {
             String ObjectName2 = StringResources.Get(-1775817970);
-            AddressContactModule rod = new AddressContactModule( BaseApplication, Kontakty.ToArray(), Id, ObjectName2, ObjectLocation );
+            AddressContactModule contactModule = new AddressContactModule( BaseApplication, Kontakty.ToArray(), Id, ObjectName2, ObjectLocation );
             try
             {
-                rod.LoadTable();
+                contactModule.LoadTable();
 
                 Guid cnt_id = Guid.Empty;
                 Boolean insert;
@@ -1028,33 +1028,33 @@ internal sealed class AddressRecord : BusinessObject
                     cnt_id = Guid.Empty;
                     node2 = node.SelectSingleNode( StringResources.Get(-1775816048) );
                     if( ( node2 != null ) && !Guid.TryParse( node2.InnerText, out cnt_id ) ) { ErrorMessage = StringResources.Get(-1775817744); return result; }
-                    if( !pouzitIDObjektuzXML && ( cnt_id != Guid.Empty ) && rod.ContainsId( cnt_id ) ) insert = false; // Je-li ID Kontaktu nastaveno, import nepoužívá ID z XML a ID už v kolekci je, provede se update
+                    if( !pouzitIDObjektuzXML && ( cnt_id != Guid.Empty ) && contactModule.ContainsId( cnt_id ) ) insert = false; // Je-li ID Kontaktu nastaveno, import nepoužívá ID z XML a ID už v kolekci je, provede se update
                     // Přidání nové nebo přepis existující
                     if( insert )
                     {
-                        ContactPerson pnl = new ContactPerson( BaseApplication );
-                        pnl.IsInnerObject = true;
-                        pnl.Adresa_ID = rod.Adresa_ID;
+                        ContactPerson contact = new ContactPerson( BaseApplication );
+                        contact.IsInnerObject = true;
+                        contact.Adresa_ID = contactModule.Adresa_ID;
                         // New contacts keep the Id given in the XML when one is present.
-                        if( cnt_id != Guid.Empty) pnl.Id = cnt_id;
-                        if( !pnl.ImportFromXml( node ) ) { ErrorMessage = pnl.ErrorMessage; return result; }
-                        rod.CreateRowFromObject( pnl );
+                        if( cnt_id != Guid.Empty) contact.Id = cnt_id;
+                        if( !contact.ImportFromXml( node ) ) { ErrorMessage = contact.ErrorMessage; return result; }
+                        contactModule.CreateRowFromObject( contact );
                     }
                     else
                     {
-                        DataRow row = rod.FindRow( cnt_id );
-                        ContactPerson pnl      = ( ContactPerson )row[ StringResources.Get(-1775817779) ];
-                        if( !pnl.ImportFromXml( node ) ) { ErrorMessage = pnl.ErrorMessage; return result; }
-                        rod.FillRowFromObject( pnl, row );
+                        DataRow row = contactModule.FindRow( cnt_id );
+                        ContactPerson contact      = ( ContactPerson )row[ StringResources.Get(-1775817779) ];
+                        if( !contact.ImportFromXml( node ) ) { ErrorMessage = contact.ErrorMessage; return result; }
+                        contactModule.FillRowFromObject( contact, row );
                     }
                 }
                 // The edited rows are written back into Kontakty, so the save below sees the
                 // merged list.
-                if( !rod.ListIds( Kontakty ) ) { ErrorMessage = String.Format( StringResources.Get(-1775817797), rod.ErrorMessage ); return result; }
+                if( !contactModule.ListIds( Kontakty ) ) { ErrorMessage = String.Format( StringResources.Get(-1775817797), contactModule.ErrorMessage ); return result; }
             }
             finally
             {
-                rod.Dispose();
+                contactModule.Dispose();
             }
         }
 
@@ -1296,13 +1296,13 @@ internal sealed class AddressRecord : BusinessObject
     ///     Načte kontaktní osoby adresy z databáze.
     /// </summary>
     /// 
-    private Boolean LoadContacts( List<ContactPerson> prv, Boolean unload, SqlTransaction trans )
+    private Boolean LoadContacts( List<ContactPerson> contacts, Boolean unload, SqlTransaction trans )
     {
         ContactPerson obj;
         Boolean result = false;
 
         // The list is cleared first, so on a failure it may be left partly filled.
-        prv.Clear();
+        contacts.Clear();
 
         String query   = StringResources.Get(-1775817305);
         DataTable dt   = SettingsContainer.DatabaseSettings.GetDataTable( String.Format( query, Id.ToString() ), GetConnection(), trans, new Object[0] );
@@ -1315,7 +1315,7 @@ internal sealed class AddressRecord : BusinessObject
             // The unload argument decides whether each loaded contact is marked as an inner
             // object.
             obj.IsInnerObject = unload;
-            prv.Add( obj );
+            contacts.Add( obj );
         }
 
         result = true;

@@ -36,11 +36,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bve;
+            return nazev;
         }
         set
         {
-            bve = value;
+            nazev = value;
         }
     }//Nazev
 
@@ -53,11 +53,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvf;
+            return ulice;
         }
         set
         {
-            bvf = value;
+            ulice = value;
         }
     }//Ulice
 
@@ -70,11 +70,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvg;
+            return psc;
         }
         set
         {
-            bvg = value;
+            psc = value;
         }
     }//PSC
 
@@ -87,11 +87,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvh;
+            return misto;
         }
         set
         {
-            bvh = value;
+            misto = value;
         }
     }//Misto
 
@@ -104,11 +104,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvi;
+            return stat;
         }
         set
         {
-            bvi = value;
+            stat = value;
         }
     }//Stat
 
@@ -121,11 +121,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvj;
+            return ico;
         }
         set
         {
-            bvj = value;
+            ico = value;
         }
     }//ICO
 
@@ -138,11 +138,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvk;
+            return dic;
         }
         set
         {
-            bvk = value;
+            dic = value;
         }
     }//DIC
 
@@ -155,11 +155,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvl;
+            return telefon;
         }
         set
         {
-            bvl = value;
+            telefon = value;
         }
     }//Telefon
 
@@ -172,11 +172,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvm;
+            return mobil;
         }
         set
         {
-            bvm = value;
+            mobil = value;
         }
     }//Mobil
 
@@ -189,11 +189,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvn;
+            return fax;
         }
         set
         {
-            bvn = value;
+            fax = value;
         }
     }//Fax
 
@@ -206,11 +206,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvo;
+            return email;
         }
         set
         {
-            bvo = value;
+            email = value;
         }
     }//Email
 
@@ -223,11 +223,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvp;
+            return www;
         }
         set
         {
-            bvp = value;
+            www = value;
         }
     }//WWW
 
@@ -240,11 +240,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvq;
+            return spisovaZnacka;
         }
         set
         {
-            bvq = value;
+            spisovaZnacka = value;
         }
     }//SpisovaZnacka
 
@@ -256,11 +256,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvr;
+            return zarovnatLogo;
         }
         set
         {
-            bvr = value;
+            zarovnatLogo = value;
         }
     }//ZarovnatLogo
 
@@ -273,11 +273,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvs;
+            return poznamka;
         }
         set
         {
-            bvs = value;
+            poznamka = value;
         }
     }//Poznamka
 
@@ -290,11 +290,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvt;
+            return logo;
         }
         set
         {
-            bvt = value;
+            logo = value;
         }
     }//Logo
 
@@ -303,11 +303,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvu;
+            return agendaID;
         }
         set
         {
-            bvu = value;
+            agendaID = value;
         }
     }//AgendaID
 
@@ -316,11 +316,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvv;
+            return novaAgenda;
         }
         set
         {
-            bvv = value;
+            novaAgenda = value;
         }
     }//NovaAgenda
 
@@ -345,11 +345,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvx;
+            return platceDPH;
         }
         set
         {
-            bvx = value;
+            platceDPH = value;
         }
     }//PlatceDPH
 
@@ -362,11 +362,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvy;
+            return zobrazovanyNazev;
         }
         set
         {
-            bvy = value;
+            zobrazovanyNazev = value;
         }
     }
 
@@ -377,11 +377,11 @@ internal sealed class Agenda : BusinessObject
     {
         get
         {
-            return bvz;
+            return logoData;
         }
         set
         {
-            bvz = value;
+            logoData = value;
         }
     }//LogoData
 
@@ -614,7 +614,7 @@ internal sealed class Agenda : BusinessObject
     }
 
     /// <summary>
-    /// Opens the edit dialog and returns true only when it closes with OK. lxh runs afterwards
+    /// Opens the edit dialog and returns true only when it closes with OK. ReleaseLock runs afterwards
     /// whether or not it was confirmed.
     /// </summary>
     public override bool ShowEditForm()
@@ -764,28 +764,28 @@ internal sealed class Agenda : BusinessObject
 
     #region Private
 
-    private string bve;
-    private string bvf;
-    private string bvg;
-    private string bvh;
-    private string bvi;
-    private string bvj;
-    private string bvk;
-    private string bvl;
-    private string bvm;
-    private string bvn;
-    private string bvo;
-    private string bvp;
-    private string bvq;
-    private bool bvr;
-    private string bvs;
-    private bool bvt;
-    private Guid bvu;
-    private bool bvv;
+    private string nazev;
+    private string ulice;
+    private string psc;
+    private string misto;
+    private string stat;
+    private string ico;
+    private string dic;
+    private string telefon;
+    private string mobil;
+    private string fax;
+    private string email;
+    private string www;
+    private string spisovaZnacka;
+    private bool zarovnatLogo;
+    private string poznamka;
+    private bool logo;
+    private Guid agendaID;
+    private bool novaAgenda;
     private bool bvw;
-    private bool bvx;
-    private string bvy;
-    private byte[] bvz;
+    private bool platceDPH;
+    private string zobrazovanyNazev;
+    private byte[] logoData;
 
     #endregion
 }//Agenda

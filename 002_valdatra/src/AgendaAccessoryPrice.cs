@@ -359,12 +359,12 @@ internal sealed class AgendaAccessoryPrice : BusinessObject
 		}
 
 		// Refrence na okno
-		using (CaptionedForm po = new CaptionedForm())
+		using (CaptionedForm form = new CaptionedForm())
 		{
-			po.BaseObject = this;
+			form.BaseObject = this;
 			
 			// Only an OK result counts as saved. Closing or cancelling returns false.
-			if (po.ShowDialog() == DialogResult.OK)
+			if (form.ShowDialog() == DialogResult.OK)
 			{
 				isSaved = true;
 			}

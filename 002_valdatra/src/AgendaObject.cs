@@ -110,7 +110,7 @@ internal sealed class AgendaObject : BusinessObject
   {
     if (!base.Save()) return false;
 
-    // The three flags are written only after lxg succeeds; the keys match those read during
+    // The three flags are written only after SaveObject succeeds; the keys match those read during
     // loading.
     if (!SaveObject(this)) return false;
 
@@ -127,7 +127,7 @@ internal sealed class AgendaObject : BusinessObject
 
     if (!LoadRecord(id)) { BaseApplication.ShowErrorMessage(ErrorMessage); return false; }
 
-    // Deletion is allowed only if the record loads and djz accepts it.
+    // Deletion is allowed only if the record loads and DeleteObject accepts it.
     return DeleteObject(id, this);
   }
 
@@ -138,7 +138,7 @@ internal sealed class AgendaObject : BusinessObject
     AgendaObject dpInternalObj = this;
     DialogResult dpDialogResult;
 
-    // The editor is disposed before lxh runs, and only DialogResult.OK counts as success.
+    // The editor is disposed before ReleaseLock runs, and only DialogResult.OK counts as success.
     using (SalesSettingsEditor body = new SalesSettingsEditor())
     {
       body.BaseObject = dpInternalObj;

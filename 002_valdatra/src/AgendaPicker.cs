@@ -100,7 +100,7 @@ internal sealed class AgendaPicker: BusinessObject
 			BaseApplication.ShowErrorMessage(ErrorMessage); 
 			return n_Result; 
 		}
-		// Unlike the other Add overloads, this one completes through djz rather than the dialog.
+		// Unlike the other Add overloads, this one completes through DeleteObject rather than the dialog.
 		n_Result=DeleteObject(as_Id,this); 
 		return n_Result;
 	}

@@ -27,45 +27,45 @@ internal sealed class AgendaSheet : BusinessObject
 
     public static string DefaultGroupNazev { get { return "bex"; } }
 
-    private Guid fwe;
+    private Guid sheetId;
     [Persisted]
     public Guid Sheet_ID
     {
-        get { return fwe; }
-        set { fwe = value; }
+        get { return sheetId; }
+        set { sheetId = value; }
     }
 
-    private string fwf;
+    private string nazev;
     [LengthField(100)]
     [Persisted]
     public string Nazev
     {
-        get { return fwf; }
-        set { fwf = value; }
+        get { return nazev; }
+        set { nazev = value; }
     }
 
-    private string fwg;
+    private string kod;
     [LengthField(10)]
     [Persisted]
     public string Kod
     {
-        get { return fwg; }
-        set { fwg = value; }
+        get { return kod; }
+        set { kod = value; }
     }
 
-    private bool fwh;
+    private bool defaultGroup;
     [Persisted]
     public bool DefaultGroup
     {
-        get { return fwh; }
-        set { fwh = value; }
+        get { return defaultGroup; }
+        set { defaultGroup = value; }
     }
 
-    private string fwi;
+    private string sheetTableName;
     public string SheetTableName
     {
-        get { return fwi; }
-        set { fwi = value; }
+        get { return sheetTableName; }
+        set { sheetTableName = value; }
     }
 
     #region single operations

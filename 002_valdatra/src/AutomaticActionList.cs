@@ -10,7 +10,7 @@ using valdatra;
 
 internal sealed class AutomaticActionList : ObjectListForm
 {
-  private string goo;
+  private string infoText;
 
   public AutomaticActionList(MainApplication NewBaseApplication, string AgendaCode, Guid AgendaID)
   {
@@ -40,11 +40,11 @@ internal sealed class AutomaticActionList : ObjectListForm
   {
     get
     {
-      return this.goo;
+      return this.infoText;
     }
     set
     {
-      this.goo = value;
+      this.infoText = value;
     }
   }
 

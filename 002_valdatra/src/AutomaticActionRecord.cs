@@ -13,24 +13,24 @@ using valdatra;
 
 internal sealed class AutomaticActionRecord : BusinessObject
 {
-  private string gnu;
-  private string gnv;
-  private string gnw;
-  private string gnx;
-  private DateTime gny;
-  private bool gnz;
-  private AutomaticActionTypeEnum goa;
-  private string gob;
-  private string goc;
-  private string god;
-  private bool goe;
-  private string gof;
-  private bool gog;
-  private string goh;
-  private bool goi;
-  private bool goj;
-  private string gok;
-  private bool gol;
+  private string nazev;
+  private string code;
+  private string note;
+  private string automaticData;
+  private DateTime diffExportLastRunDateTime;
+  private bool useDiffExport;
+  private AutomaticActionTypeEnum actionType;
+  private string actionObjectName;
+  private string actionID;
+  private string actionPluginConfigShortcut;
+  private bool useFilter;
+  private string filterSettingsXMLString;
+  private bool useSheetFilter;
+  private string sheetFilterIDs;
+  private bool sheetFilterNegace;
+  private bool useGroupFilter;
+  private string groupFilterIDs;
+  private bool groupFilterNegace;
 
   public AutomaticActionRecord(MainApplication NewBaseApplication)
   {
@@ -48,11 +48,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gnu;
+      return this.nazev;
     }
     set
     {
-      this.gnu = value;
+      this.nazev = value;
     }
   }
 
@@ -62,11 +62,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gnv;
+      return this.code;
     }
     set
     {
-      this.gnv = value;
+      this.code = value;
     }
   }
 
@@ -76,11 +76,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gnw;
+      return this.note;
     }
     set
     {
-      this.gnw = value;
+      this.note = value;
     }
   }
 
@@ -90,11 +90,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gnx;
+      return this.automaticData;
     }
     set
     {
-      this.gnx = value;
+      this.automaticData = value;
     }
   }
 
@@ -103,11 +103,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gny;
+      return this.diffExportLastRunDateTime;
     }
     set
     {
-      this.gny = value;
+      this.diffExportLastRunDateTime = value;
     }
   }
 
@@ -116,11 +116,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gnz;
+      return this.useDiffExport;
     }
     set
     {
-      this.gnz = value;
+      this.useDiffExport = value;
     }
   }
 
@@ -128,11 +128,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.goa;
+      return this.actionType;
     }
     set
     {
-      this.goa = value;
+      this.actionType = value;
     }
   }
 
@@ -140,11 +140,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gob;
+      return this.actionObjectName;
     }
     set
     {
-      this.gob = value;
+      this.actionObjectName = value;
     }
   }
 
@@ -152,11 +152,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.goc;
+      return this.actionID;
     }
     set
     {
-      this.goc = value;
+      this.actionID = value;
     }
   }
 
@@ -164,11 +164,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.god;
+      return this.actionPluginConfigShortcut;
     }
     set
     {
-      this.god = value;
+      this.actionPluginConfigShortcut = value;
     }
   }
 
@@ -176,11 +176,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.goe;
+      return this.useFilter;
     }
     set
     {
-      this.goe = value;
+      this.useFilter = value;
     }
   }
 
@@ -188,11 +188,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gof;
+      return this.filterSettingsXMLString;
     }
     set
     {
-      this.gof = value;
+      this.filterSettingsXMLString = value;
     }
   }
 
@@ -200,11 +200,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gog;
+      return this.useSheetFilter;
     }
     set
     {
-      this.gog = value;
+      this.useSheetFilter = value;
     }
   }
 
@@ -212,11 +212,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.goh;
+      return this.sheetFilterIDs;
     }
     set
     {
-      this.goh = value;
+      this.sheetFilterIDs = value;
     }
   }
 
@@ -224,11 +224,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.goi;
+      return this.sheetFilterNegace;
     }
     set
     {
-      this.goi = value;
+      this.sheetFilterNegace = value;
     }
   }
 
@@ -236,11 +236,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.goj;
+      return this.useGroupFilter;
     }
     set
     {
-      this.goj = value;
+      this.useGroupFilter = value;
     }
   }
 
@@ -248,11 +248,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gok;
+      return this.groupFilterIDs;
     }
     set
     {
-      this.gok = value;
+      this.groupFilterIDs = value;
     }
   }
 
@@ -260,11 +260,11 @@ internal sealed class AutomaticActionRecord : BusinessObject
   {
     get
     {
-      return this.gol;
+      return this.groupFilterNegace;
     }
     set
     {
-      this.gol = value;
+      this.groupFilterNegace = value;
     }
   }
 

@@ -429,8 +429,8 @@ internal partial class CommercialDocument : BusinessObject
                     {
                         // A contact id not found among the company's contacts is skipped without
                         // error.
-                        ContactPerson contact = address.Kontakty.Find(hr => 
-                            hr.Id == contactId);
+                        ContactPerson contact = address.Kontakty.Find(person => 
+                            person.Id == contactId);
                         if (contact != null)
                         {
                             bool contactChanged = false;

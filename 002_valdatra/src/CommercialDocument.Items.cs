@@ -926,7 +926,7 @@ bool SaveItems(SqlTransaction sqlTransaction)
 {
 List <OfferItem> existingItems= new List<OfferItem>();
 
-// For an existing document, the stored items are loaded for comparison, so djy can tell which rows
+// For an existing document, the stored items are loaded for comparison, so SaveChildren can tell which rows
 // to insert, update or delete.
 if (IsNew==false)
 {

@@ -585,13 +585,13 @@ using System.Data;
 
                 // An information link from the source to this document is added on every linked
                 // import, even when the source was imported before.
-                InformationLink iv = new InformationLink(BaseApplication, Id);
-                iv.Cil_ID = Id;
-                iv.Cil_ObjectName = ObjectName;
-                iv.Zdroj_ID = doklad.Id;
-                iv.Zdroj_ObjectName = doklad.ObjectName;
-                iv.LoadLinkInfo();
-                InformacniVazby.Add(iv);
+                InformationLink link = new InformationLink(BaseApplication, Id);
+                link.Cil_ID = Id;
+                link.Cil_ObjectName = ObjectName;
+                link.Zdroj_ID = doklad.Id;
+                link.Zdroj_ObjectName = doklad.ObjectName;
+                link.LoadLinkInfo();
+                InformacniVazby.Add(link);
 
                 // The list of taken-over documents gets only one row per source document, so
                 // importing the same source again does not add another row.

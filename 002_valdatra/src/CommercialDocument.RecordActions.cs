@@ -182,11 +182,11 @@ partial class CommercialDocument : BusinessObject
 
 		Guid seriesID;
 
-		using( var sm = new TemplateResolver( BaseApplication, ObjectName ) )
+		using( var resolver = new TemplateResolver( BaseApplication, ObjectName ) )
 		{
 			// Declining the template choice ends the save and releases the record lock taken by
 			// the base call.
-			if( !sm.TryResolveTemplate( out seriesID ) )
+			if( !resolver.TryResolveTemplate( out seriesID ) )
 			{
 				ReleaseLock();
 				return result;

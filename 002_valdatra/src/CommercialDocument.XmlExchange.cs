@@ -255,7 +255,7 @@ internal partial class CommercialDocument : BusinessObject
 
     /// <summary>
     /// The base export runs first. The exclude and include lists are then extended, and only after
-    /// that are the properties written through djy. Any name added after that call has no effect on
+    /// that are the properties written through ExportObjectToXml. Any name added after that call has no effect on
     /// the property output.
     /// </summary>
     public override Boolean ExportToXml(XmlDocument doc, out XmlNode returnNode)
@@ -575,7 +575,7 @@ internal partial class CommercialDocument : BusinessObject
     #region "===========XML Import==========="
 
     /// <summary>
-    /// Import order matters. The exclude list must be complete before the property import djy(this,
+    /// Import order matters. The exclude list must be complete before the property import ImportObjectFromXml(this,
     /// node). Template and lock handling must come before any field is read. Totals are
     /// recalculated only after items are read, and Insert runs last.
     /// </summary>

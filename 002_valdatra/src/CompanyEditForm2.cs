@@ -243,7 +243,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
     }
     private void CheckBoxStretchLogo_CheckedChanged(object sender, EventArgs e)
     {
-        // Runs only when jfy is false.
+        // Runs only when IsLoading is false.
         if (!IsLoading)
         {
             UpdateControlStates();
@@ -268,7 +268,7 @@ internal sealed class CompanyEditForm2 : BaseEditForm
     }
     private void CheckBoxDisplayName_CheckedChanged(object sender, EventArgs e)
     {
-        // Runs only when jfy is false, the same guard as the stretch checkbox.
+        // Runs only when IsLoading is false, the same guard as the stretch checkbox.
         if (!IsLoading)
         {
             UpdateControlStates();

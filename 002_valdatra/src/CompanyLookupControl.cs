@@ -82,14 +82,14 @@ internal sealed class CompanyLookupControl : UserControl
     public void AddFinished(EventHandler value)
     {
         EventHandler handler2;
-        EventHandler lah = finished;
+        EventHandler handler = finished;
         do
         {
-            handler2 = lah;
+            handler2 = handler;
             EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-            lah = System.Threading.Interlocked.CompareExchange<EventHandler>(ref finished, handler3, handler2);
+            handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref finished, handler3, handler2);
         }
-        while (lah != (object)handler2);
+        while (handler != (object)handler2);
     }
 
     /// <summary>
@@ -98,14 +98,14 @@ internal sealed class CompanyLookupControl : UserControl
     public void RemoveFinished(EventHandler value)
     {
         EventHandler handler2;
-        EventHandler lah = finished;
+        EventHandler handler = finished;
         do
         {
-            handler2 = lah;
+            handler2 = handler;
             EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-            lah = System.Threading.Interlocked.CompareExchange<EventHandler>(ref finished, handler3, handler2);
+            handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref finished, handler3, handler2);
         }
-        while (lah != (object)handler2);
+        while (handler != (object)handler2);
     }
 
     public MainApplication Source()
@@ -584,25 +584,25 @@ internal sealed class CompanyLookupControl : UserControl
         return result;
     }
 
-    private void ParseCompanyName(XmlNode xso)
+    private void ParseCompanyName(XmlNode node)
     {
-        XmlNode icoNode = xso.SelectSingleNode(StringResources.hic(-1775999143));
-        if ((icoNode != null))
+        XmlNode nameNode = node.SelectSingleNode(StringResources.hic(-1775999143));
+        if ((nameNode != null))
         {
-            this.CompanyName(icoNode.InnerText);
+            this.CompanyName(nameNode.InnerText);
         }
     }
 
-    private void ParseStreet(XmlNode xso)
+    private void ParseStreet(XmlNode node)
     {
-        XmlNode dicNode = xso.SelectSingleNode(StringResources.hic(-1775999179));
-        if ((dicNode != null))
+        XmlNode streetNode = node.SelectSingleNode(StringResources.hic(-1775999179));
+        if ((streetNode != null))
         {
-            this.Street(dicNode.InnerText);
+            this.Street(streetNode.InnerText);
         }
         else
         {
-            XmlNode xNode = xso.SelectSingleNode(StringResources.hic(-1775999185));
+            XmlNode xNode = node.SelectSingleNode(StringResources.hic(-1775999185));
             if ((xNode != null))
             {
                 this.Street(xNode.InnerText);
@@ -615,18 +615,18 @@ internal sealed class CompanyLookupControl : UserControl
         this.Street(SettingsContainer.DatabaseSettings.ReplaceText(this.Street(), StringResources.hic(-1775999024), string.Empty));
     }
 
-    private void ParseRegistrationNumber(XmlNode xso)
+    private void ParseRegistrationNumber(XmlNode node)
     {
-        XmlNode nameNode = xso.SelectSingleNode(StringResources.hic(-1775999057));
-        if ((nameNode != null))
+        XmlNode numberNode = node.SelectSingleNode(StringResources.hic(-1775999057));
+        if ((numberNode != null))
         {
-            this.RegistrationNumber(nameNode.InnerText);
+            this.RegistrationNumber(numberNode.InnerText);
         }
     }
 
-    private void ParseAddress(XmlNode xso)
+    private void ParseAddress(XmlNode node)
     {
-        XmlNode ulNode = xso.SelectSingleNode(StringResources.hic(-1775999073));
+        XmlNode ulNode = node.SelectSingleNode(StringResources.hic(-1775999073));
         if ((ulNode != null))
         {
             this.Address(ulNode.InnerText);
@@ -638,16 +638,16 @@ internal sealed class CompanyLookupControl : UserControl
             this.Address(this.Street());
         }
 
-        XmlNode un = xso.SelectSingleNode(StringResources.hic(-1775999370));
-        XmlNode um = xso.SelectSingleNode(StringResources.hic(-1775999377));
+        XmlNode firstPartNode = node.SelectSingleNode(StringResources.hic(-1775999370));
+        XmlNode secondPartNode = node.SelectSingleNode(StringResources.hic(-1775999377));
         // The second part is appended only when the first one exists. For example, base "A", first
         // "1" and second "2" give A, separator, 1, separator, 2.
-        if ((un != null))
+        if ((firstPartNode != null))
         {
-            this.Address(this.Address() + StringResources.hic(-1775816299) + un.InnerText);
-            if ((um != null))
+            this.Address(this.Address() + StringResources.hic(-1775816299) + firstPartNode.InnerText);
+            if ((secondPartNode != null))
             {
-                this.Address(this.Address() + StringResources.hic(-1775780545) + um.InnerText);
+                this.Address(this.Address() + StringResources.hic(-1775780545) + secondPartNode.InnerText);
             }
         }
     }

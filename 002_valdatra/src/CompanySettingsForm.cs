@@ -368,7 +368,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     /// <summary>
     /// Validates and writes the form back into the settings object, then persists it. Returns false
-    /// on any failure after showing a message through glb.
+    /// on any failure after showing a message through ShowErrorMessage.
     /// </summary>
     protected override bool SaveToObject()
     {
@@ -517,7 +517,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
 
     /// <summary>
     /// Syncs enabled and visible states with the current checkbox, radio and combo values. Called
-    /// from the change handlers whenever jfy is not set.
+    /// from the change handlers whenever IsLoading is not set.
     /// </summary>
     protected override void UpdateControlStates()
     {
@@ -612,7 +612,7 @@ internal sealed partial class CompanySettingsForm : BaseEditForm
     }
 
     /// <summary>
-    /// When jfy is set, neither the enabled states are refreshed nor the change is flagged. The
+    /// When IsLoading is set, neither the enabled states are refreshed nor the change is flagged. The
     /// same guard is used in the offer and request handlers.
     /// </summary>
     private void OnPriceChecked(object sender, EventArgs e)

@@ -384,7 +384,7 @@ internal sealed class ContactPerson : BusinessObject
                 // Rejects the import when another parsed record has the same Kod. The list holds
                 // the item itself, so a count of 1 is normal and only a count above 1 is a
                 // duplicate. The first repeated code found is named in the message.
-                if (tStazenePoznamkyGDPR.FindAll(otd => otd.Kod == item.Kod).Count > 1)
+                if (tStazenePoznamkyGDPR.FindAll(note => note.Kod == item.Kod).Count > 1)
                 {
                     this.ErrorMessage = string.Format(StringResources.GetString("CAgenda_Import_Error2"), item.Kod);
                     return retVal;

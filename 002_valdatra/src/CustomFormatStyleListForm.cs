@@ -61,15 +61,15 @@ internal sealed class CustomFormatStyleListForm : ListForm2
     		return;
     	}
     				    	    
-    	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
-    	ie.IsInnerObject = true;
-    	if (ie.Edit())
+    	ColumnStyleObject style = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
+    	style.IsInnerObject = true;
+    	if (style.Edit())
     	{
     		// A row is only created when CanEdit returns true; a cancelled edit adds nothing to
     		// the table.
-    		this.BaseObject.CreateRowFromObject(ie);
+    		this.BaseObject.CreateRowFromObject(style);
     		
-    		Grid.FocusRow(ie.Id);
+    		Grid.FocusRow(style.Id);
     	}
     }
     
@@ -79,16 +79,16 @@ internal sealed class CustomFormatStyleListForm : ListForm2
 		   
 		// The edited object wraps the currently selected row, and FillRowFromObject writes the
 		// changes back into that same row.
-		DataRow ij = Grid.GetFocusedDataRow();  
+		DataRow row = Grid.GetFocusedDataRow();  
     				    	    
-    	ColumnStyleObject ie = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
-    	ie.IsInnerObject = true;
-    	ie.InnerObjectDataRow = ij;
-    	if (ie.Edit(Grid.GetFocusedId()))
+    	ColumnStyleObject style = new ColumnStyleObject(this.BaseObject.BaseApplication, this.BaseObject.InnerObjectDataTable, (this.BaseObject as XmlItemCollection).ProgramModule);
+    	style.IsInnerObject = true;
+    	style.InnerObjectDataRow = row;
+    	if (style.Edit(Grid.GetFocusedId()))
     	{
-    		this.BaseObject.FillRowFromObject(ie, ij);
+    		this.BaseObject.FillRowFromObject(style, row);
     		
-    		Grid.FocusRow(ie.Id);
+    		Grid.FocusRow(style.Id);
     	}
     }
     

@@ -47,8 +47,8 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     	  
     	// Only the client type is mapped to the radio button; any other stored value leaves it
     	// unchecked.
-    	DataExchangeTypeEnum ain = (this.BaseObject as AgendaExchangeObject).DataExchangeType;
-    	if (ain == DataExchangeTypeEnum.Client) { this.clientRadioButton.Checked = true; }
+    	DataExchangeTypeEnum exchangeType = (this.BaseObject as AgendaExchangeObject).DataExchangeType;
+    	if (exchangeType == DataExchangeTypeEnum.Client) { this.clientRadioButton.Checked = true; }
     	
 		this.RegisterControls(this.Controls);
     	
@@ -120,7 +120,7 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
     
     private void InitializeComponent()
     {
-        System.ComponentModel.ComponentResourceManager @as = new System.ComponentModel.ComponentResourceManager(typeof(DataExchangeSettingsForm));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataExchangeSettingsForm));
 		this.tabControl = new GuardedTabControl();
         this.tabPage = new System.Windows.Forms.TabPage();
         this.contentPanel = new System.Windows.Forms.Panel();
@@ -193,7 +193,7 @@ internal sealed class DataExchangeSettingsForm : BaseEditForm
         this.headerField.Size = new System.Drawing.Size(531, 18);
         this.headerField.TabIndex = 4;
         this.iconPictureBox.Dock = DockStyle.Fill;
-        this.iconPictureBox.Image = ((System.Drawing.Image)(@as.GetObject(StringResources.hic(-1775861350))));
+        this.iconPictureBox.Image = ((System.Drawing.Image)(resources.GetObject(StringResources.hic(-1775861350))));
         this.iconPictureBox.Location = new System.Drawing.Point(12, 42);
         this.iconPictureBox.Margin = new Padding(0);
         this.iconPictureBox.Name = StringResources.hic(-1775861637);

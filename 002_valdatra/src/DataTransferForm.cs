@@ -161,7 +161,7 @@ internal sealed class DataTransferForm : BaseDetailForm
   }
 
   /// <summary>
-  /// Returns false on every path; when the base check passes the wait cursor is left on.
+  /// Returns false on every path; when the base check passes it has already reset the wait cursor.
   /// </summary>
   protected override bool PrepareDelete()
   {

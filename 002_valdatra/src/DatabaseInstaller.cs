@@ -63,8 +63,8 @@ internal sealed class DatabaseInstaller : System.IDisposable
 	public bool CreateDatabase(valdatra.DBObjectLocationEnum location, System.Data.SqlClient.SqlConnection connection, string backupFolder, string backupFileName, string dataFileName, string dataFilePath, string logFileName, string logFilePath, string databaseName)
 	{
 		bool result = false;
-		// The folder passes through lrm before the file name is appended, so backupFolder may be
-		// given with or without a trailing separator as lrm produces it.
+		// The folder passes through AddTrailingSeparator before the file name is appended, so backupFolder may be
+		// given with or without a trailing separator as AddTrailingSeparator produces it.
 		string backupPath = SettingsContainer.DatabaseSettings.AddTrailingSeparator(backupFolder) + backupFileName;
 		string backupName = string.Empty;
 		System.Data.DataTable dataTable;

@@ -265,9 +265,7 @@ public sealed class DecimalTextBox : TextBox
     }
 
     public decimal NumericValue() { return GetValue(); }
-    public decimal ltl() { return GetValue(); }
     public void SetNumericValue(decimal value) { SetValue(value); }
-    public void ahg(decimal value) { SetValue(value); }
 
     public bool GetIsFormatted()
     {

@@ -166,19 +166,19 @@ internal sealed class DocumentAttachmentsForm : ListForm2
         base.SelectGrid();
 
         DataRow curRow = Grid.GetFocusedDataRow();
-        DocumentAttachment od = new DocumentAttachment(BaseObject.BaseApplication);
-        od.IsInnerObject = true;
-        od.InnerObjectDataRow = curRow;
+        DocumentAttachment attachment = new DocumentAttachment(BaseObject.BaseApplication);
+        attachment.IsInnerObject = true;
+        attachment.InnerObjectDataRow = curRow;
 
-        if (od.Edit(Grid.GetFocusedRowId()))
+        if (attachment.Edit(Grid.GetFocusedRowId()))
         {
-            BaseObject.FillRowFromObject(od, curRow);
-            Grid.FocusRow(od.Id);
+            BaseObject.FillRowFromObject(attachment, curRow);
+            Grid.FocusRow(attachment.Id);
 
             // The file may have changed in the editor, so its cached icon index is dropped and
             // rebuilt on the next paint; the old image stays in imageList.
-            if (_layoutDictionary.ContainsKey(od.Id))
-                _layoutDictionary.Remove(od.Id);
+            if (_layoutDictionary.ContainsKey(attachment.Id))
+                _layoutDictionary.Remove(attachment.Id);
         }
     }
 
@@ -192,8 +192,8 @@ internal sealed class DocumentAttachmentsForm : ListForm2
     {
         DataRow curRow = Grid.GetFocusedDataRow();
 
-        DocumentAttachment od = (DocumentAttachment)curRow[StringResources.GetString(-1775817779)];
-        od.OpenAttachment();
+        DocumentAttachment attachment = (DocumentAttachment)curRow[StringResources.GetString(-1775817779)];
+        attachment.OpenAttachment();
     }
 
 

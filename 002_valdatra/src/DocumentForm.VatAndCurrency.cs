@@ -14,7 +14,7 @@ internal sealed partial class DocumentForm : BaseEditForm
 		textBoxDocumentNumber.Text = (BaseObject as CommercialDocument).Nadpis;
 		textBoxCustomerLink.Text = (BaseObject as CommercialDocument).NadpisZalohovaFaktura;
 		textBoxSummaryNote.Text = (BaseObject as CommercialDocument).PlatbaPredmet;
-		vatRateEditor.ahg(Convert.ToDecimal((BaseObject as CommercialDocument).Varianta_Cislo));
+		vatRateEditor.SetValue(Convert.ToDecimal((BaseObject as CommercialDocument).Varianta_Cislo));
 		vatRateEditor.Tag = (BaseObject as CommercialDocument).Varianta_ID;
 		textBoxDescription.Text = (BaseObject as CommercialDocument).Popis;
 		comboBoxCurrency.Text = (BaseObject as CommercialDocument).ZpPlatby;
@@ -65,13 +65,13 @@ internal sealed partial class DocumentForm : BaseEditForm
 		textBoxFooterCaption.Text = (BaseObject as CommercialDocument).VariabilniSymbol;
 		checkBoxFooterVisible.Checked = (BaseObject as CommercialDocument).AutoVarSymbol;
 		footerEditor.LoadFromDatabase((BaseObject as CommercialDocument).BaseApplication.SQLServer.AgendaConnection, StringResources.hic(-1775781320), StringResources.hic(-1775815170), (BaseObject as CommercialDocument).BankovniUcet_ID);
-		footerRateEditor.ahg((BaseObject as CommercialDocument).PlatbaCelkem);
+		footerRateEditor.SetValue((BaseObject as CommercialDocument).PlatbaCelkem);
 		checkBoxFooterPaid.Checked = (BaseObject as CommercialDocument).PlatbaPodleProcent;
-		footerAmountEditor.ahg((BaseObject as CommercialDocument).PlatbaProcento);
+		footerAmountEditor.SetValue((BaseObject as CommercialDocument).PlatbaProcento);
 		vatBox5.DateValue = (BaseObject as CommercialDocument).PlatbaDatumSplatnosti;
-		footerSumEditor.ahg((BaseObject as CommercialDocument).PlatbaUhrazeno);
+		footerSumEditor.SetValue((BaseObject as CommercialDocument).PlatbaUhrazeno);
 		vatBox6.DateValue = (BaseObject as CommercialDocument).PlatbaDatumUhrady;
-		footerTotalEditor.ahg((BaseObject as CommercialDocument).PlatbaZbyvaUhradit);
+		footerTotalEditor.SetValue((BaseObject as CommercialDocument).PlatbaZbyvaUhradit);
 		checkBoxOrderConfirmed.Checked = (BaseObject as CommercialDocument).ZalohovaFaktura;
 		// Ten global and ten per-document user fields map to indices 0–9. The items panel is
 		// refreshed only after all twenty are set.
@@ -385,24 +385,24 @@ internal sealed partial class DocumentForm : BaseEditForm
 		// read-only, so only the paid amount is converted.
 		if (!checkBoxFooterPaid.Checked)
 		{
-			// Amounts are brought to home currency with the previous rate and quantity (lrm); with
-			// a currency code they are then converted with the document's new rate and quantity (lrn).
+			// Amounts are brought to home currency with the previous rate and quantity (ConvertCurrency); with
+			// a currency code they are then converted with the document's new rate and quantity (ConvertFromHomeCurrency).
 			if (noCurrency)
 			{
-				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.ConvertCurrency(footerRateEditor.ltl(), rate, quantity, 4));
+				footerRateEditor.SetValue(SettingsContainer.DatabaseSettings.ConvertCurrency(footerRateEditor.GetValue(), rate, quantity, 4));
 			}
 			else
 			{
-				footerRateEditor.ahg(SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(SettingsContainer.DatabaseSettings.ConvertCurrency(footerRateEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
+				footerRateEditor.SetValue(SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(SettingsContainer.DatabaseSettings.ConvertCurrency(footerRateEditor.GetValue(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
 			}
 		}
 		if (noCurrency)
 		{
-			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.ConvertCurrency(footerSumEditor.ltl(), rate, quantity, 4));
+			footerSumEditor.SetValue(SettingsContainer.DatabaseSettings.ConvertCurrency(footerSumEditor.GetValue(), rate, quantity, 4));
 		}
 		else
 		{
-			footerSumEditor.ahg(SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(SettingsContainer.DatabaseSettings.ConvertCurrency(footerSumEditor.ltl(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
+			footerSumEditor.SetValue(SettingsContainer.DatabaseSettings.ConvertFromHomeCurrency(SettingsContainer.DatabaseSettings.ConvertCurrency(footerSumEditor.GetValue(), rate, quantity, 4), (BaseObject as CommercialDocument).MenaKurz, (BaseObject as CommercialDocument).MenaMnozstvi, 4));
 		}
 		// An item recalculation failure is only reported. The preview flags and totals below are
 		// still reset.

@@ -291,7 +291,7 @@ internal sealed class ExportImportForm : BusinessObject
             return IsOk;
         }
 
-        // The result of djz decides the return value only after the reload succeeded.
+        // The result of DeleteObject decides the return value only after the reload succeeded.
         IsOk = DeleteObject(ID, this);
 
         return IsOk;
@@ -316,7 +316,7 @@ internal sealed class ExportImportForm : BusinessObject
             }
         }
 
-        // lxh runs whether the wizard was confirmed or cancelled.
+        // ReleaseLock runs whether the wizard was confirmed or cancelled.
         ReleaseLock();
 
         return IsOk;
@@ -1177,7 +1177,7 @@ internal sealed class ExportImportForm : BusinessObject
             AppendProtocol(string.Format("... Export dat: Nelze otevřít soubor {0}", camDocTempFile), ExportImportStatusTypeEnum.Error);
             return _Status;
         }
-        // The header file is registered for deletion only after mhr succeeded for that path.
+        // The header file is registered for deletion only after CanCreateFile succeeded for that path.
         BaseApplication.FilesToDeletedOnExit.Add(camDocTempFile);
 
         IniFile camDoc = new IniFile(camDocTempFile, true);

@@ -254,9 +254,9 @@ internal sealed class ExportableEntityEditor : BaseEditForm
     {
         this.Cursor = Cursors.WaitCursor;
 
-        using (ExportDefinitionCard fbx = new(((ExportDefinition)this.BaseObject).BaseApplication, ((ExportDefinition)this.BaseObject)))
+        using (ExportDefinitionCard card = new(((ExportDefinition)this.BaseObject).BaseApplication, ((ExportDefinition)this.BaseObject)))
         {
-            if (fbx.EditAsInnerObject())
+            if (card.EditAsInnerObject())
             {
                 this.WasChangeInComponent = true;
             }

@@ -37,15 +37,15 @@ internal sealed class FeeRecordEditor : DataObjectList {
   public override System.Data.DataRow CreateRowFromObject(object @object) {
     System.Data.DataRow @return = null;
     PriceListItem l;
-    FeeItem ll = (FeeItem)@object;
+    FeeItem fee = (FeeItem)@object;
     // This check needs no load, so it runs before the database item is created.
-    if (Parent_ID == ll.Poplatek_ID) {
+    if (Parent_ID == fee.Poplatek_ID) {
       ErrorMessage = StringResources.GetString(-1775888366/*valdatra.Resources.opm.Strings55 + Environment.NewLine + valdatra.Resources.opm.Strings149 + Environment.NewLine + valdatra.Resources.opm.Strings151 + Environment.NewLine + valdatra.Resources.opm.Strings150*/);
       return @return;
     }
     l = new PriceListItem(BaseApplication);
     try {
-      if (!l.LoadRecord(ll.Poplatek_ID)) {
+      if (!l.LoadRecord(fee.Poplatek_ID)) {
         ErrorMessage = l.ErrorMessage;
         return @return;
       }

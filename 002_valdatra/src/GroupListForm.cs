@@ -118,7 +118,7 @@ internal sealed class GroupListForm : BaseDetailForm
     /// <span class="code-SummaryComment"></summary></span>
     protected override bool PrepareDelete()
     {
-        // Once the base check passes, this always returns false and leaves the wait cursor set.
+        // Always returns false; once the base check passes it has already reset the wait cursor.
         this.Cursor = Cursors.WaitCursor;
         if (!base.PrepareDelete())
         {

@@ -488,11 +488,11 @@ internal sealed class ImportController : BusinessObject
 
         // The dialog reads its data from this object, which is assigned as BaseObject before
         // showing.
-        using (RecordDialog al = new RecordDialog())
+        using (RecordDialog dialog = new RecordDialog())
         {
-            al.BaseObject = this;
+            dialog.BaseObject = this;
 
-            if (al.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 tmpResult = true;
             }

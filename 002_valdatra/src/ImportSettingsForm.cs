@@ -10,7 +10,7 @@ using valdatra;
 /// Edit dialog for one ImportDefinitionCard (the BaseObject). It works in three modes, chosen by
 /// EntityType: the address book, the price list, or documents (Poptavky, Nabidky, Objednavky). Each
 /// target field is shown as a ValueEditorControl. Its right picker holds a source column, its left
-/// picker or value box holds a fixed value, and hit()/his() switch between the two. Every mapped
+/// picker or value box holds a fixed value, and GetUseFixValue()/SetUseFixValue() switch between the two. Every mapped
 /// field is read from and written back to ImportDefSelectList under the same resource key, so the
 /// key used in the Init* methods must match the one used in the Validate* methods.
 /// </summary>
@@ -177,7 +177,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
                 default:
                     descriptionLabel.Text = StringResources.hic(-1775830657);
-                    // Only the document modules show jgi. For the address book and the price list
+                    // Only the document modules show HelpToolButton. For the address book and the price list
                     // it keeps whatever state the base form gave it.
                     HelpToolButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                     HelpToolButton.Visible = true;
@@ -1045,16 +1045,16 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
             // Counts the blocks with both boxes ticked. At most one block may have this. For
             // example, domestic and output both ticked gives 2, which is rejected.
-            int zem = 0;
+            int count = 0;
             if (domesticPricing.DomesticCurrencyCheckBox.Checked && domesticPricing.optionCheckBox.Checked)
-                zem++;
+                count++;
             if (foreignPricing.DomesticCurrencyCheckBox.Checked && foreignPricing.optionCheckBox.Checked)
-                zem++;
+                count++;
 
             if (outputPricing.DomesticCurrencyCheckBox.Checked && outputPricing.optionCheckBox.Checked)
-                zem++;
+                count++;
 
-            if (zem > 1)
+            if (count > 1)
             {
                 (BaseObject as ImportDefinitionCard).BaseApplication.ShowMessage(String.Format(StringResources.hic(-1775833140), domesticPricing.optionCheckBox.Text));
                 return false;
@@ -1449,7 +1449,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
                 tb.leftValuePicker.SetPath(defFromList.FixValue.ToString());
         }
         else if (tb.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Number)
-            tb.numberBox.ahg((decimal)defFromList.FixValue);
+            tb.numberBox.SetValue((decimal)defFromList.FixValue);
         else if (tb.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Combo)
             tb.choiceComboBox.SelectedIndex = (int)defFromList.FixValue;
         else
@@ -1526,7 +1526,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
                 defFromList.FixValue = textControl.leftValuePicker.GetPath();
         }
         else if (textControl.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Number)
-            defFromList.FixValue = textControl.numberBox.ltl();
+            defFromList.FixValue = textControl.numberBox.GetValue();
         else if (textControl.GetFixValueType() == ValueEditorControl.FixValueTypeEnum.Combo)
             defFromList.FixValue = textControl.choiceComboBox.SelectedIndex;
         else
@@ -1927,7 +1927,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
 
     /// <summary>
     /// Re-applies the visibility rules whenever one of the driving combos changes. This is skipped
-    /// while jfy is set.
+    /// while IsLoading is set.
     /// </summary>
     void onCheckButtonsStateEvent(object sender, EventArgs ev)
     {

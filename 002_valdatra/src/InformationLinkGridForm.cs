@@ -73,13 +73,13 @@ internal sealed class InformationLinkGridForm : ListForm2
         base.SelectGrid();
         DataRow dr = Grid.GetFocusedDataRow();
 
-        InformationLink bo = (InformationLink)dr[StringResources.GetString(-1775817779)];
-        if (bo.OpenLinkedObject())
+        InformationLink link = (InformationLink)dr[StringResources.GetString(-1775817779)];
+        if (link.OpenLinkedObject())
         {
             // The row is refilled only when opening the linked object reports success. It is then
             // refocused by Id because refilling may move the focus.
-            BaseObject.FillRowFromObject(bo, dr);
-            Grid.FocusRowById(bo.Id);
+            BaseObject.FillRowFromObject(link, dr);
+            Grid.FocusRowById(link.Id);
         }
 
         this.Cursor = Cursors.Default;
@@ -116,21 +116,21 @@ internal sealed class InformationLinkGridForm : ListForm2
 
 
     #region //Dispose
-    protected override void Dispose(bool vis)
+    protected override void Dispose(bool disposing)
     {
-        if (vis && Grid != null)
+        if (disposing && Grid != null)
         {
             // The handler is detached before the base dispose, so the grid holds no delegate back
             // to this form.
             Grid.GridView.CustomDrawCell -= OnCustomDrawCell;
         }
-        if (vis && components != null)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
 
 
-        base.Dispose(vis);
+        base.Dispose(disposing);
 
     }
     #endregion

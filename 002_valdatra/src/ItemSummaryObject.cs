@@ -80,7 +80,7 @@ sealed class ItemSummaryObject : BusinessObject
         return result;
     }
     /// <summary>
-    /// Loading fails if the base load, djy or filling the table fails; the fill itself always
+    /// Loading fails if the base load, LoadObject or filling the table fails; the fill itself always
     /// reports success.
     /// </summary>
     public override bool LoadRecord(Guid objectID)
@@ -107,7 +107,7 @@ sealed class ItemSummaryObject : BusinessObject
         return result;
     }
     /// <summary>
-    /// Deletion first requires the data to load; the outcome of djz is returned as is.
+    /// Deletion first requires the data to load; the outcome of DeleteObject is returned as is.
     /// </summary>
     public override bool Delete(Guid objectID, bool flag)
     {
@@ -124,7 +124,7 @@ sealed class ItemSummaryObject : BusinessObject
         return result;
     }
     /// <summary>
-    /// Returns true only when the preview closes with OK; lxh runs after the dialog closes whatever
+    /// Returns true only when the preview closes with OK; ReleaseLock runs after the dialog closes whatever
     /// its result.
     /// </summary>
     public override bool ShowEditForm()

@@ -18,17 +18,17 @@ internal sealed class ItemValidationForm : BaseDetailForm
     /// </summary>
     protected override bool ConfigureGrid()
     {
-        bool @as = false;
+        bool result = false;
         if (!base.ConfigureGrid())
         {
-            return @as;
+            return result;
         }
         // The same column key is registered here and then sorted on below. The sort relies on that
         // column being set up first.
         groupGridController.AddColumn(StringResources.hic(-1775815170), StringResources.hic(-1776135722), true, 300);
         SetSortColumn(StringResources.hic(-1775815170), DevExpress.Data.ColumnSortOrder.Ascending);
-        @as = true;
-        return @as;
+        result = true;
+        return result;
     }
 
     protected override void AddRecord()
@@ -78,57 +78,57 @@ internal sealed class ItemValidationForm : BaseDetailForm
 
     protected override bool PrepareDelete()
     {
-        bool @as = false;
+        bool result = false;
         this.Cursor = Cursors.WaitCursor;
         if (!base.PrepareDelete())
         {
             this.Cursor = Cursors.Default;
-            return @as;
+            return result;
         }
-        return @as;
+        return result;
     }
 
     /// <summary>
-    /// Returns false when the base check fails or any record fails its update check. by becomes
+    /// Returns false when the base check fails or any record fails its update check. anyDeleted becomes
     /// true once at least one record has passed.
     /// </summary>
-    protected override bool DeleteSelected(List<System.Guid> @as, out bool by)
+    protected override bool DeleteSelected(List<System.Guid> ids, out bool anyDeleted)
     {
-        bool @do = false;
-        by = false;
-        if (!base.DeleteSelected(@as, out by))
+        bool result = false;
+        anyDeleted = false;
+        if (!base.DeleteSelected(ids, out anyDeleted))
         {
-            return @do;
+            return result;
         }
-        NumberSeries2 @if;
-        bool @in = false;
-        string @is = string.Empty;
+        NumberSeries2 series;
+        bool failed = false;
+        string errMessage = string.Empty;
         // Each selected id is checked with a fresh NumberSeries2, and the loop stops at the first
         // failure, so only that record's ErrorMessage is reported. Ids after it are not checked.
-        foreach (System.Guid on in @as)
+        foreach (System.Guid id in ids)
         {
-            using (@if = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
+            using (series = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
             {
-                if (!@if.Delete(on, false))
+                if (!series.Delete(id, false))
                 {
-                    @in = true;
-                    @is = @if.ErrorMessage;
+                    failed = true;
+                    errMessage = series.ErrorMessage;
                     break;
                 }
             }
-            by = true;
+            anyDeleted = true;
         }
-        // On an empty list the loop never runs, so validation succeeds and by keeps the value the
+        // On an empty list the loop never runs, so validation succeeds and anyDeleted keeps the value the
         // base call gave it.
-        if (@in)
+        if (failed)
         {
-            ((DocumentListForm)base.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775798614), @is));
+            ((DocumentListForm)base.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775798614), errMessage));
         }
         else
         {
-            @do = true;
+            result = true;
         }
-        return @do;
+        return result;
     }
 
     protected override void Dispose(bool disposing)

@@ -85,8 +85,8 @@ internal sealed class ListForm: BaseDetailForm
         bool result = false;
         Cursor = Cursors.WaitCursor;
         
-        // Resets the cursor only when base loading fails; on success the wait cursor stays set
-        // here and the method still returns false.
+        // Resets the cursor only when base loading fails; on success the base call has already
+        // reset it, and the method still returns false.
         if (!base.PrepareDelete())
         {
             Cursor = Cursors.Default;

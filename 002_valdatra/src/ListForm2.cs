@@ -133,7 +133,7 @@ internal class ListForm2 : Form {
     }
 
     /// <summary>
-    /// The current row's Guid is read before the row is removed, so that Guid can be passed to kqq
+    /// The current row's Guid is read before the row is removed, so that Guid can be passed to FocusRow
     /// once the row is gone.
     /// </summary>
     protected virtual void EditSelectedRow() {

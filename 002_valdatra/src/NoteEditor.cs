@@ -151,12 +151,12 @@ internal sealed class NoteEditor: UserControl
 	{
 		this.Cursor = Cursors.WaitCursor;
 
-		using(GroupsSheetsList ofd = new GroupsSheetsList(m_f))
+		using(GroupsSheetsList list = new GroupsSheetsList(m_f))
 		{
-			ofd.AllowMultiselect = false;
-			ofd.ShowNoRTFInfo = false;
+			list.AllowMultiselect = false;
+			list.ShowNoRTFInfo = false;
 
-			if(ofd.OpenSelectionDialog() == false)
+			if(list.OpenSelectionDialog() == false)
 			{
 				this.Cursor = Cursors.Default;
 				return;
@@ -164,7 +164,7 @@ internal sealed class NoteEditor: UserControl
 
 			using(AgendaNoteEditor jobRtf = new AgendaNoteEditor(m_f))
 			{
-				if(jobRtf.LoadRecord(ofd.SelectedID) == false)
+				if(jobRtf.LoadRecord(list.SelectedID) == false)
 				{
 					this.Cursor = Cursors.Default;
 					m_f.ShowErrorMessage(jobRtf.ErrorMessage);

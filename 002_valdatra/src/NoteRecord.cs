@@ -181,10 +181,10 @@ internal sealed class NoteRecord : BusinessObject
         if (!base.ShowEditForm()) return returnValue;
 
         // The using block disposes the dialog whether it ends with OK or Cancel.
-        using (NoteEditForm kfy = new NoteEditForm())
+        using (NoteEditForm form = new NoteEditForm())
         {
-            kfy.BaseObject = this;
-            if (kfy.ShowDialog() == DialogResult.OK) returnValue = true;
+            form.BaseObject = this;
+            if (form.ShowDialog() == DialogResult.OK) returnValue = true;
         }
 
         // Runs after every dialog, whatever its result.
@@ -235,8 +235,8 @@ internal sealed class NoteRecord : BusinessObject
         return returnValue;
     }
 
-    protected override void ReleaseResources(bool rk)
+    protected override void ReleaseResources(bool disposing)
     {
-        base.ReleaseResources(rk);
+        base.ReleaseResources(disposing);
     }
 }

@@ -172,8 +172,8 @@ internal sealed class NumberSeries2 : BusinessObject
         return returnValue;
     }
 
-    protected override void ReleaseResources(bool rk)
+    protected override void ReleaseResources(bool disposing)
     {
-        base.ReleaseResources(rk);
+        base.ReleaseResources(disposing);
     }
 }

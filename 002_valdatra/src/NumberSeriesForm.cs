@@ -59,22 +59,22 @@ void cb_FillDataRequest_KodAdresyRada(object sender, EventArgs e)
 
 void cb_FillDataRequest_KodAdresyRada()
 {
-	AgendaItemListModule fd = new AgendaItemListModule((base.BaseObject as NumberSeries2).BaseApplication);
+	AgendaItemListModule listModule = new AgendaItemListModule((base.BaseObject as NumberSeries2).BaseApplication);
 	try
 	{
-		fd.PreFilterExpressionList.Add(StringResources.hic(-1775823074));
+		listModule.PreFilterExpressionList.Add(StringResources.hic(-1775823074));
 		// The picker is reloaded only when the list returned a selection; cancelling keeps the
 		// previous value.
-		if (fd.RunStandalone())
+		if (listModule.RunStandalone())
 		{
 			epKodAdresyRada.LoadFromDatabase((base.BaseObject as NumberSeries2).BaseApplication.SQLServer.AgendaConnection
 			                , StringResources.hic(-1775863049), StringResources.hic(-1775815170)
-			                , fd.SelectedID);
+			                , listModule.SelectedID);
 		}
 	}
 	finally
 	{
-		fd.Dispose();
+		listModule.Dispose();
 	}
 }
 
@@ -86,21 +86,21 @@ void cb_RemoveDataRequest_KodAdresyRada(object sender, EventArgs e)
 
 void cb_RemoveDataRequest_KodAdresyRada()
 {
-	NumberSeries fd = new NumberSeries((base.BaseObject as NumberSeries2).BaseApplication);
+	NumberSeries series = new NumberSeries((base.BaseObject as NumberSeries2).BaseApplication);
 	try
 	{
 		// Reloads by the ID the series dialog reports after saving.
-		if (fd.Edit(epKodAdresyRada.SelectedId()))
+		if (series.Edit(epKodAdresyRada.SelectedId()))
 		{
 			epKodAdresyRada.LoadFromDatabase((base.BaseObject as NumberSeries2).BaseApplication.SQLServer.AgendaConnection
 			                , StringResources.hic(-1775863049), StringResources.hic(-1775815170)
-			                , fd.Id);
+			                , series.Id);
 		}
 	}
 
 	finally
 	{
-		fd.Dispose();
+		series.Dispose();
 	}
 }
 

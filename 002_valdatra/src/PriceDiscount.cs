@@ -16,12 +16,12 @@ internal sealed class PriceDiscount:BusinessObject
 
 	#region ATRIBUTY
 
-	private	decimal		gyw;
-	private	decimal		gyx;
-	private decimal		gyy;
-	private int			gyz;
-	private string		gza;
-	private string		gzb;
+	private	decimal		originalPrice;
+	private	decimal		newPrice;
+	private decimal		percentageValue;
+	private int			decimalDigits;
+	private string		originalPriceCaption;
+	private string		priceCurrencyCode;
 
 	#endregion
 
@@ -31,66 +31,66 @@ internal sealed class PriceDiscount:BusinessObject
 	{
 		get
 		{
-			return gyw;
+			return originalPrice;
 		}
 		set
 		{
-			gyw=value;
+			originalPrice=value;
 		}
 	}
 	public decimal NewPrice
 	{
 		get
 		{
-			return gyx;
+			return newPrice;
 		}
 		set
 		{
-			gyx=value;
+			newPrice=value;
 		}
 	}
 	public decimal PercentageValue
 	{
 		get
 		{
-			return gyy;
+			return percentageValue;
 		}
 		set
 		{
-			gyy=value;
+			percentageValue=value;
 		}
 	}
 	public int DecimalDigits
 	{
 		get
 		{
-			return gyz;
+			return decimalDigits;
 		}
 		set
 		{
-			gyz=value;
+			decimalDigits=value;
 		}
 	}
 	public string OriginalPriceCaption
 	{
 		get
 		{
-			return gza;
+			return originalPriceCaption;
 		}
 		set
 		{
-			gza=value;
+			originalPriceCaption=value;
 		}
 	}
 	public string PriceCurrencyCode
 	{
 		get
 		{
-			return gzb;
+			return priceCurrencyCode;
 		}
 		set
 		{
-			gzb=value;
+			priceCurrencyCode=value;
 		}
 	}
 

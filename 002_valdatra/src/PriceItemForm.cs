@@ -244,21 +244,21 @@ internal sealed class PriceItemForm : BaseEditForm
             speZbyvaMJ.Visible = item.CurrentBaseDoklad.TypDokladu == valdatra.ObjRalsalioPopDokladTypeEnum.Objednavka;
             lblZbyvaMJ.Visible = speZbyvaMJ.Visible;
 
-            bool foo = item.BaseApplication.CurrentGlobalniNastaveni.CenikZobrazAlternatNazvy;
-            TextBoxPopis2.Visible = foo;
-            lblPopis2.Visible = foo;
-            TextBoxPopis3.Visible = foo;
-            lblPopis3.Visible = foo;
-            TextBoxPopis4.Visible = foo;
-            lblPopis4.Visible = foo;
-            txtKatalog2.Visible = foo;
-            lblKatalog2.Visible = foo;
-            txtKatalog3.Visible = foo;
-            lblKatalog3.Visible = foo;
-            txtKatalog4.Visible = foo;
-            lblKatalog4.Visible = foo;
-            txtZkratka.Visible = foo;
-            lblZkratka.Visible = foo;
+            bool showAlternativeNames = item.BaseApplication.CurrentGlobalniNastaveni.CenikZobrazAlternatNazvy;
+            TextBoxPopis2.Visible = showAlternativeNames;
+            lblPopis2.Visible = showAlternativeNames;
+            TextBoxPopis3.Visible = showAlternativeNames;
+            lblPopis3.Visible = showAlternativeNames;
+            TextBoxPopis4.Visible = showAlternativeNames;
+            lblPopis4.Visible = showAlternativeNames;
+            txtKatalog2.Visible = showAlternativeNames;
+            lblKatalog2.Visible = showAlternativeNames;
+            txtKatalog3.Visible = showAlternativeNames;
+            lblKatalog3.Visible = showAlternativeNames;
+            txtKatalog4.Visible = showAlternativeNames;
+            lblKatalog4.Visible = showAlternativeNames;
+            txtZkratka.Visible = showAlternativeNames;
+            lblZkratka.Visible = showAlternativeNames;
 
             lblNakupniCena.Text = item.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.GetString(-1776019577) : StringResources.GetString(-1775803991);
             lblSDPH.Text = item.BaseApplication.CurrentFirma.PlatceDPH ? StringResources.GetString(-1775853657) : StringResources.GetString(-1775804322);

@@ -216,14 +216,14 @@ internal sealed class PriceLevel: BusinessObject
 
     #region Metody tiskových sestav
 
-    public override bool ExportToXml(XmlDocument st, out XmlNode result)
+    public override bool ExportToXml(XmlDocument xmlDoc, out XmlNode result)
     {
         bool procResult = false;
 
-        if (!base.ExportToXml(st, out result))
+        if (!base.ExportToXml(xmlDoc, out result))
             return procResult;
 
-        if (!ExportObjectToXml(this, st, out result))
+        if (!ExportObjectToXml(this, xmlDoc, out result))
             return procResult;
 
         procResult = true;

@@ -135,7 +135,7 @@ internal sealed class PriceLevelItem : BusinessObject
     }
 
     /// <summary>
-    /// Returns true only when both the base load and djy succeed for this instance.
+    /// Returns true only when both the base load and LoadObject succeed for this instance.
     /// </summary>
     public override bool LoadRecord(Guid idInstance)
     {
@@ -152,7 +152,7 @@ internal sealed class PriceLevelItem : BusinessObject
     }
 
     /// <summary>
-    /// Saves the record; true only if the base check and lxg both pass.
+    /// Saves the record; true only if the base check and SaveObject both pass.
     /// </summary>
     public override bool Save()
     {
@@ -168,7 +168,7 @@ internal sealed class PriceLevelItem : BusinessObject
     }
 
     /// <summary>
-    /// Loads the record and deletes it (djz); no edit dialog opens.
+    /// Loads the record and deletes it (DeleteObject); no edit dialog opens.
     /// </summary>
     public override bool Delete(Guid idInstance, bool deleteCascade)
     {
@@ -187,7 +187,7 @@ internal sealed class PriceLevelItem : BusinessObject
     }
 
     /// <summary>
-    /// Returns true only when the dialog closes with OK; lxh runs after the dialog whatever the
+    /// Returns true only when the dialog closes with OK; ReleaseLock runs after the dialog whatever the
     /// result.
     /// </summary>
     public override bool ShowEditForm()

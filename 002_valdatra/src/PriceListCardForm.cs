@@ -36,8 +36,8 @@ internal sealed class PriceListCardForm : BaseEditForm {
     protected override void LoadFromObject() {
         base.LoadFromObject();
 
-        // jgd, jge and jgc are inherited members; only their use here is shown: jgd is hidden, jge
-        // gets a caption and jgc receives the refresh button.
+        // SaveButton, CloseButton and MainToolStrip are inherited members; only their use here is shown: SaveButton is hidden, CloseButton
+        // gets a caption and MainToolStrip receives the refresh button.
         SaveButton.Visible = false;
 
         CloseButton.Text = StringResources.hic(-1775814059);

@@ -534,8 +534,8 @@ internal sealed class PriceListItem : BusinessObject
             return __returnValue;
         }
 
-        // True when no outer transaction exists. Only then may this method commit (lxq) or roll
-        // back (djz(true)); a nested save must leave both to its caller.
+        // True when no outer transaction exists. Only then may this method commit (CommitTransaction) or roll
+        // back (RollbackTransaction(true)); a nested save must leave both to its caller.
         bool __anOwnTransaction = (transaction == null);
         SqlTransaction ta = BeginTransaction();
         if (!SavePluSeriesCounter(ta))
@@ -784,7 +784,7 @@ internal sealed class PriceListItem : BusinessObject
         PriceItem2 copyFrom_CenikezboziCard = new PriceItem2(BaseApplication);
         try
         {
-            Func<ProductPrice, bool> let = null;
+            Func<ProductPrice, bool> matchesCurrency = null;
             if (!(copyFrom_CenikezboziCard.LoadRecord(copyFrom_ID)))
             {
                 ErrorMessage = string.Format(StringResources.hic(-1775819121), copyFrom_CenikezboziCard.ErrorMessage);
@@ -881,9 +881,9 @@ internal sealed class PriceListItem : BusinessObject
                 if ((useCurrency) && (!(string.IsNullOrEmpty(currencyCode))))
                 {
                     currencyCode = currencyCode.ToUpper();
-                    // The lambda is created once and cached in let. It reads currencyCode at call
+                    // The lambda is created once and cached in matchesCurrency. It reads currencyCode at call
                     // time, so it still compares against the current iteration's code.
-                    if (!(CenikoveCeny.Any(let == null ? (let = x => x.KodMeny == currencyCode) : let)))
+                    if (!(CenikoveCeny.Any(matchesCurrency == null ? (matchesCurrency = x => x.KodMeny == currencyCode) : matchesCurrency)))
                     {
                         var __newCenaCard = new ProductPrice(BaseApplication);
                         __newCenaCard.IsInnerObject = true;
@@ -1452,8 +1452,8 @@ internal sealed class PriceListItem : BusinessObject
             object __o2 = property.GetValue(zakldObjectItem, null);
             fixniCenyPridelKurzy[i - 1] = (decimal)__o2;
         }
-        // A base row in a foreign currency is first brought to home currency with lrm. The loop
-        // below then converts home values to each target currency with lrn. An empty base code
+        // A base row in a foreign currency is first brought to home currency with ConvertCurrency. The loop
+        // below then converts home values to each target currency with ConvertFromHomeCurrency. An empty base code
         // means the values are already home amounts.
         if (zakldObjectItem.KodMeny != string.Empty)
         {

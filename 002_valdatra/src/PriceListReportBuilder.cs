@@ -56,10 +56,10 @@ internal sealed class PriceListReportBuilder : System.IDisposable {
   /// because of duplicate names.
   /// </summary>
   public void BuildReportTables() {
-    System.Data.DataTable da = CreateItemTable();
-    ReportDataset.Tables.Add(da);
-    System.Data.DataTable db = CreatePrintSettingsTable();
-    ReportDataset.Tables.Add(db);
+    System.Data.DataTable itemTable = CreateItemTable();
+    ReportDataset.Tables.Add(itemTable);
+    System.Data.DataTable settingsTable = CreatePrintSettingsTable();
+    ReportDataset.Tables.Add(settingsTable);
     FillPrintSettingsRow();
   }
   public void BuildReport() {

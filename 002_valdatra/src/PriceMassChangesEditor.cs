@@ -170,7 +170,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
         identifiersBox.SetPath((BaseObject as PriceListMassChange).Identifikatory);
 
         availabilityCheckBox.Checked = (BaseObject as PriceListMassChange).UseDostupnost;
-        // Availability is stored as a string. mhu turns it into a combo index, and lrm turns the
+        // Availability is stored as a string. GetAvailabilityIndex turns it into a combo index, and GetAvailabilityCode turns the
         // index back when saving.
         FillAvailabilityComboBox((BaseObject as PriceListMassChange).Dostupnost);
 
@@ -595,7 +595,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     }
 
     /// <summary>
-    /// The only Fill method that clears first. mhu maps the stored string to the index of one of
+    /// The only Fill method that clears first. GetAvailabilityIndex maps the stored string to the index of one of
     /// these six items, so their order has to match it.
     /// </summary>
     private void FillAvailabilityComboBox(string value)
@@ -760,7 +760,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     }
 
     /// <summary>
-    /// Handlers skip the refresh while jfy is set.
+    /// Handlers skip the refresh while IsLoading is set.
     /// </summary>
     private void OnActiveSheetCheckedChanged(object sender, EventArgs e)
     {
@@ -803,7 +803,7 @@ internal sealed class PriceMassChangesEditor : BaseEditForm
     }
 
     /// <summary>
-    /// Sheet IDs go through lrm and mhs to and from the text form the list chooser uses. They are
+    /// Sheet IDs go through GuidListToString and ParseGuidList to and from the text form the list chooser uses. They are
     /// replaced only when the chooser is confirmed.
     /// </summary>
     private void SelectSheets()

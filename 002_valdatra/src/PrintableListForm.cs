@@ -87,8 +87,8 @@ internal sealed class PrintableListForm : BaseDetailForm
 
 	/// <inheritdoc />
 	protected override bool PrepareDelete() {
-		// This method never returns true; when the base check passes, the wait cursor is also left
-		// on.
+		// This method never returns true; when the base check passes, the base call has already reset
+		// the wait cursor.
 		bool result = false;
 		Cursor = Cursors.WaitCursor;
 		if (!base.PrepareDelete()) {

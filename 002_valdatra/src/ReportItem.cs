@@ -9,9 +9,9 @@ using valdatra;
 /// </summary>
 internal sealed class ReportItem : BusinessObject
 {
-    public ReportItem(MainApplication eu, string popis, string caption)
+    public ReportItem(MainApplication baseApplication, string popis, string caption)
     {
-        this.BaseApplication = eu;
+        this.BaseApplication = baseApplication;
         this.ObjectLocation = DBObjectLocationEnum.Agenda;
         this.ObjectName = popis;
         this.ModuleCaption = caption;

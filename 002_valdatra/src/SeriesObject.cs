@@ -124,7 +124,7 @@ internal sealed class SeriesObject : BusinessObject
     }
 
     /// <summary>
-    /// Detail-card mode loads the record but returns the result of djz instead of opening the modal
+    /// Detail-card mode loads the record but returns the result of DeleteObject instead of opening the modal
     /// card.
     /// </summary>
     public override bool Delete(Guid id, bool detailCardMode)
@@ -143,7 +143,7 @@ internal sealed class SeriesObject : BusinessObject
     }
 
     /// <summary>
-    /// The result reports only whether the dialog closed with OK; lxh still runs after the form is
+    /// The result reports only whether the dialog closed with OK; ReleaseLock still runs after the form is
     /// disposed, whatever the outcome.
     /// </summary>
     public override bool ShowEditForm()

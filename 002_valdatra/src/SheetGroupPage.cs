@@ -41,28 +41,28 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
         base.AddRecord();
 
-        AgendaNoteEditor iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
+        AgendaNoteEditor editor = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
         try
         {
             // The group and sheet of the current selection go to the editor before CanView runs,
             // which places the new record in that context.
-            iwl.Group_ID = (BaseObject).GetCurrentGroupId(true);
-            iwl.Sheet_ID = (BaseObject).GetCurrentSheetId();
+            editor.Group_ID = (BaseObject).GetCurrentGroupId(true);
+            editor.Sheet_ID = (BaseObject).GetCurrentSheetId();
 
-			iwl.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
+			editor.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
 
-			if (iwl.Edit())
+			if (editor.Edit())
 			{
                 // The grid is reloaded and the record is selected only if the editor reports
                 // success. A cancelled edit leaves the list as it is.
-                RefreshAndSelect(iwl.ID);
+                RefreshAndSelect(editor.ID);
 			}
         }
         finally
         {
             // The editor is disposed even if an error occurs. The wait cursor is reset only after
             // a normal return, so an exception leaves it showing.
-            iwl.Dispose();
+            editor.Dispose();
         }
 
         this.Cursor = Cursors.Default;
@@ -74,21 +74,21 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
         base.EditRecord();
 
-        AgendaNoteEditor iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
+        AgendaNoteEditor editor = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
 		try
 		{
-			iwl.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
+			editor.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
 
 
             // Opens the row selected in the main grid. CopyRecord copies that row instead.
-            if (iwl.Edit((BaseObject).GetMainGridSelectedId()))
+            if (editor.Edit((BaseObject).GetMainGridSelectedId()))
 			{
-				RefreshAndSelect(iwl.ID);
+				RefreshAndSelect(editor.ID);
 			}
 		}
 		finally
 		{
-			iwl.Dispose();
+			editor.Dispose();
 		}
 
 		this.Cursor = Cursors.Default;
@@ -100,19 +100,19 @@ internal sealed class SheetGroupPage : BaseDetailForm
 
         base.CopyRecord();
 
-        AgendaNoteEditor iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
+        AgendaNoteEditor editor = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
 		try
 		{
-			iwl.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
+			editor.ShowNoRTFInfo = (BaseObject as GroupsSheetsList).ShowNoRTFInfo;
 
-			if (iwl.Create((BaseObject).GetMainGridSelectedId()))
+			if (editor.Create((BaseObject).GetMainGridSelectedId()))
 			{
-                RefreshAndSelect(iwl.ID);
+                RefreshAndSelect(editor.ID);
 			}
 		}
 		finally
 		{
-			iwl.Dispose();
+			editor.Dispose();
 		}
 
 		this.Cursor = Cursors.Default;
@@ -143,28 +143,28 @@ internal sealed class SheetGroupPage : BaseDetailForm
         if (!base.DeleteSelected(lst, out isneedrefresh))
             return result;
 
-        AgendaNoteEditor iwl;
+        AgendaNoteEditor editor;
         bool error = false;
         string msg = string.Empty;
 
         // Each id gets its own editor that is disposed right away, so records are checked one at a
         // time. The first failure stops the loop and keeps only that record's error message.
-        foreach (Guid ad in lst)
+        foreach (Guid id in lst)
         {
-            iwl = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
+            editor = new AgendaNoteEditor((BaseObject as GroupsSheetsList).BaseApplication);
 
             try
             {
-                if (!iwl.Delete(ad, false))
+                if (!editor.Delete(id, false))
                 {
                     error = true;
-                    msg = iwl.ErrorMessage;
+                    msg = editor.ErrorMessage;
                     break;
                 }
             }
             finally
             {
-                iwl.Dispose();
+                editor.Dispose();
             }
 
             // Set after each record that passes, so a failure after at least one success still

@@ -60,9 +60,9 @@ internal sealed class SheetListForm : Form
 		return true;
 	}
 
-	protected void ApplyAccessRights(bool bl, bool ishideMenu)
+	protected void ApplyAccessRights(bool hideDelete, bool ishideMenu)
 	{
-		if (bl)
+		if (hideDelete)
 		{
 			this.deleteButton.Visible = false;
 			this.orderLabel.Visible = false;
@@ -166,13 +166,13 @@ internal sealed class SheetListForm : Form
 		this.MoveSheet(true);
 	}
 
-	private bool IsRestrictedByFilter(string nm)
+	private bool IsRestrictedByFilter(string name)
 	{
 		// Any entry in the usage filter blocks moving, creating, editing and deleting alike; the
 		// argument only names the operation in the error message.
 		if (this.BaseObject.CurrentBaseList.SheetIDsFilter.Count > 0)
 		{
-			this.BaseObject.BaseApplication.ShowErrorMessage(string.Format("{0} の用途で登録されている為、削除できません。", nm));
+			this.BaseObject.BaseApplication.ShowErrorMessage(string.Format("{0} の用途で登録されている為、削除できません。", name));
 			return true;
 		}
 		return false;

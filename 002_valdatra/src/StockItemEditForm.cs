@@ -303,8 +303,8 @@ internal sealed class StockItemEditForm : BaseEditForm
         // inside this block.
         using (ExchangeRateLoader lookup = new ExchangeRateLoader(((CurrencyRecord)BaseObject).BaseApplication))
         {
-            Boolean bo = await lookup.TryGetRateAsync(this.countryCodeTextBox.Text);
-            if (bo == false)
+            Boolean rateLoaded = await lookup.TryGetRateAsync(this.countryCodeTextBox.Text);
+            if (rateLoaded == false)
             {
                 ((CurrencyRecord)BaseObject).BaseApplication.ShowErrorMessage(lookup.ErrorMessage);
             }

@@ -287,9 +287,9 @@ internal sealed class UserEditForm : BaseEditForm
     /// </summary>
     protected override Boolean SaveToObject()
     {
-        Boolean bl = false;
+        Boolean result = false;
 
-        if (!base.SaveToObject()) {return bl;}
+        if (!base.SaveToObject()) {return result;}
 
         // Turning strong passwords on for an account that did not require them before demands a
         // new password in the same save. Otherwise the existing password would stay in place
@@ -297,7 +297,7 @@ internal sealed class UserEditForm : BaseEditForm
         if (requireStrongPwdCheckBox.Checked && !((UserRecord)BaseObject).RequireStrongPwd && String.IsNullOrEmpty(passwordTextBox.Text))
         {
             ((UserRecord)BaseObject).BaseApplication.ShowWarning(StringResources.GetString(-1776093791));
-            return bl;
+            return result;
         }
         // The confirmation is compared only when a password was typed. An empty password field
         // means "keep the current password", so an empty confirmation is not an error in that
@@ -305,14 +305,14 @@ internal sealed class UserEditForm : BaseEditForm
         if (!String.IsNullOrEmpty(passwordTextBox.Text) && passwordTextBox.Text != passwordConfirmTextBox.Text)
         {
             ((UserRecord)BaseObject).BaseApplication.ShowError(StringResources.GetString(-1775863688));
-            return bl;
+            return result;
         }
         // Forcing a password change only makes sense if the user is allowed to change the
         // password, so this combination is rejected before any field is written to the record.
         if (forcePwdChangeCheckBox.Checked && !userCanChangePwdCheckBox.Checked)
         {
             ((UserRecord)BaseObject).BaseApplication.ShowWarning(String.Format(StringResources.GetString(-1776093810), userCanChangePwdCheckBox.Text));
-            return bl;
+            return result;
         }
 
         ((UserRecord)BaseObject).Jmeno = nameTextBox.Text;
@@ -334,7 +334,7 @@ internal sealed class UserEditForm : BaseEditForm
             if (!((UserRecord)BaseObject).SetPassword(passwordTextBox.Text))
             {
                 ((UserRecord)BaseObject).BaseApplication.ShowError(((UserRecord)BaseObject).ErrorMessage);
-                return bl;
+                return result;
             }
             // After the password has been accepted, both fields are disabled so the same text is
             // not applied again on a later save from this open form.
@@ -438,11 +438,11 @@ internal sealed class UserEditForm : BaseEditForm
         if (!((UserRecord)BaseObject).Save())
         {
             ((UserRecord)BaseObject).BaseApplication.ShowError(String.Format(StringResources.GetString(-1775824133), ((UserRecord)BaseObject).ErrorMessage));
-            return bl;
+            return result;
         }
 
-        bl = true;
-        return bl;
+        result = true;
+        return result;
     }
 
     /// <summary>

@@ -136,7 +136,7 @@ namespace valdatra
         {
             bool Result = false;
             // The base delete must succeed first; a later failed check shows the error, and only
-            // then does djz carry out the removal.
+            // then does DeleteObject carry out the removal.
             if (!base.Delete(UID, Query))
                 return Result;
             if (!LoadRecord(UID))
@@ -153,7 +153,7 @@ namespace valdatra
             bool Result = false;
             if (!base.ShowEditForm())
                 return Result;
-            // True only when the dialog closes with OK; lxh still runs whichever button closed it.
+            // True only when the dialog closes with OK; ReleaseLock still runs whichever button closed it.
             using (MainForm frm = new MainForm())
             {
                 frm.BaseObject = this;

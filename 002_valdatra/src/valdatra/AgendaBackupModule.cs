@@ -270,7 +270,7 @@ namespace valdatra {
             //nektere property zobrazuji hodnoty z uzivatelskeho nastaveni, a ne z agendy
 
             BaseApplication.UserSettings.WriteUserString(ObjectName,  StringResources.cjo,  SQLServerLocalPath,  ObjectLocation);
-            // Write methods differ by value type: mfa for strings, mer for booleans, mex for the
+            // Write methods differ by value type: WriteUserString for strings, WriteUserBool for booleans, WriteUserInt for the
             // integer day count.
             BaseApplication.UserSettings.WriteUserBool(ObjectName,  StringResources.cjn,  BackupAgenda,  ObjectLocation);
             BaseApplication.UserSettings.WriteUserBool(ObjectName,  StringResources.cjm,  BackupSystem,  ObjectLocation);

@@ -755,7 +755,7 @@ namespace valdatra
         //-
         public override bool ExportToXml(XmlDocument xmlDoc, out XmlNode elementToAdd)
         {
-            AddressRecord iar;
+            AddressRecord address;
             XmlNode orNode;
             XmlNode addNode;
             bool result = false;
@@ -805,24 +805,24 @@ namespace valdatra
 
                 // Company fields from this record replace what was loaded into the address, so the
                 // export shows the values stored on the job.
-                iar = new AddressRecord(BaseApplication);
-                using (iar)
+                address = new AddressRecord(BaseApplication);
+                using (address)
                 {
-                    iar.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
+                    address.AllwaysExportXMLEmptyValues = AllwaysExportXMLEmptyValues;
                     // The address is read only when a company id is set; a failed read copies the
                     // address error here and stops the export.
-                    if (Firma_ID != Guid.Empty && !iar.LoadRecord(Firma_ID)) { ErrorMessage = iar.ErrorMessage; return result; }
-                    iar.Nazev = Firma_Nazev;
-                    iar.Ulice = Firma_Ulice;
-                    iar.PostalCode = Firma_PSC;
-                    iar.Misto = Firma_Misto;
-                    iar.Stat = Firma_Stat;
-                    iar.ICO = Firma_ICO;
-                    iar.TaxId = Firma_DIC;                    
+                    if (Firma_ID != Guid.Empty && !address.LoadRecord(Firma_ID)) { ErrorMessage = address.ErrorMessage; return result; }
+                    address.Nazev = Firma_Nazev;
+                    address.Ulice = Firma_Ulice;
+                    address.PostalCode = Firma_PSC;
+                    address.Misto = Firma_Misto;
+                    address.Stat = Firma_Stat;
+                    address.ICO = Firma_ICO;
+                    address.TaxId = Firma_DIC;                    
                     // With no linked company, or when the user has no address rights, the address
                     // writes only its document-mode properties.
-                    if (Firma_ID == Guid.Empty || BaseApplication.CurrentUser.Adresa_AR == AccessRightsEnum.None) iar.UseXMLExportOnlyDokladPropertyMode = true;
-                    if (!iar.ExportToXml(xmlDoc, out addNode)) { ErrorMessage = iar.ErrorMessage; return result; }
+                    if (Firma_ID == Guid.Empty || BaseApplication.CurrentUser.Adresa_AR == AccessRightsEnum.None) address.UseXMLExportOnlyDokladPropertyMode = true;
+                    if (!address.ExportToXml(xmlDoc, out addNode)) { ErrorMessage = address.ErrorMessage; return result; }
                     elementListNode.AppendChild(addNode);
                     elementToAdd.AppendChild(elementListNode);
                 }

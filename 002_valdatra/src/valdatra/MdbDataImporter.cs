@@ -453,7 +453,7 @@ namespace valdatra
 				return result;
 
 			// The import runs only when the settings dialog confirms. The protocol is shown
-			// whether the stages succeed or fail. lxh runs even when the dialog is cancelled.
+			// whether the stages succeed or fail. ReleaseLock runs even when the dialog is cancelled.
 			using (DatabaseSettingsControl form = new DatabaseSettingsControl())
 			{
 				form.BaseObject = this;
@@ -861,7 +861,7 @@ namespace valdatra
 						{
 							// Level codes go into a SQL literal, so single quotes are doubled by
 							// EscapeSqlValue. Example: O'Neil becomes O''Neil. A null result from
-							// mic means no level with that code, and the row is skipped silently.
+							// ExecuteScalar means no level with that code, and the row is skipped silently.
 							object priceLevelId = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(StringResources.hic(-1776032205),
 								EscapeSqlValue(GetString(groupLevelRow, StringResources.hic(-1775816740)))),
 								GetConnection(),

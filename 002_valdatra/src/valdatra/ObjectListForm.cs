@@ -1219,13 +1219,13 @@ namespace valdatra {
         {
             bool rv = false;
             IDs = new List<Guid>();
-            string ol = string.Empty;
+            string filter = string.Empty;
 
             if (PreFilterExpressionList.Count > 0)
             {
-                if (!string.IsNullOrEmpty(ol))
-                    ol += StringResources.GetString(-1775799631);
-                ol += SettingsBase.JoinExpressions(PreFilterExpressionList);
+                if (!string.IsNullOrEmpty(filter))
+                    filter += StringResources.GetString(-1775799631);
+                filter += SettingsBase.JoinExpressions(PreFilterExpressionList);
             }
 
             List<string> conditions = new List<string>(RealTimeFilterExpressionList);
@@ -1241,9 +1241,9 @@ namespace valdatra {
 
             if (conditions.Count > 0)
             {
-                if (!string.IsNullOrEmpty(ol))
-                    ol += StringResources.GetString(-1775799631);
-                ol += SettingsBase.JoinExpressions(conditions);
+                if (!string.IsNullOrEmpty(filter))
+                    filter += StringResources.GetString(-1775799631);
+                filter += SettingsBase.JoinExpressions(conditions);
             }
 
             if (UseFilter)
@@ -1255,21 +1255,21 @@ namespace valdatra {
                 }
                 if (UserFilter.ExpressionList.Count > 0)
                 {
-                    if (!string.IsNullOrEmpty(ol))
-                        ol += StringResources.GetString(-1775799631);
-                    ol += SettingsBase.JoinExpressions(UserFilter.ExpressionList);
+                    if (!string.IsNullOrEmpty(filter))
+                        filter += StringResources.GetString(-1775799631);
+                    filter += SettingsBase.JoinExpressions(UserFilter.ExpressionList);
                 }
             }
 
-            string dm = string.Format(StringResources.GetString(-1775766470), ListObjectName);
-            if (!string.IsNullOrEmpty(ol))
-                dm = string.Format(StringResources.GetString(-1775764302), dm, ol);
+            string sql = string.Format(StringResources.GetString(-1775766470), ListObjectName);
+            if (!string.IsNullOrEmpty(filter))
+                sql = string.Format(StringResources.GetString(-1775764302), sql, filter);
 
-            using (DataTable dd = SettingsContainer.DatabaseSettings.GetDataTable(dm, GetActiveConnection(), null))
+            using (DataTable table = SettingsContainer.DatabaseSettings.GetDataTable(sql, GetActiveConnection(), null))
             {
-                foreach (DataRow dh in dd.Rows)
+                foreach (DataRow row in table.Rows)
                 {
-                    IDs.Add((Guid)dh[StringResources.GetString(-1775816048)]);
+                    IDs.Add((Guid)row[StringResources.GetString(-1775816048)]);
                 }
             }
 

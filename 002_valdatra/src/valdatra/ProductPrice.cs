@@ -527,10 +527,10 @@ namespace valdatra
         }
 
         /// <summary>
-        /// Writes this price as an XML element; kf provides the sale VAT rate and works out the
+        /// Writes this price as an XML element; priceListItem provides the sale VAT rate and works out the
         /// level prices, and oDBLocation may be null, in which case no level list is written.
         /// </summary>
-        public bool AppendXmlElement(XmlDocument xmlDocument_, out XmlNode xmlNode_, PriceGroup oDBLocation, PriceListItem kf)
+        public bool AppendXmlElement(XmlDocument xmlDocument_, out XmlNode xmlNode_, PriceGroup oDBLocation, PriceListItem priceListItem)
         {
             bool rt = false;
 
@@ -571,7 +571,7 @@ namespace valdatra
             Detaily = xmlDocument_.CreateElement(StringResources.GetString(-1775881890));
             // The exported price follows this record's own ProdejniCenaTyp, so a reader must use
             // the type element to know whether it includes VAT.
-            Detaily.InnerText = System.Xml.XmlConvert.ToString(GetPriceByType(ProdejniCenaTyp, kf.SazbaDPHProdej));
+            Detaily.InnerText = System.Xml.XmlConvert.ToString(GetPriceByType(ProdejniCenaTyp, priceListItem.SazbaDPHProdej));
             xmlNode_.AppendChild(Detaily);
 
             if (oDBLocation != null)
@@ -594,7 +594,7 @@ namespace valdatra
                     Detaily.InnerText = g.Abbreviation;
                     p.AppendChild(Detaily);
 
-                    if (kf.CalculatePriceLevel(this, kf.SazbaDPHProdej, g.CenHladina_ID, oDBLocation, out mProdejniCenaBezDPH, out mProdejniCenaSDPH))
+                    if (priceListItem.CalculatePriceLevel(this, priceListItem.SazbaDPHProdej, g.CenHladina_ID, oDBLocation, out mProdejniCenaBezDPH, out mProdejniCenaSDPH))
                     {
                         Detaily = xmlDocument_.CreateElement(StringResources.GetString(-1775881890));
                         // Level prices are written on the same VAT basis as the main price.

@@ -264,10 +264,10 @@ namespace valdatra
             if (!base.ShowEditForm())
                 return (retValue);
 
-            using (ReportSettingsForm po = new ReportSettingsForm())
+            using (ReportSettingsForm form = new ReportSettingsForm())
             {
-                po.BaseObject = this;
-                if (po.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                form.BaseObject = this;
+                if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     retValue = true;
             }
 
