@@ -236,9 +236,9 @@ internal sealed class AddressListModule : ObjectListForm
         s.AppendLine();
 
         #region Kontrola prav
-        // Only the default value of Adresa_AR is accepted here; any other right value stops the
-        // merge before anything is changed.
-        if (BaseApplication.CurrentUser.Adresa_AR != default(AccessRightsEnum))
+        // Only full access to addresses may merge (the list shows the merge only then); any other
+        // right value stops the merge before anything is changed.
+        if (BaseApplication.CurrentUser.Adresa_AR != AccessRightsEnum.FullAccess)
         {
             ErrorMessage = "Nemáte dostatočné práva na pohľad a zmenu dát!";
             s.AppendLine("CHYBA: " + ErrorMessage);

@@ -81,4 +81,27 @@ public class CardsTests
             Assert.False(filter.UseNazevFirmy);
         }
     }
+
+    /// <summary>
+    /// Merging duplicate addresses (which deletes the merged ones) is for full address rights
+    /// alone, as the address book shows it only then: other rights are refused before anything
+    /// is read; full access goes on to the (here empty) merge list.
+    /// </summary>
+    [Fact]
+    public void MergeOfAddressesNeedsFullAddressRights()
+    {
+        MainApplication application = new MainApplication();
+        application.CurrentUser = new UserRecord(application);
+        using (AddressListModule module = new AddressListModule(application))
+        using (valdatra.AddressLinkObject merge = new valdatra.AddressLinkObject(application, System.Guid.NewGuid()))
+        {
+            System.Text.StringBuilder log;
+            application.CurrentUser.Adresa_AR = valdatra.AccessRightsEnum.None;
+            Assert.False(module.MergeAddresses(merge, out log));
+            Assert.Contains(module.ErrorMessage, log.ToString());
+
+            application.CurrentUser.Adresa_AR = valdatra.AccessRightsEnum.FullAccess;
+            Assert.True(module.MergeAddresses(merge, out log), log.ToString());
+        }
+    }
 }
