@@ -246,9 +246,8 @@ internal sealed class FeeItem : BusinessObject
         if (!base.ExportToXml(xmlInputDoc, out xmlOutputParentNode))
             return res;
 
-        // These exclusions must be added before ExportProperties runs, because that call reads the
-        // list. Popis is derived from Poplatek_ID, so neither is written to the XML.
-        XMLExportExcludePropertyList.Add("Poplatek_ID");
+        // This exclusion must be added before ExportObjectToXml runs, because that call reads the
+        // list. Popis is derived from Poplatek_ID, which is written: the import finds the fee by it.
         XMLExportExcludePropertyList.Add("Popis");
 
         if (!this.ExportObjectToXml(this, xmlInputDoc, out xmlOutputParentNode))

@@ -49,4 +49,25 @@ public class Reach2Tests
             Assert.False(string.IsNullOrEmpty(accessories.ErrorMessage));
         }
     }
+
+    /// <summary>
+    /// The price item's XML export writes its fee and accessory lines with the id of the fee or
+    /// accessory item, which its import (ImportFees, ImportAccessories) requires to find them.
+    /// </summary>
+    [Fact]
+    public void ExportedFeeAndAccessoryLinesKeepTheItemTheyReferTo()
+    {
+        MainApplication application = new MainApplication();
+        System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+        System.Xml.XmlNode node;
+        FeeItem fee = new FeeItem(application);
+        fee.Poplatek_ID = Guid.NewGuid();
+        Assert.True(fee.ExportToXml(document, out node));
+        Assert.Equal(fee.Poplatek_ID.ToString(), node["Poplatek_ID"].InnerText);
+
+        valdatra.AgendaAccessory accessory = new valdatra.AgendaAccessory(application);
+        accessory.Prislusenstvi_ID = Guid.NewGuid();
+        Assert.True(accessory.ExportToXml(document, out node));
+        Assert.Equal(accessory.Prislusenstvi_ID.ToString(), node["Prislusenstvi_ID"].InnerText);
+    }
 }

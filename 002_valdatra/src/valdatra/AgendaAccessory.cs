@@ -212,10 +212,9 @@ namespace valdatra
 			{
 				return result;
 			}
-			// Both ids are left out of the XML export, so the exported node carries the values and
-			// description but not the links.
+			// The parent id is left out of the XML export; the accessory's own id stays, as the
+			// import finds the accessory by it.
 			this.XMLExportExcludePropertyList.Add("Parent_ID");
-			this.XMLExportExcludePropertyList.Add("Prislusenstvi_ID");
 			if (!(this.ExportObjectToXml(this, document, out node)))
 			{
 				return result;
