@@ -268,7 +268,7 @@ internal sealed class AgendaSheet : BusinessObject
             return __result;
         }
         // The last argument is true only when a card action with a form is in progress.
-        if (!this.CheckDuplicateValue("I_Vlastnosti", "Nazev", Kod, "Agenda", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return __result;
+        if (!this.CheckDuplicateValue("I_Vlastnosti", "Kod", Kod, "Agenda", RecordCheckTypeEnum.DoNotAllow, CardActionWithForm != CardActionWithFormEnum.None)) return __result;
 
         __result = true;
         return __result;
