@@ -191,7 +191,7 @@ internal sealed class CodedEntity: BusinessObject{
 		
 		// The record's own Id is excluded so re-saving an unchanged code passes; the table comes
 		// from EntityName formatted into the SQL text.
-		string query = string.Format("select Zkratka from {0} with(updlock, nolock) where Zkratka = @Zkratka and Id <> @Id", EntityName);
+		string query = string.Format("select Zkratka from {0} with(updlock) where Zkratka = @Zkratka and Id <> @Id", EntityName);
 		SqlConnection conn = GetConnection();
 		object value = SettingsContainer.DatabaseSettings.GetScalarValue(query, conn, transaction, new object[] { "@Id", Id, "@Zkratka", Kod });
 		// A null scalar means no other row has this code; any returned value is a duplicate.
