@@ -191,8 +191,8 @@ internal sealed class BackupSettingsControl : BaseEditForm
       return result;
     }
 
-    // The backup runs only while manualConfirm is true. SpustitBackup clears it, so that path only
-    // validates and saves.
+    // The backup runs only while manualConfirm is true. SpustitBackup sets it, so the manual
+    // backup runs here.
     if (manualConfirm)
     {
       BackupConfig.BaseApplication.MessageBoxInformation(
@@ -245,7 +245,7 @@ internal sealed class BackupSettingsControl : BaseEditForm
   {
     // This must be set before SaveToObject. The error text and the PerformBackups branch both
     // depend on it.
-    manualConfirm = false;
+    manualConfirm = true;
 
     if (SaveToObject())
     {
