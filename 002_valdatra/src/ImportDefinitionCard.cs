@@ -753,7 +753,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         if (!base.Delete(PrimaryKey, bCheck))
             return nResult;
 
-        // The record is reloaded before writing. This replaces any in-memory values with those
+        // The record is reloaded before deleting. This replaces any in-memory values with those
         // stored under PrimaryKey.
         if (!LoadRecord(PrimaryKey))
         {
@@ -762,7 +762,7 @@ internal sealed class ImportDefinitionCard : BusinessObject
         }
 
         // In embedded mode a template whose Kod equals Id must not already exist. Any row found
-        // stops the save.
+        // stops the delete.
         if (EmbeddedXMLDefMode)
         {
             String SelectCommand = "SELECT * FROM [CImport] WHERE Kod = '{0}'";

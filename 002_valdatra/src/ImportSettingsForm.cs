@@ -383,7 +383,7 @@ internal sealed class ImportSettingsForm : BaseEditForm
         (BaseObject as ImportDefinitionCard).SubDef2_ID = subDef2Picker.SelectedId();
 
 
-        // The final check runs after the card holds the new values. If CanDelete fails, the card's
+        // The final check runs after the card holds the new values. If Save fails, the card's
         // ErrorMessage is shown and the dialog stays open. The values copied above stay on the
         // card.
         if (!(BaseObject as ImportDefinitionCard).Save())
