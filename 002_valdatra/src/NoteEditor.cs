@@ -123,7 +123,7 @@ internal sealed class NoteEditor: UserControl
 
 	private void OnBtnLoad(object sender, EventArgs e)
 	{
-		LoadMenu_Memo();
+		LoadMenu_Rtf();
 	}
 
 	private void LoadMenu_Memo()
@@ -133,9 +133,9 @@ internal sealed class NoteEditor: UserControl
 
 	private void OnBtnClear(object sender, EventArgs e)
 	{
-		// This passes true, so it appends the picked note. OnBtnLoad passes false and replaces the
-		// whole text.
-		LoadMenu_Rtf();
+		// This passes false, so the picked note replaces the whole text. OnBtnLoad passes true and
+		// appends it.
+		LoadMenu_Memo();
 	}
 
 	private void LoadMenu_Rtf()
