@@ -73,11 +73,11 @@ internal sealed class SheetSelectionDialog : Form
 	/// <returns></returns>
 	private bool ApplySelection()
 	{
-		// SelectedValue is unboxed straight to Guid, so both lists need a selected item whose
-		// value member is a Guid. An empty or hidden list leaves SelectedValue null, and the cast
-		// then throws.
+		// SelectedValue is unboxed straight to Guid, so the sheet list needs a selected item whose
+		// value member is a Guid. A sheet without groups leaves the group's SelectedValue null,
+		// and the group is then Guid.Empty.
 		BaseObject.SelectedSheetID = (Guid)sheetComboBox.SelectedValue;
-		BaseObject.SelectedGroupID = (Guid)groupComboBox.SelectedValue;
+		BaseObject.SelectedGroupID = (Guid?)groupComboBox.SelectedValue ?? Guid.Empty;
 		return true;
 	}
 	private void OkButton_Click(object sender, EventArgs e)

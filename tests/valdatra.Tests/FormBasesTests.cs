@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -226,6 +227,38 @@ public class FormBasesTests
             tabs.ReloadTabs();
             tabs.SelectedIndex = 1;
             Assert.Equal(1, source.Position);
+        }
+    }
+
+    /// <summary>
+    /// The sheet dialog with its group list hidden (as the import definition's first choice opens
+    /// it) returns the chosen sheet when that sheet has no groups.
+    /// </summary>
+    [Fact]
+    public void SheetChoiceWithHiddenGroupsReturnsASheetWithoutGroups()
+    {
+        string id = StringResources.hic(-1775816048), name = StringResources.hic(-1775815170);
+        DataSet data = new DataSet();
+        foreach (string table in new[] { "AppDataDefAlignmentGroup", "AppDataDefAlignment" })
+        {
+            DataTable t = data.Tables.Add(table);
+            t.Columns.Add(id, typeof(Guid));
+            t.Columns.Add(name, typeof(string));
+            t.Columns.Add("DataDefAlignmentGroupID", typeof(Guid));
+        }
+        Guid sheet = Guid.NewGuid();
+        data.Tables[0].Rows.Add(sheet, "Sheet", sheet);
+        data.Relations.Add("DataDefAlignmentGroups", data.Tables[0].Columns["DataDefAlignmentGroupID"], data.Tables[1].Columns["DataDefAlignmentGroupID"]);
+        BindingSource sheets = new BindingSource { DataSource = data, DataMember = "AppDataDefAlignmentGroup" };
+        using (SheetSelector selector = new SheetSelector(null, null) { HideGroup = true, SheetList = sheets, GroupList = new BindingSource { DataSource = sheets, DataMember = "DataDefAlignmentGroups" } })
+        using (SheetSelectionDialog dialog = new SheetSelectionDialog { BaseObject = selector })
+        {
+            dialog.Show();
+            ((ToolStripButton)typeof(SheetSelectionDialog).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(sheet, selector.SelectedSheetID);
+            Assert.Equal(Guid.Empty, selector.SelectedGroupID);
         }
     }
 }
