@@ -283,6 +283,7 @@ internal sealed class AddressListModule : ObjectListForm
                     p2 += 1;
                     continue;
                 }
+                int errorsBeforeLinks = p2;
                 // Contact links are cleared to NULL before the address is deleted, because the
                 // target address does not have these contacts.
                 foreach (ContactPerson contact in a.Kontakty)
@@ -318,7 +319,7 @@ internal sealed class AddressListModule : ObjectListForm
                                     s.AppendLine(string.Format("Cez tabuľku '{0}' vznikla chyba: {1}", TargertProgModules[i], e.Message));
                                     p2 += 1;
                                     // A failed table is counted and logged, and the loop goes on
-                                    // to the next column; the address is still moved and deleted.
+                                    // to the next column; the address is then not deleted.
                                     continue;
                                 }
                             }
@@ -364,8 +365,10 @@ internal sealed class AddressListModule : ObjectListForm
                     }
                 }
 
-                // The source address is deleted only after its references have been moved, so
+                // The source address is deleted only after all its references have been moved, so
                 // documents are not left pointing at a deleted row.
+                if (p2 > errorsBeforeLinks)
+                    continue;
                 if (!a.Delete(RowIndex, true))
                 {
                     s.AppendLine(string.Format("ID: '{0}' ; Chyba pri mazaní vstupnej adresy v Agende: {1}", RowIndex.ToString(), a.ErrorMessage));
