@@ -88,7 +88,7 @@ internal sealed class ExchangeRateLoader : IDisposable
 		else
 		{
 			foreach (DataRow actRow in SettingsContainer.DatabaseSettings.GetDataTable(
-				"SELECT ID FROM aINVInvoices WHERE czkDodURFaktura=0",
+				"SELECT ID FROM KurzovniListek",
 				BaseApplication.SQLServer.AgendaConnection).Rows)
 			{
 				// The query's ID values are passed on as currency IDs.
