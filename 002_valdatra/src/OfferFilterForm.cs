@@ -48,7 +48,7 @@ internal sealed class OfferFilterForm : BaseEditForm
 
 	/// <summary>
 	/// Returns false, leaving the dialog open, when base validation fails, when no kind is checked,
-	/// or when the settings check fails.
+	/// or when saving the settings fails.
 	/// </summary>
 	protected override bool SaveToObject()
 	{
@@ -67,9 +67,9 @@ internal sealed class OfferFilterForm : BaseEditForm
 		((FilterSettings)this.BaseObject).UseObjednavky = ordersCheckBox.Checked;
 		((FilterSettings)this.BaseObject).OnlyCenikove = onlyPriceListCheckBox.Checked;
 
-		// The flags are already written to the settings at this point, so a failed check still
+		// The flags are already written to the settings at this point, so a failed save still
 		// leaves them changed on the object.
-		if (!((FilterSettings)this.BaseObject).CanDelete())
+		if (!((FilterSettings)this.BaseObject).Save())
 		{
             ((FilterSettings)this.BaseObject).BaseApplication.ShowErrorMessage(string.Format(StringResources.hic(-1775824133), ((FilterSettings)this.BaseObject).ErrorMessage));
 			return result;

@@ -117,10 +117,4 @@ internal sealed class FilterSettings : BusinessObject
         }
         return ShowEditForm();
     }
-
-    /// <summary>The name the card uses for Save.</summary>
-    public bool CanDelete()
-    {
-        return Save();
-    }
 }
