@@ -35,8 +35,8 @@ internal sealed class ItemValidationForm : BaseDetailForm
     {
         this.Cursor = Cursors.WaitCursor;
         base.AddRecord();
-        // The new record is opened only when Save succeeds. Otherwise the form just restores the
-        // cursor.
+        // The list moves to the new record only when its card is confirmed. Otherwise the form
+        // just restores the cursor.
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
         {
             if (obj.Edit())
@@ -53,7 +53,7 @@ internal sealed class ItemValidationForm : BaseDetailForm
         base.EditRecord();
         using (NumberSeries2 obj = new NumberSeries2(((DocumentListForm)base.BaseObject).BaseApplication))
         {
-            // A copy is saved from the row currently selected in the main grid.
+            // The row currently selected in the main grid is opened for editing.
             if (obj.Edit(base.BaseObject.GetMainGridSelectedId()))
             {
                 this.RefreshAndSelect(obj.Id);

@@ -39,7 +39,7 @@ protected override bool SaveToObject()
 
 	(base.BaseObject as NumberSeries2).KodAdresyRada_ID = epKodAdresyRada.SelectedId();
 
-	// Save goes through Insert even when editing an existing record; on failure the record's
+	// Save inserts a new record and updates an existing one; on failure the record's
 	// ErrorMessage is shown and false keeps the dialog from treating the edit as saved.
 	if (!(base.BaseObject as NumberSeries2).Save())
 	{

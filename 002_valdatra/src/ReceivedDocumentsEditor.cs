@@ -91,15 +91,15 @@ internal sealed class ReceivedDocumentsEditor : BusinessObject
         if (base.Delete(__key, __delete) == false)
             return functionReturnValue;
 
-        // The record is loaded before Delete_ is called; if loading fails the user sees
-        // ErrorMessage and nothing is deleted. The delete runs whatever the value of __delete.
+        // The record is loaded before DeleteObject is called; if loading fails the user sees
+        // ErrorMessage and nothing is deleted.
         if (this.LoadRecord(__key) == false)
         {
             BaseApplication.ShowErrorMessage(this.ErrorMessage);
             return functionReturnValue;
         }
 
-        // The result of the save is the result of Delete_.
+        // The result of the delete is the result of DeleteObject.
         functionReturnValue = this.DeleteObject(__key, this);
 
         return functionReturnValue;

@@ -103,8 +103,8 @@ internal sealed class RecordListForm : BaseDetailForm
 
 		using (var objItem = new BankAccount((BaseObject as AgendaList).BaseApplication))
 		{
-			// This handler calls PrepareCopy on the selected id rather than a delete, so the
-			// browse refreshes onto the copy's Id.
+			// Create opens a copy of the selected record, and the browse refreshes onto the
+			// copy's Id.
 			if (objItem.Create(BaseObject.GetMainGridSelectedId()))
 			{
 				RefreshAndSelect(objItem.Id);

@@ -171,8 +171,8 @@ namespace valdatra
 			{
 				return result;
 			}
-			// Save reloads the stored record by id before writing, so any failure to load stops
-			// the save and reports ErrorMessage.
+			// The stored record is loaded by id before it is deleted, so any failure to load stops
+			// the delete and reports ErrorMessage.
 			if (!(this.LoadRecord(id)))
 			{
 				this.BaseApplication.ShowErrorMessage(this.ErrorMessage);

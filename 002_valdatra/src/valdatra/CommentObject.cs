@@ -100,8 +100,8 @@ namespace valdatra
                 BaseApplication.ShowErrorMessage(ErrorMessage);
                 return result;
             }
-            // This overload saves straight back under ProposedID and shows no dialog. Its result
-            // is UpdateObject's result.
+            // The record is deleted under ProposedID without a dialog. Its result is
+            // DeleteObject's result.
             result = DeleteObject(ProposedID, this);
             return result;
         }
