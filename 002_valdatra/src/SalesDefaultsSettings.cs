@@ -921,18 +921,18 @@ internal sealed class SalesDefaultsSettings : BusinessObject
     private void UpdateChangedVatRates(decimal oldZakladni, decimal oldSnizena, decimal oldDalsi1)
     {
         bool recalcNeeded = false;
-        // Each rate is replaced on its own, so if the base and reduced rates swap values (for
-        // example 21 and 15 becoming 15 and 21), the first update turns 21 into 15 and the second
-        // then turns all 15s, including the just-changed rows, into 21.
+        // Each changed rate first goes to its own negative placeholder and only then to its new
+        // value, so when rates swap (for example 21 and 15 becoming 15 and 21) the second update
+        // does not also turn the rows just changed by the first.
         if (this.SazbaDPHZakladni != oldZakladni)
         {
-            ReplaceVatRate(oldZakladni, this.SazbaDPHZakladni);
+            ReplaceVatRate(oldZakladni, -1m);
             recalcNeeded = true;
         }
 
         if (this.SazbaDPHSnizena != oldSnizena)
         {
-            ReplaceVatRate(oldSnizena, this.SazbaDPHSnizena);
+            ReplaceVatRate(oldSnizena, -2m);
             recalcNeeded = true;
         }
 
@@ -941,13 +941,17 @@ internal sealed class SalesDefaultsSettings : BusinessObject
         // every zero-rated row.
         if (this.SazbaDPHDalsi1 != oldDalsi1 && this.SazbaDPHDalsi1 != 0 && oldDalsi1 != 0)
         {
-            ReplaceVatRate(oldDalsi1, this.SazbaDPHDalsi1);
+            ReplaceVatRate(oldDalsi1, -3m);
             recalcNeeded = true;
         }
 
-        // The message is shown once however many rates changed.
+        // The placeholders then take the new rates, and the message is shown once however many
+        // rates changed.
         if (recalcNeeded)
         {
+            ReplaceVatRate(-1m, this.SazbaDPHZakladni);
+            ReplaceVatRate(-2m, this.SazbaDPHSnizena);
+            ReplaceVatRate(-3m, this.SazbaDPHDalsi1);
             BaseApplication.ShowInfoMessage(string.Format(StringResources.GetString(-1775896174), Environment.NewLine));
         }
     }
