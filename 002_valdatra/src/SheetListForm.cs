@@ -323,12 +323,12 @@ internal sealed class SheetListForm : Form
 			return;
 		}
 		this.BaseObject.BaseApplication.ShowProgressWindow("削除確認", false);
-		// Linked grid records are removed first; if that fails the progress window is left open
-		// and nothing else is deleted.
+		// Linked grid records are removed first; if that fails nothing else is deleted.
 		List<Guid> list = this.BaseObject.CurrentBaseList.QueryListIds(false, guid, true, false, true);
 		bool flag;
 		if (!this.BaseObject.DeleteGridListRecords(list, out flag))
 		{
+			this.BaseObject.BaseApplication.HideProgressWindow();
 			return;
 		}
 		// The second query runs after that removal, so any ids it still returns are references
@@ -336,6 +336,7 @@ internal sealed class SheetListForm : Form
 		list = this.BaseObject.CurrentBaseList.QueryListIds(false, guid, false, false, false);
 		if (list.Count > 0)
 		{
+			this.BaseObject.BaseApplication.HideProgressWindow();
 			this.BaseObject.BaseApplication.ShowErrorMessage("選択用途に関係する図面情報に登録されていますので削除できません。");
 			return;
 		}
@@ -350,6 +351,7 @@ internal sealed class SheetListForm : Form
 				saDac.ObjectName = this.BaseObject.CurrentBaseList.GroupTableName;
 				if (!saDac.Delete(guid3, true))
 				{
+					this.BaseObject.BaseApplication.HideProgressWindow();
 					this.BaseObject.BaseApplication.ShowErrorMessage(string.Format("スケッチ情報から除去に失敗しました。\r\r{0}", saDac.ErrorMessage));
 					return;
 				}
@@ -362,6 +364,7 @@ internal sealed class SheetListForm : Form
 			saTableControl_.GroupTableName = this.BaseObject.CurrentBaseList.GroupTableName;
 			if (!saTableControl_.Delete(guid, true))
 			{
+				this.BaseObject.BaseApplication.HideProgressWindow();
 				this.BaseObject.BaseApplication.ShowErrorMessage(string.Format("除去に失敗しました。\r\r{0}", saTableControl_.ErrorMessage));
 				return;
 			}
@@ -524,7 +527,7 @@ internal sealed class SheetListForm : Form
 		this.deleteButton.ImageTransparentColor = Color.Magenta;
 		this.deleteButton.Name = "toolbtnCopy";
 		this.deleteButton.Size = new Size(76, 22);
-		this.deleteButton.Text = "複写(&C)";
+		this.deleteButton.Text = "削除(&D)";
 		this.deleteButton.Click += this.DeleteButton_Click;
 		this.orderSeparator.Name = "ToolStripSeparator1";
 		this.orderSeparator.Size = new Size(6, 25);
