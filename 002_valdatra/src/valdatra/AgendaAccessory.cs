@@ -134,9 +134,9 @@ namespace valdatra
 			{
 				return result;
 			}
-			// The accessory id is formatted into the command text; if the procedure returns no
-			// row, Popis keeps whatever value it had before.
-			object value = SettingsContainer.DatabaseSettings.ExecuteScalar(string.Format(" EXEC dbo.prc_agObj_Prislusenstvi_Select {0} ", this.Prislusenstvi_ID), GetConnection(), this.transaction, new object[0]);
+			// The accessory id is passed as a parameter; if the procedure returns no row, Popis
+			// keeps whatever value it had before.
+			object value = SettingsContainer.DatabaseSettings.ExecuteScalar(" EXEC dbo.prc_agObj_Prislusenstvi_Select @Prislusenstvi_ID ", GetConnection(), this.transaction, new object[] { "@Prislusenstvi_ID", this.Prislusenstvi_ID });
 			if (value != null)
 			{
                 this.Popis = value.ToString();
