@@ -51,7 +51,7 @@ internal sealed partial class PriceLevelEditor : BaseEditForm {
 		// The edited values are written to the object before validation, so ValidateNew checks
 		// what the user entered; on failure this returns false.
 		if (!((PriceLevelCard)BaseObject).Save()) {
-			((PriceLevelCard)BaseObject).BaseApplication.ShowErrorMessage(String.Format("valdatra.CenovaHladinaUIView.SaveError.Message", ((PriceLevelCard)BaseObject).ErrorMessage));
+			((PriceLevelCard)BaseObject).BaseApplication.ShowErrorMessage(String.Format("valdatra.CenovaHladinaUIView.SaveError.Message\r\n{0}", ((PriceLevelCard)BaseObject).ErrorMessage));
 			return result;
 		}
 		
