@@ -43,15 +43,15 @@ internal sealed class ProfitLossItemsForm : ListForm2
             return isInitialized;
         }
 
-        // edit
-        FirstButton.Text = "Editovat";
+        // nová nákladová položka
+        FirstButton.Text = "Nákladová položka";
         FirstButton.ToolTipText = string.Empty;
         FirstButton.AutoToolTip = false;
         FirstButton.Image = ImageResources.GetBitmapResource06();
 
-        // nová položka
+        // nová výnosová položka
         novaPolozkaButton = new ToolStripButton();
-        novaPolozkaButton.Text = "Nákladová položka";
+        novaPolozkaButton.Text = "Výnosová položka";
         novaPolozkaButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
         novaPolozkaButton.AutoToolTip = false;
         novaPolozkaButton.Image = ImageResources.GetBitmapResource05();
@@ -219,8 +219,7 @@ internal sealed class ProfitLossItemsForm : ListForm2
     }
 
     /// <summary>
-    /// The new item button is labelled as a cost item, yet this adds a revenue item with an empty
-    /// name and a zero price.
+    /// The revenue item button adds a revenue item with an empty name and a zero price.
     /// </summary>
     private void VytvoritVynosovouPolozku()
     {
